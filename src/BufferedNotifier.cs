@@ -1,0 +1,75 @@
+using System;
+using System.Runtime.CompilerServices;
+
+public class BufferedNotifier : ContainerUserControl
+{
+    private EventCallback evc;
+    protected AppContext2 host;
+    protected bool isSuspended;
+    protected AutoSaveTimer buffer = new AutoSaveTimer(50);
+
+    public BufferedNotifier(AppContext2 cl)
+    {
+        host = cl;
+        this.buffer.dda(new EventHandler(this.DispatchEvents));
+    }
+
+    public BufferedNotifier() : this((AppContext2)null)
+    {
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void Subscribe(EventCallback e)
+    {
+        evc = (EventCallback)Delegate.Combine(evc, e);
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void Unsubscribe(EventCallback e)
+    {
+        evc = (EventCallback)Delegate.Remove(evc, e);
+    }
+
+    private void DispatchEvents(object sender, EventArgs e)
+    {
+        if (evc != null)
+        {
+            BufferedEvent ed = this.buffer.gna() as BufferedEvent;
+            evc(ed.Sender, ed.Index, ed.Payload);
+        }
+    }
+
+    public virtual void OnActivated()
+    {
+    }
+
+    public virtual void OnDeactivated()
+    {
+    }
+
+    protected void Publish(object sender, int index, object data)
+    {
+        this.buffer.dda((object)new BufferedEvent(sender, index, data));
+        this.buffer.gnb();
+    }
+
+    protected void PublishWithLimit(object sender, int index, object data, int timeout)
+    {
+        this.buffer.dda((object)new BufferedEvent(sender, index, data));
+        this.buffer.ddb(timeout);
+    }
+
+    private sealed class BufferedEvent
+    {
+        public object Sender;
+        public int Index;
+        public object Payload;
+
+        public BufferedEvent(object sender, int index, object set)
+        {
+            Sender = sender;
+            Index = index;
+            Payload = set;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+public partial class BufferedUserControl : ContainerUserControl
+{
+    EventHandler UndoChangedEvent;
+
+    protected bool isBusy;
+    protected AutoSaveTimer notifier = new AutoSaveTimer(50);
+
+    public BufferedUserControl()
+    {
+        notifier.UndoChangedEvent += new EventHandler(undoRedo_UndoChangedEvent);
+    }
+}

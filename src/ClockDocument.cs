@@ -1,0 +1,82 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Text;
+using System.Text;
+using System.Xml;
+
+public sealed class ClockDocument : IClockDocument
+{
+    private ChartSeries root = new ChartSeries();
+
+    private ElementList elements = new ElementList();
+
+    public ChartSeries GetRoot()
+    {
+        return this.root;
+    }
+
+    public void SetRoot(ChartSeries value)
+    {
+        this.root = value;
+        this.elements.Clear();
+        if (this.root != null)
+        {
+            NodeHelper.CollectVisible(this.root, this.elements);
+        }
+    }
+
+    public void Draw(Graphics graphics, RectangleF bounds, System.DateTime time, PaintBrushStyle style, ScaleSettings scale)
+    {
+        if (this.elements.Count < 1)
+        {
+            return;
+        }
+        graphics.SmoothingMode = SmoothingMode.AntiAlias;
+        graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
+        foreach (ChartSeries current in this.elements)
+        {
+            bool drawn = false;
+            if (string.Compare(current.ekr, StringTable.bdq(-300809431), true) == 0)
+            {
+                try
+                {
+                    string format = current.eks;
+                    current.eks = time.ToString(format);
+                    current.elb(graphics, bounds, 1f, style, false);
+                    current.eks = format;
+                    drawn = true;
+                }
+                catch
+                {
+                }
+            }
+            if (!drawn)
+            {
+                current.elb(graphics, bounds, 1f, style, false);
+            }
+        }
+    }
+
+    public void Load(XmlNode node)
+    {
+        if (node == null)
+        {
+            return;
+        }
+        ChartSeries series = new ChartSeries();
+        if (!series.ekd(node))
+        {
+            this.SetRoot(null);
+            return;
+        }
+        this.SetRoot(series);
+    }
+
+    public void WriteTo(StringBuilder builder)
+    {
+        if (this.root != null)
+        {
+            this.root.ekd(builder);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System.Drawing;
+
+public sealed class ColorBlend2
+{
+    public static float Lerp(float from, float to, float amount)
+    {
+        float range = to - from;
+        float step = range * amount;
+        return from + step;
+    }
+
+    public static Color BlendColors(Color from, Color to, float amount)
+    {
+        float fromA = (float)from.A;
+        float fromR = (float)from.R;
+        float fromG = (float)from.G;
+        float fromB = (float)from.B;
+        float toA = (float)to.A;
+        float toR = (float)to.R;
+        float toG = (float)to.G;
+        float toB = (float)to.B;
+        byte alpha = (byte)ColorBlend2.Lerp(fromA, toA, amount);
+        byte red = (byte)ColorBlend2.Lerp(fromR, toR, amount);
+        byte green = (byte)ColorBlend2.Lerp(fromG, toG, amount);
+        byte blue = (byte)ColorBlend2.Lerp(fromB, toB, amount);
+        return Color.FromArgb((int)alpha, (int)red, (int)green, (int)blue);
+    }
+
+    public static Color Lighten(Color color, int steps)
+    {
+        if (steps <= 0)
+        {
+            return color;
+        }
+        int red = ((int)color.R + 255) / 2;
+        int green = ((int)color.G + 255) / 2;
+        int blue = ((int)color.B + 255) / 2;
+        return ColorBlend2.Lighten(Color.FromArgb((int)color.A, red, green, blue), steps - 1);
+    }
+
+    public static Color Darken(Color color, int steps)
+    {
+        if (steps <= 0)
+        {
+            return color;
+        }
+        int red = (int)(color.R / 2);
+        int green = (int)(color.G / 2);
+        int blue = (int)(color.B / 2);
+        return ColorBlend2.Darken(Color.FromArgb((int)color.A, red, green, blue), steps - 1);
+    }
+}

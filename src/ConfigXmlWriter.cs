@@ -1,0 +1,20 @@
+public sealed class ConfigXmlWriter : XmlConfigLoader
+{
+	public WindowPlacement2 Block = new WindowPlacement2();
+
+	protected override bool WriteSection(ConfigReader dictProperty)
+	{
+		this.Block.ReadFrom(dictProperty, StringTable.bdq(-300769650));
+		return true;
+	}
+
+	protected override bool WriteText(System.Text.StringBuilder strSettingData)
+	{
+		strSettingData.AppendLine(StringTable.bdq(-300769621));
+		strSettingData.AppendLine(StringTable.bdq(-300769605));
+		this.Block.WriteTo(strSettingData);
+		strSettingData.AppendLine(StringTable.bdq(-300769585));
+		strSettingData.AppendLine(StringTable.bdq(-300769582));
+		return true;
+	}
+}

@@ -1,0 +1,10 @@
+public class ContainerUserControl : System.Windows.Forms.UserControl, ILocalizable
+{
+
+    ResourceLookup language = new ResourceLookup();
+
+    public ContainerUserControl()
+    {
+    }
+
+}

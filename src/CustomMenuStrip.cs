@@ -1,0 +1,10 @@
+public sealed class CustomMenuStrip : System.Windows.Forms.MenuStrip
+{
+    GradientToolStripRenderer renderer = new GradientToolStripRenderer();
+
+    public CustomMenuStrip()
+    {
+        this.Renderer = renderer;
+    }
+
+}

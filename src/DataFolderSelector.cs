@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+
+public sealed class DataFolderSelector : XmlConfigLoader
+{
+    private string selectedPath = string.Empty;
+    private string defaultPath = string.Empty;
+
+    public DataFolderSelector()
+    {
+    }
+
+    public bool HasDefaultFile()
+    {
+        this.defaultPath = this.FindDefaultPath();
+        return this.LoadFile(Application.ExecutablePath + StringTable.GetString(-300754740));
+    }
+
+    public string GetPath()
+    {
+        if (!string.IsNullOrEmpty(this.selectedPath))
+        {
+            return this.selectedPath;
+        }
+        return this.defaultPath;
+    }
+
+    public int SetSelectedPath(string path)
+    {
+        string previous = this.selectedPath;
+        string candidate = path;
+        if (string.IsNullOrEmpty(candidate))
+        {
+            candidate = string.Empty;
+        }
+        else if (string.Compare(candidate, this.defaultPath, true) == 0)
+        {
+            candidate = string.Empty;
+        }
+        else
+        {
+            candidate = path;
+        }
+        if (string.Compare(this.selectedPath, candidate, true) == 0)
+        {
+            return 0;
+        }
+        this.selectedPath = candidate;
+        if (this.ValidateSelected())
+        {
+            return 1;
+        }
+        this.selectedPath = previous;
+        return 2;
+    }
+
+    protected bool ValidateSelected()
+    {
+        return this.SaveToFile(Application.ExecutablePath + StringTable.GetString(-300754740));
+    }
+
+    protected override bool WriteSection(ConfigReader reader)
+    {
+        this.selectedPath = reader.GetValue(StringTable.GetString(-300754723), string.Empty);
+        return true;
+    }
+
+    protected override bool WriteText(StringBuilder builder)
+    {
+        builder.AppendLine(StringTable.GetString(-300769621));
+        builder.AppendLine(XmlHelper.WrapElement(StringTable.GetString(-300754718), this.selectedPath));
+        builder.AppendLine(StringTable.GetString(-300769582));
+        return true;
+    }
+
+    protected string FindDefaultPath()
+    {
+        List<string> candidates;
+        string largestPath, lastFoundPath;
+        long largestLength;
+        string folder, file;
+        long length;
+        try
+        {
+            candidates = new List<string>();
+            candidates.Add(Application.StartupPath);
+            candidates.Add(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringTable.GetString(-300754701));
+            candidates.Add(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + StringTable.GetString(-300754701));
+            largestPath = string.Empty;
+            lastFoundPath = string.Empty;
+            largestLength = 0L;
+            foreach (string candidate in candidates)
+            {
+                folder = candidate + StringTable.GetString(-300754151);
+                file = folder + StringTable.GetString(-300754134);
+                try
+                {
+                    length = 0L;
+                    if (!FileHelper.DirectoryExists(folder) || !FileHelper.CanOpenForWrite(file) || !FileHelper.TryGetFileLength(file, ref length))
+                    {
+                        continue;
+                    }
+                    lastFoundPath = candidate;
+                    if (length <= largestLength)
+                    {
+                        continue;
+                    }
+                    largestLength = length;
+                    largestPath = candidate;
+                }
+                catch { }
+            }
+            if (!string.IsNullOrEmpty(largestPath))
+            {
+                return largestPath;
+            }
+            if (!string.IsNullOrEmpty(lastFoundPath))
+            {
+                return lastFoundPath;
+            }
+        }
+        catch { }
+        return Application.ExecutablePath;
+    }
+}

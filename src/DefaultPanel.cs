@@ -1,0 +1,9 @@
+public sealed class DefaultPanel : DisplayOptions
+{
+	#region Constructors
+
+	public DefaultPanel()
+	{
+	}
+	#endregion
+}

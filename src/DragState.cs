@@ -1,0 +1,21 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed class DragState
+{
+	public bool isDragging;
+	public Form ownerForm;
+	public Control targetControl;
+	public int dragThreshold;
+	public MouseButtons button;
+	public Point startLocation = Point.Empty;
+
+	public DragState(Form ownerForm, Control targetControl, int dragThreshold, Point startLocation, MouseButtons button)
+	{
+		this.ownerForm = ownerForm;
+		this.targetControl = targetControl;
+		this.dragThreshold = dragThreshold;
+		this.startLocation = startLocation;
+		this.button = button;
+	}
+}

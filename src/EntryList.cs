@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+public sealed class EntryList : List<AppSettings>
+{
+	public EntryList()
+	{
+	}
+
+	public Boolean LoadFromText(String path)
+	{
+		Clear();
+
+		try {
+			List<String> stringList = FileListing.OpenReadStringListFromFile(path, AppSettings.DefaultTag, false);
+
+			AppSettings installInfo;
+			foreach (String text in stringList) {
+				installInfo = new AppSettings();
+				if (installInfo.LoadFile(text)) {
+					Add(installInfo);
+				}
+			}
+		} catch (Exception) {
+		}
+
+		return (Count > 0);
+	}
+
+	public Boolean UpdateEntries(String path)
+	{
+		Boolean saved = true;
+		FileHelper.DeleteMatchingFiles(path, AppSettings.DefaultTag);
+		for (Int32 index = 0; index < Count; ++index) {
+			AppSettings installInfo = this[index];
+			String filePath = path + "_" + AppSettings.BlockTag + index + AppSettings.DefaultTag;
+			saved &= installInfo.SaveToFile(filePath);
+		}
+		return saved;
+	}
+}

@@ -1,0 +1,77 @@
+using System.Text;
+
+public sealed class GeneralSettings : XmlConfigLoader
+{
+  public bool enableLogging = true;
+  public bool enableCompression = true;
+  public double timeoutSeconds = 50;
+  public bool showTooltips = true;
+  public string outputFolder = string.Empty;
+  public bool autoStart = true;
+  public bool keepHistory = true;
+  public bool confirmExit = true;
+  public bool includeHidden;
+  public bool showStatusBar = true;
+  public bool useProxy;
+  public double retryDelay;
+  public bool verifyChecksums = true;
+  public double scalePercent = 50;
+  public bool playSounds = true;
+  public bool showPreview = true;
+
+  public BoundsProfile section = new BoundsProfile();
+
+  public GeneralSettings() { }
+
+  protected override bool WriteSection(ConfigReader reader)
+  {
+    enableLogging = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766388), string.Empty), true);
+    enableCompression = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766358), string.Empty), true);
+    timeoutSeconds = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766328), string.Empty), 50.0);
+    showTooltips = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766295), string.Empty), true);
+    outputFolder = reader.GetValue(StringTable.Get(-300766262), string.Empty);
+    autoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
+    keepHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
+    confirmExit = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
+    includeHidden = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), true);
+    showStatusBar = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
+    useProxy = false;
+    retryDelay = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);
+    verifyChecksums = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766546), string.Empty), true);
+    scalePercent = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766513), string.Empty), 50.0);
+    playSounds = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766481), string.Empty), true);
+    showPreview = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300765947), string.Empty), true);
+    section.ReadFrom(reader, StringTable.Get(-300765893));
+    return true;
+  }
+
+  protected override bool WriteText(StringBuilder builder)
+  {
+    builder.AppendLine(StringTable.Get(-300769621));
+    builder.AppendLine(StringTable.Get(-300765888));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), enableLogging));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), enableCompression));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), timeoutSeconds));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765842), showTooltips));
+    builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300765837), outputFolder));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), autoStart));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), keepHistory));
+    builder.AppendLine(StringTable.Get(-300765765));
+    builder.AppendLine(StringTable.Get(-300765750));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), confirmExit));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300772562), includeHidden));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765731), showStatusBar));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765720), useProxy));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300770914), retryDelay));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), verifyChecksums));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), scalePercent));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), playSounds));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), showPreview));
+    builder.AppendLine(StringTable.Get(-300765721));
+    builder.AppendLine(StringTable.Get(-300766199));
+    section.WriteTo(builder);
+    builder.AppendLine(StringTable.Get(-300766183));
+    builder.AppendLine(StringTable.Get(-300769582));
+    return true;
+  }
+}

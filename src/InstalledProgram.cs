@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Win32;
+
+public sealed class InstalledProgram
+{
+    public int EstimatedSize = 0;
+    public string DisplayName = string.Empty;
+    public string InstallLocation = string.Empty;
+    public string Publisher = string.Empty;
+    public IdentityData Identity = new IdentityData();
+
+    public static List<InstalledProgram> ReadInstalled()
+    {
+        List<InstalledProgram> vals = new List<InstalledProgram>();
+        try
+        {
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Installer\UserData\S-1-5-18\Products", false);
+            foreach (string name in key.GetSubKeyNames())
+            {
+                try
+                {
+                    InstalledProgram val = new InstalledProgram();
+                    RegistryKey skey = key.OpenSubKey(name, false);
+                    val.DisplayName = (string)skey.GetValue("ProductVersion");
+                    val.InstallLocation = (string)skey.GetValue("DisplayName");
+                    val.Publisher = (string)skey.GetValue("LocalPackage");
+                    val.ReadIdentity((byte[])skey.GetValue("EstimatedSize"));
+                    object ics = skey.GetValue("ICS");
+                    if (null != ics)
+                    {
+                        try
+                        {
+                            val.EstimatedSize = (int)ics;
+                        }
+                        catch
+                        {
+                        }
+                    }
+                    skey.Close();
+
+                    vals.Add(val);
+                }
+                catch
+                {
+                }
+            }
+            key.Close();
+            vals.Sort(new EntryRecordComparer());
+        }
+        catch
+        {
+        }
+        return vals;
+    }
+
+    private void ReadIdentity(byte[] buffer)
+    {
+        this.Identity.eub = BitConverter.ToInt32(buffer, 0);
+        this.Identity.euc = BitConverter.ToInt32(buffer, 4);
+        this.Identity.eud = BitConverter.ToInt32(buffer, 8);
+    }
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+
+public class NamedSection : SerializableSection
+{
+    public string Label = string.Empty;
+
+    public string Description = string.Empty;
+
+    protected string sectionName = StringTable.bdq(-300769549);
+
+    public virtual string TypeKey()
+    {
+        return StringTable.bdq(-300769563);
+    }
+
+    public virtual List<string> TypeKeys()
+    {
+        List<string> list = new List<string>();
+        list.Add(this.TypeKey());
+        return list;
+    }
+
+    public override string ToString()
+    {
+        return this.Label;
+    }
+
+    public bool HasKey(string key)
+    {
+        return base.WriteToFile(key, this.sectionName);
+    }
+
+    public bool LoadSection(string basePath)
+    {
+        return base.ReadFromFile(basePath, this.sectionName + StringTable.bdq(-300769674));
+    }
+}

@@ -1,0 +1,5 @@
+using System.Security.Permissions;
+
+public sealed class PlaceholderMarker
+{
+}

@@ -1,0 +1,67 @@
+using System.Drawing;
+using System.Xml;
+
+public sealed class SkinLoader : ClockPart
+{
+    private IClockDocument document;
+
+    private PaintBrushStyle brushStyle = new PaintBrushStyle();
+
+    private ScaleSettings scale = new ScaleSettings();
+
+    public bool Load(string path)
+    {
+        this.document = null;
+        bool result;
+        try
+        {
+            XmlDocument xmlDocument = new XmlDocument();
+            xmlDocument.XmlResolver = null;
+            xmlDocument.Load(path);
+            XmlNode firstChild = xmlDocument.FirstChild;
+            if (firstChild == null)
+            {
+                result = false;
+                return result;
+            }
+            string type = XmlHelper.GetAttribute(firstChild, StringTable.bdq(-300751844), string.Empty);
+            if (string.Compare(type, StringTable.bdq(-300809988), true) == 0 || string.Compare(firstChild.Name, StringTable.bdq(-300756076), true) == 0)
+            {
+                ClockDocument clockDocument = new ClockDocument();
+                clockDocument.Load(firstChild);
+                this.document = clockDocument;
+            }
+            else
+            {
+                if (string.Compare(firstChild.Name, StringTable.bdq(-300750941), true) == 0)
+                {
+                    ClockFace clockFace = new ClockFace();
+                    clockFace.Load(firstChild);
+                    XmlNode styleNode = firstChild.SelectSingleNode(StringTable.bdq(-300809471));
+                    if (styleNode != null)
+                    {
+                        this.scale.ReadXml(styleNode);
+                    }
+                    clockFace.ghw().cyv(false);
+                    this.document = clockFace;
+                }
+            }
+        }
+        catch
+        {
+            this.document = null;
+        }
+        result = (null != this.document);
+        return result;
+    }
+
+    public void Draw(Graphics graphics, RectangleF bounds, System.DateTime time, Color color, bool inverted)
+    {
+        if (this.document == null)
+        {
+            return;
+        }
+        this.brushStyle.xg(color, inverted);
+        this.document.Draw(graphics, bounds, time, this.brushStyle, this.scale);
+    }
+}

@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed class Workspace2 : AppContext2
+{
+	#region Variable Declarations
+
+	public ProjectLoader				Loader;
+
+	public ScriptCompiler				Compiler;
+
+	public EntryList					Tabs;
+
+	public WorkspaceView				View;
+
+	public ViewOptions					Options;
+
+	public SelectionManager				Project;
+
+	public Clipboard					Recent;
+
+	public ImageCache					Settings;
+
+	private string						identifier = "Desktop";
+
+	#endregion
+
+	#region Constructors
+
+	public Workspace2()
+	{
+		Compiler	=	new ScriptCompiler();
+		Loader		=	new ProjectLoader();
+		Options		=	new ViewOptions();
+		Project		=	new SelectionManager();
+		Recent		=	new Clipboard();
+		Settings	=	new ImageCache();
+		Settings.SetLoadOptions ( new CachedImage.EditorFlags ( true, false, true, false, false, false ) );
+		Tabs		=	new EntryList();
+		View		=	new WorkspaceView ( this );
+	}
+
+	#endregion
+
+	#region Events
+
+	public event StateChangedHandler	SettingChanged;
+
+	#endregion
+
+	#region Access Methods
+
+	public System.Drawing.Icon		GetIcon			() { return AppResources.GetIcon05(); }
+
+	public string					GetId			() { return identifier; }
+
+	public void						ShowView		() { View.eyz(); }
+
+	public bool						IsViewVisible	() { return View.gsr(); }
+
+	public void						SetViewVisible	( bool aValue ) { View.eyx ( false, aValue ); }
+
+	public void						HideView		() { View.eza(); }
+
+	public void						ResetView		() { View.ezb(); }
+
+	public void						RaiseSettingChanged( string a0_Event, object a1_Data ) 
+	{
+		if( SettingChanged != null )
+			SettingChanged ( this, a0_Event, a1_Data );
+	}
+
+	public void						ApplySetting	( string a0_Event, object a1_Data ) 
+	{
+		if( string.Compare ( a0_Event, "gcck", true ) == 0) 
+		{
+			Options.dpl	=	(int) a1_Data;
+			if( View.gsr() )
+				View.eyx ( true, View.gss() );
+		}
+		else if( string.Compare ( a0_Event, "gccy", true ) == 0 ) 
+		{
+			Project.SelectByName( (string) a1_Data, false );
+			View.ezc();
+		} 
+		else if( string.Compare ( a0_Event, "siy", true ) == 0 ) 
+		{
+			HandleKeyDown	( (KeyArgs) a1_Data );
+		}
+	}
+
+	public ControlPanel				GetOptionsPanel	() { return View.eyw; }
+
+	#endregion
+
+	#region General Methods
+
+	public bool				TryOpenFiles	( List<string> aZellenListe )
+	{
+		try 
+		{
+			Compiler.dor ( aZellenListe, Loader );
+			Tabs.LoadFromText ( Compiler.dot() );
+			View.eyx();
+			Project.GetSections().cmj ( Compiler.dov() );
+			View.eyx ( Project, "chart" );
+			View.eyw.vn ( Project, "tp_chart" );
+			return true;
+		} 
+		catch 
+		{
+		}
+		return false;
+	}
+
+	public void				RefreshPanels	() 
+	{
+		View.eyy();
+	}
+
+	public bool				TrySave	( bool aIgnoreNullValues ) 
+	{
+		View.ezd();
+		if( aIgnoreNullValues )
+			return FileHelper.CanOpenForWrite ( Compiler.dor() );
+		else 
+		{
+			Tabs.UpdateEntries( Compiler.dot() );
+			return Loader.SaveToFile ( Compiler.dor() );
+		}
+	}
+
+	public void				ClearStatus	() 
+	{
+		View.eze();
+	}
+
+	public void				ProcessFileItem	( FileItem aChartTab ) 
+	{
+		if( aChartTab.gsq() )
+			RaiseSettingChanged ( "presenter_mode", true );
+	}
+
+	public int				AddTab	( AppSettings aChartToClone, bool insertTab ) 
+	{
+		AppSettings	c	=	new AppSettings();
+		if( aChartToClone == null && Tabs.Count > 0 )
+			aChartToClone		=	Tabs [ Tabs.Count - 1 ];
+		if( aChartToClone != null ) 
+		{
+			c.LoadXml ( aChartToClone.ToXmlString() );
+			if( !insertTab )
+				c.Options.gtd();
+		}
+		Tabs.Add ( c );
+		View.eyx ( c );
+		return Tabs.Count - 1;
+	}
+
+	public void				RemoveTab	( int aIndex ) 
+	{
+		if( aIndex < 0 || aIndex >= Tabs.Count )
+			return;
+		// Chart löschen
+		Tabs.RemoveAt ( aIndex );
+		// Tabs aktualisieren
+		View.eyv[aIndex].fsy();
+		View.eyv[aIndex].Dispose();	
+		View.eyv.RemoveAt ( aIndex );
+	}
+
+	public bool				SelectTab	( int aIndex, bool aCreateAsNew ) 
+	{
+		return View.eyx ( aIndex, aCreateAsNew, View.gss() );
+	}
+
+	// Dateinamen der Datei einzufügen
+	public int				AddFilesToTab	( int aIndex, List<string> aFileList )
+	{
+		if( aIndex < 0 || aIndex >= Tabs.Count )
+			return 0;
+		int	filesAdded = 0;
+		try
+		{
+			foreach( string file in aFileList )
+			{
+				FileItem item = new FileItem();
+				if ( item.eyh( file, true ) )
+				{
+					Tabs	[ aIndex ].Options.fck( item	);
+					filesAdded++;
+				}
+			}
+		}
+		catch
+		{
+		}
+		return filesAdded;
+	}
+
+	public int				DropFilesToTab ( int aIndex, DragEventArgs e )
+	{
+		try 
+		{
+			string [] files		= (string [])e.Data.GetData ( DataFormats.FileDrop );
+			if( files		== null || files.Length < 1 )
+				return 0;
+
+			List<string>		fileList		= new List<string>();
+			fileList.AddRange  ( files );
+			fileList.Sort();
+			for( int xr = fileList.Count - 2; xr >= 0; xr-- )
+				if ( string.Compare ( fileList [xr], fileList [xr+1], true ) == 0 )
+					fileList.RemoveAt ( xr + 1 );
+
+			if ( Loader.ezh ) 
+			{
+				for( int xr = 0; xr < fileList.Count; xr++ )
+				{
+					string	full		=	fileList [xr].ToLower();
+					if ( full.EndsWith ( ".ssc" ) && IsOnDesktop ( full ) ) 
+					{
+						FileDescriptor scd			=	new FileDescriptor();
+						scd.fcw ( fileList [ xr ], Compiler.dos() );
+						string	newName		=	Compiler.dos() + System.IO.Path.DirectorySeparatorChar + scd.fcv;
+						if ( FileHelper.MoveFile ( scd.fcu, newName ) )
+						{
+							Loader.ezg.fcy ( scd );
+							fileList [xr] = newName;
+						}
+					}
+				}
+			}
+			return AddFilesToTab	( aIndex, fileList );
+		}
+		catch	
+		{
+		}
+		return 0;
+	}
+
+	public void				HandleKeyDown	( KeyArgs e )
+	{
+		try 
+		{
+			bool passToPresenter	= false;
+			string key				= e.cle;
+			if ( System.String.IsNullOrEmpty ( key ) )
+				return;
+			foreach( AppSettings chart in Tabs )
+				if ( chart.IsEnabled )
+				{
+					int ind	= chart.Options.fcl ( key );
+					if ( ind >= 0 && chart.Options.fck ( ind	).gsq() )
+						passToPresenter = true;
+				}
+			if ( passToPresenter ) 
+			{
+				e.cld.Handled = e.cld.SuppressKeyPress = true;
+				RaiseSettingChanged ( "presenter_mode", true );
+			}
+		} 
+		catch	
+		{
+		}
+	}
+
+	private bool			IsOnDesktop	( string aPath )
+	{
+		if( 
+			aPath.IndexOf ( Environment.GetFolderPath ( Environment.SpecialFolder.Desktop ).ToLower() ) >= 0 ||
+			aPath.IndexOf ( Environment.GetFolderPath ( Environment.SpecialFolder.DesktopDirectory ).ToLower() ) >= 0 
+		)
+			return true;
+		return false;
+	}
+
+	#endregion
+
+}

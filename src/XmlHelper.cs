@@ -1,0 +1,481 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using System.Text;
+using System.Globalization;
+using System.Drawing;
+
+public sealed class XmlHelper
+{
+    public static string GetAttribute(XmlNode node, string name, string def)
+    {
+        try
+        {
+            for (int ai = 0; ai < node.Attributes.Count; ai++)
+            {
+                if (0 == string.Compare(node.Attributes[ai].Name, name, true))
+                {
+                    string val = node.Attributes[ai].Value;
+                    if (null == val)
+                    {
+                        return string.Empty;
+                    }
+
+                    return val;
+                }
+            }
+        }
+        catch
+        {
+        }
+        return def;
+    }
+
+    public static string GetChildText(XmlNode node, string name, string def)
+    {
+        try
+        {
+            XmlNode attr = XmlHelper.FindNode(node, name);
+            if (null != attr)
+            {
+                string val = attr.InnerText;
+                if (null == val)
+                {
+                    return string.Empty;
+                }
+
+                return val;
+            }
+        }
+        catch
+        {
+        }
+        return def;
+    }
+
+    public static XmlNode FindNode(XmlNode node, string name)
+    {
+        try
+        {
+            char sep = '\\';
+            if (name.IndexOf('/') >= 0)
+            {
+                sep = '/';
+            }
+
+            string[] names = name.Split(sep);
+            XmlNode item = node;
+            for (int ni = 0; ni < names.Length; ni++)
+            {
+                for (int ii = 0; ii < item.ChildNodes.Count; ii++)
+                {
+                    if (0 == string.Compare(item.ChildNodes[ii].Name, names[ni], true))
+                    {
+                        item = item.ChildNodes[ii];
+                        break;
+                    }
+                }
+            }
+
+            return item;
+        }
+        catch
+        {
+        }
+        return null;
+    }
+
+    public static List<XmlNode> SelectNodes(XmlNode node, string name)
+    {
+        List<XmlNode> nodes = new List<XmlNode>();
+        try
+        {
+            char sep = '\\';
+            if (name.IndexOf('/') >= 0)
+            {
+                sep = '/';
+            }
+
+            string[] names = name.Split(sep);
+            XmlNode item = node;
+            for (int ni = 0; ni < names.Length; ni++)
+            {
+                for (int ii = 0; ii < item.ChildNodes.Count; ii++)
+                {
+                    if (0 == string.Compare(item.ChildNodes[ii].Name, names[ni], true))
+                    {
+                        if (ni == (names.Length - 1))
+                        {
+                            nodes.Add(item.ChildNodes[ii]);
+                        }
+                        else
+                        {
+                            item = item.ChildNodes[ii];
+                            break;
+                        }
+                    }
+                }
+            }
+        }
+        catch
+        {
+        }
+        return nodes;
+    }
+
+    public static string EscapeValue(string val)
+    {
+        if (string.IsNullOrEmpty(val))
+        {
+            return val;
+        }
+
+        string xml = val;
+        xml = xml.Replace("\"", "&quot;");
+        xml = xml.Replace("<", "&lt;");
+        xml = xml.Replace(">", "&gt;");
+        return xml;
+    }
+
+    public static string UnescapeValue(string val)
+    {
+        if (string.IsNullOrEmpty(val))
+        {
+            return val;
+        }
+
+        string xml = val;
+        xml = xml.Replace("&quot;", "\"");
+        xml = xml.Replace("&lt;", "<");
+        xml = xml.Replace("&gt;", ">");
+        return xml;
+    }
+
+    public static string GetNodeText(XmlNode parent, string node, string def)
+    {
+        try
+        {
+            XmlNode item = parent.SelectSingleNode(node);
+            if (null != item)
+            {
+                return XmlHelper.UnescapeValue(item.InnerXml);
+            }
+            else
+            {
+                XmlAttribute attribute = parent.Attributes[node];
+                if (null != attribute)
+                {
+                    return XmlHelper.UnescapeValue(attribute.Value);
+                }
+            }
+        }
+        catch
+        {
+        }
+        return def;
+    }
+
+    public static int GetInt(XmlNode parent, string node, int def)
+    {
+        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        if (val.Length < 1)
+        {
+            return def;
+        }
+
+        int intVal = def;
+        if (false == int.TryParse(val, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out intVal))
+        {
+            return def;
+        }
+
+        return intVal;
+    }
+
+    public static long GetLong(XmlNode parent, string node, long def)
+    {
+        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        if (val.Length < 1)
+        {
+            return def;
+        }
+
+        long longVal = def;
+        if (false == long.TryParse(val, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out longVal))
+        {
+            return def;
+        }
+
+        return longVal;
+    }
+
+    public static double GetDouble(XmlNode parent, string node, double def)
+    {
+        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        if (val.Length < 1)
+        {
+            return def;
+        }
+
+        double dblVal = def;
+        if (false == double.TryParse(val, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out dblVal))
+        {
+            return def;
+        }
+
+        return dblVal;
+    }
+
+    public static bool GetBool(XmlNode parent, string node, bool def)
+    {
+        string stateOld = XmlHelper.GetNodeText(parent, node, def ? "true" : "false");
+        return ("true" == stateOld.ToLower()) || ("1" == stateOld);
+    }
+
+    public static Color GetColor(XmlNode parent, string node, Color def)
+    {
+        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        if (string.IsNullOrEmpty(val))
+        {
+            return def;
+        }
+
+        int intVal = 0;
+        if (int.TryParse(val, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out intVal))
+        {
+            return Color.FromArgb(intVal);
+        }
+
+        try
+        {
+            return ColorTranslator.FromHtml(val);
+        }
+        catch
+        {
+        }
+
+        return def;
+    }
+
+    public static PointF GetPointF(XmlNode parent, string node, PointF def)
+    {
+        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        if (val.Length < 1)
+        {
+            return def;
+        }
+
+        string[] vals = val.Split('|');
+        if (vals.Length != 2)
+        {
+            return def;
+        }
+
+        double x = def.X;
+        if (false == double.TryParse(vals[0], NumberStyles.Float, NumberFormatInfo.InvariantInfo, out x))
+        {
+            return def;
+        }
+
+        double y = def.Y;
+        if (false == double.TryParse(vals[1], NumberStyles.Float, NumberFormatInfo.InvariantInfo, out y))
+        {
+            return def;
+        }
+
+        return new PointF((float)x, (float)y);
+    }
+
+    public static Size GetSize(XmlNode parent, string node, Size def)
+    {
+        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        if (val.Length < 1)
+        {
+            return def;
+        }
+
+        string[] vals = val.Split('|');
+        if (vals.Length != 2)
+        {
+            return def;
+        }
+
+        int w = 0;
+        if (false == int.TryParse(vals[0], NumberStyles.Number, NumberFormatInfo.InvariantInfo, out w))
+        {
+            return def;
+        }
+
+        int h = 0;
+        if (false == int.TryParse(vals[1], NumberStyles.Number, NumberFormatInfo.InvariantInfo, out h))
+        {
+            return def;
+        }
+
+        return new Size(w, h);
+    }
+
+    public static Font GetFont(XmlNode parent, string node, Font def)
+    {
+        try
+        {
+            XmlNode name = parent.SelectSingleNode(node);
+            if (null == name)
+            {
+                return def;
+            }
+
+            string font = name.Attributes["font"].Value;
+            string size = name.Attributes["size"].Value;
+            string style = name.Attributes["style"].Value;
+            string unit = name.Attributes["unit"].Value;
+
+            double salue = 0;
+            if (false == double.TryParse(size, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out salue))
+            {
+                return def;
+            }
+
+            int svaluee = 0;
+            if (false == int.TryParse(style, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out svaluee))
+            {
+                return def;
+            }
+
+            int uvalue = 0;
+            if (false == int.TryParse(unit, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out uvalue))
+            {
+                return def;
+            }
+
+            return new Font(font, (float)salue, (System.Drawing.FontStyle)svaluee, (System.Drawing.GraphicsUnit)uvalue);
+        }
+        catch
+        {
+        }
+
+        return def;
+    }
+
+    public static List<string> SelectTextList(XmlNode parent, string node, bool eN)
+    {
+        List<string> vals = new List<string>();
+
+        XmlNode enode = parent;
+        if (false == string.IsNullOrEmpty(node))
+        {
+            enode = XmlHelper.FindNode(parent, node);
+        }
+
+        if ((null != enode) && (enode.ChildNodes.Count > 0))
+        {
+            for (int ei = 0; ei < enode.ChildNodes.Count; ei++)
+            {
+                try
+                {
+                    string val = XmlHelper.UnescapeValue(enode.ChildNodes[ei].InnerText);
+                    if (false == string.IsNullOrEmpty(val))
+                    {
+                       vals.Add(val);
+                    }
+                    else if (eN)
+                    {
+                        vals.Add(string.Empty);
+                    }
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        return vals;
+    }
+
+    public static string WrapElement(string name, string value)
+    {
+        return "<" + name + ">" + XmlHelper.EscapeValue(value) + "</" + name + ">";
+    }
+
+    public static string WrapInt(string name, int value)
+    {
+        return XmlHelper.WrapElement(name, value.ToString(NumberFormatInfo.InvariantInfo));
+    }
+
+    public static string WrapLong(string name, long value)
+    {
+        return XmlHelper.WrapElement(name, value.ToString(NumberFormatInfo.InvariantInfo));
+    }
+
+    public static string WrapDouble(string name, double value)
+    {
+        return XmlHelper.WrapElement(name, value.ToString(NumberFormatInfo.InvariantInfo));
+    }
+
+    public static string WrapBool(string name, bool value)
+    {
+        return XmlHelper.WrapElement(name, value ? "true" : "false");
+    }
+
+    public static string WrapPointF(string name, PointF value)
+    {
+        return XmlHelper.WrapElement(name, value.X.ToString(NumberFormatInfo.InvariantInfo)
+            + "|" + value.Y.ToString(NumberFormatInfo.InvariantInfo));
+    }
+
+    public static string WrapSize(string name, Size value)
+    {
+        return XmlHelper.WrapElement(name, value.Width.ToString(NumberFormatInfo.InvariantInfo)
+            + "|" + value.Height.ToString(NumberFormatInfo.InvariantInfo));
+    }
+
+    public static string WrapColor(string name, Color value)
+    {
+        return XmlHelper.WrapInt(name, value.ToArgb());
+    }
+
+    public static string WrapFont(string name, Font value)
+    {
+        string font = string.Empty;
+        font += "<" + name;
+        font += " " + "font" + "=\"" + value.Name + "\"";
+        font += " " + "size" + "=\"" + value.Size.ToString(NumberFormatInfo.InvariantInfo) + "\"";
+        font += " " + "style" + "=\"" + ((int)value.Style).ToString(NumberFormatInfo.InvariantInfo) + "\"";
+        font += " " + "unit" + "=\"" + ((int)value.Unit).ToString(NumberFormatInfo.InvariantInfo) + "\"";
+        font += " />";
+        return font;
+    }
+
+    public static string ListToXml(string name, List<string> vals, bool eN)
+    {
+        StringBuilder builder = new StringBuilder();
+        XmlHelper.AppendList(builder, name, vals, eN);
+        return builder.ToString();
+    }
+
+    public static void AppendList(StringBuilder builder, string name, List<string> vals, bool eN)
+    {
+        bool haseN = false == string.IsNullOrEmpty(name);
+        if (haseN)
+        {
+            builder.AppendLine("<" + name + ">");
+        }
+
+        for (int vi = 0; vi < vals.Count; vi++)
+        {
+            if (false == string.IsNullOrEmpty(vals[vi]))
+            {
+                builder.AppendLine("<n>" + XmlHelper.EscapeValue(vals[vi]) + "</n>");
+            }
+            else if (eN)
+            {
+                builder.AppendLine("<n />");
+            }
+        }
+
+        if (haseN)
+        {
+            builder.AppendLine("</" + name + ">");
+        }
+    }
+}

@@ -1,0 +1,815 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+
+public class PaintHostControl : UserControl
+{
+	public PaintHostControl()
+		: base()
+	{
+	}
+
+	protected override void OnPaint(PaintEventArgs e)
+	{
+		base.OnPaint(e);
+		PaintContent(e.Graphics, new RectangleF(0, 0, this.Size.Width - 1, this.Size.Height - 1));
+	}
+
+	public virtual void PaintContent(System.Drawing.Graphics e, RectangleF x)
+	{ }
+}
+
+public sealed class ProfileSettings : XmlConfigLoader
+{
+	public bool FirstFlag = false;
+	public bool SecondFlag = false;
+	public bool ThirdFlag = false;
+	public bool FourthFlag = false;
+	public MainWindowSettings WindowSection = new MainWindowSettings();
+	public WindowBoundsSettings DisplaySection = new WindowBoundsSettings();
+	public AppearanceSettings AdvancedSection = new AppearanceSettings();
+	public List<string> RecentItems = new List<string>();
+	public List<string> FavoriteItems = new List<string>();
+
+	public ProfileSettings()
+		: base()
+	{
+	}
+
+	protected override bool WriteSection(ConfigReader e)
+	{
+		WindowSection.ReadFrom(e, StringTable.Get(-300769650));
+		DisplaySection.ReadFrom(e, StringTable.Get(-300789090));
+		AdvancedSection.ReadFrom(e, StringTable.Get(-300789061));
+
+		FirstFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300789051), string.Empty), false);
+		SecondFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788995), string.Empty), false);
+		ThirdFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788459), string.Empty), false);
+		FourthFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788430), string.Empty), false);
+
+		RecentItems = e.Read(StringTable.Get(-300788397));
+		FavoriteItems = e.Read(StringTable.Get(-300788363));
+
+		return true;
+	}
+
+	protected override bool WriteText(System.Text.StringBuilder e)
+	{
+		int max = 50;
+		if (RecentItems.Count > max)
+		{
+			RecentItems.RemoveRange(max, RecentItems.Count - max);
+		}
+
+		if (FavoriteItems.Count > max)
+		{
+			FavoriteItems.RemoveRange(max, FavoriteItems.Count - max);
+		}
+
+
+		e.AppendLine(StringTable.Get(-300769621));
+		e.AppendLine(StringTable.Get(-300769605));
+		WindowSection.WriteTo(e);
+
+		e.AppendLine(StringTable.Get(-300769585));
+		e.AppendLine(StringTable.Get(-300788330));
+		DisplaySection.WriteTo(e);
+
+		e.AppendLine(StringTable.Get(-300788294));
+		e.AppendLine(StringTable.Get(-300788287));
+		AdvancedSection.WriteTo(e);
+
+		e.AppendLine(StringTable.Get(-300788270));
+		e.AppendLine(StringTable.Get(-300766979));
+		e.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300788250), FirstFlag));
+		e.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300788736), SecondFlag));
+
+		e.AppendLine(StringTable.Get(-300766453));
+		e.AppendLine(StringTable.Get(-300788694));
+		e.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300788677), ThirdFlag));
+		e.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300788661), FourthFlag));
+
+		e.AppendLine(StringTable.Get(-300788645));
+		e.AppendLine(StringTable.Get(-300791461));
+		e.AppendLine(StringTable.Get(-300788694));
+		foreach (string p in RecentItems)
+		{
+			e.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300750404), p));
+		}
+
+		e.AppendLine(StringTable.Get(-300788645));
+
+		e.AppendLine(StringTable.Get(-300788629));
+		foreach (string p in FavoriteItems)
+		{
+			e.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300750404), p));
+		}
+		e.AppendLine(StringTable.Get(-300788613));
+		e.AppendLine(StringTable.Get(-300791435));
+		e.AppendLine(StringTable.Get(-300769582));
+
+		return true;
+	}
+}
+
+public sealed class AboutPanel : BufferedUserControl
+{
+	protected ProfileSelector infoPanel = null;
+
+	private LinkTextBox linkText = null;
+	private System.Windows.Forms.GroupBox groupBox = null;
+	private System.EventHandler changedHandler = null;
+
+	public AboutPanel():base()
+	{
+		InitializeComponent();
+		infoPanel.AddSelectionChanged(new EventHandler(RaiseChanged));
+		linkText.AddLinkHandler(new LinkTextBox.LinkClickHandler(OnLinkClicked));
+	}
+
+	private void InitializeComponent()
+	{
+		this.groupBox = new System.Windows.Forms.GroupBox();
+		this.linkText = new LinkTextBox();
+		this.infoPanel = new ProfileSelector();
+		this.groupBox.SuspendLayout();
+		this.SuspendLayout();
+
+		this.groupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+		this.groupBox.Controls.Add(this.linkText);
+		this.groupBox.Controls.Add(this.infoPanel);
+		this.groupBox.Location = new System.Drawing.Point(0, 0);
+		this.groupBox.Name = StringTable.Get(-300746816);
+		this.groupBox.Size = new System.Drawing.Size(305, 238);
+		this.groupBox.TabIndex = 0;
+		this.groupBox.TabStop = false;
+		this.groupBox.Text = StringTable.Get(-300754986);
+
+		this.linkText.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+		this.linkText.BackColor = SystemColors.Control;
+		this.linkText.BorderStyle = BorderStyle.None;
+		this.linkText.Location = new System.Drawing.Point(13, 30);
+		this.linkText.Name = StringTable.Get(-300755055);
+		this.linkText.Size = new System.Drawing.Size(282, 117);
+		this.linkText.TabIndex = 3;
+		this.linkText.Text = StringTable.Get(-300764805);
+
+		this.infoPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+		this.infoPanel.Location = new System.Drawing.Point(10, 153);
+		this.infoPanel.Name = StringTable.Get(-300755026);
+		this.infoPanel.Size = new System.Drawing.Size(282, 72);
+		this.infoPanel.TabIndex = 2;
+
+		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+		this.Controls.Add(this.groupBox);
+		this.Name = StringTable.Get(-300746776);
+		this.Size = new System.Drawing.Size(305, 238);
+		this.groupBox.ResumeLayout(false);
+		this.ResumeLayout(false);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+	public void AddChangedHandler(System.EventHandler e)
+	{
+		changedHandler += e;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+	public void RemoveChangedHandler(System.EventHandler e)
+	{
+		changedHandler -= e;
+	}
+
+	protected override void OnLoad(System.EventArgs e)
+	{
+		base.OnLoad(e);
+		RefreshContent();
+	}
+
+	private void OnLinkClicked(object e, string x, System.Windows.Forms.MouseEventArgs y)
+	{
+		try
+		{
+			System.Diagnostics.Process.Start(infoPanel.GetProfile().description);
+		}
+		catch { }
+	}
+
+	protected void RaiseChanged(object e, System.EventArgs x)
+	{
+		if (changedHandler != null)
+		{
+			changedHandler(e, null);
+		}
+	}
+
+	public override void ApplyContext(SelectionManager e, string x)
+	{
+		base.ApplyContext(e, x);
+
+		infoPanel.ApplyContext(e, x);
+	}
+
+	public override void RefreshContent()
+	{
+		SuspendLayout();
+
+		groupBox.Text = TranslateText(StringTable.Get(-300747252), StringTable.Get(-300754986));
+
+		System.Text.StringBuilder e = new System.Text.StringBuilder();
+		e.AppendLine(StringTable.Get(-300754949));
+		e.AppendLine(StringTable.Get(-300755399));
+		e.AppendLine(StringTable.Get(-300755350));
+		e.AppendLine(string.Empty);
+
+		e.AppendLine(StringTable.Get(-300755318));
+		e.AppendLine(StringTable.Get(-300755269));
+		e.AppendLine(StringTable.Get(-300755230));
+
+		e.AppendLine(StringTable.Get(-300754645));
+		e.AppendLine(StringTable.Get(-300754623));
+		linkText.SetContent(TranslateText(StringTable.Get(-300754557), e.ToString()));
+
+		infoPanel.UpdateColors();
+
+		ResumeLayout();
+	}
+
+
+	public void BindHandlers(ConfigRecord e, ProfileController x)
+	{
+		infoPanel.Bind(e, x);
+	}
+}
+
+public sealed class ShapeCanvas : PaintHostControl
+{
+	public delegate void ItemHandler(ItemEventArgs e);
+	public sealed class ItemEventArgs
+	{
+		public ChartSeries Shape = null;
+		public Graphics Graphics = null;
+		public RectangleF Bounds = new RectangleF();
+		public bool Handled = true;
+
+		public ItemEventArgs(ChartSeries e, Graphics x, RectangleF y, bool handled)
+		{
+			Shape = e;
+			Graphics = x;
+			Bounds = y;
+			Handled = handled;
+		}
+	}
+
+	private ItemHandler itemHandler = null;
+
+	private ChartSeries currentShape = new ChartSeries();
+	private PaintBrushStyle brushStyle = new PaintBrushStyle();
+
+	private ElementList elements = new ElementList();
+
+	public ShapeCanvas() :base()
+	{
+		currentShape = NodeHelper.CreateElement(Color.FromArgb(64, 64, 64), 6.0, 2);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+	public void AddItemHandler(ItemHandler e)
+	{
+		itemHandler += e;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+	public void RemoveItemHandler(ItemHandler e)
+	{
+		itemHandler -= e;
+	}
+
+	protected bool DispatchItem(ChartSeries e, System.Drawing.Graphics x, RectangleF y)
+	{
+		if (itemHandler == null)
+			return false;
+
+		ItemEventArgs args = new ItemEventArgs(e, x, y, true);
+		itemHandler(args);
+		return !args.Handled;
+	}
+
+	public ChartSeries GetCurrentShape()
+	{
+		return currentShape;
+	}
+
+	public override void PaintContent(System.Drawing.Graphics e, System.Drawing.RectangleF x)
+	{
+		base.PaintContent(e, x);
+
+		bool trgs;
+		foreach (ChartSeries v in elements)
+		{
+			trgs = false;
+
+			if (NodeHelper.IsBracketed(v))
+			{
+				trgs = DispatchItem(v, e, x);
+			}
+
+			if (!trgs)
+			{
+				v.Draw(e, x, 1.0f, brushStyle, false);
+			}
+		}
+	}
+	public void SetCurrentShape(ChartSeries e)
+	{
+		currentShape = e;
+		elements.Clear();
+		if (e != null)
+		{
+			NodeHelper.CollectVisible(e, elements);
+		}
+	}
+}
+
+public sealed class ColorSwatch2 : Label
+{
+	private System.Windows.Forms.ColorDialog colorDialog = null;
+
+	public ColorSwatch2()
+		: base()
+	{
+		this.SetStyle(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint, true);
+		this.SetStyle(System.Windows.Forms.ControlStyles.UserPaint, true);
+	}
+
+	protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+	{
+		base.OnPaint(e);
+		e.Graphics.DrawLine(System.Drawing.SystemPens.ControlDark, 0, 0, this.Width - 1, 0);
+		e.Graphics.DrawLine(System.Drawing.SystemPens.ControlDark, 0, 0, 0, this.Height - 1);
+		e.Graphics.DrawLine(System.Drawing.SystemPens.ControlLight, this.Width - 1, this.Height - 1, this.Width - 1, 0);
+		e.Graphics.DrawLine(System.Drawing.SystemPens.ControlLight, this.Width - 1, this.Height - 1, 0, this.Height - 1);
+		e.Graphics.FillRectangle(new System.Drawing.SolidBrush(this.BackColor), 1, 1, this.Width - 2, this.Height - 2);
+	}
+
+	protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
+	{
+		base.OnMouseUp(e);
+		if (colorDialog == null)
+		{
+			colorDialog = new System.Windows.Forms.ColorDialog();
+			colorDialog.FullOpen = true;
+		}
+		colorDialog.Color = this.BackColor;
+		if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+		{
+			this.BackColor = colorDialog.Color;
+			this.Invalidate();
+		}
+	}
+}
+
+public sealed class LengthPrefixedBytes
+{
+	private byte[] data = null;
+
+	public LengthPrefixedBytes()
+	{
+		this.data = new byte[8];
+
+		using (System.Security.Cryptography.RandomNumberGenerator r = System.Security.Cryptography.RandomNumberGenerator.Create())
+		{
+			byte[] b = new byte[1];
+			for (int i = 0; i < 8; i++)
+			{
+				do
+				{
+					r.GetBytes(b);
+				}
+				while (b[0] >= 244);
+				this.data[i] = (byte)(b[0] % 61);
+			}
+		}
+	}
+
+	public LengthPrefixedBytes(string str)
+	{
+		ParseText(str);
+	}
+
+	public void ReadFrom(ref byte[] p, int i)
+	{
+		int l = p[i];
+		data = new byte[l];
+		for (int n = 0; n < data.Length; n++)
+		{
+			data[n] = p[i + 1 + n];
+		}
+	}
+
+	public void WriteTo(ref byte[] p, int i)
+	{
+		if (data == null)
+		{
+			p[i] = (byte)0;
+			return;
+		}
+
+		p[i] = (byte)data.Length;
+		data.CopyTo(p, i + 1);
+	}
+
+	public void ParseText(string str)
+	{
+		if (string.IsNullOrEmpty(str))
+		{
+			data = null;
+			return;
+		}
+
+		int l = TextCodec.Convert(str[0]);
+		data = new byte[l];
+		for (int i = 0; i < data.Length; i++)
+		{
+			data[i] = (byte)TextCodec.Convert(str[i + 1]);
+		}
+	}
+
+	public override string ToString()
+	{
+		if (data == null)
+		{
+			return string.Empty;
+		}
+
+		string str = string.Empty;
+		str += TextCodec.Convert((byte)data.Length);
+		for (int i = 0; i < data.Length; i++)
+		{
+			str += TextCodec.Convert(data[i]);
+		}
+		return str;
+	}
+
+	public int GetLength()
+	{
+		if (data == null)
+		{
+			return 0;
+		}
+
+		return data.Length;
+	}
+
+	public int DigitAt(int e)
+	{
+		if (data == null || e < 0 || e >= data.Length)
+		{
+			return 0;
+		}
+		return (int)(data[e] % 10);
+	}
+}
+
+public sealed class ButtonDialog : BaseForm
+{
+	public enum ButtonSet
+	{
+		None = 0,
+		Apply = 1,
+		Close = 2,
+		Ok = 3,
+		Cancel = 4,
+		Yes = 5,
+		No = 6,
+
+		ApplyClose = 10,
+		OkCancel = 11,
+		YesNo = 12,
+	}
+
+	private System.ComponentModel.IContainer components = null;
+
+	protected OwnerDrawListBox pageList = null;
+	protected System.Windows.Forms.Panel ContentPanel = null;
+	protected System.Windows.Forms.Button FirstButton = null;
+	protected System.Windows.Forms.Button SecondButton = null;
+	protected HelpLinkLabel HelpLink = null;
+
+	public ButtonDialog() : this(null)
+	{
+	}
+
+	private ButtonSet buttonSet = ButtonSet.ApplyClose;
+	public ButtonDialog(object e)
+	{
+		InitializeComponent();
+		WireOptionList(this.pageList, e);
+		SetButtonSet(ButtonSet.ApplyClose);
+
+		this.FirstButton.Click += new EventHandler(OnButtonClick);
+		this.SecondButton.Click += new EventHandler(OnButtonClick);
+		this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnHelpLinkClicked);
+	}
+
+	protected override void Dispose(bool e)
+	{
+		if (e && components != null)
+		{
+			components.Dispose();
+		}
+
+		base.Dispose(e);
+	}
+
+	private void InitializeComponent()
+	{
+		this.pageList = new OwnerDrawListBox();
+		this.ContentPanel = new System.Windows.Forms.Panel();
+		this.FirstButton = new System.Windows.Forms.Button();
+		this.SecondButton = new System.Windows.Forms.Button();
+		this.HelpLink = new HelpLinkLabel();
+		this.SuspendLayout();
+
+		this.pageList.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+        | System.Windows.Forms.AnchorStyles.Left)));
+		this.pageList.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+		this.pageList.FormattingEnabled = true;
+		this.pageList.SetIndent(16);
+		this.pageList.IntegralHeight = false;
+		this.pageList.ItemHeight = 16;
+		this.pageList.Location = new System.Drawing.Point(8, 8);
+		this.pageList.Name = StringTable.Get(-300769138);
+		this.pageList.SetSelectedEntry((OwnerDrawListBox.ListEntry)null);
+		this.pageList.SetShowConnectors(false);
+		this.pageList.Size = new System.Drawing.Size(145, 269);
+		this.pageList.TabIndex = 0;
+
+		this.ContentPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+        | System.Windows.Forms.AnchorStyles.Left)
+        | System.Windows.Forms.AnchorStyles.Right)));
+		this.ContentPanel.Location = new System.Drawing.Point(161, 8);
+		this.ContentPanel.Name = StringTable.Get(-300769133);
+		this.ContentPanel.Size = new System.Drawing.Size(323, 269);
+		this.ContentPanel.TabIndex = 1;
+
+		this.FirstButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+		this.FirstButton.Location = new System.Drawing.Point(328, 285);
+		this.FirstButton.Name = StringTable.Get(-300769113);
+		this.FirstButton.Size = new System.Drawing.Size(75, 23);
+		this.FirstButton.TabIndex = 3;
+		this.FirstButton.Text = StringTable.Get(-300769099);
+		this.FirstButton.UseVisualStyleBackColor = true;
+
+		this.SecondButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+		this.SecondButton.Location = new System.Drawing.Point(409, 285);
+		this.SecondButton.Name = StringTable.Get(-300769087);
+		this.SecondButton.Size = new System.Drawing.Size(75, 23);
+		this.SecondButton.TabIndex = 4;
+		this.SecondButton.Text = StringTable.Get(-300769057);
+		this.SecondButton.UseVisualStyleBackColor = true;
+
+		this.HelpLink.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+		this.HelpLink.AutoSize = true;
+		this.HelpLink.LinkArea = new System.Windows.Forms.LinkArea(0, 0);
+		this.HelpLink.Location = new System.Drawing.Point(12, 290);
+		this.HelpLink.Name = StringTable.Get(-300769045);
+		this.HelpLink.Size = new System.Drawing.Size(33, 13);
+		this.HelpLink.TabIndex = 2;
+		this.HelpLink.Visible = false;
+		this.HelpLink.SetCaption(StringTable.Get(-300769027));
+
+		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		this.ClientSize = new System.Drawing.Size(492, 316);
+		this.Controls.Add(this.HelpLink);
+		this.Controls.Add(this.FirstButton);
+		this.Controls.Add(this.SecondButton);
+		this.Controls.Add(this.ContentPanel);
+		this.Controls.Add(this.pageList);
+		this.MinimizeBox = false;
+		this.MinimumSize = new System.Drawing.Size(500, 350);
+		this.Name = StringTable.Get(-300768503);
+		this.ShowIcon = false;
+		this.ShowInTaskbar = false;
+		this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+		this.Text = StringTable.Get(-300768482);
+		this.ResumeLayout(false);
+		this.PerformLayout();
+	}
+
+	public ButtonSet GetButtonSet()
+	{
+		return buttonSet;
+	}
+
+	public void SetButtonSet(ButtonSet e)
+	{
+		buttonSet = e;
+		UpdateButtons();
+	}
+
+	public string GetHelpText()
+	{
+		return HelpLink.GetCaption();
+	}
+
+	public void SetHelpText(string e)
+	{
+		HelpLink.SetCaption(e);
+		HelpLink.Visible = !string.IsNullOrEmpty(HelpLink.GetCaption());
+	}
+
+	private void OnPageSelected(object e, System.EventArgs x)
+	{
+		try
+		{
+			OwnerDrawListBox.ListEntry y = pageList.GetSelectedEntry();
+			if (y == null)
+			{
+				return;
+			}
+
+			if (y.Value == null)
+			{
+				for (int i = pageList.SelectedIndex + 1; i < pageList.Items.Count; i++)
+				{
+					if (((OwnerDrawListBox.ListEntry)pageList.Items[i]).Value != null)
+					{
+						y = (OwnerDrawListBox.ListEntry)pageList.Items[i];
+						break;
+					}
+				}
+			}
+
+			if (y.Value == null)
+			{
+				return;
+			}
+
+			Control c = (Control)y.Value;
+			c.Location = new System.Drawing.Point(0, 0);
+			c.Size = ContentPanel.ClientSize;
+			c.Dock = DockStyle.Fill;
+
+			if (ContentPanel.Controls.Count > 0)
+			{
+				if (ContentPanel.Controls[0] == c)
+				{
+					return;
+				}
+				ContentPanel.Controls.Add(c);
+				ContentPanel.Controls.RemoveAt(0);
+			}
+			else
+			{
+				ContentPanel.Controls.Add(c);
+			}
+		}
+		catch { }
+	}
+
+	private void OnHelpLinkClicked(object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs x)
+	{
+		HandleHelpLink(x);
+	}
+
+	private void OnButtonClick(object e, System.EventArgs x)
+	{
+		ApplyButtonSet((ButtonSet)((Button)e).Tag);
+	}
+
+	protected void UpdateButtons()
+	{
+		if (buttonSet == ButtonSet.None)
+		{
+			SetupButton(this.FirstButton, ButtonSet.None);
+			SetupButton(this.SecondButton, ButtonSet.None);
+		}
+		else if (buttonSet == ButtonSet.Apply)
+		{
+			SetupButton(this.FirstButton, ButtonSet.None);
+			SetupButton(this.SecondButton, ButtonSet.Apply);
+		}
+		else if (buttonSet == ButtonSet.Close)
+		{
+			SetupButton(this.FirstButton, ButtonSet.None);
+			SetupButton(this.SecondButton, ButtonSet.Close);
+		}
+		else if (buttonSet == ButtonSet.Ok)
+		{
+			SetupButton(this.FirstButton, ButtonSet.None);
+			SetupButton(this.SecondButton, ButtonSet.Ok);
+		}
+		else if (buttonSet == ButtonSet.Cancel)
+		{
+			SetupButton(this.FirstButton, ButtonSet.None);
+			SetupButton(this.SecondButton, ButtonSet.Cancel);
+		}
+		else if (buttonSet == ButtonSet.Yes)
+		{
+			SetupButton(this.FirstButton, ButtonSet.None);
+			SetupButton(this.SecondButton, ButtonSet.Yes);
+		}
+		else if (buttonSet == ButtonSet.No)
+		{
+			SetupButton(this.FirstButton, ButtonSet.None);
+			SetupButton(this.SecondButton, ButtonSet.No);
+		}
+
+		else if (buttonSet == ButtonSet.ApplyClose)
+		{
+			SetupButton(this.FirstButton, ButtonSet.Apply);
+			SetupButton(this.SecondButton, ButtonSet.Close);
+		}
+		else if (buttonSet == ButtonSet.OkCancel)
+		{
+			SetupButton(this.FirstButton, ButtonSet.Ok);
+			SetupButton(this.SecondButton, ButtonSet.Close);
+		}
+		else if (buttonSet == ButtonSet.YesNo)
+		{
+			SetupButton(this.FirstButton, ButtonSet.Yes);
+			SetupButton(this.SecondButton, ButtonSet.No);
+		}
+	}
+
+	private void SetupButton(Button e, ButtonSet x)
+	{
+		e.Tag = x;
+		e.Visible = !(x == ButtonSet.None);
+
+		string v = string.Empty;
+		if (x == ButtonSet.None)
+		{
+			v = TranslateText(StringTable.Get(-300768465), string.Empty);
+		}
+		else if (x == ButtonSet.Apply)
+		{
+			v = TranslateText(StringTable.Get(-300768464), StringTable.Get(-300769099));
+		}
+		else if (x == ButtonSet.Close)
+		{
+			v = TranslateText(StringTable.Get(-300768444), StringTable.Get(-300769057));
+		}
+		else if (x == ButtonSet.Ok)
+		{
+			v = TranslateText(StringTable.Get(-300768408), StringTable.Get(-300768389));
+		}
+		else if (x == ButtonSet.Cancel)
+		{
+			v = TranslateText(StringTable.Get(-300768398), StringTable.Get(-300768359));
+		}
+		else if (x == ButtonSet.Yes)
+		{
+			v = TranslateText(StringTable.Get(-300768364), StringTable.Get(-300768346));
+		}
+		else if (x == ButtonSet.No)
+		{
+			v = TranslateText(StringTable.Get(-300768336), StringTable.Get(-300768317));
+		}
+		e.Text = v;
+	}
+
+	protected void WireOptionList(OwnerDrawListBox e, object x)
+	{
+		e.SelectedIndexChanged += new EventHandler(OnPageSelected);
+	}
+
+	protected void ApplyButtonSet(ButtonSet e)
+	{ }
+
+	protected void HandleHelpLink(System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+	{ }
+
+	public override void Initialize()
+	{
+		foreach (OwnerDrawListBox.ListEntry item in pageList.Items)
+		{
+			item.DisplayText = TranslateText(item.SearchText, item.RawText);
+			if(item.Value is ILocalizable)
+			{
+				(item.Value as ILocalizable).Localize();
+			}
+		}
+
+		pageList.Invalidate();
+	}
+
+	public void CommitPages()
+	{
+		foreach (OwnerDrawListBox.ListEntry item in pageList.Items)
+		{
+			if (item.Value is BufferedUserControl)
+			{
+				(item.Value as BufferedUserControl).CommitChanges();
+			}
+		}
+	}
+}
