@@ -10,6 +10,11 @@ public class BaseForm : System.Windows.Forms.Form, ILocalizable
     {
     }
 
+    public void Localize()
+    {
+        Initialize();
+    }
+
     public virtual void TranslateResource(SelectionManager selection, string itemName)
     {
         language.SetLanguage(selection, itemName);

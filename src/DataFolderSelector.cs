@@ -122,6 +122,6 @@ public sealed class DataFolderSelector : XmlConfigLoader
             }
         }
         catch { }
-        return Application.ExecutablePath;
+        return Application.StartupPath;
     }
 }

@@ -131,6 +131,7 @@ public sealed class XmlHelper
         }
 
         string xml = val;
+        xml = xml.Replace("&", "&amp;");
         xml = xml.Replace("\"", "&quot;");
         xml = xml.Replace("<", "&lt;");
         xml = xml.Replace(">", "&gt;");

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.IO;
+
+public static class FileListing
+{
+	// The files of a folder that match a pattern, optionally with those of its subfolders; none when the folder is missing.
+	public static List<string> GetFiles(string dir, string pattern, bool recursive)
+	{
+		List<string> files = new List<string>();
+		if (!string.IsNullOrEmpty(dir) && Directory.Exists(dir))
+		{
+			files.AddRange(Directory.GetFiles(dir, pattern, recursive ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly));
+		}
+		return files;
+	}
+}

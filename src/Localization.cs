@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+
+// A window or panel whose texts can be applied again in the current language.
+public interface ILocalizable
+{
+	void Localize();
+}
+
+// The texts of the chosen language, by key. With no language loaded it holds nothing,
+// and every text stays its default.
+public class SelectionManager
+{
+	private readonly Dictionary<string, string> texts = new Dictionary<string, string>();
+
+	public string Find(string key)
+	{
+		string text;
+		return key != null && texts.TryGetValue(key, out text) ? text : null;
+	}
+}
+
+// One window's view of the language: its keys are looked up under the window's own prefix.
+public class ResourceLookup
+{
+	private SelectionManager selection;
+	private string prefix = string.Empty;
+
+	public void SetLanguage(SelectionManager selection, string prefix)
+	{
+		this.selection = selection;
+		this.prefix = prefix ?? string.Empty;
+	}
+
+	public string GetItemString(string key, string defaultValue)
+	{
+		string text = selection == null ? null : selection.Find(prefix + key);
+		return text ?? defaultValue;
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+public class StartTests
+{
+	[Fact]
+	public void NoArgumentPrintsUsageAndFails()
+	{
+		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\"");
+		info.UseShellExecute = false;
+		info.RedirectStandardError = true;
+		using (Process process = Process.Start(info))
+		{
+			string error = process.StandardError.ReadToEnd();
+			process.WaitForExit();
+			Assert.NotEqual(0, process.ExitCode);
+			Assert.Contains("usage:", error);
+		}
+	}
+}
