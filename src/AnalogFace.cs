@@ -5,6 +5,11 @@ public sealed class AnalogFace : ClockPart
 {
     public bool ShowSecondHand;
 
+    public void cyv(bool show)
+    {
+        this.ShowSecondHand = show;
+    }
+
     public void Draw(Graphics graphics, RectangleF bounds, System.DateTime time, Color color, bool inverted)
     {
         Color drawColor = inverted ? Color.FromArgb((int)color.A, 255 - (int)color.R, 255 - (int)color.G, 255 - (int)color.B) : color;

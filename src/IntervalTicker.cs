@@ -58,6 +58,7 @@ public sealed class IntervalTicker
 
   switch (intervalType_)
   {
+   case TimeUnit.Combined:
    case TimeUnit.seconds : _Value = System.DateTime.Now.Second;      break;
    case TimeUnit.minutes : _Value = System.DateTime.Now.Minute;      break;
    case TimeUnit.hours   : _Value = System.DateTime.Now.Hour;        break;
@@ -72,5 +73,5 @@ public sealed class IntervalTicker
   }
  }
 
- public enum TimeUnit {disabled = 0, seconds, minutes, hours, days}
+ public enum TimeUnit {disabled = 0, seconds, minutes, hours, days, Combined}
 }

@@ -683,6 +683,16 @@ public sealed partial class ControlResizer
         {
             SetAll(bValue);
         }
+        ///<summary>Sets all flags to the given value.</summary>
+        public void SetAll(bool bValue)
+        {
+            body = left = top = right = bottom = bValue;
+        }
+        ///<summary>Gets if any flag is set.</summary>
+        public bool GetAny()
+        {
+            return body || left || top || right || bottom;
+        }
     }
     ///<summary>
     ///Controls the <see cref="System.Windows.Forms.Cursor"/>'s that
@@ -723,5 +733,11 @@ public sealed partial class ControlResizer
         ///the move process within the <see cref="System.Windows.Forms.Control"/>.
         ///</summary>
         public Cursor moveCursor = Cursors.SizeAll;
+        ///<summary>Same as <see cref="defaultCursor"/>.</summary>
+        public Cursor Default
+        {
+            get { return defaultCursor; }
+            set { defaultCursor = value; }
+        }
     }
 }

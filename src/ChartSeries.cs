@@ -1,0 +1,177 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Text;
+using System.Xml;
+
+// One element of a vector drawing (a clock skin, a window background): a shape or a text placed in a rectangle
+// given relative to the drawing area (eku,ekv = X1,Y1; ekw,ekx = X2,Y2), with a fill and an outline, and child elements.
+public sealed class ChartSeries
+{
+	public string ekr = string.Empty;	// name
+	public string eks = string.Empty;	// text (drawn when not empty)
+	public bool ekt = true;			// visible
+	public int ejp = 1;				// shape: 1 rectangle, 2 ellipse, 3 diamond
+	public double ejq;				// corner radius
+	public int ejr = 2;				// radius mode: 1 relative, 2 absolute, 3 percent
+	public int ejs;					// fill mode (DrawingHelpers.CreateFillBrush)
+	public Color ejt = Color.Empty;	// fill colour
+	public Color eju = Color.Empty;	// second fill colour
+	public int ejv = -1;			// line style (DrawingHelpers.CreateStrokePen)
+	public double ejw = 1.0;		// line width
+	public Color ejx = Color.Empty;	// line colour
+	public double eku;
+	public double ekv;
+	public double ekw = 1.0;
+	public double ekx = 1.0;
+	public ElementList eky = new ElementList();
+	public string Definition = string.Empty;	// gradient "alpha|RGB(r,g,b)|Loc(x,y)|Loc(x,y)"
+	public int Index;
+	public string Font = "Arial";
+
+	public ElementList Children { get { return eky; } }
+	public double StartX { get { return eku; } set { eku = value; } }
+	public double StartY { get { return ekv; } set { ekv = value; } }
+	public double EndX { get { return ekw; } set { ekw = value; } }
+	public double EndY { get { return ekx; } set { ekx = value; } }
+
+	public void Draw(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
+	{
+		elb(g, bounds, scale, style, withChildren);
+	}
+
+	public void elb(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
+	{
+		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + eku * bounds.Width, bounds.Y + ekv * bounds.Height,
+			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
+		GraphicsPath path = ekd(r);
+		Brush brush = DrawingHelpers.CreateFillBrush(r, ejs, style.Apply(ejt), style.Apply(eju));
+		Pen pen = DrawingHelpers.CreateStrokePen(ejv, style.Apply(ejx), ejw * scale);
+		if (path != null && brush != null)
+		{
+			g.FillPath(brush, path);
+		}
+		if (path != null && pen != null)
+		{
+			g.DrawPath(pen, path);
+		}
+		string[] parts = Definition.Split('|');
+		if (parts.Length == 4)
+		{
+			float[] rgb = Arguments(parts[1]), from = Arguments(parts[2]), to = Arguments(parts[3]);
+			Color color = style.Apply(Color.FromArgb((int)(255 * Arguments(parts[0])[0]), (int)rgb[0], (int)rgb[1], (int)rgb[2]));
+			PointF a = new PointF(r.X + from[0] * r.Width, r.Y + from[1] * r.Height);
+			PointF b = new PointF(r.X + to[0] * r.Width, r.Y + to[1] * r.Height + 0.01f);
+			using (LinearGradientBrush gradient = new LinearGradientBrush(a, b, color, Color.FromArgb(0, color)))
+			{
+				g.FillRectangle(gradient, r);
+			}
+		}
+		if (withChildren)
+		{
+			foreach (ChartSeries child in eky)
+			{
+				if (child.ekt)
+				{
+					child.elb(g, r, scale, style, true);
+				}
+			}
+		}
+	}
+
+	private static float[] Arguments(string text)
+	{
+		int open = text.IndexOf('(');
+		string[] items = text.Substring(open + 1).TrimEnd(')').Split(',');
+		float[] values = new float[items.Length];
+		for (int i = 0; i < items.Length; i++)
+		{
+			values[i] = float.Parse(items[i], CultureInfo.InvariantCulture);
+		}
+		return values;
+	}
+
+	// The outline of the element in the given rectangle.
+	public GraphicsPath ekd(RectangleF r)
+	{
+		if (!string.IsNullOrEmpty(eks))
+		{
+			return DrawingHelpers.CreateTextPath(r, eks, Font, 0, (int)ContentAlignment.MiddleCenter, 0.8);
+		}
+		if (ejp == 2)
+		{
+			return DrawingHelpers.CreateEllipsePath(r);
+		}
+		if (ejp == 3)
+		{
+			return DrawingHelpers.CreateDiamondPath(r, ejq, ejr);
+		}
+		return DrawingHelpers.CreateRoundedPath(r, ejq, ejr);
+	}
+
+	public bool ekd(XmlNode node)
+	{
+		if (node == null || string.Compare(node.Name, StringTable.bdq(-300756076), true) != 0)
+		{
+			return false;
+		}
+		ekr = XmlHelper.GetNodeText(node, StringTable.bdq(-300784875), string.Empty);
+		eks = XmlHelper.GetNodeText(node, StringTable.bdq(-300784859), string.Empty);
+		ekt = XmlHelper.GetBool(node, StringTable.bdq(-300784663), true);
+		ejp = XmlHelper.GetInt(node, StringTable.bdq(-300784647), 1);
+		ejq = XmlHelper.GetDouble(node, StringTable.bdq(-300785143), 0.0);
+		ejr = XmlHelper.GetInt(node, StringTable.bdq(-300784844), 2);
+		ejs = XmlHelper.GetInt(node, StringTable.bdq(-300784827), 0);
+		ejt = XmlHelper.GetColor(node, StringTable.bdq(-300784812), Color.Empty);
+		eju = XmlHelper.GetColor(node, StringTable.bdq(-300784793), Color.Empty);
+		ejv = XmlHelper.GetInt(node, StringTable.bdq(-300784778), -1);
+		ejw = XmlHelper.GetDouble(node, StringTable.bdq(-300784743), 1.0);
+		ejx = XmlHelper.GetColor(node, StringTable.bdq(-300784725), Color.Empty);
+		Definition = XmlHelper.GetNodeText(node, StringTable.bdq(-300784712), string.Empty);
+		Index = XmlHelper.GetInt(node, StringTable.bdq(-300784695), 0);
+		Font = XmlHelper.GetNodeText(node, StringTable.bdq(-300784679), "Arial");
+		eku = XmlHelper.GetDouble(node, StringTable.bdq(-300785126), 0.0);
+		ekv = XmlHelper.GetDouble(node, StringTable.bdq(-300785131), 0.0);
+		ekw = XmlHelper.GetDouble(node, StringTable.bdq(-300793268), 1.0);
+		ekx = XmlHelper.GetDouble(node, StringTable.bdq(-300785108), 1.0);
+		eky.Clear();
+		foreach (XmlNode childNode in XmlHelper.SelectNodes(node, StringTable.bdq(-300756076)))
+		{
+			ChartSeries child = new ChartSeries();
+			if (child.ekd(childNode))
+			{
+				eky.Add(child);
+			}
+		}
+		return true;
+	}
+
+	public void ekd(StringBuilder builder)
+	{
+		builder.AppendLine("<" + StringTable.bdq(-300756076) + ">");
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.bdq(-300784875), ekr));
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.bdq(-300784859), eks));
+		builder.AppendLine(XmlHelper.WrapBool(StringTable.bdq(-300784663), ekt));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784647), ejp));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300785143), ejq));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784844), ejr));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784827), ejs));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.bdq(-300784812), ejt));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.bdq(-300784793), eju));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784778), ejv));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300784743), ejw));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.bdq(-300784725), ejx));
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.bdq(-300784712), Definition));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784695), Index));
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.bdq(-300784679), Font));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300785126), eku));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300785131), ekv));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300793268), ekw));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300785108), ekx));
+		foreach (ChartSeries child in eky)
+		{
+			child.ekd(builder);
+		}
+		builder.AppendLine("</" + StringTable.bdq(-300756076) + ">");
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+
+// One reminder: its message, when it is due (a day of the year, or weekdays, at a time), how often it repeats,
+// whether it is ticked on, and the section that runs when it is due.
+public sealed class ListEntry
+{
+	public string bxf = string.Empty;			// message
+	public Section bxh = new TextSection();		// what happens when due
+	public int bxi = 1;							// 1 = on a date, 2 = on weekdays
+	public int bxj = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
+	public int bxk = DateTime.Now.Hour;
+	public int bxl = DateTime.Now.Minute;
+	public int bxm;								// repeats after the first time
+	public int bxn = 300;						// seconds between the repeats
+	public int CheckState = 1;					// 1 = on, 2 = off
+
+	public int Kind { get { return bxi; } }
+	public string Text { get { return bxf; } }
+	public int Weekdays { get { return bxj; } }
+
+	public DateTime GetDateTime(bool date, bool time)
+	{
+		return bxo(date, time);
+	}
+
+	// The due day (today for weekday reminders) and/or the due time of today.
+	public DateTime bxo(bool date, bool time)
+	{
+		DateTime day = DateTime.Today;
+		if (date && bxi == 1)
+		{
+			day = new DateTime(day.Year, 1, 1).AddDays(Math.Max(0, bxj - 1));
+		}
+		return time ? day.AddHours(bxk).AddMinutes(bxl) : day;
+	}
+
+	public void bxo(ListEntry target)
+	{
+		target.bxf = bxf;
+		target.bxi = bxi;
+		target.bxj = bxj;
+		target.bxk = bxk;
+		target.bxl = bxl;
+		target.bxm = bxm;
+		target.bxn = bxn;
+		target.CheckState = CheckState;
+		target.bxh = (Section)Activator.CreateInstance(bxh.GetType());
+		bxh.SerializeInto(target.bxh);
+	}
+
+	// The template with the reminder's fields put in: %TEXT% (message), %TIME% and %DATE% (the due time).
+	public string Format(string template, DateTime time)
+	{
+		return template.Replace("%TEXT%", bxf).Replace("%TIME%", time.ToString(StorageKeys.PrimaryKey))
+			.Replace("%DATE%", time.ToString(StorageKeys.SecondaryKey));
+	}
+}

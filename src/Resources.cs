@@ -1,0 +1,12 @@
+// The stopwatch's formats and separators.
+public static class Resources
+{
+	public static string DateTimeType_ToDateTime = "yyyy-MM-dd HH:mm:ss";
+	public static string Stream_ToAlphaType = "+";
+	public static string DoubleWord_ToDigitX2 = "00";
+	public static string Word_DoublyToDigitX1 = "0";
+	public static string FourWord_ToDigitX4 = "000";
+	public static string Word_DoublyToColon = ":";
+	public static string Word_DoublyToPeriod = ".";
+	public static string Character_ToPeriod = "";
+}
