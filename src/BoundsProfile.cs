@@ -44,7 +44,7 @@ public sealed class BoundsProfile : ProfileSet
 	/// <summary>Encodes a layout to ASCII format.</summary>
 	public override bool WriteTo(StringBuilder buffer)
 	{
-		buffer.AppendLine("Notify");
+		buffer.AppendLine("<!--Notify-->");
 		buffer.AppendLine(XmlHelper.WrapDouble("x", this.relativeLeft));
 		buffer.AppendLine(XmlHelper.WrapDouble("y", this.relativeTop));
 		buffer.AppendLine(XmlHelper.WrapDouble("width", this.relativeWidth));

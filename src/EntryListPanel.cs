@@ -6,7 +6,7 @@ using System.Drawing;
 public sealed class EntryListPanel : DocumentViewBase
 {
   private ThemedToolStrip toolStrip;
-  private ItemListBox listBox;
+  private ScheduleListBox listBox;
   private ToolStripButton tsbDelete;
   private ToolStripSeparator tsbDivider;
   private ToolStripButton tsbUp;
@@ -36,7 +36,7 @@ public sealed class EntryListPanel : DocumentViewBase
     // Asignación de métodos de evento para la lista de accesos directos.
     this.listBox.MouseDoubleClick += OnListDoubleClick;
     this.listBox.KeyDown += OnListKeyDown;
-    this.listBox.czj(OnEntryRequested);
+    this.listBox.AddChangeHandler(OnEntryRequested);
   }
   #region "Diseñador"
   private void InitializeComponent()
@@ -51,7 +51,7 @@ public sealed class EntryListPanel : DocumentViewBase
     this.tsbDelete = new ToolStripButton();
     this.tsbDown = new ToolStripButton();
     this.tsbUp = new ToolStripButton();
-    this.listBox = new ItemListBox();
+    this.listBox = new ScheduleListBox();
     this.tableLayoutPanel = new TableLayoutPanel();
     this.toolStrip.SuspendLayout();
     this.tableLayoutPanel.SuspendLayout();
@@ -127,11 +127,11 @@ public sealed class EntryListPanel : DocumentViewBase
     this.tsbUp.ToolTipText = StringTable.bdq(-300796175);
     //IconListBox
     this.listBox.Anchor = ((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right));
-    this.listBox.czk(true);
-    this.listBox.czj(true);
+    this.listBox.SetAllowSingleClick(true);
+    this.listBox.SetAllowDoubleClick(true);
     this.listBox.DrawMode = DrawMode.OwnerDrawFixed;
-    this.listBox.czk(StringTable.bdq(-300751861));
-    this.listBox.czj(StringTable.bdq(-300751361));
+    this.listBox.SetDateFormat(StringTable.bdq(-300751861));
+    this.listBox.SetTimeFormat(StringTable.bdq(-300751361));
     this.listBox.FormattingEnabled = true;
     this.listBox.IntegralHeight = false;
     this.listBox.ItemHeight = 36;
@@ -181,14 +181,14 @@ public sealed class EntryListPanel : DocumentViewBase
       return;
     this.entryDialog.GetSettings().bxo(entry);
     ads.Cache.Add(entry);
-    this.listBox.czj(entry);
+    this.listBox.AddEntry(entry);
     this.listBox.SelectedIndex = this.listBox.Items.Count - 1;
   }
   #endregion
   #region "Métodos de evento para el menú de contexto"
   private void OnDuplicateEntry(object sender, EventArgs args)
   {
-    ListEntry entry = this.listBox.gmi();
+    ListEntry entry = this.listBox.GetSelectedEntry();
     if (entry == null)
       return;
     this.OnNewEntry(entry, null);
@@ -197,7 +197,7 @@ public sealed class EntryListPanel : DocumentViewBase
   #region "Métodos de evento para la barra de herramientas"
   private void OnEditEntry(object sender, EventArgs args)
   {
-    ListEntry entry = this.listBox.gmi();
+    ListEntry entry = this.listBox.GetSelectedEntry();
     if (entry == null)
       return;
     this.entryDialog.SetSettings(entry);
@@ -256,7 +256,7 @@ public sealed class EntryListPanel : DocumentViewBase
       return;
     bool hitBounds = false;
     bool hitItem = false;
-    int hitIndex = this.listBox.czj(args.Location, ref hitBounds, ref hitItem);
+    int hitIndex = this.listBox.HitTestItem(args.Location, ref hitBounds, ref hitItem);
     if (hitIndex < 0 || !hitItem)
       return;
     OnEditEntry(sender, null);
@@ -320,11 +320,11 @@ public sealed class EntryListPanel : DocumentViewBase
       return;
     this.wl = true;
     int index = Math.Max(0, this.listBox.SelectedIndex);
-    this.listBox.czj(this.ads.Identity.azi());
-    this.listBox.czk(this.ads.Identity.azj());
+    this.listBox.SetTimeFormat(this.ads.Identity.azi());
+    this.listBox.SetDateFormat(this.ads.Identity.azj());
     this.listBox.BeginUpdate();
     this.listBox.Items.Clear();
-    this.listBox.czj(this.ads.Cache);
+    this.listBox.AddEntries(this.ads.Cache);
     if (index >= 0 && index < this.listBox.Items.Count)
       this.listBox.SelectedIndex = index;
     this.listBox.EndUpdate();

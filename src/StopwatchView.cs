@@ -270,7 +270,7 @@ public sealed class StopwatchView : DocumentViewBase {
 				for(int c=0; c<this.listView_Main.Columns.Count; ++c) {
 					if(line.Length > 0)
 						line += ",";
-					line += this.listView_Main.Items[i].SubItems[c].Text.Replace(".", ",");
+					line += this.listView_Main.Items[i].SubItems[c].Text.Replace(",", ".");
 				}
 				file += line + "\r\n";
 			}
@@ -289,6 +289,18 @@ public sealed class StopwatchView : DocumentViewBase {
 
 
 	#region control method
+
+	public void OnHotKey(int key) {	// floating display: 3 = reset, 4 = start next
+		if(key == 3) {
+			this.tlsReset_Click(this, EventArgs.Empty);
+		} else if(key == 4 && this.timer.Enabled) {
+			this.tlsLap_Click(this, EventArgs.Empty);
+		} else if(key == 4 && this.button_Resume.Available) {
+			this.tlsResume_Click(this, EventArgs.Empty);
+		} else if(key == 4) {
+			this.tlsStart_Click(this, EventArgs.Empty);
+		}
+	}
 
 	public override void OnActivate() {
 	}
