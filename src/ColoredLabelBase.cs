@@ -40,6 +40,10 @@ public class ColoredLabelBase : ContainerUserControl {
 		return this.textColor;
 	}
 
+	public void TranslateResource(SelectionManager _selection, string _prefix) {
+		this.ApplyContext(_selection, _prefix);
+	}
+
 	public void SetTextColor(Color _color) {
 		this.ApplyTextColor(_color);
 	}

@@ -13,7 +13,7 @@ public sealed class OptionsPanel : ControlPanel
   private GeneralPage generalPage;
   private DisplayOptionsPanel displayOptionsPanel;
   private SlideshowSettingsPanel slideshowSettingsPanel;
-  private AboutPage aboutPage;
+  private AboutPanel aboutPage;
 
   public OptionsPanel(Workspace owner)
   {
@@ -116,7 +116,7 @@ public sealed class OptionsPanel : ControlPanel
     {
       displayOptionsPanel.LoadSettings();
       slideshowSettingsPanel.LoadSettings();
-      aboutPage.LoadFromSettings();
+      aboutPage.RefreshView();
     }
     else
     {
@@ -137,7 +137,7 @@ public sealed class OptionsPanel : ControlPanel
     generalPage.LoadSettings();
     displayOptionsPanel.LoadSettings();
     slideshowSettingsPanel.LoadSettings();
-    aboutPage.LoadFromSettings();
+    aboutPage.RefreshView();
     RefreshPages();
     PageList.SelectedIndex = 0;
   }
@@ -148,7 +148,7 @@ public sealed class OptionsPanel : ControlPanel
     generalPage.SaveTo(manager, prefix + StringTable.Get(-300768086));
     displayOptionsPanel.ApplyDisplayContext(manager, prefix + StringTable.Get(-300768069));
     slideshowSettingsPanel.SaveTo(manager, prefix + StringTable.Get(-300768054));
-    aboutPage.OnSettingChanged(manager, prefix + StringTable.Get(-300768040));
+    aboutPage.ApplyContext(manager, prefix + StringTable.Get(-300768040));
   }
 
   public override void RefreshPages()
@@ -158,7 +158,7 @@ public sealed class OptionsPanel : ControlPanel
     generalPage.UpdateTexts();
     displayOptionsPanel.ApplyLocalizedText();
     slideshowSettingsPanel.UpdateTexts();
-    aboutPage.UpdateLabels();
+    aboutPage.RefreshContent();
     PageList.Invalidate();
   }
 
@@ -182,7 +182,7 @@ public sealed class OptionsPanel : ControlPanel
       displayOptionsPanel.AddChangedHandler(new EventHandler(OnPageChanged));
       slideshowSettingsPanel = new SlideshowSettingsPanel(workspace);
       slideshowSettingsPanel.AddChangedHandler(new EventHandler(OnPageChanged));
-      aboutPage = new AboutPage(workspace);
+      aboutPage = new AboutPanel();
       aboutPage.AddChangedHandler(new EventHandler(OnPageChanged));
     }
 

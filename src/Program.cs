@@ -24,9 +24,35 @@ public static class Program
 		}
 		switch (app)
 		{
+			case "workspace":
+				Workspace workspace = new Workspace();
+				workspace.Load();
+				HostedForm form = OpenWorkspace(workspace);
+				form.Load += delegate { form.BeginInvoke((MethodInvoker)form.Reload); };
+				Application.Run(form);
+				workspace.Save();
+				return 0;
 			default:
 				Console.Error.WriteLine(Usage);
 				return 1;
 		}
+	}
+
+	// The workspace's settings window: OptionsPanel in the tray window, the tray icon showing the host's icon
+	// and a menu to show the window again or quit; every change is saved to the data folder.
+	public static HostedForm OpenWorkspace(Workspace workspace)
+	{
+		OptionsPanel panel = new OptionsPanel(workspace);
+		HostedForm form = new HostedForm();
+		form.Text = workspace.GetTitle();
+		form.MinimumSize = form.Size;
+		TrayMinimizer tray = form.GetHost();
+		tray.GetTrayIcon().Icon = workspace.GetIcon();
+		tray.GetTrayIcon().Text = workspace.GetTitle();
+		tray.GetTrayMenu().Items.Add("Show", null, delegate { form.Reload(); });
+		tray.GetTrayMenu().Items.Add("Exit", null, delegate { form.Close(); });
+		panel.AddSelectionChanged(delegate { workspace.Save(); });
+		form.SetRootNode(panel);
+		return form;
 	}
 }

@@ -109,7 +109,10 @@ public sealed class TrayMinimizer {
 		 ) {
 			 MethodInfo mi = typeof(NotifyIcon).GetMethod("ShowContextMenu",
 			 BindingFlags.NonPublic | BindingFlags.Instance) ;
-			 mi.Invoke(this.notifyIcon,null);
+			 if(mi != null)
+				 mi.Invoke(this.notifyIcon,null);
+			 else
+				 this.contextMenuStrip.Show(Cursor.Position);
 		}
 
 		this.OnTrayMouseUp(_mouseEvent);

@@ -1,0 +1,31 @@
+using System;
+
+public partial class BufferedUserControl
+{
+	private object pendingChange;
+
+	// Restarts the 50 ms wait; when it ends the change handlers get the latest change code as sender.
+	protected void BufferChange(object change)
+	{
+		pendingChange = change;
+		notifier.Restart();
+	}
+
+	protected void AddBufferedChangeHandler(EventHandler handler)
+	{
+		UndoChangedEvent += handler;
+	}
+
+	private void undoRedo_UndoChangedEvent(object sender, EventArgs e)
+	{
+		if (UndoChangedEvent != null)
+		{
+			UndoChangedEvent(pendingChange, null);
+		}
+	}
+
+	// Called when the page is shown.
+	public virtual void RefreshView()
+	{
+	}
+}

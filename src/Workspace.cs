@@ -1,0 +1,78 @@
+using System.Drawing;
+using System.IO;
+using System.Text;
+
+/// <summary>
+/// The options host: its title, its icon and the options the settings pages edit,
+/// kept in the data folder.
+/// </summary>
+public sealed class Workspace
+{
+	public WorkspaceOptions Options = new WorkspaceOptions();
+
+	public string GetTitle()
+	{
+		return Options.Title;
+	}
+
+	public Icon GetIcon()
+	{
+		return AppResources.GetIcon04();
+	}
+
+	public string GetSettingsPath()
+	{
+		return Path.Combine(Program.DataFolder ?? string.Empty, "Workspace.xml");
+	}
+
+	public bool Load()
+	{
+		return Options.LoadFile(GetSettingsPath());
+	}
+
+	public bool Save()
+	{
+		return Options.SaveToFile(GetSettingsPath());
+	}
+}
+
+/// <summary>
+/// The options of a Workspace, read from and written to one settings file.
+/// </summary>
+public sealed class WorkspaceOptions : XmlConfigLoader
+{
+	public string Title = "Workspace";
+	public bool Enabled = true;
+	public int Mode = 1;
+	public Color PrimaryColor = Color.White;
+	public Color SecondaryColor = Color.LightGray;
+	public int Interval = 5;
+	public bool Shuffle;
+
+	protected override bool WriteSection(ConfigReader reader)
+	{
+		string root = StringTable.Get(-300769621).Trim('<', '>') + StringTable.Get(-300769674);
+		Title = reader.GetValue(root + "Title", Title);
+		Enabled = ValueConverter.ParseBool(reader.GetValue(root + "Enabled", null), Enabled);
+		Mode = ValueConverter.ParseInt(reader.GetValue(root + "Mode", null), Mode);
+		PrimaryColor = ValueConverter.ParseColor(reader.GetValue(root + "PrimaryColor", null), PrimaryColor);
+		SecondaryColor = ValueConverter.ParseColor(reader.GetValue(root + "SecondaryColor", null), SecondaryColor);
+		Interval = ValueConverter.ParseInt(reader.GetValue(root + "Interval", null), Interval);
+		Shuffle = ValueConverter.ParseBool(reader.GetValue(root + "Shuffle", null), Shuffle);
+		return true;
+	}
+
+	protected override bool WriteText(StringBuilder builder)
+	{
+		builder.AppendLine(StringTable.Get(-300769621));
+		builder.AppendLine(XmlHelper.WrapElement("Title", Title));
+		builder.AppendLine(XmlHelper.WrapBool("Enabled", Enabled));
+		builder.AppendLine(XmlHelper.WrapInt("Mode", Mode));
+		builder.AppendLine(XmlHelper.WrapColor("PrimaryColor", PrimaryColor));
+		builder.AppendLine(XmlHelper.WrapColor("SecondaryColor", SecondaryColor));
+		builder.AppendLine(XmlHelper.WrapInt("Interval", Interval));
+		builder.AppendLine(XmlHelper.WrapBool("Shuffle", Shuffle));
+		builder.AppendLine(StringTable.Get(-300769582));
+		return true;
+	}
+}
