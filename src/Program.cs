@@ -27,9 +27,7 @@ public static class Program
 			case "workspace":
 				Workspace workspace = new Workspace();
 				workspace.Load();
-				HostedForm form = OpenWorkspace(workspace);
-				form.Load += delegate { form.BeginInvoke((MethodInvoker)form.Reload); };
-				Application.Run(form);
+				Application.Run(OpenWorkspace(workspace));
 				workspace.Save();
 				return 0;
 			default:
@@ -53,6 +51,8 @@ public static class Program
 		tray.GetTrayMenu().Items.Add("Exit", null, delegate { form.Close(); });
 		panel.AddSelectionChanged(delegate { workspace.Save(); });
 		form.SetRootNode(panel);
+		// The first showing parks the window in the tray (HostedForm.OnLoad); show it again, centred.
+		form.Load += delegate { form.BeginInvoke((MethodInvoker)form.Reload); };
 		return form;
 	}
 }

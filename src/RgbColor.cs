@@ -71,7 +71,7 @@ public struct RgbColor
         {
             hue += 360.0;
         }
-        return new HsvColor2((int)hue, (int)(saturation * 100.0), (int)(value * 100.0));
+        return new HsvColor2((int)System.Math.Round(hue) % 360, (int)System.Math.Round(saturation * 100.0), (int)System.Math.Round(value * 100.0));
     }
 
     public override string ToString()
