@@ -12,7 +12,7 @@ public sealed class Workspace
 
 	public string GetTitle()
 	{
-		return Options.Title;
+		return "Workspace";
 	}
 
 	public Icon GetIcon()
@@ -41,37 +41,28 @@ public sealed class Workspace
 /// </summary>
 public sealed class WorkspaceOptions : XmlConfigLoader
 {
-	public string Title = "Workspace";
 	public bool Enabled = true;
 	public int Mode = 1;
 	public Color PrimaryColor = Color.White;
 	public Color SecondaryColor = Color.LightGray;
-	public int Interval = 5;
-	public bool Shuffle;
 
 	protected override bool WriteSection(ConfigReader reader)
 	{
 		string root = StringTable.Get(-300769621).Trim('<', '>') + StringTable.Get(-300769674);
-		Title = reader.GetValue(root + "Title", Title);
 		Enabled = ValueConverter.ParseBool(reader.GetValue(root + "Enabled", null), Enabled);
 		Mode = ValueConverter.ParseInt(reader.GetValue(root + "Mode", null), Mode);
 		PrimaryColor = ValueConverter.ParseColor(reader.GetValue(root + "PrimaryColor", null), PrimaryColor);
 		SecondaryColor = ValueConverter.ParseColor(reader.GetValue(root + "SecondaryColor", null), SecondaryColor);
-		Interval = ValueConverter.ParseInt(reader.GetValue(root + "Interval", null), Interval);
-		Shuffle = ValueConverter.ParseBool(reader.GetValue(root + "Shuffle", null), Shuffle);
 		return true;
 	}
 
 	protected override bool WriteText(StringBuilder builder)
 	{
 		builder.AppendLine(StringTable.Get(-300769621));
-		builder.AppendLine(XmlHelper.WrapElement("Title", Title));
 		builder.AppendLine(XmlHelper.WrapBool("Enabled", Enabled));
 		builder.AppendLine(XmlHelper.WrapInt("Mode", Mode));
 		builder.AppendLine(XmlHelper.WrapColor("PrimaryColor", PrimaryColor));
 		builder.AppendLine(XmlHelper.WrapColor("SecondaryColor", SecondaryColor));
-		builder.AppendLine(XmlHelper.WrapInt("Interval", Interval));
-		builder.AppendLine(XmlHelper.WrapBool("Shuffle", Shuffle));
 		builder.AppendLine(StringTable.Get(-300769582));
 		return true;
 	}

@@ -111,25 +111,6 @@ public class OptionsWindowTests
 	}
 
 	[Fact]
-	public void GeneralAndSlideshowSettingsRoundTrip()
-	{
-		Workspace workspace;
-		using (HostedForm form = Start(out workspace))
-		{
-			Find<TextBox>(ShowPage(form, 0), "m_txtTitle").Text = "Mine";
-			Control slides = ShowPage(form, 2);
-			Find<NumericUpDown>(slides, "m_numInterval").Value = 12;
-			Find<CheckBox>(slides, "m_chkShuffle").Checked = true;
-			Pump();
-		}
-		Workspace again = new Workspace();
-		again.Load();
-		Assert.Equal("Mine", again.GetTitle());
-		Assert.Equal(12, again.Options.Interval);
-		Assert.True(again.Options.Shuffle);
-	}
-
-	[Fact]
 	public void AboutPageShowsItsTextAndItsLinkFailsCleanly()
 	{
 		Workspace workspace;
