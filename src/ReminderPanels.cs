@@ -93,6 +93,7 @@ public sealed class WeeklyRulePanel : UserControl
 
 	public WeeklyRulePanel()
 	{
+		SuspendLayout();
 		string[] captions = { "Title:", "Text:", "Caption:" };
 		for (int i = 0; i < boxes.Length; i++)
 		{
@@ -105,6 +106,7 @@ public sealed class WeeklyRulePanel : UserControl
 			Controls.Add(boxes[i]);
 			Controls.Add(label);
 		}
+		ResumeLayout();
 	}
 
 	protected override void OnLayout(LayoutEventArgs e)
