@@ -350,6 +350,9 @@ public class ScheduleListBox : ListBox
 	{
 		// Draw box
 		VisualStyleRenderer rnd = null;
+		Rectangle Match = new Rectangle(a_nL, a_nT, m_sty.checkBoxSize, m_sty.checkBoxSize);
+		try
+		{
 		if(a_in)
 		{
 			rnd = new VisualStyleRenderer(VisualStyleElement.Button.CheckBox.CheckedNormal);
@@ -358,8 +361,12 @@ public class ScheduleListBox : ListBox
 		{
 			rnd = new VisualStyleRenderer(VisualStyleElement.Button.CheckBox.UncheckedNormal);
 		}
-		Rectangle Match = new Rectangle(a_nL, a_nT, m_sty.checkBoxSize, m_sty.checkBoxSize);
 		rnd.DrawBackground(a_g, Match);
+		}
+		catch(InvalidOperationException)
+		{ // No visual styles (Mono): plain check box
+			ControlPaint.DrawCheckBox(a_g, Match, a_in ? ButtonState.Checked : ButtonState.Normal);
+		}
 		
 		a_nL += (m_sty.checkBoxSize + m_sty.checkBoxGap);
 	}
