@@ -31,9 +31,9 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.timer.Tick += new EventHandler(this.Timer_Tick);
 		this.timer.Stop();
 
-		this.repeatWindow.GetRenderer().layout = 1;
-		this.repeatWindow.GetRenderer().layout_Is_ShowTimeBar	= false;
-		this.repeatWindow.GetRenderer().layout_Is_ShowVolumeBar	= false;
+		this.repeatWindow.GetRenderer().aek = 1;
+		this.repeatWindow.GetRenderer().aen	= false;
+		this.repeatWindow.GetRenderer().aem	= false;
 
 		this.button_Start.Visible		= true;		// start
 		this.button_Resume.Visible	= false;	// resume
