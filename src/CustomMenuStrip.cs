@@ -7,4 +7,9 @@ public sealed class CustomMenuStrip : System.Windows.Forms.MenuStrip
         this.Renderer = renderer;
     }
 
+    public GradientToolStripRenderer vk()
+    {
+        return renderer;
+    }
+
 }

@@ -27,13 +27,12 @@ public sealed class LayoutSettings : GridLayout
 	/// <summary>
 	/// Type key of these settings.
 	/// </summary>
-	public override string TypeKey { get { return StringTable.Get(-300754861); } }
+	public override string TypeKey() { return StringTable.Get(-300754861); }
 	/// <summary>
 	/// Keys of related settings.
 	/// </summary>
-	public override List<string> RelatedKeys
+	public override List<string> TypeKeys()
 	{
-		get
 		{
 			List<string> lstDependencies = new List<string>();
 			lstDependencies.Add(StringTable.Get(-300754861));

@@ -276,7 +276,7 @@ public sealed class MainForm: Form
 		fileMenu.Size = new Size(37, 21);
 		fileMenu.Text = "&File";
 		saveAsMenu.Name = "saveAsMenu";
-		saveAsMenu.ShortcutKeys = Keys.S | Keys.Control;
+		saveMenu.ShortcutKeys = Keys.S | Keys.Control;
 		saveAsMenu.Size = new Size(149, 22);
 		saveAsMenu.Text = "Save &As...";
 		saveMenu.Image = AppResources.GetBitmap61();
@@ -467,7 +467,7 @@ public sealed class MainForm: Form
 		tsFileMenu.Size = new Size(152, 22);
 		tsFileMenu.Text = "&File";
 		tsSaveAsMenu.Name = "tsSaveAsMenu";
-		tsSaveAsMenu.ShortcutKeys = Keys.S | Keys.Control;
+		tsSaveMenu.ShortcutKeys = Keys.S | Keys.Control;
 		tsSaveAsMenu.Size = new Size(149, 22);
 		tsSaveAsMenu.Text = "Save &As...";
 		tsSaveMenu.Image = AppResources.GetBitmap61();
@@ -770,8 +770,8 @@ public sealed class MainForm: Form
 			}
 		}
 		catch { }
-		statusPositionText.Text = "Ln " + line + ", Col " + column + " (" +
-		   selectionLength;
+		statusPositionText.Text = "Ln " + (line + 1) + ", Col " + (column + 1) + " (" +
+		   selectionLength + ")";
 	}
 
 	private void OnEditorKeyDown(object sender, KeyEventArgs e)
@@ -990,8 +990,8 @@ public sealed class MainForm: Form
 	{
 		mainMenu.vk().aem = true;
 		mainMenu.vk().aek = 3;
-		saveAsMenu.Click += OnSaveAsClick;
-		saveMenu.Click += editor.dij;
+		saveAsMenu.Click += editor.dij;
+		saveMenu.Click += OnSaveAsClick;
 		printMenu.Click += editor.dik;
 		exitMenu.Click += OnExitClick;
 		editMenu.DropDownOpening += OnEditMenuOpening;
@@ -1031,8 +1031,8 @@ public sealed class MainForm: Form
 	{
 		toolStrip.GetRenderer().aem = true;
 		toolStrip.GetRenderer().aek = 3;
-		tsSaveAsMenu.Click += OnSaveAsClick;
-		tsSaveMenu.Click += editor.dij;
+		tsSaveAsMenu.Click += editor.dij;
+		tsSaveMenu.Click += OnSaveAsClick;
 		tsPrintMenu.Click += editor.dik;
 		tsEditMenu.DropDownOpening += OnEditMenuOpening;
 		tsUndoMenu.Click += editor.dim;

@@ -24,9 +24,50 @@ public static class Program
 		}
 		switch (app)
 		{
+			case "editor":
+				return RunEditor(rest);
 			default:
 				Console.Error.WriteLine(Usage);
 				return 1;
 		}
+	}
+
+	// editor [/save|/print] FILE: mode 0 edits FILE, /save (1) asks where to save it and exits, /print (2) prints it and exits.
+	private static int RunEditor(List<string> args)
+	{
+		int mode = 0;
+		if (args.Count > 1 && args[0].ToLowerInvariant() == "/save")
+		{
+			mode = 1;
+			args.RemoveAt(0);
+		}
+		else if (args.Count > 1 && args[0].ToLowerInvariant() == "/print")
+		{
+			mode = 2;
+			args.RemoveAt(0);
+		}
+		if (args.Count != 1)
+		{
+			Console.Error.WriteLine(Usage);
+			return 1;
+		}
+		AppContext3 context = new AppContext3();
+		Application.Run(OpenEditor(context, args[0], mode));
+		context.fna.SaveToFile(EditorSettingsFile());
+		return 0;
+	}
+
+	public static string EditorSettingsFile()
+	{
+		return System.IO.Path.Combine(DataFolder, "Editor.xml");
+	}
+
+	// Loads the editor's settings into the context and makes the window for FILE (a missing FILE is a new document).
+	public static MainForm OpenEditor(AppContext3 context, string file, int mode)
+	{
+		context.fna.LoadFile(EditorSettingsFile());
+		MainForm form = new MainForm(context, new Document(System.IO.Path.GetFullPath(file)), mode);
+		form.SetIsNewDocument(!System.IO.File.Exists(file));
+		return form;
 	}
 }

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+
+public sealed class AppearanceSettings : SerializableSection
+{
+    public FormWindowState WindowState;
+
+    public int Monitor;
+
+    public bool WordWrap;
+
+    public double Left = double.MinValue;
+
+    public double Top = double.MinValue;
+
+    public double Width = double.MinValue;
+
+    public double Height = double.MinValue;
+
+    public bool ShowGridLines = true;
+
+    public bool ShowIcons = true;
+
+    public bool AntiAlias = true;
+
+    public static Font DefaultFont = new Font(StringTable.Get(-300789109), 8f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
+
+    public Font EditorFont = DefaultFont;
+
+    public double Zoom = 1.0;
+
+    public Color ForegroundColor = SystemColors.WindowText;
+
+    public Color BackgroundColor = SystemColors.Window;
+
+    public AppearanceSettings()
+    {
+    }
+
+    // The names the editor window (MainForm) uses: window state and placement, menu bar, toolbar, status bar, word wrap, zoom.
+    public FormWindowState cmt { get { return WindowState; } set { WindowState = value; } }
+
+    public int cmu { get { return Monitor; } set { Monitor = value; } }
+
+    public double cmv { get { return Left; } set { Left = value; } }
+
+    public double cmw { get { return Top; } set { Top = value; } }
+
+    public double cmx { get { return Width; } set { Width = value; } }
+
+    public double cmy { get { return Height; } set { Height = value; } }
+
+    public bool cmz { get { return ShowGridLines; } set { ShowGridLines = value; } }
+
+    public bool cna { get { return ShowIcons; } set { ShowIcons = value; } }
+
+    public bool cnb { get { return AntiAlias; } set { AntiAlias = value; } }
+
+    public bool cnc { get { return WordWrap; } set { WordWrap = value; } }
+
+    public double cne { get { return Zoom; } set { Zoom = value; } }
+
+    public override bool ReadFrom(ConfigReader obj, string name)
+    {
+        WindowState = (System.Windows.Forms.FormWindowState)ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300770168), string.Empty), 0);
+        Monitor = ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300770147), string.Empty), -2147483648);
+        Left = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770120), string.Empty), -1.7976931348623157E+308);
+        Top = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770112), string.Empty), -1.7976931348623157E+308);
+        Width = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770072), string.Empty), -1.7976931348623157E+308);
+        Height = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770060), string.Empty), -1.7976931348623157E+308);
+        ShowGridLines = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788894), string.Empty), true);
+        WordWrap = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788878), string.Empty), false);
+        ShowIcons = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788857), string.Empty), true);
+        AntiAlias = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788823), string.Empty), true);
+        EditorFont = ValueConverter.ParseFont(obj.ReadEntry(name + StringTable.Get(-300788801), string.Empty), DefaultFont);
+        Zoom = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300788799), string.Empty), 1.0);
+        ForegroundColor = ValueConverter.ParseColor(obj.ReadEntry(name + StringTable.Get(-300788777), string.Empty), SystemColors.WindowText);
+        BackgroundColor = ValueConverter.ParseColor(obj.ReadEntry(name + StringTable.Get(-300788740), string.Empty), SystemColors.Window);
+        return base.ReadFrom(obj, name);
+    }
+
+    public override bool WriteTo(StringBuilder report)
+    {
+        report.AppendLine(StringTable.Get(-300769397));
+        report.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300769384), (int)WindowState));
+        report.AppendLine(StringTable.Get(-300769388));
+        report.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300769369), Monitor));
+        report.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300769358), Left));
+        report.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300769334), Top));
+        report.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300769342), Width));
+        report.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300769314), Height));
+        report.AppendLine(StringTable.Get(-300769299));
+        report.AppendLine(StringTable.Get(-300769760));
+        report.AppendLine(StringTable.Get(-300789241));
+        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789230), ShowGridLines));
+        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789201), WordWrap));
+        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789408), ShowIcons));
+        report.AppendLine(StringTable.Get(-300789187));
+        report.AppendLine(StringTable.Get(-300806646));
+        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789173), AntiAlias));
+        report.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300756006), ValueConverter.FontToText(EditorFont)));
+        report.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300789160), Zoom));
+        report.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300789143), ForegroundColor));
+        report.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300789127), BackgroundColor));
+        report.AppendLine(StringTable.Get(-300806629));
+        return base.WriteTo(report);
+    }
+}

@@ -1,0 +1,15 @@
+// The file a window works on.
+public class Document
+{
+	private readonly string path;
+
+	public Document(string path)
+	{
+		this.path = path;
+	}
+
+	public string GetInstallPath()
+	{
+		return path;
+	}
+}

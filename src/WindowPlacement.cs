@@ -1,0 +1,72 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+// A window's place as the settings keep it (monitor number, and left/top from that monitor's working area,
+// width, height) and as a screen rectangle (x, y, width, height).
+public class WindowPlacement
+{
+	public int bcr;
+	public int bcs;
+	public int bct;
+	public int bcu;
+	public int bcv;
+	public double bcw;
+	public double bcx;
+	public double bcy;
+	public double bcz;
+
+	public WindowPlacement(int monitor, double left, double top, double width, double height)
+	{
+		bcv = monitor;
+		bcw = left;
+		bcx = top;
+		bcy = width;
+		bcz = height;
+	}
+
+	public WindowPlacement(Rectangle bounds)
+	{
+		bcr = bounds.X;
+		bcs = bounds.Y;
+		bct = bounds.Width;
+		bcu = bounds.Height;
+	}
+
+	// Works out the screen rectangle from the kept values; true when they were set and at least
+	// `visible` pixels of the window each way lie on the monitor.
+	public bool bda(int visible)
+	{
+		if (bcw == double.MinValue || bcx == double.MinValue || bcy == double.MinValue || bcz == double.MinValue)
+		{
+			return false;
+		}
+		Screen[] screens = Screen.AllScreens;
+		Rectangle area = (bcv >= 0 && bcv < screens.Length ? screens[bcv] : Screen.PrimaryScreen).WorkingArea;
+		bcr = area.X + (int)bcw;
+		bcs = area.Y + (int)bcx;
+		bct = (int)bcy;
+		bcu = (int)bcz;
+		Rectangle shown = Rectangle.Intersect(area, new Rectangle(bcr, bcs, bct, bcu));
+		return shown.Width >= visible && shown.Height >= visible;
+	}
+
+	// Works out the values to keep from the screen rectangle.
+	public void bda()
+	{
+		Screen[] screens = Screen.AllScreens;
+		Rectangle bounds = new Rectangle(bcr, bcs, bct, bcu);
+		Screen screen = Screen.FromRectangle(bounds);
+		bcv = 0;
+		for (int i = 0; i < screens.Length; i++)
+		{
+			if (screens[i].Bounds == screen.Bounds)
+			{
+				bcv = i;
+			}
+		}
+		bcw = bcr - screen.WorkingArea.X;
+		bcx = bcs - screen.WorkingArea.Y;
+		bcy = bct;
+		bcz = bcu;
+	}
+}

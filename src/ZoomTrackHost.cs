@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+// A TrackBar on a tool or status strip.
+public class ZoomTrackHost : ToolStripControlHost
+{
+	public ZoomTrackHost()
+		: base(new TrackBar())
+	{
+	}
+
+	public TrackBar duv()
+	{
+		return (TrackBar)Control;
+	}
+}
