@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class StartTests
 {
 	[Fact]
