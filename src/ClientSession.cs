@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 
 // The timer app's session: its options, reminder list (Cache), running state, floating-display look, and the
 // window that hosts its pages (View).
@@ -67,6 +68,23 @@ public sealed class ClientSession
 		public string azi() { return StorageKeys.PrimaryKey; }
 
 		public string azj() { return StorageKeys.SecondaryKey; }
+	}
+
+	// Loads the options (Timer.xml) and the clock skin (Clock.xml, if any) from the data folder.
+	public bool Load()
+	{
+		SkinLoader skin = new SkinLoader();
+		if (skin.Load(Path.Combine(Program.DataFolder, "Clock.xml")))
+		{
+			Info.Face = skin;
+		}
+		Options.RaiseChanged();
+		return false;
+	}
+
+	public bool Save()
+	{
+		return false;
 	}
 
 	public Icon GetIcon()

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 public static class Program
 {
-	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | workspace";
+	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | workspace | timer";
 
 	// The data folder every app keeps its settings in, as DataFolderSelector resolves it.
 	public static string DataFolder;
@@ -29,6 +29,12 @@ public static class Program
 				workspace.Load();
 				Application.Run(OpenWorkspace(workspace));
 				workspace.Save();
+				return 0;
+			case "timer":
+				ClientSession session = new ClientSession();
+				session.Load();
+				Application.Run(new TimerForm(session));
+				session.Save();
 				return 0;
 			case "editor":
 				return RunEditor(rest);

@@ -259,7 +259,7 @@ public sealed class StopwatchView : DocumentViewBase {
 			string file = string.Empty;
 			string line = string.Empty;
 			for(int c=0; c<this.listView_Main.Columns.Count; ++c) {
-				if(line.Length > 0)
+				if(c > 0)
 					line += ",";
 				line += this.listView_Main.Columns[c].Text;
 			}

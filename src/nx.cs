@@ -3,26 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
-public class PaintHostControl : UserControl
-{
-	public PaintHostControl()
-		: base()
-	{
-	}
-
-	protected override void OnPaint(PaintEventArgs e)
-	{
-		base.OnPaint(e);
-		PaintContent(e.Graphics, new RectangleF(0, 0, this.Size.Width - 1, this.Size.Height - 1));
-	}
-
-	public virtual void PaintContent(System.Drawing.Graphics e, RectangleF x)
-	{ }
-}
-
-	}
-}
-
 public sealed class ShapeCanvas : PaintHostControl
 {
 	public delegate void ItemHandler(ItemEventArgs e);
