@@ -211,17 +211,17 @@ public sealed class ComboPromptDialog: Form
 
     private void OnButtonCancelClick(object sender, EventArgs args)
     {
-        if (this.acceptedHandlers != null)
+        if (this.cancelledHandlers != null)
         {
-            this.acceptedHandlers(this, null);
+            this.cancelledHandlers(this, null);
         }
     }
 
     private void OnButtonOKClick(object sender, EventArgs args)
     {
-        if (this.cancelledHandlers != null)
+        if (this.acceptedHandlers != null)
         {
-            this.cancelledHandlers(this, null);
+            this.acceptedHandlers(this, null);
         }
     }
 

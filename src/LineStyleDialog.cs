@@ -42,7 +42,7 @@ public sealed class LineStyleDialog : BaseForm
     
   combo_Preset  .SelectedIndexChanged += new EventHandler(On_SelectedChanged_PresetCombo_nIndex);
   panel_BG      .AddColorChangedHandler (new EventHandler(On_SelectedChanged_PresetCombo_nIndex));
-  panel_BG      .AddOpeningDialogHandler(new EventHandler(On_SelectedChanged_PresetCombo_nIndex));
+  panel_BG      .AddColorSelectedHandler(new EventHandler(On_SelectedChanged_PresetCombo_nIndex));
   
   this.numeric_W.ValueChanged += new System.EventHandler(this.On_SelectedChanged_PresetCombo_nIndex);
   this.button_Close.Click     += new System.EventHandler(this.On_Click_Button_Close);
@@ -264,7 +264,7 @@ public sealed class LineStyleDialog : BaseForm
  {
   base.TranslateResource(namedText, owner);
   
-  panel_BG.TranslateResource(namedText, "ColorButton");
+  panel_BG.BindToolTip(namedText, "ColorButton");
  }
 
  public override void Initialize()

@@ -99,7 +99,7 @@ public sealed class OptionsView : ControlPanel {
             this.appearancePage.ResetSelection();
             this.pageSettingsPanel.SelectFirstPreset();
             if (num == 3) {
-                this.RefreshItems();
+                this.RefreshPages();
             }
         }
         if (this.selectionChanged != null) {
@@ -115,33 +115,33 @@ public sealed class OptionsView : ControlPanel {
         return this.context.GetIcon();
     }
 
-    public override int GetChildCount() {
+    public override int GetPageCount() {
         return 0;
     }
 
-    public override ControlPanel GetChild(int index) {
+    public override ControlPanel GetPage(int index) {
         return null;
     }
 
-    public override void Activate() {
-        this.RefreshItems();
+    public override void LoadSettings() {
+        this.RefreshPages();
         if (this.itemList.SelectedIndex < 0) {
             this.itemList.SelectedIndex = 0;
         }
     }
 
-    public override void ConfigureSections(SelectionManager manager, string prefix) {
-        base.ConfigureSections(manager, prefix);
+    public override void SaveTo(SelectionManager manager, string prefix) {
+        base.SaveTo(manager, prefix);
         this.commonPanel.OnReloadRequested(manager, prefix + ".t_cat.Common");
         this.appearancePage.LoadSettings(manager, prefix + ".t_cat.Display");
         this.pageSettingsPanel.LoadSettings(manager, prefix + ".t_cat.Audio");
     }
 
-    public override void RefreshItems() {
-        base.RefreshItems();
+    public override void RefreshPages() {
+        base.RefreshPages();
         bool flag = this.IsAlternateMode();
         foreach (OwnerDrawListBox.ListEntry entry in this.itemList.Items) {
-            entry.DisplayText = base.Translate(entry.SearchText, entry.RawText);
+            entry.DisplayText = base.Localize(entry.SearchText, entry.RawText);
         }
         this.itemList.Invalidate();
     }
@@ -207,7 +207,7 @@ public sealed class OptionsView : ControlPanel {
                         this.detailPanel.Controls.Add(control);
                     }
                     if (control is BufferedUserControl) {
-                        ((BufferedUserControl) control).ResetToDefaults();
+                        ((BufferedUserControl) control).RefreshView();
                     }
                 }
             }

@@ -167,7 +167,7 @@ public sealed class Playlist : DropData {
 			DropData items = StorageItems.StoragePath_To_Items(_filePath);
 			if(items != null) {
 				this.AddRange(items);
-				this.masterForm.Output.PlayList_To_SetEvent(items, true, false);
+				this.masterForm.Output.PlayList_To_SetEvent(items, false, false);
 				return true;
 			}
 		} catch {;}

@@ -57,22 +57,22 @@ public class ProfileSet : NamedSection
 	/// <summary>Decodes a segment object from an XML node tree.</summary>
 	public override bool ReadFrom(ConfigReader Node, string BasePath)
 	{
-		this.primarySection.ReadFrom(Node, BasePath + "Name/");
-		this.sections.LoadEntries(Node, BasePath + "Timers/");
+		this.primarySection.ReadFrom(Node, BasePath + "Name.");
+		this.sections.LoadEntries(Node, BasePath + "Timers.");
 		return true;
 	}//end doRead
 
 	/// <summary>Writes a segment to ASCII format.</summary>
 	public override bool WriteTo(StringBuilder buffer)
 	{
-		buffer.AppendLine("Segment");
+		buffer.AppendLine("<Name>");
 
 		this.primarySection.WriteTo(buffer);
 
-		buffer.AppendLine("Times");
-		buffer.AppendLine("--");
+		buffer.AppendLine("</Name>");
+		buffer.AppendLine("<Timers>");
 		this.sections.SaveEntries(buffer);
-		buffer.AppendLine("--");
+		buffer.AppendLine("</Timers>");
 
 		return true;
 	}//end doWrite

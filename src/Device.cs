@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+/// <summary>
+/// This class wraps all the settings together and is the main object for managing them.
+/// </summary>
+public sealed class Device : AppContext2
+{
+   public SelectionManager mixer;
+   public Clipboard profiles;
+   public CounterState counter;
+   public ParameterBuilder parameters;
+   public ConfigXmlWriter evaluator;
+   public ActionHandler actions;
+   public PlaybackController playback;
+   public ResourceLoader resources;
+   private StateChangedHandler settingChanged;
+   private string name = "DesktopApps";
+
+   public
+   Device()
+   {
+      mixer = new SelectionManager();
+      profiles = new Clipboard();
+      counter = new CounterState();
+      parameters = new ParameterBuilder();
+      evaluator = new ConfigXmlWriter();
+      actions = new ActionHandler(this);
+      resources = new ResourceLoader();
+      playback = new PlaybackController(this);
+   }
+
+   public void
+   AddSettingChanged(StateChangedHandler e)
+   {
+      settingChanged += e;
+   }
+
+   public void
+   RemoveSettingChanged(StateChangedHandler e)
+   {
+      settingChanged -= e;
+   }
+
+   public string
+   GetName()
+   {
+      return name;
+   }
+
+   public Icon
+   GetIcon()
+   {
+      return AppResources.GetIcon04();
+   }
+
+   public bool
+   IsPlaying()
+   {
+      return playback.IsPlaying();
+   }
+
+   public void
+   SetPlaying(bool e)
+   {
+      playback.SetPlaying(e);
+   }
+
+   public void
+   Play()
+   {
+      playback.Play();
+   }
+
+   public void
+   Stop()
+   {
+      playback.Stop();
+   }
+
+   public void
+   Pause()
+   {
+      playback.Pause();
+   }
+
+   public void
+   RaiseSettingChanged(string e, object x)
+   {
+      if(settingChanged != null) {
+         settingChanged(this, e, x);
+      }
+   }
+
+   public void
+   ApplySetting(string e, object x)
+   {
+      if(string.Compare(e, "MasterVolume", true) == 0) {
+         counter.volume = (int)x;
+         return;
+      }
+      if(string.Compare(e, "SelectedAppTab", true) == 0) {
+         mixer.SelectByName((string)x, false);
+         playback.UpdateSelection();
+      }
+   }
+
+   public ControlPanel
+   GetControlPanel()
+   {
+      return playback.controlPanel;
+   }
+
+   public bool
+   Load(List<string> e)
+   {
+      try {
+         parameters.Load(e, evaluator);
+         resources.Load(this);
+         mixer.GetSections().Assign(parameters.GetItems());
+         playback.Notify(mixer, "PlaylistChange");
+         return true;
+      } catch {
+      }
+      return false;
+   }
+
+   public void
+   Save()
+   {
+      playback.Save();
+   }
+
+   public bool
+   Evaluate(bool e)
+   {
+      playback.Prepare();
+      if(e) {
+         return FileHelper.CanOpenForWrite(parameters.GetFileName());
+      }
+      return evaluator.SaveToFile(parameters.GetFileName());
+   }
+
+   public void
+   Reset()
+   {
+      playback.Reset();
+   }
+}
