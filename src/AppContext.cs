@@ -37,9 +37,12 @@ public sealed class AppContext
 		return AppResources.GetIcon05();
 	}
 
+	// The options pages; a change repaints the view.
 	public ControlPanel GetControlPanel()
 	{
-		return new OptionsView(this);
+		OptionsView view = new OptionsView(this);
+		view.AddSelectionChangedHandler(delegate { Output.RefreshView(); });
+		return view;
 	}
 
 	public void LoadSettings()
@@ -226,6 +229,8 @@ public sealed class PlayerOptions : XmlConfigLoader
 	{
 		ConfigEntry title = new ConfigEntry("Title", StringTable.Get(-300784051) + "  " + StringTable.Get(-300784037));
 		title.properties.flags = 2;
+		title.details.normalStyle.lineColor = Color.White;
+		title.details.normalStyle.SetStyle(0);
 		profiles.sections.Add(title);
 	}
 

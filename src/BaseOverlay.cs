@@ -38,6 +38,7 @@ public class BaseOverlay : Control
 	private Stopwatch clock = new Stopwatch();
 	private double startOffset;
 	private bool parentNotified;
+	private Rectangle normalBounds;
 
 	private sealed class DoubleBufferedPanel : Panel
 	{
@@ -68,7 +69,8 @@ public class BaseOverlay : Control
 	{
 		if (m.Msg == 528)
 		{
-			parentNotified = true;
+			int code = m.WParam.ToInt32() & 0xFFFF;
+			parentNotified |= code == 513 || code == 516 || code == 519;
 			HandleMouseMessage(m);
 		}
 		base.WndProc(ref m);
@@ -95,7 +97,8 @@ public class BaseOverlay : Control
 	public bool IsFullScreen()
 	{
 		Form form = FindForm();
-		return form != null && form.FormBorderStyle == FormBorderStyle.None && form.WindowState == FormWindowState.Maximized;
+		return form != null && form.FormBorderStyle == FormBorderStyle.None
+			&& (form.WindowState == FormWindowState.Maximized || form.Bounds == Screen.FromControl(form).Bounds);
 	}
 
 	// Full screen in a viewer that was opened full screen.
@@ -116,14 +119,28 @@ public class BaseOverlay : Control
 		SetFullScreen(!IsFullScreen());
 	}
 
-	// Shows the form the surface is on over the whole screen, or as a normal window.
+	// Shows the form the surface is on over the whole screen, or as a normal window again. Where no window
+	// manager maximizes it (bare X), the form is given the screen's bounds itself.
 	public void SetFullScreen(bool full)
 	{
 		Form form = FindForm();
-		if (form != null)
+		if (form == null)
 		{
-			form.FormBorderStyle = full ? FormBorderStyle.None : FormBorderStyle.Sizable;
-			form.WindowState = full ? FormWindowState.Maximized : FormWindowState.Normal;
+			return;
+		}
+		if (full && !IsFullScreen())
+		{
+			normalBounds = form.Bounds;
+		}
+		form.FormBorderStyle = full ? FormBorderStyle.None : FormBorderStyle.Sizable;
+		form.WindowState = full ? FormWindowState.Maximized : FormWindowState.Normal;
+		if (full && form.WindowState != FormWindowState.Maximized)
+		{
+			form.Bounds = Screen.FromControl(form).Bounds;
+		}
+		else if (!full && !normalBounds.IsEmpty)
+		{
+			form.Bounds = normalBounds;
 		}
 	}
 
