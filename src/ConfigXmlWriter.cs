@@ -1,6 +1,6 @@
 public sealed class ConfigXmlWriter : XmlConfigLoader
 {
-	public WindowPlacement2 Block = new WindowPlacement2();
+	public MainWindowSettings Block = new MainWindowSettings();
 
 	protected override bool WriteSection(ConfigReader dictProperty)
 	{

@@ -103,9 +103,9 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
 		schemeComboBox.SelectedIndexChanged += new EventHandler(assistOnUpdate);
 		profileComboBox.SelectedIndexChanged += new EventHandler(profileComboBox_SelectedIndexChanged);
 
-        schemeStrip.GetRenderer().CornerRadius = 1;
-        schemeStrip.GetRenderer().DrawGradient = false;
-        schemeStrip.GetRenderer().DrawBorder = false;
+        schemeStrip.GetRenderer().aek = 1;
+        schemeStrip.GetRenderer().aen = false;
+        schemeStrip.GetRenderer().aem = false;
 
         saveButton.Click += new EventHandler(saveButton_Click);
         

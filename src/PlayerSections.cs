@@ -158,6 +158,12 @@ public sealed class ListItem2 : SerializableSection
 		set { name = value; }
 	}
 
+	// Takes the values of another section through its XML.
+	public void CopyFrom(SerializableSection source)
+	{
+		ProfileFile.Copy(source, this);
+	}
+
 	public bool IsActive()
 	{
 		return (flags & 1) != 0;
@@ -316,7 +322,7 @@ public sealed class ProfileFile : NamedSection
 		Copy(profiles, options.profiles);
 	}
 
-	private static void Copy(ProfileSet from, ProfileSet to)
+	public static void Copy(SerializableSection from, SerializableSection to)
 	{
 		StringBuilder builder = new StringBuilder();
 		builder.AppendLine("<Copy>");
