@@ -72,6 +72,8 @@ public sealed class AppContext
 		OptionsWindow.Text = GetTitle();
 		OptionsWindow.MinimumSize = new Size(640, 480);
 		OptionsWindow.SetRootNode(GetControlPanel());
+		// The first showing parks the window in the tray (HostedForm.OnLoad); show it again.
+		OptionsWindow.Load += delegate { OptionsWindow.BeginInvoke((MethodInvoker)OptionsWindow.Reload); };
 		TrayMinimizer tray = OptionsWindow.GetHost();
 		tray.GetTrayIcon().Icon = GetIcon();
 		tray.GetTrayIcon().Text = GetTitle();
