@@ -41,4 +41,9 @@ public class ContainerUserControl : System.Windows.Forms.UserControl, ILocalizab
         return TranslateText(itemName, defaultValue);
     }
 
+    protected string vo(string itemName, string defaultValue)
+    {
+        return TranslateText(itemName, defaultValue);
+    }
+
 }

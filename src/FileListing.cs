@@ -13,4 +13,15 @@ public static class FileListing
 		}
 		return files;
 	}
+
+	// The files of a folder with the given extension (a preset type key such as ".theme").
+	public static List<string> OpenReadStringListFromFile(string dir, string extension, bool recursive)
+	{
+		return GetFiles(dir, "*" + extension, recursive);
+	}
+
+	public static List<string> cxo(string dir, string extension, bool recursive)
+	{
+		return OpenReadStringListFromFile(dir, extension, recursive);
+	}
 }

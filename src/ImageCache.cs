@@ -39,6 +39,11 @@ public sealed class ImageCache
 		return null;
 	}
 
+	public Image GetThumbnail(string path, bool reuse, int w, int h)
+	{
+		return this.GetImage(path, reuse, w, h);
+	}
+
 	public void AddImage(string driveLetter, CachedImage driveIcon, bool replace)
 	{
 		try

@@ -1,9 +1,13 @@
+global using ProfileItem = NamedPath;
+
 using System.IO;
 
 public sealed class NamedPath
 {
     public string DisplayName = string.Empty;
     public string FilePath = string.Empty;
+    // The preset panels know it as ProfileItem, its path as bmy.
+    public string bmy { get { return FilePath; } }
     public NamedPath()
     {
     }

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.IO;
+
+/// <summary>
+/// One project file: where it came from (fcu), its name (fcv ≡ FileName) in the project folder, and a description.
+/// </summary>
+public sealed class FileDescriptor
+{
+	public string fcu = string.Empty;
+	public string fcv = string.Empty;
+	public string Description = string.Empty;
+
+	public string FileName { get { return fcv; } }
+
+	// Takes a file that is to go into the folder: its name there is its own name, made unique with a number.
+	public void fcw(string source, string folder)
+	{
+		fcu = source;
+		string name = Path.GetFileNameWithoutExtension(source);
+		string ext = Path.GetExtension(source);
+		fcv = name + ext;
+		for (int i = 2; File.Exists(Path.Combine(folder, fcv)); i++)
+		{
+			fcv = name + " (" + i + ")" + ext;
+		}
+		Description = name;
+	}
+}
+
+/// <summary>
+/// The files of a project.
+/// </summary>
+public sealed class FileCollection
+{
+	private List<FileDescriptor> files = new List<FileDescriptor>();
+
+	public int GetCount()
+	{
+		return files.Count;
+	}
+
+	public FileDescriptor GetItem(int index)
+	{
+		return files[index];
+	}
+
+	public void fcy(FileDescriptor file)
+	{
+		files.Add(file);
+	}
+}

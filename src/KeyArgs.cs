@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// A key press sent to the desktop host: the key's name and the event, to mark it handled.
+/// </summary>
+public sealed class KeyArgs
+{
+	public string cle;
+	public KeyEventArgs cld;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The desktop host's view options: dpl is the level the bubbles are drawn at (the Device host calls it volume).
+/// </summary>
+public sealed class ViewOptions
+{
+	public int dpl = 100;
+}
