@@ -1,3 +1,5 @@
+global using ListPanelBase = BufferedNotifier;
+
 using System;
 using System.Runtime.CompilerServices;
 
@@ -24,6 +26,11 @@ public class BufferedNotifier : ContainerUserControl
         evc = (EventCallback)Delegate.Combine(evc, e);
     }
 
+    public void AddSelectionListener(EventCallback e)
+    {
+        Subscribe(e);
+    }
+
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void Unsubscribe(EventCallback e)
     {
@@ -44,6 +51,20 @@ public class BufferedNotifier : ContainerUserControl
     }
 
     public virtual void OnDeactivated()
+    {
+    }
+
+    // Binds the page to the language section prefix.
+    public virtual void LoadState(SelectionManager selection, string prefix)
+    {
+        ApplyContext(selection, prefix);
+    }
+
+    public virtual void ResetState()
+    {
+    }
+
+    public virtual void vl()
     {
     }
 

@@ -32,6 +32,26 @@ public class ColorButton : PressableControl
 
 	public void AddColorSelectedHandler(EventHandler handler) { clicked += handler; }
 
+	// The names the desktop theme pages use: ColorA ≡ ean, ColorAChanged ≡ ego (changed), ColorBChanged ≡ egq (clicked),
+	// dqi ≡ SetBorderStyle.
+	public Color ColorA { get { return GetColor(); } set { SetColor(value); } }
+
+	public event EventHandler ColorAChanged { add { changed += value; } remove { changed -= value; } }
+
+	public event EventHandler ColorBChanged { add { clicked += value; } remove { clicked -= value; } }
+
+	public Color ean() { return GetColor(); }
+
+	public void ean(Color value) { SetColor(value); }
+
+	public void ego(EventHandler handler) { changed += handler; }
+
+	public void egq(EventHandler handler) { clicked += handler; }
+
+	public void dqi(Border3DStyle style) { SetBorderStyle(style); }
+
+	public Border3DStyle BorderStyle3D { get { return GetBorderStyle(); } set { SetBorderStyle(value); } }
+
 	// Shows the tooltip text found under the key in the language.
 	public void ApplyDisplayContext(SelectionManager manager, string key)
 	{

@@ -1,9 +1,42 @@
+using System.Drawing;
+
 public sealed class DefaultPanel : DisplayOptions
 {
 	#region Constructors
 
 	public DefaultPanel()
 	{
+		// A new style starts from the values a style file without entries gives.
+		ReadFrom(new ConfigReader(), string.Empty);
 	}
 	#endregion
+
+	// The names the theme pages use for the style: the desktop page's names, then the palette page's short ones.
+	public double CornerRadius { get { return GetWeight(); } set { SetWeight(value); } }
+	public int CornerStyle { get { return GetStyle(); } set { SetStyle(value); } }
+	public Color StartColor { get { return GetBackColor(); } set { SetBackColor(value); } }
+	public Color EndColor { get { return GetForeColor(); } set { SetForeColor(value); } }
+	public int GradientMode { get { return GetAngle(); } set { SetAngle(value); } }
+	public double BorderWidth { get { return GetOpacity(); } set { SetOpacity(value); } }
+	public Color BorderColor { get { return GetHighlightColor(); } set { SetHighlightColor(value); } }
+	public Font Font { get { return CreateFont(); } set { if (value != null) ApplyFont(value); } }
+	public Color ForeColor { get { return lineColor; } set { lineColor = value; } }
+	public Color eca { get { return lineColor; } set { lineColor = value; } }
+
+	public double gpk() { return CornerRadius; }
+	public int gpo() { return CornerStyle; }
+	public Color gpl() { return StartColor; }
+	public Color gpp() { return EndColor; }
+	public int ecg() { return GradientMode; }
+	public double gpq() { return BorderWidth; }
+	public Color gpr() { return BorderColor; }
+	public Font gpm() { return Font; }
+	public void ece(double value) { CornerRadius = value; }
+	public void ece(Color value) { StartColor = value; }
+	public void ece(Font value) { Font = value; }
+	public void ecf(int value) { CornerStyle = value; }
+	public void ecf(Color value) { EndColor = value; }
+	public void ecf(double value) { BorderWidth = value; }
+	public void ecg(int value) { GradientMode = value; }
+	public void ecg(Color value) { BorderColor = value; }
 }

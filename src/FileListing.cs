@@ -24,4 +24,14 @@ public static class FileListing
 	{
 		return OpenReadStringListFromFile(dir, extension, recursive);
 	}
+
+	public static List<string> cxo(string dir, IEnumerable<string> extensions, bool recursive)
+	{
+		List<string> files = new List<string>();
+		foreach (string extension in extensions)
+		{
+			files.AddRange(OpenReadStringListFromFile(dir, extension, recursive));
+		}
+		return files;
+	}
 }

@@ -242,6 +242,15 @@ public sealed class PreviewOverlayForm : BackdropForm
   {
     RefreshMe(this, null);
   }
+  public void RefreshSetting()
+  {
+    RefreshSelection();
+  }
+  // The tab is removed: the bubble goes away for good.
+  public void fsy()
+  {
+    HideOverlay();
+  }
   public void ShowOverlay()
   {
     try
@@ -490,7 +499,14 @@ public sealed class PreviewOverlayForm : BackdropForm
     {
       flags |= 2u;
     }
-    NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, iBounds.X, iBounds.Y, iBounds.Width, iBounds.Height, flags);
+    try
+    {
+      NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, iBounds.X, iBounds.Y, iBounds.Width, iBounds.Height, flags);
+    }
+    catch
+    {
+      this.Bounds = iBounds;
+    }
     if (resized)
     {
       SetRenderOnLoad(true);

@@ -247,7 +247,14 @@ public class ShellForm : BackdropForm
         {
             flags |= 0x0002; // SWP_NOMOVE
         }
-        NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, left, top, width, height, flags);
+        try
+        {
+            NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, left, top, width, height, flags);
+        }
+        catch
+        {
+            this.Bounds = new Rectangle(left, top, width, height);
+        }
         return resized;
     }
 

@@ -17,6 +17,10 @@ public sealed partial class TileRenderer
 
 	private List<TileSlot> slots = new List<TileSlot>();
 
+	private Graphics plain;
+
+	private static bool noGdi;
+
 	public List<Rectangle> GetTileBounds()
 	{
 		return this.tileBounds;
@@ -26,7 +30,7 @@ public sealed partial class TileRenderer
 	{
 		if (this.background != null)
 		{
-			this.background.apf();
+			this.background.Dispose();
 			this.background = null;
 		}
 		foreach (TileSlot current in this.slots)
@@ -48,10 +52,32 @@ public sealed partial class TileRenderer
 		g.PixelOffsetMode = PixelOffsetMode.None;
 		g.CompositingMode = CompositingMode.SourceOver;
 		g.CompositingQuality = CompositingQuality.AssumeLinear;
-		nint hdc = g.GetHdc();
-		this.background.DrawMasked(hdc, 0, 0);
-		this.DrawTiles(hdc, ss, index, icoSrv);
-		g.ReleaseHdc();
+		this.plain = null;
+		if (!TileRenderer.noGdi)
+		{
+			try
+			{
+				nint hdc = g.GetHdc();
+				try
+				{
+					this.background.DrawMasked(hdc, 0, 0);
+					this.DrawTiles(hdc, ss, index, icoSrv);
+					return;
+				}
+				finally
+				{
+					g.ReleaseHdc();
+				}
+			}
+			catch
+			{
+				TileRenderer.noGdi = true;
+			}
+		}
+		// Without gdi32 (Mono) the bitmaps are drawn through the Graphics.
+		this.plain = g;
+		this.background.DrawTo(g, 0, 0);
+		this.DrawTiles(0, ss, index, icoSrv);
 	}
 
 	public void RenderBlank(Graphics g, RectangleF rcFull, AppSettings ss, Clipboard rcHlp)
@@ -82,7 +108,11 @@ public sealed partial class TileRenderer
 				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Options.fck(i), size.Width, size.Height, ss.Display.cbi.dpu, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			OffscreenBitmap tile = highlighted ? this.slots[i].OverlayCanvas : this.slots[i].BaseCanvas;
-			if (tile != null)
+			if (tile != null && this.plain != null)
+			{
+				tile.DrawTo(this.plain, this.tileBounds[i].X, this.tileBounds[i].Y);
+			}
+			else if (tile != null)
 			{
 				tile.DrawMasked(hdc, this.tileBounds[i].X, this.tileBounds[i].Y);
 			}

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Text;
+
+/// <summary>
+/// One desktop tab: its tiles (Options), their look and grid (Display), whether it is shown (IsEnabled), whether its
+/// bubble can be moved (IsVisible) and where it stands (Minimum, Maximum: the anchor point as a share of the screen's
+/// working area; below -16000 means centred). Each tab is kept in its own file.
+/// </summary>
+public sealed class AppSettings : XmlConfigLoader
+{
+	public static string DefaultTag = ".tab";
+	public static string BlockTag = "Tab";
+
+	public bool IsEnabled = true;
+	public bool IsVisible { get; set; } = true;
+	public double Minimum = -16001d;
+	public double Maximum = -16001d;
+	public TileItems Options = new TileItems();
+	public DisplaySettings Display = new DisplaySettings();
+
+	public sealed class TileItems : List<FileItem>
+	{
+		public int GetCount() { return Count; }
+		public FileItem GetItem(int index) { return this[index]; }
+		public int fck() { return Count; }
+		public FileItem fck(int index) { return this[index]; }
+		public void fck(FileItem item) { Add(item); }
+		public void gtd() { Clear(); }
+
+		// The index of the item the key opens, -1 for none.
+		public int fcl(string key)
+		{
+			return FindIndex(delegate (FileItem item) { return string.Compare(item.mKey, key, true) == 0; });
+		}
+	}
+
+	public sealed class DisplaySettings
+	{
+		public ControlTheme Theme = new ControlTheme();
+		public ViewSettings Layout = new ViewSettings();
+		public int Anchor;
+
+		public ControlTheme cbi { get { return Theme; } }
+		public ViewSettings cbh { get { return Layout; } }
+		// The tile captions' font colours, as Labels.Font.GetPrimaryColor()/GetSecondaryColor().
+		public DisplaySettings Labels { get { return this; } }
+		public DisplaySettings Font { get { return this; } }
+		public Color GetPrimaryColor() { return Theme.dpt.lineColor; }
+		public Color GetSecondaryColor() { return Theme.dpu.lineColor; }
+
+		// Where a tile draws its icon and its caption, the icon size and the caption's format.
+		public void cbj(ref RectangleF rcIcon, ref RectangleF rcText, ref int iconSize, ref StringFormat format)
+		{
+			Size cell = Layout.GetCellSize();
+			int pad = Layout.layoutSettings.dsx;
+			int side = cell.Height - 2 * pad;
+			rcText = new RectangleF(pad, 0, cell.Width - 2 * pad, cell.Height);
+			iconSize = 0;
+			rcIcon = RectangleF.Empty;
+			if (side >= 8)
+			{
+				iconSize = GridLayout.PickIconSize(side, side);
+				rcIcon = new RectangleF(pad, pad, side, side);
+				rcText = new RectangleF(2 * pad + side, 0, Math.Max(1, cell.Width - 3 * pad - side), cell.Height);
+			}
+			format.LineAlignment = StringAlignment.Center;
+			format.Alignment = Layout.layoutSettings.dst == 0 ? StringAlignment.Near : Layout.layoutSettings.dst == 2 ? StringAlignment.Far : StringAlignment.Center;
+			format.Trimming = StringTrimming.EllipsisCharacter;
+			format.FormatFlags |= StringFormatFlags.NoWrap;
+		}
+	}
+
+	protected override bool WriteSection(ConfigReader reader)
+	{
+		string s = StringTable.Get(-300769674);
+		string root = BlockTag + s;
+		IsEnabled = ValueConverter.ParseBool(reader.GetValue(root + "Enabled", null), true);
+		IsVisible = ValueConverter.ParseBool(reader.GetValue(root + "Movable", null), true);
+		Minimum = ValueConverter.ParseDouble(reader.GetValue(root + "X", null), -16001d);
+		Maximum = ValueConverter.ParseDouble(reader.GetValue(root + "Y", null), -16001d);
+		Display.Anchor = ValueConverter.ParseInt(reader.GetValue(root + "Anchor", null), 0);
+		Display.Theme.ReadFrom(reader, root + "Theme" + s);
+		Display.Layout.ReadFrom(reader, root + "Grid" + s);
+		string item = root + "Items" + s + "Item" + s;
+		List<string> paths = reader.Read(item + "Path");
+		List<string> captions = reader.Read(item + "Caption");
+		List<string> bold = reader.Read(item + "Bold");
+		List<string> icons = reader.Read(item + "Icon");
+		List<string> captionColors = reader.Read(item + "CaptionColor");
+		List<string> iconColors = reader.Read(item + "IconColor");
+		List<string> keys = reader.Read(item + "Key");
+		Options.Clear();
+		for (int i = 0; i < paths.Count; i++)
+		{
+			FileItem f = new FileItem();
+			f.mPath = paths[i];
+			f.mCaption = captions[i];
+			f.mIsBold = ValueConverter.ParseBool(bold[i], false);
+			f.mIcon = icons[i];
+			f.mCaptionColor = ValueConverter.ParseColor(captionColors[i], Color.Black);
+			f.mIconColor = ValueConverter.ParseColor(iconColors[i], Color.Transparent);
+			f.mKey = keys[i];
+			Options.Add(f);
+		}
+		return true;
+	}
+
+	protected override bool WriteText(StringBuilder builder)
+	{
+		builder.AppendLine("<" + BlockTag + ">");
+		builder.AppendLine(XmlHelper.WrapBool("Enabled", IsEnabled));
+		builder.AppendLine(XmlHelper.WrapBool("Movable", IsVisible));
+		builder.AppendLine(XmlHelper.WrapDouble("X", Minimum));
+		builder.AppendLine(XmlHelper.WrapDouble("Y", Maximum));
+		builder.AppendLine(XmlHelper.WrapInt("Anchor", Display.Anchor));
+		builder.AppendLine("<Theme>");
+		Display.Theme.WriteTo(builder);
+		builder.AppendLine("</Theme>");
+		builder.AppendLine("<Grid>");
+		Display.Layout.WriteTo(builder);
+		builder.AppendLine("</Grid>");
+		builder.AppendLine("<Items>");
+		foreach (FileItem f in Options)
+		{
+			builder.AppendLine("<Item>");
+			builder.AppendLine(XmlHelper.WrapElement("Path", f.mPath));
+			builder.AppendLine(XmlHelper.WrapElement("Caption", f.mCaption));
+			builder.AppendLine(XmlHelper.WrapBool("Bold", f.mIsBold));
+			builder.AppendLine(XmlHelper.WrapElement("Icon", f.mIcon));
+			builder.AppendLine(XmlHelper.WrapColor("CaptionColor", f.mCaptionColor));
+			builder.AppendLine(XmlHelper.WrapColor("IconColor", f.mIconColor));
+			builder.AppendLine(XmlHelper.WrapElement("Key", f.mKey));
+			builder.AppendLine("</Item>");
+		}
+		builder.AppendLine("</Items>");
+		builder.AppendLine("</" + BlockTag + ">");
+		return true;
+	}
+}

@@ -1,0 +1,68 @@
+global using ControlTheme = ButtonTheme;
+
+using System.Text;
+
+/// <summary>
+/// The look of a tile bubble, kept as a preset file: a pair of primary styles, a pair of secondary styles and a
+/// highlight style. The desktop tabs know it as ControlTheme: NormalStyle (≡ dps) is the bubble's background,
+/// HoverStyle (≡ dpt) a tile and PressedStyle (≡ dpu) the tile under the mouse.
+/// </summary>
+public class ButtonTheme : NamedSection
+{
+	public sealed class StylePair
+	{
+		public DefaultPanel ahg = new DefaultPanel();
+		public DefaultPanel ahh = new DefaultPanel();
+	}
+
+	public StylePair Primary = new StylePair();
+	public StylePair Secondary = new StylePair();
+	public DefaultPanel Highlight = new DefaultPanel();
+	public string Caption = string.Empty;
+
+	public ButtonTheme()
+	{
+		sectionName = "Theme";
+	}
+
+	public DefaultPanel NormalStyle { get { return Primary.ahg; } }
+	public DefaultPanel HoverStyle { get { return Secondary.ahg; } }
+	public DefaultPanel PressedStyle { get { return Secondary.ahh; } }
+	public DefaultPanel dps { get { return Primary.ahg; } }
+	public DefaultPanel dpt { get { return Secondary.ahg; } }
+	public DefaultPanel dpu { get { return Secondary.ahh; } }
+
+	public override string TypeKey()
+	{
+		return ".theme";
+	}
+
+	private DefaultPanel[] Styles()
+	{
+		return new DefaultPanel[] { Primary.ahg, Primary.ahh, Secondary.ahg, Secondary.ahh, Highlight };
+	}
+
+	public override bool ReadFrom(ConfigReader reader, string prefix)
+	{
+		Caption = reader.GetValue(prefix + "Caption", string.Empty);
+		DefaultPanel[] styles = Styles();
+		for (int i = 0; i < styles.Length; i++)
+		{
+			styles[i].ReadFrom(reader, prefix + "Style" + i + StringTable.Get(-300769674));
+		}
+		return true;
+	}
+
+	public override bool WriteTo(StringBuilder builder)
+	{
+		builder.AppendLine(XmlHelper.WrapElement("Caption", Caption));
+		DefaultPanel[] styles = Styles();
+		for (int i = 0; i < styles.Length; i++)
+		{
+			builder.AppendLine("<Style" + i + ">");
+			styles[i].WriteTo(builder);
+			builder.AppendLine("</Style" + i + ">");
+		}
+		return true;
+	}
+}

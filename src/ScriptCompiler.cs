@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.IO;
+
+/// <summary>
+/// Reads the desktop's command line: the first argument is the tab-set file (default Desktop.xml in the data folder).
+/// Next to it, a folder of the same name holds the tab files and the project files; the presets are kept in the
+/// data folder.
+/// </summary>
+public class ScriptCompiler
+{
+	private string mainFile = string.Empty;
+
+	private static string DataFolder()
+	{
+		return Program.DataFolder ?? System.AppDomain.CurrentDomain.BaseDirectory;
+	}
+
+	// Takes the arguments and loads the tab-set file into the loader; the project files are those of its folder.
+	public void dor(List<string> args, ProjectLoader loader)
+	{
+		mainFile = Path.GetFullPath(args != null && args.Count > 0 ? args[0] : Path.Combine(DataFolder(), "Desktop.xml"));
+		loader.LoadFile(mainFile);
+		foreach (string file in FileListing.GetFiles(dos(), "*", false))
+		{
+			FileDescriptor descriptor = new FileDescriptor();
+			descriptor.fcu = file;
+			descriptor.fcv = Path.GetFileName(file);
+			descriptor.Description = Path.GetFileNameWithoutExtension(file);
+			loader.ezg.fcy(descriptor);
+		}
+	}
+
+	// The tab-set file.
+	public string dor()
+	{
+		return mainFile;
+	}
+
+	// The folder of the tab files, ending in a separator.
+	public string dot()
+	{
+		return Path.Combine(Path.GetDirectoryName(mainFile), Path.GetFileNameWithoutExtension(mainFile)) + "/";
+	}
+
+	// The folder project files dropped from the Desktop are moved into.
+	public string dos()
+	{
+		return dot() + "Files";
+	}
+
+	public string GetOutputFolder()
+	{
+		return dos();
+	}
+
+	// The folder of the theme and grid presets.
+	public string GetSettingsFolder()
+	{
+		return Path.Combine(DataFolder(), "Presets");
+	}
+
+	public string bck()
+	{
+		return GetSettingsFolder();
+	}
+
+	// The folder whose subfolders are the picture sets a theme can name.
+	public string bcl()
+	{
+		return Path.Combine(DataFolder(), "Themes");
+	}
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Text;
+
+/// <summary>
+/// The grid the tiles of a bubble are laid out in (the grid layout of LayoutSettings), with the tile frame settings:
+/// fill order (dss), text alignment (dst), frame (dsu), frame width (dsw) and padding (dsx).
+/// </summary>
+public sealed class ViewSettings : GridLayout
+{
+	public sealed class TileFrame
+	{
+		public int dss;
+		public int dst = 1;
+		public int dsu = 2;
+		public int dsw = 1;
+		public int dsx = 4;
+	}
+
+	public TileFrame layoutSettings = new TileFrame();
+
+	public ViewSettings()
+	{
+		Mode = 0;
+		Columns = 1;
+		Rows = -1;
+		Cell = new Extent(200, 35);
+	}
+
+	public Size GetSize(int count) { return GetGridSize(count); }
+	public Size ggx(int count) { return GetGridSize(count); }
+	public List<Rectangle> ggw(int count) { return GetCellRects(count); }
+	public Size aqs() { return GetCellSize(); }
+
+	public override bool ReadFrom(ConfigReader reader, string prefix)
+	{
+		base.ReadFrom(reader, prefix);
+		string frame = prefix + "Frame" + StringTable.Get(-300769674);
+		layoutSettings.dss = ValueConverter.ParseInt(reader.GetValue(frame + "FillOrder", null), 0);
+		layoutSettings.dst = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
+		layoutSettings.dsu = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
+		layoutSettings.dsw = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
+		layoutSettings.dsx = ValueConverter.ParseInt(reader.GetValue(frame + "Padding", null), 4);
+		return true;
+	}
+
+	public override bool WriteTo(StringBuilder builder)
+	{
+		base.WriteTo(builder);
+		builder.AppendLine("<Frame>");
+		builder.AppendLine(XmlHelper.WrapInt("FillOrder", layoutSettings.dss));
+		builder.AppendLine(XmlHelper.WrapInt("Alignment", layoutSettings.dst));
+		builder.AppendLine(XmlHelper.WrapInt("Kind", layoutSettings.dsu));
+		builder.AppendLine(XmlHelper.WrapInt("Width", layoutSettings.dsw));
+		builder.AppendLine(XmlHelper.WrapInt("Padding", layoutSettings.dsx));
+		builder.AppendLine("</Frame>");
+		return true;
+	}
+}

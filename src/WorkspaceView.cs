@@ -1,0 +1,164 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// What the desktop host shows: one bubble (PreviewOverlayForm) per tab (eyv, also SettingPanels) and the manager's
+/// options panel (eyw, also Navigator for choosing a tab there). The view is started (gsr) or not and the bubbles of
+/// the enabled tabs are shown (gss) or hidden. Changes made in the options reach the bubbles through one EventSource.
+/// </summary>
+public class WorkspaceView
+{
+	private AppContext2 host;
+	private bool started;
+	private bool shown;
+	private EventSource changes = new EventSource();
+
+	public List<PreviewOverlayForm> eyv = new List<PreviewOverlayForm>();
+	public ControlPanel eyw;
+
+	public WorkspaceView(AppContext2 host)
+	{
+		this.host = host;
+		eyw = new WorkspacePanel(host, this);
+	}
+
+	private Workspace2 Workspace { get { return host as Workspace2; } }
+
+	public List<PreviewOverlayForm> SettingPanels { get { return eyv; } }
+
+	public WorkspaceView Navigator { get { return this; } }
+
+	public void SelectTab(int index)
+	{
+		((WorkspacePanel)eyw).SelectTab(index);
+	}
+
+	// A change of the options for the bubbles: a Point whose Y is the tab, or null for all tabs.
+	public void RaiseChanged(object change)
+	{
+		changes.Raise(change);
+	}
+
+	// Start: show the bubbles.
+	public void eyz()
+	{
+		started = true;
+		eyx(false, true);
+	}
+
+	public bool gsr() { return started; }
+
+	public bool gss() { return shown; }
+
+	public void eza()
+	{
+		eyx(false, false);
+		started = false;
+	}
+
+	public void ezb()
+	{
+		eyx(false, false);
+	}
+
+	// Shows (or hides) the bubbles of the enabled tabs, redrawn first when refresh is set.
+	public void eyx(bool refresh, bool show)
+	{
+		shown = show;
+		for (int i = 0; i < eyv.Count; i++)
+		{
+			ShowBubble(i, refresh);
+		}
+	}
+
+	private void ShowBubble(int index, bool refresh)
+	{
+		PreviewOverlayForm bubble = eyv[index];
+		if (shown && Workspace.Tabs[index].IsEnabled)
+		{
+			bubble.Opacity = Workspace.Options.dpl / 100d;
+			if (refresh)
+			{
+				bubble.RefreshSelection();
+			}
+			bubble.ShowOverlay();
+		}
+		else
+		{
+			bubble.HideOverlay();
+		}
+	}
+
+	// Makes the bubbles of the tabs anew.
+	public void eyx()
+	{
+		foreach (PreviewOverlayForm bubble in eyv)
+		{
+			bubble.fsy();
+			bubble.Dispose();
+		}
+		eyv.Clear();
+		foreach (AppSettings tab in Workspace.Tabs)
+		{
+			eyx(tab);
+		}
+	}
+
+	// Makes the bubble of a new tab.
+	public void eyx(AppSettings tab)
+	{
+		PreviewOverlayForm bubble = new PreviewOverlayForm(Workspace, tab);
+		bubble.SubscribeChanges(changes);
+		eyv.Add(bubble);
+		ShowBubble(eyv.Count - 1, false);
+		eyy();
+	}
+
+	// Enables (shows) or disables (hides) one tab.
+	public bool eyx(int index, bool enable, bool show)
+	{
+		if (Workspace == null || index < 0 || index >= eyv.Count)
+		{
+			return false;
+		}
+		Workspace.Tabs[index].IsEnabled = enable;
+		shown = show;
+		ShowBubble(index, false);
+		eyy();
+		return true;
+	}
+
+	// The bubbles have no texts of their own to translate.
+	public void eyx(SelectionManager selection, string prefix)
+	{
+	}
+
+	// The language changed: the options panel takes its texts again.
+	public void ezc()
+	{
+		eyw.RefreshPages();
+	}
+
+	// Before saving: each bubble keeps where it stands.
+	public void ezd()
+	{
+		foreach (PreviewOverlayForm bubble in eyv)
+		{
+			bubble.ReapplyPosition();
+		}
+	}
+
+	// Redraws all bubbles.
+	public void eze()
+	{
+		foreach (PreviewOverlayForm bubble in eyv)
+		{
+			bubble.RefreshSelection();
+		}
+	}
+
+	// Loads the options panel from the tabs again.
+	public void eyy()
+	{
+		eyw.LoadSettings();
+	}
+}
