@@ -12,6 +12,10 @@ public class GradientToolStripRenderer : ToolStripProfessionalRenderer
 	// Fill the strip with a top-to-bottom gradient.
 	public bool aen;
 
+	public int ItemPadding { get { return aek; } set { aek = value; } }
+	public bool DrawBackground { get { return aen; } set { aen = value; } }
+	public bool DrawBorder { get { return aem; } set { aem = value; } }
+
 	protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
 	{
 		if (!aen || e.ToolStrip is ToolStripDropDown)

@@ -13,6 +13,12 @@ public class Insets : SerializableSection
 		gbw = gbx = gby = gbz = all;
 	}
 
+	// Sets all four widths.
+	public void gca(int all)
+	{
+		gbw = gbx = gby = gbz = all;
+	}
+
 	public int gcb()
 	{
 		return gbw + gby;

@@ -26,6 +26,20 @@ public class SerializableSection
 		return XmlConfigLoader.WriteTextFile(builder, path);
 	}
 
+	// Takes the values of another section of the same kind.
+	public void CopyFrom(SerializableSection other)
+	{
+		StringBuilder builder = new StringBuilder();
+		builder.AppendLine("<Copy>");
+		other.WriteTo(builder);
+		builder.AppendLine("</Copy>");
+		ConfigReader reader = XmlConfigLoader.ParseXml(builder.ToString());
+		if (reader != null)
+		{
+			ReadFrom(reader, "Copy" + StringTable.Get(-300769674));
+		}
+	}
+
 	public bool ReadFromFile(string path, string prefix)
 	{
 		ConfigReader reader = XmlConfigLoader.LoadXmlFile(path);
