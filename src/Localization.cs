@@ -10,7 +10,44 @@ public interface ILocalizable
 // and every text stays its default.
 public class SelectionManager
 {
-	private readonly Dictionary<string, string> texts = new Dictionary<string, string>();
+	private Dictionary<string, string> texts = new Dictionary<string, string>();
+	private readonly SectionSet sections = new SectionSet();
+
+	// The languages to choose from: each one's texts by key, under its name.
+	public sealed class SectionSet : Dictionary<string, Dictionary<string, string>>
+	{
+		public void Assign(Dictionary<string, Dictionary<string, string>> languages)
+		{
+			Clear();
+			foreach (KeyValuePair<string, Dictionary<string, string>> language in languages)
+			{
+				Add(language.Key, language.Value);
+			}
+		}
+
+		public void cmj(Dictionary<string, Dictionary<string, string>> languages)
+		{
+			Assign(languages);
+		}
+	}
+
+	public SectionSet GetSections()
+	{
+		return sections;
+	}
+
+	// Chooses the language of that name; an unknown name leaves every text its default.
+	public void SelectByName(string name, bool caseSensitive)
+	{
+		texts = new Dictionary<string, string>();
+		foreach (KeyValuePair<string, Dictionary<string, string>> language in sections)
+		{
+			if (string.Compare(language.Key, name, !caseSensitive) == 0)
+			{
+				texts = language.Value;
+			}
+		}
+	}
 
 	public string Find(string key)
 	{

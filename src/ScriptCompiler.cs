@@ -30,6 +30,26 @@ public class ScriptCompiler
 		}
 	}
 
+	// The languages: each file Languages/NAME.txt in the data folder holds "key<TAB>text" lines.
+	public Dictionary<string, Dictionary<string, string>> dov()
+	{
+		Dictionary<string, Dictionary<string, string>> languages = new Dictionary<string, Dictionary<string, string>>();
+		foreach (string file in FileListing.GetFiles(Path.Combine(DataFolder(), "Languages"), ".txt", false))
+		{
+			Dictionary<string, string> texts = new Dictionary<string, string>();
+			foreach (string line in File.ReadAllLines(file))
+			{
+				int tab = line.IndexOf('\t');
+				if (tab > 0)
+				{
+					texts[line.Substring(0, tab)] = line.Substring(tab + 1);
+				}
+			}
+			languages[Path.GetFileNameWithoutExtension(file)] = texts;
+		}
+		return languages;
+	}
+
 	// The tab-set file.
 	public string dor()
 	{
