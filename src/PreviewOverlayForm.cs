@@ -499,12 +499,13 @@ public sealed class PreviewOverlayForm : BackdropForm
     {
       flags |= 2u;
     }
-    try
+    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
     {
       NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, iBounds.X, iBounds.Y, iBounds.Width, iBounds.Height, flags);
     }
-    catch
+    else
     {
+      // Mono has no user32: plain WinForms bounds.
       this.Bounds = iBounds;
     }
     if (resized)

@@ -1,3 +1,5 @@
+global using ParameterBuilder = ScriptCompiler;
+
 using System.Collections.Generic;
 using System.IO;
 
@@ -72,6 +74,13 @@ public class ScriptCompiler
 	{
 		return dos();
 	}
+
+	// The Device host's names: Load ≡ dor(list, loader), GetFileName ≡ dor(), GetItems ≡ dov().
+	public void Load(List<string> args, ProjectLoader loader) { dor(args, loader); }
+
+	public string GetFileName() { return dor(); }
+
+	public Dictionary<string, Dictionary<string, string>> GetItems() { return dov(); }
 
 	// The folder of the theme and grid presets.
 	public string GetSettingsFolder()

@@ -247,12 +247,13 @@ public class ShellForm : BackdropForm
         {
             flags |= 0x0002; // SWP_NOMOVE
         }
-        try
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
         {
             NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, left, top, width, height, flags);
         }
-        catch
+        else
         {
+            // Mono has no user32: plain WinForms bounds.
             this.Bounds = new Rectangle(left, top, width, height);
         }
         return resized;

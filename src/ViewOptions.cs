@@ -1,7 +1,11 @@
+global using CounterState = ViewOptions;
+
 /// <summary>
 /// The desktop host's view options: dpl is the level the bubbles are drawn at (the Device host calls it volume).
 /// </summary>
 public sealed class ViewOptions
 {
 	public int dpl = 100;
+
+	public int volume { get { return dpl; } set { dpl = value; } }
 }

@@ -6,7 +6,7 @@ using System.Text;
 /// The grid the tiles of a bubble are laid out in (the grid layout of LayoutSettings), with the tile frame settings:
 /// fill order (dss), text alignment (dst), frame (dsu), frame width (dsw) and padding (dsx).
 /// </summary>
-public sealed class ViewSettings : GridLayout
+public class ViewSettings : GridLayout
 {
 	public sealed class TileFrame
 	{

@@ -1,3 +1,5 @@
+global using PlaybackController = WorkspaceView;
+
 using System.Collections.Generic;
 
 /// <summary>
@@ -37,6 +39,19 @@ public class WorkspaceView
 	{
 		changes.Raise(change);
 	}
+
+	// The Device host's names.
+	public ControlPanel controlPanel { get { return eyw; } }
+	public bool IsPlaying() { return gsr(); }
+	public void SetPlaying(bool show) { eyx(false, show); }
+	public void Play() { eyz(); }
+	public void Stop() { eza(); }
+	public void Pause() { ezb(); }
+	public void UpdateSelection() { ezc(); }
+	public void Notify(SelectionManager selection, string prefix) { eyx(selection, prefix); }
+	public void Save() { eyy(); }
+	public void Prepare() { ezd(); }
+	public void Reset() { eze(); }
 
 	// Start: show the bubbles.
 	public void eyz()
