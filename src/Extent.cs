@@ -6,6 +6,15 @@ public class Extent : SerializableSection
 	public int gcf;
 	public int gcg;
 
+	// The names other callers use for gcf and gcg.
+	public int w { get { return gcf; } set { gcf = value; } }
+
+	public int h { get { return gcg; } set { gcg = value; } }
+
+	public int Width { get { return gcf; } set { gcf = value; } }
+
+	public int Height { get { return gcg; } set { gcg = value; } }
+
 	public Extent(int width, int height)
 	{
 		gcf = width;

@@ -13,6 +13,28 @@ public class Insets : SerializableSection
 		gbw = gbx = gby = gbz = all;
 	}
 
+	// The names other callers use: x (left) ≡ Uniform, y (top), HorizDivs ≡ gcb, VertDivs ≡ gcc, SetUniform sets all four.
+	public int x { get { return gbw; } set { gbw = value; } }
+
+	public int y { get { return gbx; } set { gbx = value; } }
+
+	public int Uniform { get { return gbw; } }
+
+	public void SetUniform(int all)
+	{
+		gbw = gbx = gby = gbz = all;
+	}
+
+	public int HorizDivs()
+	{
+		return gcb();
+	}
+
+	public int VertDivs()
+	{
+		return gcc();
+	}
+
 	public int gcb()
 	{
 		return gbw + gby;

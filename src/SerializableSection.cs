@@ -31,4 +31,18 @@ public class SerializableSection
 		ConfigReader reader = XmlConfigLoader.LoadXmlFile(path);
 		return reader != null && ReadFrom(reader, prefix);
 	}
+
+	// Takes the values of another section of its kind: the other is written out and read back in.
+	public void CopyFrom(SerializableSection source)
+	{
+		StringBuilder builder = new StringBuilder();
+		builder.AppendLine("<Copy>");
+		source.WriteTo(builder);
+		builder.AppendLine("</Copy>");
+		ConfigReader reader = XmlConfigLoader.ParseXml(builder.ToString());
+		if (reader != null)
+		{
+			ReadFrom(reader, "Copy" + StringTable.Get(-300769674));
+		}
+	}
 }
