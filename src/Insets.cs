@@ -13,6 +13,16 @@ public class Insets : SerializableSection
 		gbw = gbx = gby = gbz = all;
 	}
 
+	public int gcb()
+	{
+		return gbw + gby;
+	}
+
+	public int gcc()
+	{
+		return gbx + gbz;
+	}
+
 	// The names other callers use: x (left) ≡ Uniform, y (top), HorizDivs ≡ gcb, VertDivs ≡ gcc, SetUniform sets all four.
 	public int x { get { return gbw; } set { gbw = value; } }
 
@@ -33,16 +43,6 @@ public class Insets : SerializableSection
 	public int VertDivs()
 	{
 		return gcc();
-	}
-
-	public int gcb()
-	{
-		return gbw + gby;
-	}
-
-	public int gcc()
-	{
-		return gbx + gbz;
 	}
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)

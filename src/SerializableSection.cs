@@ -26,23 +26,23 @@ public class SerializableSection
 		return XmlConfigLoader.WriteTextFile(builder, path);
 	}
 
-	public bool ReadFromFile(string path, string prefix)
-	{
-		ConfigReader reader = XmlConfigLoader.LoadXmlFile(path);
-		return reader != null && ReadFrom(reader, prefix);
-	}
-
-	// Takes the values of another section of its kind: the other is written out and read back in.
-	public void CopyFrom(SerializableSection source)
+	// Takes the values of another section of the same kind.
+	public void CopyFrom(SerializableSection other)
 	{
 		StringBuilder builder = new StringBuilder();
 		builder.AppendLine("<Copy>");
-		source.WriteTo(builder);
+		other.WriteTo(builder);
 		builder.AppendLine("</Copy>");
 		ConfigReader reader = XmlConfigLoader.ParseXml(builder.ToString());
 		if (reader != null)
 		{
 			ReadFrom(reader, "Copy" + StringTable.Get(-300769674));
 		}
+	}
+
+	public bool ReadFromFile(string path, string prefix)
+	{
+		ConfigReader reader = XmlConfigLoader.LoadXmlFile(path);
+		return reader != null && ReadFrom(reader, prefix);
 	}
 }
