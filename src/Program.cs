@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 public static class Program
 {
-	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | workspace";
+	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | workspace | player [FILES]";
 
 	// The data folder every app keeps its settings in, as DataFolderSelector resolves it.
 	public static string DataFolder;
@@ -32,6 +32,13 @@ public static class Program
 				return 0;
 			case "editor":
 				return RunEditor(rest);
+			case "player":
+				AppContext player = new AppContext();
+				player.LoadSettings();
+				player.Start(rest);
+				Application.Run(player.Session);
+				player.SaveSettings();
+				return 0;
 			default:
 				Console.Error.WriteLine(Usage);
 				return 1;

@@ -1,0 +1,390 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class PlayerTests
+{
+	static void Pump(int ms = 150)
+	{
+		DateTime end = DateTime.Now.AddMilliseconds(ms);
+		while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+	}
+
+	static string TempFolder()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "suite-player-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		return folder;
+	}
+
+	// A folder with small pictures of the given names.
+	static string Pictures(params string[] names)
+	{
+		string folder = TempFolder();
+		foreach (string name in names)
+		{
+			using (Bitmap bitmap = new Bitmap(8, 6))
+			{
+				bitmap.Save(Path.Combine(folder, name), ImageFormat.Png);
+			}
+		}
+		return folder;
+	}
+
+	// The start as Program.Main joins it, in a fresh data folder.
+	static AppContext Start(params string[] files)
+	{
+		Program.DataFolder = TempFolder();
+		AppContext context = new AppContext();
+		context.LoadSettings();
+		context.Start(new List<string>(files));
+		Pump();
+		return context;
+	}
+
+	static void Close(AppContext context)
+	{
+		if (context.Output.GetViewer() != null)
+		{
+			context.Output.GetViewer().Dispose();
+		}
+		context.OptionsWindow.Dispose();
+		context.MainWindow.Dispose();
+	}
+
+	static ToolStripItem Item(Control root, string name)
+	{
+		foreach (Control control in root.Controls)
+		{
+			ToolStripItem found = control is ToolStrip ? Item(((ToolStrip)control).Items, name) : Item(control, name);
+			if (found != null)
+			{
+				return found;
+			}
+		}
+		return null;
+	}
+
+	static ToolStripItem Item(ToolStripItemCollection items, string name)
+	{
+		foreach (ToolStripItem item in items)
+		{
+			ToolStripItem found = item.Name == name ? item : item is ToolStripDropDownItem ? Item(((ToolStripDropDownItem)item).DropDownItems, name) : null;
+			if (found != null)
+			{
+				return found;
+			}
+		}
+		return null;
+	}
+
+	static T Find<T>(Control root, string name) where T : Control
+	{
+		return (T)root.Controls.Find(name, true)[0];
+	}
+
+	static object Call(object target, string method, params object[] args)
+	{
+		return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+	}
+
+	static string Shown(AppContext context)
+	{
+		return Path.GetFileName((string)context.Playback.View.GetPage());
+	}
+
+	[Fact]
+	public void StartShowsTheWindowPlaysTheFilesAndSavesTheSettings()
+	{
+		AppContext context = Start(Pictures("a.png", "b.png"));
+		Assert.True(context.MainWindow.Visible);
+		Assert.Equal(2, context.Bookmarks.Count);
+		Assert.Equal(PlaybackState.Playing, context.Playback.State);
+		Assert.True(context.Output.GetViewer().Visible);
+		Assert.Equal("a.png", Shown(context));
+		context.MainWindow.Close();
+		Assert.False(context.MainWindow.Visible);
+		Assert.False(context.MainWindow.IsDisposed);
+		((ToolStripButton)Item(context.MainWindow, "repeatButton")).PerformClick();
+		context.SaveSettings();
+		Close(context);
+		AppContext again = new AppContext();
+		again.LoadSettings();
+		Assert.True(again.Options.dgv);
+		Assert.Equal(1, again.Options.profiles.sections.Count);
+	}
+
+	[Fact]
+	public void TransportButtonsPlayPauseStopAndStep()
+	{
+		AppContext context = Start(Pictures("a.png", "b.png", "c.png"));
+		Item(context.MainWindow, "pauseButton").PerformClick();
+		Assert.Equal(PlaybackState.Paused, context.Playback.State);
+		Item(context.MainWindow, "playButton").PerformClick();
+		Assert.Equal(PlaybackState.Playing, context.Playback.State);
+		Item(context.MainWindow, "nextButton").PerformClick();
+		Item(context.MainWindow, "nextButton").PerformClick();
+		Assert.Equal("c.png", Shown(context));
+		Item(context.MainWindow, "previousButton").PerformClick();
+		Assert.Equal("b.png", Shown(context));
+		Item(context.MainWindow, "stopButton").PerformClick();
+		Assert.Equal(PlaybackState.Stopped, context.Playback.State);
+		Assert.Null(context.Playback.View.GetPage());
+		Item(context.MainWindow, "playMenuItem").PerformClick();
+		Assert.Equal("b.png", Shown(context));
+		context.Playback.View.Seek(1d);
+		context.Playback.OnTick(null, null);
+		Assert.Equal("c.png", Shown(context));
+		Close(context);
+	}
+
+	[Fact]
+	public void NextAndPreviousFollowRepeatAndSkipMissingFiles()
+	{
+		string folder = Pictures("a.png", "c.png");
+		string list = Path.Combine(folder, "list.m3u");
+		File.WriteAllLines(list, new string[] { "# play-list", "a.png", "b.png", "c.png" });
+		AppContext context = Start(list);
+		Assert.Equal(3, context.Bookmarks.Count);
+		Assert.Equal("a.png", Shown(context));
+		context.Output.fvv();
+		Assert.Equal("c.png", Shown(context));
+		context.Output.fvv();
+		Assert.Equal(2, context.Bookmarks.GetCurrentIndex());
+		context.Playback.View.Seek(1d);
+		context.Playback.OnTick(null, null);
+		Assert.Equal(PlaybackState.Stopped, context.Playback.State);
+		context.Options.dgv = true;
+		context.Output.fvs();
+		context.Output.fvv();
+		Assert.Equal("a.png", Shown(context));
+		context.Output.fvu();
+		Assert.Equal("c.png", Shown(context));
+		context.Options.dgv = false;
+		context.Output.fvu();
+		context.Output.fvu();
+		Assert.Equal(0, context.Bookmarks.GetCurrentIndex());
+		Close(context);
+	}
+
+	[Fact]
+	public void ShuffleNeverRepeatsTheEntryAndPreviousGoesBackItsWay()
+	{
+		AppContext context = Start(Pictures("a.png", "b.png", "c.png", "d.png"));
+		ToolStripButton shuffle = (ToolStripButton)Item(context.MainWindow, "shuffleButton");
+		shuffle.PerformClick();
+		Assert.True(context.Options.dgu);
+		List<int> played = new List<int>();
+		for (int i = 0; i < 6; i++)
+		{
+			played.Add(context.Bookmarks.GetCurrentIndex());
+			context.Output.fvv();
+			Assert.NotEqual(played[played.Count - 1], context.Bookmarks.GetCurrentIndex());
+		}
+		for (int i = played.Count - 1; i >= 0; i--)
+		{
+			context.Output.fvu();
+			Assert.Equal(played[i], context.Bookmarks.GetCurrentIndex());
+		}
+		Close(context);
+	}
+
+	[Fact]
+	public void OpenReplacesTheListAndAddAppendsToIt()
+	{
+		AppContext context = Start(Pictures("a.png", "b.png"));
+		FileListView2 list = (FileListView2)Find<FileListView>(context.MainWindow, "fileList").Controls[0];
+		string other = Pictures("x.png", "y.png", "z.png");
+		context.Output.OpenPaths(new string[] { other }, true, true);
+		Assert.Equal(3, context.Bookmarks.Count);
+		Assert.Equal("x.png", Shown(context));
+		context.Output.OpenPaths(new string[] { Path.Combine(other, "y.png") }, false, false);
+		Assert.Equal(4, context.Bookmarks.Count);
+		Assert.Equal("x.png", Shown(context));
+		Assert.Equal(4, list.GetEntryCount());
+		Assert.Null(StorageItems.StoragePath_To_Items(Path.Combine(other, "none.png")));
+		Close(context);
+	}
+
+	[Fact]
+	public void PlayListFileKeepsTheEntriesInOrder()
+	{
+		string folder = Pictures("b.png", "a.png");
+		AppContext context = Start(Path.Combine(folder, "b.png"), Path.Combine(folder, "gone.png"), Path.Combine(folder, "a.png"));
+		Assert.Equal(2, context.Bookmarks.Count);
+		string file = Path.Combine(TempFolder(), "saved.m3u");
+		Assert.True(context.Bookmarks.SaveToFile(file));
+		Close(context);
+		AppContext again = Start();
+		Assert.True(again.Bookmarks.LoadFromFile(file));
+		Assert.Equal(new string[] { "b.png", "a.png" }, again.Bookmarks.ConvertAll(e => e.FileName).ToArray());
+		Assert.Equal(2, ((FileListView2)Find<FileListView>(again.MainWindow, "fileList").Controls[0]).GetEntryCount());
+		Assert.False(again.Bookmarks.LoadFromFile(Path.Combine(folder, "none.m3u")));
+		Close(again);
+	}
+
+	[Fact]
+	public void FilterNarrowsTheListAndRemembersWhatWasPlayed()
+	{
+		AppContext context = Start(Pictures("apple.png", "berry.png", "banana.png"));
+		FileListView2 list = (FileListView2)Find<FileListView>(context.MainWindow, "fileList").Controls[0];
+		ToolStripTextBox filter = (ToolStripTextBox)Item(context.MainWindow, "filterTextBox");
+		filter.Text = "B";
+		Assert.Equal(2, list.GetEntryCount());
+		list.SelectedIndices.Add(1);
+		Call(list, "OnItemActivate", EventArgs.Empty);
+		Assert.Equal("berry.png", Shown(context));
+		filter.Text = string.Empty;
+		Assert.Equal(3, list.GetEntryCount());
+		ToolStripDropDownButton history = (ToolStripDropDownButton)Item(context.MainWindow, "historyButton");
+		Call(history, "OnDropDownShow", EventArgs.Empty);
+		Assert.Equal("B", history.DropDownItems[0].Text);
+		history.DropDownItems[0].PerformClick();
+		Assert.Equal("B", filter.Text);
+		RecentList recent = new RecentList(20);
+		for (int i = 0; i < 25; i++)
+		{
+			recent.bju((i % 22).ToString());
+		}
+		Assert.Equal(20, recent.Count);
+		Assert.Equal("2", recent[0]);
+		RecentList loaded = new RecentList(20);
+		loaded.bju(recent.bju('|'), '|');
+		Assert.Equal(recent, loaded);
+		Close(context);
+	}
+
+	[Fact]
+	public void PanesCompactModeAndHide()
+	{
+		AppContext context = Start(Pictures("a.png"));
+		Item(context.MainWindow, "showListMenuItem").PerformClick();
+		Assert.True(Find<DualPaneSplitter>(context.MainWindow, "mainSplitter").Panel1Collapsed);
+		Assert.True(Item(context.MainWindow, "openSplitButton").Visible);
+		Item(context.MainWindow, "showBrowserMenuItem").PerformClick();
+		Assert.True(Find<DualPaneSplitter>(context.MainWindow, "browserSplitter").Panel1Collapsed);
+		Assert.True(Item(context.MainWindow, "openMinimalSplitButton").Visible);
+		context.Output.CloseViewer();
+		Item(context.MainWindow, "compactButton").PerformClick();
+		Assert.False(context.MainWindow.Visible);
+		ToolbarViewerForm viewer = context.Output.GetViewer();
+		Assert.True(viewer.Visible);
+		Assert.False(viewer.IsFullscreen());
+		Item(viewer, "exitButton").PerformClick();
+		Assert.False(viewer.Visible);
+		Assert.True(context.MainWindow.Visible);
+		Item(context.MainWindow, "hideButton").PerformClick();
+		Assert.False(context.MainWindow.Visible);
+		context.SaveSettings();
+		Assert.False(context.Options.dgn);
+		Assert.False(context.Options.dgy);
+		Close(context);
+	}
+
+	[Fact]
+	public void ZoomAndProgressSlidersMoveTheView()
+	{
+		AppContext context = Start(Pictures("a.png"));
+		ZoomSlider zoom = (ZoomSlider)Item(context.MainWindow, "zoomSlider");
+		Call(zoom, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, zoom.Width + 9, 5, 0));
+		Assert.Equal(BaseOverlay.MaximumZoom, context.Playback.View.GetZoom());
+		ProgressSlider progress = (ProgressSlider)Item(context.MainWindow, "progressSlider");
+		Pump(700);
+		Assert.True(progress.GetValue() > progress.GetMinimum());
+		Call(progress, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 2 + (progress.Width - 4) / 2, 5, 0));
+		Assert.InRange(context.Playback.View.GetElapsedMilliseconds(), 2000d, 3000d);
+		Close(context);
+	}
+
+	[Fact]
+	public void FullScreenViewerClickSurfaceAndExit()
+	{
+		Program.DataFolder = TempFolder();
+		AppContext context = new AppContext();
+		context.Options.bAutoOpenWindow = true;
+		context.Start(new List<string> { Pictures("a.png") });
+		Pump();
+		ToolbarViewerForm viewer = context.Output.GetViewer();
+		Assert.True(viewer.IsFullscreen() && context.Playback.View.IsExclusiveFullScreen());
+		Call(viewer, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
+		Assert.True(Find<ThemedToolStrip>(viewer, "toolStrip").Visible);
+		Call(viewer, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+		Pump();
+		Assert.False(viewer.IsFullscreen() || context.Playback.View.IsFullScreen());
+		Control surface = context.Playback.View.Controls[0];
+		Cursor.Position = surface.PointToScreen(new Point(surface.Width / 2, 35));
+		Call(surface, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+		Assert.True(context.Playback.View.AreControlsShown());
+		System.Threading.Thread.Sleep(400);
+		Cursor.Position = surface.PointToScreen(new Point(surface.Width / 2, surface.Height / 2));
+		Call(surface, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+		Assert.False(context.Playback.View.AreControlsShown());
+		Call(surface, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+		Assert.False(viewer.Visible);
+		Close(context);
+	}
+
+	[Fact]
+	public void OptionPagesEditTheOptionsAndSchemesAndImageSets()
+	{
+		AppContext context = Start(Pictures("a.png"));
+		context.OptionsWindow.Reload();
+		Pump();
+		OwnerDrawListBox pages = Find<OwnerDrawListBox>(context.OptionsWindow, "treeCategories");
+		pages.SelectedIndex = 0;
+		Find<CheckBox>(context.OptionsWindow, "mPauseCheckBox").Checked = true;
+		Assert.True(context.Options.bPause);
+		pages.SelectedIndex = 1;
+		LineStyleDialog setup = ((AppearancePage)Find<Panel>(context.OptionsWindow, "panelContent").Controls[0]).OpenSetup();
+		Pump();
+		Find<NumericUpDown>(setup, "numeric_W").Value = 10;
+		Assert.Equal(10d, context.Options.displayMargin);
+		setup.Close();
+		pages.SelectedIndex = 2;
+		PageSettingsPanel panel = (PageSettingsPanel)Find<Panel>(context.OptionsWindow, "panelContent").Controls[0];
+		NumericUpDown weight = Find<NumericUpDown>(panel, "mainWeightUpDown");
+		weight.Value = 7;
+		Assert.Equal(7d, context.Options.profiles.primarySection.details.primaryStyle.GetWeight());
+		ProfileFile scheme = new ProfileFile();
+		scheme.ReadFrom(context.Options);
+		Assert.True(scheme.HasKey(Path.Combine(context.Playlist.GetSettingsPath(), "Seven" + scheme.TypeKey())));
+		weight.Value = 3;
+		panel.ResetToDefaults();
+		ComboBox schemes = Find<ComboBox>(panel, "schemeComboBox");
+		schemes.SelectedIndex = schemes.FindStringExact("Seven");
+		Assert.Equal(7d, context.Options.profiles.primarySection.details.primaryStyle.GetWeight());
+		Directory.CreateDirectory(Path.Combine(context.Playlist.GetProfilesPath(), "Night"));
+		panel.ResetToDefaults();
+		ComboBox sets = Find<ComboBox>(panel, "profileComboBox");
+		sets.SelectedIndex = sets.FindStringExact("Night");
+		Assert.Equal("Night", context.Options.profiles.GetActiveName());
+		Close(context);
+	}
+
+	[Fact]
+	public void NavigateToPlaysTheEntryByNumberOrName()
+	{
+		AppContext context = Start(Pictures("a.png", "b.png", "c.png"));
+		context.Output.fvy();
+		Pump();
+		ComboPromptDialog dialog = (ComboPromptDialog)Application.OpenForms["DialogGoto"];
+		Find<ComboBox>(dialog, "comboGoto").Text = "3";
+		Find<Button>(dialog, "buttonOK").PerformClick();
+		Assert.Equal("c.png", Shown(context));
+		Assert.True(dialog.IsDisposed);
+		context.Playback.View.SetZoom(2d);
+		Assert.True(context.Output.Navigate("B", false, true));
+		Assert.Equal("b.png", Shown(context));
+		Assert.Equal(2d, context.Playback.View.GetZoom());
+		Assert.False(context.Output.Navigate("x", false, false));
+		Assert.True(context.Output.Navigate("x", true, false));
+		Assert.Equal("a.png", Shown(context));
+		Assert.Equal(1d, context.Playback.View.GetZoom());
+		Close(context);
+	}
+}
