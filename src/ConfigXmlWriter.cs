@@ -1,6 +1,16 @@
+global using ProjectLoader = ConfigXmlWriter;
+
 public sealed class ConfigXmlWriter : XmlConfigLoader
 {
 	public MainWindowSettings Block = new MainWindowSettings();
+
+	// The desktop hosts' names: bgk is the Block (its aeg theme, its aeh grid); ezh: files dropped from the Desktop
+	// are moved into the project; ezg: the project's files.
+	public MainWindowSettings bgk { get { return this.Block; } }
+
+	public bool ezh = true;
+
+	public FileCollection ezg = new FileCollection();
 
 	protected override bool WriteSection(ConfigReader dictProperty)
 	{

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// <summary>
 /// Grid layout settings with default values.
 /// </summary>
-public sealed class LayoutSettings : GridLayout
+public sealed class LayoutSettings : ViewSettings
 {
 	#region Public
 	/// <summary>

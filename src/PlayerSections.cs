@@ -39,6 +39,16 @@ public sealed class ChartConfig
 	public double strokeWidth { get { return opacity; } }
 	public double cornerRadius { get { return weight; } }
 
+	// TileRenderer's names.
+	public int ejs { get { return style; } }
+	public Color ejt { get { return backColor; } }
+	public Color eju { get { return foreColor; } }
+	public int ejv { get { return angle; } }
+	public Color ejx { get { return highlightColor; } }
+	public double ejw { get { return opacity; } }
+	public double ejq { get { return weight; } }
+	public GraphicsPath ekd(RectangleF area) { return CreatePath(area); }
+
 	public GraphicsPath CreatePath(RectangleF area)
 	{
 		return DrawingHelpers.CreateRoundedPath(area, weight, mode);
@@ -357,6 +367,15 @@ public sealed class FontButton : Label
 	{
 		Cursor = Cursors.Hand;
 	}
+
+	// The desktop theme pages' names.
+	public Font SelectedFont { get { return GetSelectedFont(); } set { SetSelectedFont(value); } }
+	public bool ShowPreview { get { return showPreview; } set { SetShowPreview(value); } }
+	public event EventHandler SelectedFontChanged { add { fontChanged += value; } remove { fontChanged -= value; } }
+	public void bkg(Font font) { SetSelectedFont(font); }
+	public void bkg(bool show) { SetShowPreview(show); }
+	public void bkg(EventHandler handler) { AddFontChangedHandler(handler); }
+	public Font gir() { return GetSelectedFont(); }
 
 	public void AddFontChangedHandler(EventHandler handler)
 	{

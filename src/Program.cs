@@ -39,6 +39,28 @@ public static class Program
 				Application.Run(player.Session);
 				player.SaveSettings();
 				return 0;
+			case "desktop":
+				Workspace2 desktop = new Workspace2();
+				if (!desktop.TryOpenFiles(rest))
+				{
+					Console.Error.WriteLine("cannot open the tab set " + string.Join(" ", rest.ToArray()));
+					return 2;
+				}
+				desktop.ShowView();
+				Application.Run(OpenDesktop(desktop, desktop.GetOptionsPanel()));
+				desktop.TrySave(false);
+				return 0;
+			case "apps":
+				Device device = new Device();
+				if (!device.Load(rest))
+				{
+					Console.Error.WriteLine("cannot open the settings " + string.Join(" ", rest.ToArray()));
+					return 2;
+				}
+				device.Play();
+				Application.Run(OpenDesktop(device, device.GetControlPanel()));
+				device.Evaluate(false);
+				return 0;
 			default:
 				Console.Error.WriteLine(Usage);
 				return 1;
@@ -102,5 +124,40 @@ public static class Program
 		MainForm form = new MainForm(context, new Document(System.IO.Path.GetFullPath(file)), mode);
 		form.SetIsNewDocument(!System.IO.File.Exists(file));
 		return form;
+	}
+
+	// The desktop hosts' run: the manager window holds the options panel; a user close hides it, and a bubble's
+	// "open manager" shows it again. It shows at the start when no bubble is shown; its Exit button ends the run.
+	public static ApplicationContext OpenDesktop(AppContext2 host, ControlPanel panel)
+	{
+		SettingsHostForm manager = new SettingsHostForm();
+		manager.Text = panel.GetTitle();
+		manager.ClientSize = new System.Drawing.Size(panel.Width, panel.Height + 25);
+		manager.SetRootNode(panel);
+		manager.FormClosing += delegate (object sender, FormClosingEventArgs e)
+		{
+			if (e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				manager.Hide();
+			}
+		};
+		Workspace2 workspace = host as Workspace2;
+		if (workspace != null)
+		{
+			workspace.SettingChanged += delegate (object sender, string name, object data)
+			{
+				if (name == StringTable.Get(-300758097))
+				{
+					manager.Show();
+					manager.Activate();
+				}
+			};
+		}
+		if (workspace == null || !workspace.Tabs.Exists(delegate (AppSettings tab) { return tab.IsEnabled; }))
+		{
+			manager.Show();
+		}
+		return new ApplicationContext();
 	}
 }

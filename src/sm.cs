@@ -739,6 +739,18 @@ public sealed class OffscreenBitmap : ImageBase
    }
 
    public Graphics
+   apf()
+   {
+      return GetGraphics();
+   }
+
+   public void
+   apg()
+   {
+      Release();
+   }
+
+   public Graphics
    GetGraphics()
    {
       return Graphics.FromImage(bitmap);

@@ -739,5 +739,16 @@ public sealed partial class ControlResizer
             get { return defaultCursor; }
             set { defaultCursor = value; }
         }
+        ///<summary>Same as <see cref="defaultCursor"/> (PreviewOverlayForm's and ShellForm's names).</summary>
+        public Cursor DefaultCursor
+        {
+            get { return defaultCursor; }
+            set { defaultCursor = value; }
+        }
+        public Cursor Normal
+        {
+            get { return defaultCursor; }
+            set { defaultCursor = value; }
+        }
     }
 }

@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class DesktopTests
+{
+	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+	static void Pump(int ms = 100)
+	{
+		DateTime end = DateTime.Now.AddMilliseconds(ms);
+		while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+	}
+
+	static object Call(object o, string name, params object[] args)
+	{
+		foreach (MethodInfo m in o.GetType().GetMethods(Any))
+			if (m.Name == name && m.GetParameters().Length == args.Length) return m.Invoke(o, args);
+		throw new MissingMethodException(name);
+	}
+
+	static T Field<T>(object o, string name)
+	{
+		for (Type t = o.GetType(); t != null; t = t.BaseType)
+		{
+			FieldInfo f = t.GetField(name, Any);
+			if (f != null) return (T)f.GetValue(o);
+		}
+		throw new MissingFieldException(name);
+	}
+
+	static string NewFolder()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "suite-desk-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		Program.DataFolder = dir;
+		return dir;
+	}
+
+	// The start as Program.Main joins it: the tab set opened from the argument, one tab with the given files, shown.
+	static Workspace2 Start(string dir, params string[] files)
+	{
+		Workspace2 ws = new Workspace2();
+		Assert.True(ws.TryOpenFiles(new List<string> { Path.Combine(dir, "set.xml") }));
+		if (ws.Tabs.Count == 0) ws.AddTab(null, false);
+		ws.AddFilesToTab(0, new List<string>(files));
+		ws.ShowView();
+		ws.View.eyv[0].RefreshSelection();
+		Pump();
+		return ws;
+	}
+
+	// The manager window as Program.OpenDesktop shows it.
+	static Control Manager(Workspace2 ws)
+	{
+		SettingsHostForm manager = new SettingsHostForm();
+		manager.SetRootNode(ws.GetOptionsPanel());
+		manager.Show();
+		Pump();
+		return ws.GetOptionsPanel();
+	}
+
+	[Fact]
+	public void TabSetIsSavedBackAndOpensAgainWithItsTabsTilesThemeAndPlace()
+	{
+		string dir = NewFolder();
+		Workspace2 ws = Start(dir, "/bin/true", "/bin/sh");
+		ws.AddTab(ws.Tabs[0], true);
+		ws.Tabs[1].Display.Theme.HoverStyle.StartColor = Color.FromArgb(10, 20, 30, 40);
+		ws.SelectTab(0, false);
+		Assert.True(ws.TrySave(true));
+		Assert.True(ws.TrySave(false));
+		double x = ws.Tabs[1].Minimum;
+		ws.HideView();
+
+		Workspace2 again = new Workspace2();
+		Assert.True(again.TryOpenFiles(new List<string> { Path.Combine(dir, "set.xml") }));
+		Assert.Equal(2, again.Tabs.Count);
+		Assert.False(again.Tabs[0].IsEnabled);
+		Assert.Equal(new[] { "true", "sh" }, again.Tabs[1].Options.ConvertAll(i => i.mCaption).ToArray());
+		Assert.Equal(Color.FromArgb(10, 20, 30, 40), again.Tabs[1].Display.Theme.HoverStyle.StartColor);
+		Assert.Equal(x, again.Tabs[1].Minimum);
+		Assert.Equal(2, again.View.eyv.Count);
+	}
+
+	[Fact]
+	public void BubbleHoversOpensItemsMovesAndTakesDroppedFiles()
+	{
+		Workspace2 ws = Start(NewFolder(), "/bin/true");
+		PreviewOverlayForm bubble = ws.View.eyv[0];
+		Assert.True(bubble.Visible);
+		List<string> events = new List<string>();
+		ws.SettingChanged += (s, name, data) => events.Add(name);
+		Rectangle tile = Field<TileRenderer>(bubble, "fSettingsDrawer").GetTileBounds()[0];
+		Point inside = new Point(tile.X + 2, tile.Y + 2);
+		Call(bubble, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, inside.X, inside.Y, 0));
+		Assert.Equal(0, Field<int>(bubble, "fFocusedItemIdx"));
+		Call(bubble, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, inside.X, inside.Y, 0));
+		Assert.Equal(new[] { "presenter_mode" }, events.ToArray());
+		ws.Tabs[0].Options[0].mKey = "F5";
+		KeyArgs key = new KeyArgs { cle = "F5", cld = new KeyEventArgs(Keys.F5) };
+		ws.ApplySetting("siy", key);
+		Assert.True(key.cld.SuppressKeyPress);
+		Assert.Equal(2, events.Count);
+
+		Call(bubble, "BoundsChangedEvent", new Rectangle(40, 50, bubble.Width, bubble.Height), EventArgs.Empty);
+		Assert.Equal(new Point(40, 50), bubble.Location);
+		Assert.NotEqual(-16001d, ws.Tabs[0].Minimum);
+
+		DataObject drop = new DataObject(DataFormats.FileDrop, new[] { "/bin/sh", "/bin/SH", "/no/such/file" });
+		Call(bubble, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+		Assert.Equal(2, ws.Tabs[0].Options.Count);
+		Assert.Equal(2, Field<TileRenderer>(bubble, "fSettingsDrawer").GetTileBounds().Count);
+		ws.HideView();
+	}
+
+	[Fact]
+	public void BubbleMenuLocksClosesAndOpensTheManager()
+	{
+		Workspace2 ws = Start(NewFolder(), "/bin/true");
+		PreviewOverlayForm bubble = ws.View.eyv[0];
+		List<string> events = new List<string>();
+		ws.SettingChanged += (s, name, data) => events.Add(name);
+		ToolStripMenuItem lockItem = Field<ToolStripMenuItem>(bubble, "tsmiLockPosition");
+		lockItem.PerformClick();
+		Assert.False(ws.Tabs[0].IsVisible);
+		Field<ToolStripMenuItem>(bubble, "tsmiOpenManager").PerformClick();
+		Assert.Equal(new[] { StringTable.Get(-300758097) }, events.ToArray());
+		Field<ToolStripMenuItem>(bubble, "tsmiClose").PerformClick();
+		Assert.False(ws.Tabs[0].IsEnabled);
+		Assert.False(bubble.Visible);
+		ws.HideView();
+	}
+
+	[Fact]
+	public void ManagerAddsClonesRemovesAndTicksTabs()
+	{
+		Workspace2 ws = Start(NewFolder(), "/bin/true");
+		Control panel = Manager(ws);
+		CheckedListBox list = Field<CheckedListBox>(panel, "tabList");
+		TabPage tabs = Field<TabControl>(panel, "pages").TabPages[0];
+		Button Button(string text) { foreach (Control c in tabs.Controls) if (c.Text == text) return (Button)c; return null; }
+		Button("Add").PerformClick();
+		Assert.Empty(ws.Tabs[1].Options);
+		list.SelectedIndex = 0;
+		Button("Clone").PerformClick();
+		Assert.Single(ws.Tabs[2].Options);
+		Assert.Equal(3, list.Items.Count);
+		Assert.True(ws.View.eyv[2].Visible);
+		list.SetItemChecked(2, false);
+		Assert.False(ws.Tabs[2].IsEnabled);
+		Assert.False(ws.View.eyv[2].Visible);
+		list.SelectedIndex = 1;
+		Button("Remove").PerformClick();
+		Assert.Equal(2, ws.Tabs.Count);
+		Assert.Equal(2, ws.View.eyv.Count);
+		Assert.Equal(2, list.Items.Count);
+		ws.HideView();
+	}
+
+	[Fact]
+	public void ThemePageEditsTheChosenTabAndLoadsPresets()
+	{
+		Workspace2 ws = Start(NewFolder(), "/bin/true");
+		ws.AddTab(null, false);
+		ProfileSettingsPanel2 page = Field<ProfileSettingsPanel2>(Manager(ws), "themePage");
+		ws.View.Navigator.SelectTab(1);
+		Field<NumericUpDown>(page, "nudNormalRadius").Value = 7;
+		Assert.Equal(7d, ws.Tabs[1].Display.Theme.NormalStyle.CornerRadius);
+		Assert.NotEqual(7d, ws.Tabs[0].Display.Theme.NormalStyle.CornerRadius);
+
+		ButtonTheme preset = new ButtonTheme();
+		preset.NormalStyle.CornerRadius = 3;
+		Directory.CreateDirectory(ws.Compiler.GetSettingsFolder());
+		Assert.True(preset.HasKey(Path.Combine(ws.Compiler.GetSettingsFolder(), "round" + preset.TypeKey())));
+		page.OnDeactivated();
+		ComboBox presets = Field<ComboBox>(page, "cmbPreset");
+		Assert.Equal("round", presets.Items[1].ToString());
+		presets.SelectedIndex = 1;
+		Assert.Equal(3d, ws.Tabs[1].Display.Theme.NormalStyle.CornerRadius);
+		Pump();
+		Assert.Equal(3, (int)Field<NumericUpDown>(page, "nudNormalRadius").Value);
+		ws.HideView();
+	}
+
+	[Fact]
+	public void FilesPageTicksProjectFilesShowsDetailsAndAddsThemToTheTab()
+	{
+		string dir = NewFolder();
+		Directory.CreateDirectory(Path.Combine(dir, "set", "Files"));
+		File.WriteAllText(Path.Combine(dir, "set", "Files", "a.txt"), "a");
+		File.WriteAllText(Path.Combine(dir, "set", "Files", "b.txt"), "b");
+		Workspace2 ws = Start(dir);
+		Control panel = Manager(ws);
+		Field<TabControl>(panel, "pages").SelectedIndex = 2;
+		CheckedFileListView files = Field<CheckedFileListView>(panel, "fileList");
+		Assert.Equal(2, files.Items.Count);
+		files.InvertChecks();
+		Assert.Empty(files.GetCheckedIndices());
+		ListViewItem b = files.FindItemWithText("b.txt");
+		b.Checked = b.Selected = true;
+		Assert.Contains("b.txt", Field<TextBox>(Field<FileInfoPanel>(panel, "fileInfo"), "infoBox").Text);
+		Call(panel, "OnAddFiles", null, EventArgs.Empty);
+		Assert.Equal("b", ws.Tabs[0].Options[0].mCaption);
+		ws.HideView();
+	}
+
+	[Fact]
+	public void AppsHostEditsTheGlobalThemeAndGridAndSavesThem()
+	{
+		string dir = NewFolder();
+		Device device = new Device();
+		Assert.True(device.Load(new List<string> { Path.Combine(dir, "apps.xml") }));
+		device.Play();
+		Control panel = device.GetControlPanel();
+		PaletteSettingsPanel palette = Field<List<BufferedNotifier>>(panel, "settingPages")[0] as PaletteSettingsPanel;
+		ExportSettingsPanel grid = Field<List<BufferedNotifier>>(panel, "settingPages")[1] as ExportSettingsPanel;
+		((ControlPanel)panel).LoadSettings();
+		Field<NumericUpDown>(palette, "sessionWidthUpDown").Value = 9;
+		Field<NumericUpDown>(grid, "countUpDown").Value = 3;
+		Assert.Equal(9d, device.evaluator.bgk.aeg.Primary.ahg.gpk());
+		Assert.Equal(3, device.evaluator.bgk.aeh.Columns);
+		Assert.True(device.Evaluate(false));
+
+		Device again = new Device();
+		again.Load(new List<string> { Path.Combine(dir, "apps.xml") });
+		Assert.Equal(9d, again.evaluator.bgk.aeg.Primary.ahg.gpk());
+		Assert.Equal(3, again.evaluator.bgk.aeh.Columns);
+	}
+
+	[Fact]
+	public void GridLayoutPlacesCellsByColumnsOrRows()
+	{
+		ViewSettings grid = new ViewSettings();
+		grid.Columns = 2;
+		grid.Margin = new Insets(4);
+		grid.Gap = new Extent(2, 2);
+		grid.Cell = new Extent(10, 10);
+		grid.Padding = new Insets(0);
+		Assert.Equal(new[] { new Rectangle(4, 4, 10, 10), new Rectangle(16, 4, 10, 10), new Rectangle(4, 16, 10, 10) }, grid.ggw(3).ToArray());
+		Assert.Equal(new Size(30, 30), grid.GetSize(3));
+		grid.Mode = 1;
+		grid.Rows = 2;
+		Assert.Equal(new Rectangle(4, 16, 10, 10), grid.ggw(3)[1]);
+	}
+
+	[Fact]
+	public void ThemeAndGridPresetsRoundTripThroughTheirFiles()
+	{
+		string dir = NewFolder();
+		ButtonTheme theme = new ButtonTheme();
+		theme.Caption = "Night";
+		theme.Secondary.ahh.ece(new Font("Arial", 11f, FontStyle.Bold));
+		theme.Highlight.ecg(Color.Red);
+		Assert.True(theme.HasKey(Path.Combine(dir, "night" + theme.TypeKey())));
+		ButtonTheme loaded = new ButtonTheme();
+		Assert.True(loaded.LoadSection(Path.Combine(dir, "night" + theme.TypeKey())));
+		Assert.Equal("Night", loaded.Caption);
+		Assert.Equal(11f, loaded.Secondary.ahh.gpm().SizeInPoints);
+		Assert.Equal(Color.Red.ToArgb(), loaded.Highlight.gpr().ToArgb());
+
+		ViewSettings grid = new ViewSettings();
+		grid.Columns = 5;
+		grid.layoutSettings.dst = 2;
+		Assert.True(grid.HasKey(Path.Combine(dir, "five" + grid.TypeKey())));
+		ViewSettings back = new ViewSettings();
+		Assert.True(back.LoadSection(Path.Combine(dir, "five" + grid.TypeKey())));
+		Assert.Equal(5, back.Columns);
+		Assert.Equal(2, back.layoutSettings.dst);
+	}
+}
