@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
 
-// A buffered page's change: the sender, the kind of change and its data.
-public delegate void EventCallback(object sender, int index, object data);
-
 // A host's setting change: the sender, the setting's name and its value.
 public delegate void StateChangedHandler(object sender, string name, object data);
 
