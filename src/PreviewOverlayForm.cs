@@ -242,6 +242,15 @@ public sealed class PreviewOverlayForm : BackdropForm
   {
     RefreshMe(this, null);
   }
+  public void RefreshSetting()
+  {
+    RefreshSelection();
+  }
+  // The tab is removed: the bubble goes away for good.
+  public void fsy()
+  {
+    HideOverlay();
+  }
   public void ShowOverlay()
   {
     try
@@ -490,7 +499,15 @@ public sealed class PreviewOverlayForm : BackdropForm
     {
       flags |= 2u;
     }
-    NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, iBounds.X, iBounds.Y, iBounds.Width, iBounds.Height, flags);
+    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+    {
+      NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, iBounds.X, iBounds.Y, iBounds.Width, iBounds.Height, flags);
+    }
+    else
+    {
+      // Mono has no user32: plain WinForms bounds.
+      this.Bounds = iBounds;
+    }
     if (resized)
     {
       SetRenderOnLoad(true);

@@ -247,7 +247,15 @@ public class ShellForm : BackdropForm
         {
             flags |= 0x0002; // SWP_NOMOVE
         }
-        NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, left, top, width, height, flags);
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        {
+            NativeMethods.SetWindowPos(this.Handle, IntPtr.Zero, left, top, width, height, flags);
+        }
+        else
+        {
+            // Mono has no user32: plain WinForms bounds.
+            this.Bounds = new Rectangle(left, top, width, height);
+        }
         return resized;
     }
 
