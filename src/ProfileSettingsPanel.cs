@@ -554,7 +554,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
 
     #region Public
 
-    public override void Detach()
+    public override void ResetState()
     {
     }
 

@@ -1249,12 +1249,12 @@ public sealed class SettingsPanel : BufferedNotifier
         ApplyValues();
     }
 
-    public override void OnNavigate(SelectionManager manager, string name)
+    public override void LoadState(SelectionManager manager, string name)
     {
-        base.OnNavigate(manager, name);
+        base.LoadState(manager, name);
     }
 
-    public override void OnDeactivate()
+    public override void ResetState()
     {
     }
 
