@@ -32,6 +32,10 @@ public class ColorButton : PressableControl
 
 	public void AddColorSelectedHandler(EventHandler handler) { clicked += handler; }
 
+	public void AddChangedHandler(EventHandler handler) { changed += handler; }
+
+	public void AddDroppedHandler(EventHandler handler) { clicked += handler; }
+
 	// The names the desktop theme pages use: ColorA ≡ ean, ColorAChanged ≡ ego (changed), ColorBChanged ≡ egq (clicked),
 	// dqi ≡ SetBorderStyle.
 	public Color ColorA { get { return GetColor(); } set { SetColor(value); } }

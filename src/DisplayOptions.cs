@@ -220,4 +220,20 @@ public class DisplayOptions : SerializableSection
     {
         this.config.Draw(graphics, bounds, 1f, null);
     }
+
+    // The title style page's names for the same values (width ≡ weight, pattern ≡ style, fill mode ≡ angle,
+    // spacing ≡ opacity, text colour ≡ highlight colour, accent colour ≡ line colour).
+    public double GetWidth() { return GetWeight(); }
+    public void SetWidth(double value) { SetWeight(value); }
+    public int GetPattern() { return GetStyle(); }
+    public void SetPattern(int value) { SetStyle(value); }
+    public int GetFillMode() { return GetAngle(); }
+    public void SetFillMode(int value) { SetAngle(value); }
+    public double GetSpacing() { return GetOpacity(); }
+    public void SetSpacing(double value) { SetOpacity(value); }
+    public Color GetTextColor() { return GetHighlightColor(); }
+    public void SetTextColor(Color value) { SetHighlightColor(value); }
+    public Font GetFont() { return CreateFont(); }
+    public void SetFont(Font font) { ApplyFont(font); }
+    public Color AccentColor { get { return lineColor; } set { lineColor = value; } }
 }

@@ -363,6 +363,16 @@ public sealed class FontButton : Label
 		fontChanged += handler;
 	}
 
+	public void AddChangedHandler(EventHandler handler)
+	{
+		AddFontChangedHandler(handler);
+	}
+
+	public void SetShowFontName(bool show)
+	{
+		SetShowPreview(show);
+	}
+
 	public Font GetSelectedFont()
 	{
 		return selectedFont;

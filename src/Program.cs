@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 public static class Program
 {
-	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | workspace | player [FILES]";
+	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | editor --settings | workspace | player [FILES]";
 
 	// The data folder every app keeps its settings in, as DataFolderSelector resolves it.
 	public static string DataFolder;
@@ -68,6 +68,13 @@ public static class Program
 	// editor [/save|/print] FILE: mode 0 edits FILE, /save (1) saves it with no window and exits, /print (2) prints it and exits.
 	private static int RunEditor(List<string> args)
 	{
+		if (args.Count == 1 && args[0].ToLowerInvariant() == "--settings")
+		{
+			AppContext3 settings = new AppContext3();
+			Application.Run(OpenEditorSettings(settings));
+			settings.fna.SaveToFile(EditorSettingsFile());
+			return 0;
+		}
 		int mode = 0;
 		if (args.Count > 1 && args[0].ToLowerInvariant() == "/save")
 		{
@@ -88,6 +95,18 @@ public static class Program
 		Application.Run(OpenEditor(context, args[0], mode));
 		context.fna.SaveToFile(EditorSettingsFile());
 		return 0;
+	}
+
+	// The editor's settings window: its title styles and grid layout pages on the editor's settings, saved on every change.
+	public static SettingsHostForm OpenEditorSettings(AppContext3 context)
+	{
+		context.fna.LoadFile(EditorSettingsFile());
+		EditorOptionsPanel panel = new EditorOptionsPanel(context);
+		SettingsHostForm form = new SettingsHostForm();
+		form.Text = panel.GetTitle();
+		panel.AddSelectionChanged(delegate { context.fna.SaveToFile(EditorSettingsFile()); });
+		form.SetRootNode(panel);
+		return form;
 	}
 
 	public static string EditorSettingsFile()

@@ -1191,7 +1191,7 @@ public sealed class SettingsPanel : BufferedNotifier
             saveConfigDialog = new SaveFileDialog
             {
                 Title = "FCTB_ConfDiag",
-                Filter = "FCTB_ConfDiagFltr" + ((NamedSection)x).TypeKey()
+                Filter = "FCTB_ConfDiagFltr|*" + ((NamedSection)x).TypeKey()
             };
         }
 
@@ -1317,7 +1317,7 @@ public sealed class SettingsPanel : BufferedNotifier
         try
         {
             LayoutSettings3 programTarget = new LayoutSettings3();
-            List<string> lookupItems = FileListing.GetFiles(GetHost().Folders.GetPresetFolder(), (IEnumerable<string>)((NamedSection)programTarget).TypeKey(), false);
+            List<string> lookupItems = FileListing.GetFiles(GetHost().Folders.GetPresetFolder(), ((NamedSection)programTarget).TypeKey(), false);
             lookupItems.Sort();
 
             foreach (string name in lookupItems)
