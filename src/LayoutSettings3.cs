@@ -1,28 +1,17 @@
-using System.Text;
-
-// The title styles of the main window's settings (MainWindowSettings.Layout), kept as a preset section: the main title,
-// and the sub-title in its normal and selected states.
-public class LayoutSettings3 : NamedSection
+// The title styles of the main window's settings (MainWindowSettings.Layout), kept as a preset section.
+public class LayoutSettings3 : ButtonTheme
 {
-	public TitleStyle MainTitle = new TitleStyle();
+	// The title styles page's names for the style pairs: MainTitle is Primary, SubTitle is Secondary (normal ≡ ahg,
+	// selected ≡ ahh).
+	public TitleStyle MainTitle { get { return Titles(Primary); } }
 
-	public TitleStyle SubTitle = new TitleStyle();
+	public TitleStyle SubTitle { get { return Titles(Secondary); } }
 
-	public override bool ReadFrom(ConfigReader reader, string prefix)
+	private static TitleStyle Titles(StylePair pair)
 	{
-		MainTitle.ReadFrom(reader, prefix + "MainTitle" + StringTable.Get(-300769674));
-		SubTitle.ReadFrom(reader, prefix + "SubTitle" + StringTable.Get(-300769674));
-		return true;
-	}
-
-	public override bool WriteTo(StringBuilder builder)
-	{
-		builder.AppendLine("<MainTitle>");
-		MainTitle.WriteTo(builder);
-		builder.AppendLine("</MainTitle>");
-		builder.AppendLine("<SubTitle>");
-		SubTitle.WriteTo(builder);
-		builder.AppendLine("</SubTitle>");
-		return true;
+		TitleStyle titles = new TitleStyle();
+		titles.normalStyle = pair.ahg;
+		titles.selectedStyle = pair.ahh;
+		return titles;
 	}
 }
