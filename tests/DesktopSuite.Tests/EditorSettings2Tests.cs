@@ -53,7 +53,7 @@ public class EditorSettings2Tests
 				width.Value = 7;
 				Assert.Equal(7, context.fna.WindowSection.Layout.MainTitle.normalStyle.GetWidth());
 				SavePreset(page, "widgetToolBar", "mine");
-				Assert.True(File.Exists(Path.Combine(context.GetPresetFolder(), "mine.theme")));
+				Assert.True(File.Exists(Path.Combine(context.GetPresetFolder(), "mine" + new LayoutSettings3().TypeKey())));
 				ComboBox presets = Field<ComboBox>(page, "widgetComboEditorType");
 				Assert.Equal("mine", presets.Text);
 				width.Value = 3;
