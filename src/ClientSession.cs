@@ -19,12 +19,39 @@ public sealed class ClientSession
 
 	public sealed class SessionOptions : SettingsSource
 	{
-		public bool AllowResize;
+		public readonly GeneralSettings Settings = new GeneralSettings();
 		public bool AllowMove;
-		public double WindowLeft = double.MinValue;
-		public double WindowTop = double.MinValue;
-		public double WindowWidth = double.MinValue;
-		public double WindowHeight = double.MinValue;
+
+		// The floating display's lock ("always on top") and bounds are those of the settings' BoundsProfile.
+		public bool AllowResize
+		{
+			get { return !Settings.section.alwaysOnTop; }
+			set { Settings.section.alwaysOnTop = !value; }
+		}
+
+		public double WindowLeft
+		{
+			get { return Settings.section.relativeLeft; }
+			set { Settings.section.relativeLeft = value; }
+		}
+
+		public double WindowTop
+		{
+			get { return Settings.section.relativeTop; }
+			set { Settings.section.relativeTop = value; }
+		}
+
+		public double WindowWidth
+		{
+			get { return Settings.section.relativeWidth; }
+			set { Settings.section.relativeWidth = value; }
+		}
+
+		public double WindowHeight
+		{
+			get { return Settings.section.relativeHeight; }
+			set { Settings.section.relativeHeight = value; }
+		}
 		public List<string> fsc = new List<string>();	// texts offered to daily-text reminders
 		public List<string> fsd = new List<string>();	// texts offered to list-item reminders
 	}
@@ -78,13 +105,14 @@ public sealed class ClientSession
 		{
 			Info.Face = skin;
 		}
+		bool loaded = Options.Settings.LoadFile(Path.Combine(Program.DataFolder, "Timer.xml"));
 		Options.RaiseChanged();
-		return false;
+		return loaded;
 	}
 
 	public bool Save()
 	{
-		return false;
+		return Options.Settings.SaveToFile(Path.Combine(Program.DataFolder, "Timer.xml"));
 	}
 
 	public Icon GetIcon()

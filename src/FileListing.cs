@@ -3,14 +3,41 @@ using System.IO;
 
 public static class FileListing
 {
-	// The files of a folder that match a pattern, optionally with those of its subfolders; none when the folder is missing.
+	// The files of a folder that match a pattern (a bare extension such as ".xml" stands for "*.xml"), optionally
+	// with those of its subfolders; none when the folder is missing.
 	public static List<string> GetFiles(string dir, string pattern, bool recursive)
 	{
 		List<string> files = new List<string>();
 		if (!string.IsNullOrEmpty(dir) && Directory.Exists(dir))
 		{
-			files.AddRange(Directory.GetFiles(dir, pattern, recursive ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly));
+			files.AddRange(Directory.GetFiles(dir, pattern.StartsWith(".") ? "*" + pattern : pattern, recursive ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly));
 		}
 		return files;
+	}
+
+	// The files of a folder with the given extension (a preset type key such as ".theme").
+	public static List<string> OpenReadStringListFromFile(string dir, string extension, bool recursive)
+	{
+		return GetFiles(dir, "*" + extension, recursive);
+	}
+
+	public static List<string> cxo(string dir, string extension, bool recursive)
+	{
+		return OpenReadStringListFromFile(dir, extension, recursive);
+	}
+
+	public static List<string> cxo(string dir, IEnumerable<string> extensions, bool recursive)
+	{
+		List<string> files = new List<string>();
+		foreach (string extension in extensions)
+		{
+			files.AddRange(OpenReadStringListFromFile(dir, extension, recursive));
+		}
+		return files;
+	}
+
+	public static List<string> ListFiles(string dir, string pattern, bool recursive)
+	{
+		return GetFiles(dir, pattern, recursive);
 	}
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 public static class Program
 {
-	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | workspace | timer";
+	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | editor --settings | workspace | player [FILES] | timer";
 
 	// The data folder every app keeps its settings in, as DataFolderSelector resolves it.
 	public static string DataFolder;
@@ -38,6 +38,35 @@ public static class Program
 				return 0;
 			case "editor":
 				return RunEditor(rest);
+			case "player":
+				AppContext player = new AppContext();
+				player.LoadSettings();
+				player.Start(rest);
+				Application.Run(player.Session);
+				player.SaveSettings();
+				return 0;
+			case "desktop":
+				Workspace2 desktop = new Workspace2();
+				if (!desktop.TryOpenFiles(rest))
+				{
+					Console.Error.WriteLine("cannot open the tab set " + string.Join(" ", rest.ToArray()));
+					return 2;
+				}
+				desktop.ShowView();
+				Application.Run(OpenDesktop(desktop, desktop.GetOptionsPanel()));
+				desktop.TrySave(false);
+				return 0;
+			case "apps":
+				Device device = new Device();
+				if (!device.Load(rest))
+				{
+					Console.Error.WriteLine("cannot open the settings " + string.Join(" ", rest.ToArray()));
+					return 2;
+				}
+				device.Play();
+				Application.Run(OpenDesktop(device, device.GetControlPanel()));
+				device.Evaluate(false);
+				return 0;
 			default:
 				Console.Error.WriteLine(Usage);
 				return 1;
@@ -67,6 +96,13 @@ public static class Program
 	// editor [/save|/print] FILE: mode 0 edits FILE, /save (1) saves it with no window and exits, /print (2) prints it and exits.
 	private static int RunEditor(List<string> args)
 	{
+		if (args.Count == 1 && args[0].ToLowerInvariant() == "--settings")
+		{
+			AppContext3 settings = new AppContext3();
+			Application.Run(OpenEditorSettings(settings));
+			settings.fna.SaveToFile(EditorSettingsFile());
+			return 0;
+		}
 		int mode = 0;
 		if (args.Count > 1 && args[0].ToLowerInvariant() == "/save")
 		{
@@ -89,6 +125,18 @@ public static class Program
 		return 0;
 	}
 
+	// The editor's settings window: its title styles and grid layout pages on the editor's settings, saved on every change.
+	public static SettingsHostForm OpenEditorSettings(AppContext3 context)
+	{
+		context.fna.LoadFile(EditorSettingsFile());
+		EditorOptionsPanel panel = new EditorOptionsPanel(context);
+		SettingsHostForm form = new SettingsHostForm();
+		form.Text = panel.GetTitle();
+		panel.AddSelectionChanged(delegate { context.fna.SaveToFile(EditorSettingsFile()); });
+		form.SetRootNode(panel);
+		return form;
+	}
+
 	public static string EditorSettingsFile()
 	{
 		return System.IO.Path.Combine(DataFolder, "Editor.xml");
@@ -101,5 +149,40 @@ public static class Program
 		MainForm form = new MainForm(context, new Document(System.IO.Path.GetFullPath(file)), mode);
 		form.SetIsNewDocument(!System.IO.File.Exists(file));
 		return form;
+	}
+
+	// The desktop hosts' run: the manager window holds the options panel; a user close hides it, and a bubble's
+	// "open manager" shows it again. It shows at the start when no bubble is shown; its Exit button ends the run.
+	public static ApplicationContext OpenDesktop(AppContext2 host, ControlPanel panel)
+	{
+		SettingsHostForm manager = new SettingsHostForm();
+		manager.Text = panel.GetTitle();
+		manager.ClientSize = new System.Drawing.Size(panel.Width, panel.Height + 25);
+		manager.SetRootNode(panel);
+		manager.FormClosing += delegate (object sender, FormClosingEventArgs e)
+		{
+			if (e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				manager.Hide();
+			}
+		};
+		Workspace2 workspace = host as Workspace2;
+		if (workspace != null)
+		{
+			workspace.SettingChanged += delegate (object sender, string name, object data)
+			{
+				if (name == StringTable.Get(-300758097))
+				{
+					manager.Show();
+					manager.Activate();
+				}
+			};
+		}
+		if (workspace == null || !workspace.Tabs.Exists(delegate (AppSettings tab) { return tab.IsEnabled; }))
+		{
+			manager.Show();
+		}
+		return new ApplicationContext();
 	}
 }

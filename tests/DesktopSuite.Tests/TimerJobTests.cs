@@ -159,6 +159,18 @@ public class TimerJobTests
 			Assert.True(since > DateTime.Now.AddSeconds(-1.5).Ticks);	// the display's ticker checks the reminders
 			menu["hideToolStripMenuItem"].PerformClick();
 			Assert.False(tray.Visible);
+			tray.ShowWindow();
+			tray.Bounds = bounds;
+			form.Close();
+			Assert.True(session.Save());
+		}
+		ClientSession again = new ClientSession();
+		Assert.True(again.Load());
+		Assert.True(again.Options.AllowResize);
+		using (TrayMenuForm tray = new TrayMenuForm(again))
+		{
+			tray.ShowWindow();
+			Assert.Equal(bounds, tray.Bounds);
 		}
 	}
 
