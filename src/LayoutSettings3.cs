@@ -1,4 +1,4 @@
 // The title styles of the main window's settings (MainWindowSettings.Layout), kept as a preset section.
-public class LayoutSettings3 : ButtonTheme
+public class LayoutSettings3 : NamedSection
 {
 }
