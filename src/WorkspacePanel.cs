@@ -168,7 +168,7 @@ public sealed class WorkspacePanel : ControlPanel
 		if (fileList.SelectedItems.Count == 1)
 		{
 			FileDescriptor file = (FileDescriptor)fileList.SelectedItems[0].Tag;
-			fileInfo.ShowFile(file.fcu, file.Description, 250, 150, false);
+			fileInfo.ShowFile(Path.Combine(((Workspace2)host).Compiler.GetOutputFolder(), file.FileName), file.Description, 250, 150, false);
 		}
 		else
 		{
