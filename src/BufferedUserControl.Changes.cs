@@ -28,4 +28,9 @@ public partial class BufferedUserControl
 	public virtual void RefreshView()
 	{
 	}
+
+	// Called when the dialog holding the page is confirmed: a page that keeps edits back applies them here.
+	public virtual void CommitChanges()
+	{
+	}
 }
