@@ -66,6 +66,10 @@ public class EditorBox : PrintableRichTextBox
 				document = previous;
 				MessageBox.Show("The file could not be saved.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
+			else
+			{
+				((MainForm)FindForm()).SetIsModified(false);
+			}
 		}
 	}
 
@@ -159,7 +163,7 @@ public class EditorBox : PrintableRichTextBox
 	{
 		using (FontDialog dialog = new FontDialog())
 		{
-			dialog.Font = Font;
+			dialog.Font = settings.AdvancedSection.EditorFont;
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
 				SetFont(dialog.Font.Size, dialog.Font);
@@ -169,20 +173,34 @@ public class EditorBox : PrintableRichTextBox
 
 	public void dix(object sender, EventArgs e)
 	{
-		SetFont(Font.Size + 1f, Font);
+		SetFont(settings.AdvancedSection.EditorFont.Size + 1f, settings.AdvancedSection.EditorFont);
 	}
 
 	public void diy(object sender, EventArgs e)
 	{
-		SetFont(Math.Max(2f, Font.Size - 1f), Font);
+		SetFont(Math.Max(2f, settings.AdvancedSection.EditorFont.Size - 1f), settings.AdvancedSection.EditorFont);
 	}
 
 	private void SetFont(float size, Font font)
 	{
 		float zoom = ZoomFactor;
-		Font = new Font(font.FontFamily, size, font.Style);
+		Font = settings.AdvancedSection.EditorFont = new Font(font.FontFamily, size, font.Style);
 		ZoomFactor = zoom;
-		settings.AdvancedSection.EditorFont = Font;
+	}
+
+	// Mono's RichTextBox only keeps ZoomFactor: there the text is shown at the font size times the zoom (the font kept stays unscaled).
+	public new float ZoomFactor
+	{
+		get { return base.ZoomFactor; }
+		set
+		{
+			base.ZoomFactor = value;
+			if (Type.GetType("Mono.Runtime") != null && settings != null)
+			{
+				Font font = settings.AdvancedSection.EditorFont;
+				Font = new Font(font.FontFamily, font.Size * value, font.Style);
+			}
+		}
 	}
 
 	private bool AskText(string title, ref string text)

@@ -720,7 +720,7 @@ public sealed class MainForm: Form
 
 	public bool GetIsModified() { return isModified; }
 
-	public void SetIsModified(bool value) { isModified = value; }
+	public void SetIsModified(bool value) { isModified = value; UpdateTitle(); }
 
 	private void OnAutoSaveTick(object sender, EventArgs e)
 	{

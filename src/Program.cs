@@ -104,12 +104,12 @@ public static class Program
 			return 0;
 		}
 		int mode = 0;
-		if (args.Count > 1 && args[0].ToLowerInvariant() == "/save")
+		if (args.Count > 0 && args[0].ToLowerInvariant() == "/save")
 		{
 			mode = 1;
 			args.RemoveAt(0);
 		}
-		else if (args.Count > 1 && args[0].ToLowerInvariant() == "/print")
+		else if (args.Count > 0 && args[0].ToLowerInvariant() == "/print")
 		{
 			mode = 2;
 			args.RemoveAt(0);

@@ -133,7 +133,7 @@ public sealed class TextInputDialog : Form
 		btnSave.Name				= "btnSave";
 		btnSave.Size				= new Size(100, 28);
 		btnSave.TabIndex			= 7;
-		btnSave.Text				= "&Save";
+		btnSave.Text				= "OK";
 		btnSave.UseVisualStyleBackColor = true;
 		// 
 		// lblString

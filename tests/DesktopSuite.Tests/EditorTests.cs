@@ -33,10 +33,12 @@ public class EditorTests
 		using (EditorHarness h = new EditorHarness("text"))
 		{
 			h.Start();
+			h.Editor.SelectedText = "a ";
 			string copy = Path.Combine(h.Folder, "b.txt");
 			EditorHarness.Answer(copy);
 			h.Click("saveAsMenu");
-			Assert.Equal("text", File.ReadAllText(copy));
+			Assert.Equal("a text", File.ReadAllText(copy));
+			Assert.Equal("Simple Text Editor", h.Form.Text);
 		}
 	}
 
@@ -165,6 +167,22 @@ public class EditorViewTests
 			h.Click("statusZoomFigure");
 			Assert.Equal(1f, h.Editor.ZoomFactor, 2);
 			Assert.Equal(1.0, h.Context.fna.AdvancedSection.Zoom);
+		}
+	}
+
+	[Fact]
+	public void ZoomShowsTheTextLargerAndKeepsTheFontSize()
+	{
+		using (EditorHarness h = new EditorHarness("abc"))
+		{
+			h.Start();
+			float size = h.Editor.Font.Size;
+			int right = h.Editor.GetPositionFromCharIndex(2).X;
+			h.Click("zoom150Menu");
+			Assert.True(h.Editor.GetPositionFromCharIndex(2).X > right);
+			Assert.Equal(size, h.Context.fna.AdvancedSection.EditorFont.Size);
+			h.Click("zoom100Menu");
+			Assert.Equal(right, h.Editor.GetPositionFromCharIndex(2).X);
 		}
 	}
 
@@ -407,7 +425,7 @@ public sealed class EditorHarness : IDisposable
 		{
 			Control box = (Control)Find<TextBox>(d, t => t.Name == "txtString") ?? Find<ComboBox>(d, c => c.Text.EndsWith(".txt"));
 			box.Text = text;
-			Find<Button>(d, b => b.Text == "&Save" || b.Text == "Save").PerformClick();
+			Find<Button>(d, b => b.Text == "OK" || b.Text == "Save").PerformClick();
 		})));
 	}
 

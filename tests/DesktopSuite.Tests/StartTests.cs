@@ -7,10 +7,12 @@ using Xunit;
 
 public class StartTests
 {
-	[Fact]
-	public void NoArgumentPrintsUsageAndFails()
+	[Theory]
+	[InlineData("")]
+	[InlineData("editor /save")]
+	public void NoArgumentPrintsUsageAndFails(string args)
 	{
-		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\"");
+		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\" " + args);
 		info.UseShellExecute = false;
 		info.RedirectStandardError = true;
 		using (Process process = Process.Start(info))
