@@ -52,8 +52,10 @@ public sealed class ClientSession
 			get { return Settings.section.relativeHeight; }
 			set { Settings.section.relativeHeight = value; }
 		}
-		public List<string> fsc = new List<string>();	// texts offered to daily-text reminders
-		public List<string> fsd = new List<string>();	// texts offered to list-item reminders
+		// The texts offered to daily-text (fsc) and list-item (fsd) reminders, as the reminder editor hands them back; kept in
+		// the settings.
+		public List<string> fsc { get { return Settings.dailyDates; } set { Settings.dailyDates = value; } }
+		public List<string> fsd { get { return Settings.listItems; } set { Settings.listItems = value; } }
 	}
 
 	public sealed class SessionProgress

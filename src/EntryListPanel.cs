@@ -180,6 +180,8 @@ public sealed class EntryListPanel : DocumentViewBase
     if (this.entryDialog.ShowDialog() != DialogResult.OK)
       return;
     this.entryDialog.GetSettings().bxo(entry);
+    this.ads.Options.fsc = this.entryDialog.GetDailyDates();
+    this.ads.Options.fsd = this.entryDialog.GetListItems();
     ads.Cache.Add(entry);
     this.listBox.AddEntry(entry);
     this.listBox.SelectedIndex = this.listBox.Items.Count - 1;
@@ -204,6 +206,8 @@ public sealed class EntryListPanel : DocumentViewBase
     if (this.entryDialog.ShowDialog() != DialogResult.OK)
       return;
     this.entryDialog.GetSettings().bxo(entry);
+    this.ads.Options.fsc = this.entryDialog.GetDailyDates();
+    this.ads.Options.fsd = this.entryDialog.GetListItems();
     this.listBox.Invalidate();
   }
   private void OnDeleteEntry(object sender, EventArgs args)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text;
 
 public sealed class GeneralSettings : XmlConfigLoader
@@ -20,6 +21,8 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool showPreview = true;
 
   public BoundsProfile section = new BoundsProfile();
+  public List<string> dailyDates = new List<string>();
+  public List<string> listItems = new List<string>();
 
   public GeneralSettings() { }
 
@@ -42,6 +45,8 @@ public sealed class GeneralSettings : XmlConfigLoader
     playSounds = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766481), string.Empty), true);
     showPreview = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300765947), string.Empty), true);
     section.ReadFrom(reader, StringTable.Get(-300765893));
+    dailyDates = reader.Read(StringTable.Get(-300700801));
+    listItems = reader.Read(StringTable.Get(-300700802));
     return true;
   }
 
@@ -71,6 +76,16 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(StringTable.Get(-300766199));
     section.WriteTo(builder);
     builder.AppendLine(StringTable.Get(-300766183));
+    builder.AppendLine(StringTable.Get(-300791461));
+    builder.AppendLine(StringTable.Get(-300766979));
+    foreach (string text in dailyDates)
+      builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300750404), text));
+    builder.AppendLine(StringTable.Get(-300766453));
+    builder.AppendLine(StringTable.Get(-300700803));
+    foreach (string text in listItems)
+      builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300750404), text));
+    builder.AppendLine(StringTable.Get(-300700804));
+    builder.AppendLine(StringTable.Get(-300791435));
     builder.AppendLine(StringTable.Get(-300769582));
     return true;
   }

@@ -1,6 +1,7 @@
 using System.Drawing;
 
-// The colour a vector drawing is painted with: every colour of the drawing is tinted by it (inverted: the negative).
+// How a vector drawing is painted: in its own colours (inverted: their negative); Color is the colour of what has none
+// of its own (a dial's hands).
 public sealed class PaintBrushStyle
 {
 	public Color Color = Color.White;
@@ -14,15 +15,15 @@ public sealed class PaintBrushStyle
 
 	public Color Apply(Color c)
 	{
-		int r = c.R * Color.R / 255;
-		int g = c.G * Color.G / 255;
-		int b = c.B * Color.B / 255;
+		int r = c.R;
+		int g = c.G;
+		int b = c.B;
 		if (Inverted)
 		{
 			r = 255 - r;
 			g = 255 - g;
 			b = 255 - b;
 		}
-		return Color.FromArgb(c.A * Color.A / 255, r, g, b);
+		return Color.FromArgb(c.A, r, g, b);
 	}
 }

@@ -49,6 +49,10 @@ public class DailyRulePanel : UserControl
 	public void def(DailyRule rule)
 	{
 		rule.Value = valueBox.Text;
+		if (valueBox.Text.Length > 0 && !valueBox.Items.Contains(valueBox.Text))
+		{
+			valueBox.Items.Add(valueBox.Text);	// offered again, and handed back by gnd()
+		}
 	}
 
 	public List<string> gnd()

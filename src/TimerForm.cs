@@ -53,6 +53,10 @@ public sealed class TimerForm : Form
 			tabs.TabPages[i].Controls.Add(pages[i]);
 		}
 		Controls.Add(tabs);
+		// The floating clock's way back after Hide.
+		MainMenuStrip = new MenuStrip();
+		MainMenuStrip.Items.Add(StringTable.Get(-300700805), null, delegate { tray.ShowWindow(); }).Name = "showClockMenuItem";
+		Controls.Add(MainMenuStrip);
 		tray = new TrayMenuForm(session);
 		tray.AttachStateHandler(session.Options);
 		HotKeys.AddHandler(OnHotKey);

@@ -292,6 +292,7 @@ public sealed class TrayMenuForm : CompositePageControl
 	/// </summary>
 	public void HideWindow()
 	{
+		SaveBounds();
 		Hide();
 	}
 	#endregion

@@ -43,10 +43,11 @@ public class TimerJobTests
 	}
 
 	// The start as Program.Main joins it: a fresh data folder, the session loaded, the window shown.
-	static TimerForm Start(out ClientSession session)
+	static TimerForm Start(out ClientSession session, string skin = null)
 	{
 		Program.DataFolder = Path.Combine(Path.GetTempPath(), "suite-timer-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(Program.DataFolder);
+		if (skin != null) File.WriteAllText(Path.Combine(Program.DataFolder, "Clock.xml"), skin);
 		session = new ClientSession();
 		session.Load();
 		TimerForm form = new TimerForm(session);
@@ -133,7 +134,7 @@ public class TimerJobTests
 	}
 
 	[Fact]
-	public void FloatingDisplayResetsStartsNextLocksHidesAndRemembersItsBounds()
+	public void FloatingDisplayResetsStartsNextLocksHidesShowsAgainAndRemembersItsBounds()
 	{
 		ClientSession session;
 		Rectangle bounds = new Rectangle(40, 50, 220, 120);
@@ -157,11 +158,14 @@ public class TimerJobTests
 			Pump(1200);
 			session.GetLocalTimeWithOffset(ref since);
 			Assert.True(since > DateTime.Now.AddSeconds(-1.5).Ticks);	// the display's ticker checks the reminders
+			tray.Bounds = bounds;
 			menu["hideToolStripMenuItem"].PerformClick();
 			Assert.False(tray.Visible);
-			tray.ShowWindow();
-			tray.Bounds = bounds;
-			form.Close();
+			form.MainMenuStrip.Items["showClockMenuItem"].PerformClick();
+			Assert.True(tray.Visible);
+			Assert.Equal(bounds, tray.Bounds);
+			menu["hideToolStripMenuItem"].PerformClick();
+			form.Close();	// the hidden clock's bounds are kept
 			Assert.True(session.Save());
 		}
 		ClientSession again = new ClientSession();
@@ -171,6 +175,18 @@ public class TimerJobTests
 		{
 			tray.ShowWindow();
 			Assert.Equal(bounds, tray.Bounds);
+		}
+	}
+
+	[Fact]
+	public void ClockSkinShowsInItsOwnColours()
+	{
+		ClientSession session;
+		using (TimerForm form = Start(out session, "<Shape><Fill>1</Fill><FillColor>#FFFF00</FillColor></Shape>"))
+		using (Bitmap bitmap = new Bitmap(100, 80))
+		{
+			Application.OpenForms.OfType<TrayMenuForm>().Last().DrawToBitmap(bitmap, new Rectangle(0, 0, 100, 80));
+			Assert.Equal(Color.Yellow.ToArgb(), bitmap.GetPixel(50, 40).ToArgb());
 		}
 	}
 
