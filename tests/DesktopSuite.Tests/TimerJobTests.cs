@@ -21,7 +21,7 @@ public class TimerJobTests
 	}
 
 	// Runs the action on the last visible form that matches, once one shows (e.g. a modal dialog), until it returns true.
-	static void WhenShown(Func<Form, bool> match, Func<Form, bool> action)
+	static Timer WhenShown(Func<Form, bool> match, Func<Form, bool> action)
 	{
 		Timer timer = new Timer { Interval = 50 };
 		timer.Tick += delegate
@@ -30,6 +30,7 @@ public class TimerJobTests
 			if (form != null && action(form)) timer.Stop();
 		};
 		timer.Start();
+		return timer;
 	}
 
 	static void Answer(string message)
@@ -84,7 +85,7 @@ public class TimerJobTests
 				if (box != null) box.DialogResult = DialogResult.OK;
 			};
 			boxes.Start();
-			WhenShown(f => f.GetType().Name == "DialogForm", d =>
+			Timer save = WhenShown(f => f.GetType().Name == "DialogForm", d =>
 			{
 				object dialog = d.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
 				typeof(FileDialog).GetMethod("SetFileAndDirectory", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { csv });
@@ -94,6 +95,7 @@ public class TimerJobTests
 			});
 			bar["rename"].PerformClick();	// export
 			boxes.Stop();
+			save.Stop();
 			string[] lines = File.ReadAllLines(csv);
 			Assert.Equal(",Local Time,Elapsed,Difference", lines[0]);
 			Assert.Equal(4, lines.Length);
