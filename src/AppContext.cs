@@ -59,6 +59,13 @@ public sealed class AppContext
 		}
 		Options.SaveToFile(Playlist.GetOptionsFile());
 		Browser.SaveToFile(Playlist.GetBrowserFile());
+		// Saving is the run's last step: the windows go now, not in finalizers, where under Mono the filter box
+		// lays its strip out with fonts already freed and the tray icon writes to a closed display (a fatal error).
+		if (MainWindow != null)
+		{
+			MainWindow.Dispose();
+			OptionsWindow.Dispose();
+		}
 	}
 
 	// Opens the main window and the tray window with the options, then loads the files (folders and

@@ -76,7 +76,8 @@ public class BaseOverlay : Control
 		base.WndProc(ref m);
 	}
 
-	// Where the system sends no parent notification (Mono), a mouse down on the surface stands in for it.
+	// Where the system sends no parent notification for a press (Mono: none for a double-click's second), the
+	// mouse down on the surface stands in for it.
 	private void OnCanvasMouseDown(object sender, MouseEventArgs e)
 	{
 		if (!parentNotified)
@@ -84,6 +85,7 @@ public class BaseOverlay : Control
 			int code = e.Button == MouseButtons.Right ? 516 : e.Button == MouseButtons.Middle ? 519 : 513;
 			HandleMouseMessage(Message.Create(Handle, 528, (IntPtr)code, IntPtr.Zero));
 		}
+		parentNotified = false;
 	}
 
 	protected virtual void HandleMouseMessage(object message)

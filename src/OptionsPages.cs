@@ -118,8 +118,14 @@ public sealed class AppearancePage : BaseOptionsPanel
 		updateFormData(1);
 	}
 
+	// After a change the open Setup dialog's preset list shows the preset in force again, as the scheme page's
+	// list goes back to its first entry, the settings in force.
 	public void ResetSelection()
 	{
+		if (dialog != null && !dialog.IsDisposed)
+		{
+			((TaggedComboBox)dialog.Controls.Find("combo_Preset", true)[0]).SelectByNumber(AppState.Options.displayPreset, 0);
+		}
 	}
 
 	public override void LoadSettings(SelectionManager selection, string name)

@@ -238,6 +238,11 @@ public static class LayoutHelper
 			}
 		}
 		int width = Math.Max(minimum, strip.DisplayRectangle.Width + strip.Padding.Horizontal - used - item.Margin.Horizontal);
+		// Mono lays a strip out at its items' preferred widths, a hosted control's being that of its text.
+		if (item is ToolStripControlHost)
+		{
+			((ToolStripControlHost)item).Control.MinimumSize = new Size(width, 0);
+		}
 		if (width != item.Width)
 		{
 			item.Width = width;

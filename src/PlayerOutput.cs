@@ -134,13 +134,13 @@ public sealed class PlayerOutput
 	public void PlayerControl_To_SetEvent(string path, double position, bool play)
 	{
 		bool starting = !context.Playback.IsActive();
-		Raise(pageRequested, new PageEventArgs(path, context.Bookmarks.GetCurrentIndex(), context.Bookmarks.Count));
-		context.Playback.View.Seek(position);
-		context.Playback.SetState(play ? PlaybackState.Playing : PlaybackState.Paused);
 		if (starting && context.Options.bOutputWnd && (viewer == null || !viewer.Visible))
 		{
 			ShowViewer(context.Options.bAutoOpenWindow);
 		}
+		Raise(pageRequested, new PageEventArgs(path, context.Bookmarks.GetCurrentIndex(), context.Bookmarks.Count));
+		context.Playback.View.Seek(position);
+		context.Playback.SetState(play ? PlaybackState.Playing : PlaybackState.Paused);
 	}
 
 	public void OnPageShown(object page, int index, int count)

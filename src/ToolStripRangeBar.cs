@@ -142,7 +142,7 @@ public class ToolStripRangeBar : ToolStripItem
    {
       base.OnMouseDown(e);
       if(e.Button == MouseButtons.Left) {
-         UpdateFromMouse(e.X, false);
+         UpdateFromMouse(ItemX(e), false);
       }
    }
 
@@ -151,7 +151,7 @@ public class ToolStripRangeBar : ToolStripItem
    {
       base.OnMouseUp(e);
       if(e.Button == MouseButtons.Left) {
-         UpdateFromMouse(e.X, true);
+         UpdateFromMouse(ItemX(e), true);
       }
    }
 
@@ -160,7 +160,7 @@ public class ToolStripRangeBar : ToolStripItem
    {
       base.OnMouseMove(e);
       if(e.Button == MouseButtons.Left) {
-         UpdateFromMouse(e.X, false);
+         UpdateFromMouse(ItemX(e), false);
       }
    }
 
@@ -172,6 +172,13 @@ public class ToolStripRangeBar : ToolStripItem
          Point pt = Parent.PointToClient(Cursor.Position);
          UpdateFromMouse(pt.X - Bounds.Left, true);
       }
+   }
+
+   // The point on the slider: Mono's ToolStrip hands its items the strip's coordinates.
+   private int
+   ItemX(MouseEventArgs e)
+   {
+      return Type.GetType("Mono.Runtime") != null ? e.X - Bounds.Left : e.X;
    }
 
    private void

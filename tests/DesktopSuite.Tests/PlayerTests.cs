@@ -106,6 +106,7 @@ public class PlayerTests
 		Assert.Equal(2, context.Bookmarks.Count);
 		Assert.Equal(PlaybackState.Playing, context.Playback.State);
 		Assert.True(context.Output.GetViewer().Visible);
+		Assert.Equal(context.GetTitle() + " - a.png (1/2)", context.Output.GetViewer().Text);
 		Assert.Equal("a.png", Shown(context));
 		context.MainWindow.Close();
 		Assert.False(context.MainWindow.Visible);
@@ -234,6 +235,8 @@ public class PlayerTests
 		AppContext context = Start(Pictures("apple.png", "berry.png", "banana.png"));
 		FileListView2 list = (FileListView2)Find<FileListView>(context.MainWindow, "fileList").Controls[0];
 		ToolStripTextBox filter = (ToolStripTextBox)Item(context.MainWindow, "filterTextBox");
+		ToolStripDropDownButton history = (ToolStripDropDownButton)Item(context.MainWindow, "historyButton");
+		Assert.True(filter.TextBox.Width > 100 && history.Bounds.Left >= filter.Bounds.Right);
 		filter.Text = "B";
 		Assert.Equal(2, list.GetEntryCount());
 		list.SelectedIndices.Add(1);
@@ -241,7 +244,6 @@ public class PlayerTests
 		Assert.Equal("berry.png", Shown(context));
 		filter.Text = string.Empty;
 		Assert.Equal(3, list.GetEntryCount());
-		ToolStripDropDownButton history = (ToolStripDropDownButton)Item(context.MainWindow, "historyButton");
 		Call(history, "OnDropDownShow", EventArgs.Empty);
 		Assert.Equal("B", history.DropDownItems[0].Text);
 		history.DropDownItems[0].PerformClick();
@@ -286,18 +288,27 @@ public class PlayerTests
 		Close(context);
 	}
 
+	// A click on the middle of a slider, given to its strip as the user's is.
+	static void ClickMiddle(ToolStripItem slider)
+	{
+		Point middle = new Point(slider.Bounds.Left + slider.Width / 2, slider.Bounds.Top + slider.Height / 2);
+		Call(slider.Owner, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, middle.X, middle.Y, 0));
+		Call(slider.Owner, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, middle.X, middle.Y, 0));
+		Call(slider.Owner, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, middle.X, middle.Y, 0));
+	}
+
 	[Fact]
 	public void ZoomAndProgressSlidersMoveTheView()
 	{
 		AppContext context = Start(Pictures("a.png"));
-		ZoomSlider zoom = (ZoomSlider)Item(context.MainWindow, "zoomSlider");
-		Call(zoom, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, zoom.Width + 9, 5, 0));
-		Assert.Equal(BaseOverlay.MaximumZoom, context.Playback.View.GetZoom());
+		ClickMiddle(Item(context.MainWindow, "zoomSlider"));
+		Assert.InRange(context.Playback.View.GetZoom(), 1.9d, 2.2d);
 		ProgressSlider progress = (ProgressSlider)Item(context.MainWindow, "progressSlider");
 		Pump(700);
 		Assert.True(progress.GetValue() > progress.GetMinimum());
-		Call(progress, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 2 + (progress.Width - 4) / 2, 5, 0));
+		ClickMiddle(progress);
 		Assert.InRange(context.Playback.View.GetElapsedMilliseconds(), 2000d, 3000d);
+		Assert.Equal("a.png", Shown(context));
 		Close(context);
 	}
 
@@ -326,6 +337,22 @@ public class PlayerTests
 		Assert.False(context.Playback.View.AreControlsShown());
 		Call(surface, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 		Assert.False(viewer.Visible);
+		Close(context);
+	}
+
+	[Fact]
+	public void DoubleClickOnTheSurfaceTogglesFullScreen()
+	{
+		AppContext context = Start(Pictures("a.png"));
+		context.Output.fvq(); // stopped: the viewer's own double-click (exit) is for a playing page
+		BaseOverlay view = context.Playback.View;
+		Control surface = view.Controls[0];
+		Cursor.Position = surface.PointToScreen(new Point(surface.Width / 2, surface.Height / 2));
+		// As Mono sends them: the first press with a parent notification, the second as a double-click alone.
+		Call(view, "WndProc", Message.Create(view.Handle, 528, (IntPtr)513, IntPtr.Zero));
+		Call(surface, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+		Call(surface, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+		Assert.True(view.IsFullScreen());
 		Close(context);
 	}
 
