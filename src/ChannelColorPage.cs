@@ -149,15 +149,23 @@ public sealed class HslColorPage : ChannelColorPage
 	{
 	}
 
+	// Hue, saturation and lightness as Color gives them.
 	protected override int[] ToChannels(Color color)
 	{
-		HsvColor2 hsv = new RgbColor(color).ToHsv();
-		return new int[] { hsv.Hue, hsv.Saturation, hsv.Value };
+		return new int[] { (int)Math.Round(color.GetHue()) % 360, (int)Math.Round(color.GetSaturation() * 100), (int)Math.Round(color.GetBrightness() * 100) };
 	}
 
+	// Each of red, green and blue is the lightness moved by the saturation, as far as the hue (k) sets.
 	protected override Color FromChannels(int[] channels)
 	{
-		return RgbColor.FromHsv(new HsvColor2(channels[0], channels[1], channels[2])).ToColor();
+		double l = channels[2] / 100.0, a = channels[1] / 100.0 * Math.Min(l, 1 - l);
+		int[] rgb = new int[3];
+		for (int i = 0; i < 3; i++)
+		{
+			double k = (new int[] { 0, 8, 4 }[i] + channels[0] / 30.0) % 12;
+			rgb[i] = (int)Math.Round(255 * (l - a * Math.Max(-1, Math.Min(1, Math.Min(k - 3, 9 - k)))));
+		}
+		return Color.FromArgb(rgb[0], rgb[1], rgb[2]);
 	}
 }
 

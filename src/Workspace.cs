@@ -25,6 +25,18 @@ public sealed class Workspace
 		return Path.Combine(Program.DataFolder ?? string.Empty, "Workspace.xml");
 	}
 
+	// The record the About page shows: the host's title, author and source; its description is the home page
+	// the about text names, which the page's link opens.
+	public ConfigRecord GetAboutRecord()
+	{
+		ConfigRecord record = new ConfigRecord();
+		record.title = GetTitle();
+		record.author = StringTable.Get(-300755350);
+		record.source = GetSettingsPath();
+		record.description = StringTable.Get(-300754623);
+		return record;
+	}
+
 	public bool Load()
 	{
 		return Options.LoadFile(GetSettingsPath());

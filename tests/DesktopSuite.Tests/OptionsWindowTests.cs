@@ -42,6 +42,27 @@ public class OptionsWindowTests
 		return Find<Panel>(form, "ContentPanel").Controls[0];
 	}
 
+	// A click on the Display page's first colour button opens the colour dialog (modal): the job runs in it, then OK.
+	static void InColourDialog(Control page, Action<ColorPickerDialog> job)
+	{
+		Timer timer = new Timer { Interval = 50 };
+		timer.Tick += delegate
+		{
+			foreach (Form open in Application.OpenForms)
+			{
+				ColorPickerDialog dialog = open as ColorPickerDialog;
+				if (dialog == null) continue;
+				timer.Stop();
+				job(dialog);
+				((Button)Field(dialog, "btnOK")).PerformClick();
+				return;
+			}
+		};
+		timer.Start();
+		typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+			.Invoke(Find<ColorButton>(page, "m_labKeepColor"), new object[] { EventArgs.Empty });
+	}
+
 	[Fact]
 	public void StartShowsTheWindowCentredWithItsBreadcrumbAndCrumbClicksGoBack()
 	{
@@ -81,25 +102,10 @@ public class OptionsWindowTests
 			Find<CheckBox>(page, "m_chkEnabled").Checked = false;
 			Find<CheckBox>(page, "m_chkEnabled").Checked = true;
 			Find<ComboBox>(page, "m_comRemembered").SelectedIndex = 3;
-			// A click opens the colour dialog (modal); pick a colour in it and press OK.
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				foreach (Form open in Application.OpenForms)
-				{
-					ColorPickerDialog dialog = open as ColorPickerDialog;
-					if (dialog == null) continue;
-					timer.Stop();
-					dialog.SetSelectedColor(Color.FromArgb(255, 10, 20, 30));
-					((Button)Field(dialog, "btnOK")).PerformClick();
-					return;
-				}
-			};
-			timer.Start();
-			MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-			click.Invoke(Find<ColorButton>(page, "m_labKeepColor"), new object[] { EventArgs.Empty });
+			InColourDialog(page, delegate (ColorPickerDialog dialog) { dialog.SetSelectedColor(Color.FromArgb(255, 10, 20, 30)); });
 			Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), workspace.Options.PrimaryColor.ToArgb());
-			click.Invoke(Find<Label>(page, "m_labColTime"), new object[] { EventArgs.Empty });
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(Find<Label>(page, "m_labColTime"), new object[] { EventArgs.Empty });
 			Pump();
 		}
 		Workspace again = new Workspace();
@@ -111,15 +117,61 @@ public class OptionsWindowTests
 	}
 
 	[Fact]
-	public void AboutPageShowsItsTextAndItsLinkFailsCleanly()
+	public void AboutPageShowsTheHostsRecordAndItsLinkGoesToTheHomePage()
 	{
 		Workspace workspace;
 		using (HostedForm form = Start(out workspace))
 		{
-			LinkTextBox link = Find<LinkTextBox>(ShowPage(form, 3), "linkText");
-			Assert.Contains("DesktopSuite", link.Text);
-			typeof(LinkTextBox).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(link, new object[] { new LinkClickedEventArgs("https://example.com/desktopsuite") });
+			Control page = ShowPage(form, 3);
+			ProfileSelector info = Find<ProfileSelector>(page, "infoPanel");
+			Assert.Equal(new[] { "Workspace", "Copyright (c) the DesktopSuite authors", workspace.GetSettingsPath() },
+				info.Controls[0].Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+			// A click on the link starts the record's description: the home page the about text names.
+			Assert.Equal("https://example.com/desktopsuite", info.GetProfile().description);
+			Assert.Contains(info.GetProfile().description, Find<LinkTextBox>(page, "linkText").Text);
+		}
+	}
+
+	[Fact]
+	public void HslPageShowsHueSaturationAndLightnessOfTheColour()
+	{
+		Workspace workspace;
+		using (HostedForm form = Start(out workspace))
+		{
+			Control page = ShowPage(form, 1);
+			Find<ColorButton>(page, "m_labKeepColor").SetColor(Color.FromArgb(102, 204, 102));
+			int[] hsl = null;
+			InColourDialog(page, delegate (ColorPickerDialog dialog)
+			{
+				((ToolStripDropDownButton)Field(dialog, "tsbSettings")).DropDownItems[1].PerformClick();
+				HslColorPage hslPage = (HslColorPage)Field(dialog, "hslPage");
+				hsl = new[] { hslPage.GetChannel(0), hslPage.GetChannel(1), hslPage.GetChannel(2) };
+			});
+			Assert.Equal(new[] { 120, 50, 60 }, hsl);
+		}
+	}
+
+	[Fact]
+	public void ColourListNamesMatchTheirColours()
+	{
+		Workspace workspace;
+		using (HostedForm form = Start(out workspace))
+		{
+			Control page = ShowPage(form, 1);
+			string wrong = string.Empty;
+			InColourDialog(page, delegate (ColorPickerDialog dialog)
+			{
+				((ToolStripDropDownButton)Field(dialog, "tsbSettings")).DropDownItems[5].PerformClick();
+				ComboBox list = (ComboBox)Field(Field(dialog, "listPage"), "comboBox");
+				foreach (object name in list.Items)
+				{
+					list.SelectedItem = name;
+					if (dialog.GetSelectedColor().ToArgb() != Color.FromName(name.ToString()).ToArgb()) wrong += name + " ";
+				}
+				list.SelectedIndex = 8;
+			});
+			Assert.Equal(string.Empty, wrong);
+			Assert.Equal(Color.Red.ToArgb(), workspace.Options.PrimaryColor.ToArgb());
 		}
 	}
 
@@ -154,7 +206,7 @@ public class OptionsWindowTests
 			HslColorPage hsl = (HslColorPage)Field(dialog, "hslPage");
 			hsl.SetChannel(0, 120);
 			hsl.SetChannel(1, 50);
-			hsl.SetChannel(2, 80);
+			hsl.SetChannel(2, 60);
 			Color color = dialog.GetSelectedColor();
 			Assert.Equal(Color.FromArgb(102, 204, 102).ToArgb(), color.ToArgb());
 			models.DropDownItems[0].PerformClick();
