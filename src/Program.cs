@@ -88,7 +88,12 @@ public static class Program
 		tray.GetTrayMenu().Items.Add("Exit", null, delegate { form.Close(); });
 		// The About page shows the host's record; a click on its link starts the record's description.
 		foreach (OwnerDrawListBox.ListEntry entry in ((ListBox)panel.Controls.Find(StringTable.Get(-300769138), true)[0]).Items)
-			if (entry.Value is AboutPanel) ((AboutPanel)entry.Value).BindHandlers(workspace.GetAboutRecord(), null);
+		{
+			if (entry.Value is AboutPanel)
+			{
+				((AboutPanel)entry.Value).BindHandlers(workspace.GetAboutRecord(), null);
+			}
+		}
 		panel.AddSelectionChanged(delegate { workspace.Save(); });
 		form.SetRootNode(panel);
 		// The first showing parks the window in the tray (HostedForm.OnLoad); show it again, centred.
