@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 public static class Program
 {
-	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | editor --settings | workspace | player [FILES] | timer";
+	public const string Usage = "usage: DesktopSuite.exe editor [/save|/print] FILE | editor --settings | workspace | player [FILES] | timer | desktop [TABSET] | apps [SETTINGS]";
 
 	// The data folder every app keeps its settings in, as DataFolderSelector resolves it.
 	public static string DataFolder;

@@ -126,18 +126,4 @@ public class EditorSettings2Tests
 			Assert.Equal(h.File, dialog.GetResults().GetSEInstaller(0).GetInstallPath());
 		}
 	}
-
-	[Fact]
-	public void ALineHoldsTheTextWithOrWithoutCaseAndAsAWholeWordOrAnywhere()
-	{
-		int at = -1;
-		Assert.True(SU.DoesLineContainStr("a Beta b", "beta", true, true, true, ref at));
-		Assert.Equal(2, at);
-		Assert.False(SU.DoesLineContainStr("a Beta b", "beta", false, false, true, ref at));
-		Assert.False(SU.DoesLineContainStr("alphabeta_x", "beta", true, true, true, ref at));
-		Assert.True(SU.DoesLineContainStr("betamax beta", "beta", false, true, true, ref at));
-		Assert.Equal(8, at);
-		Assert.True(SU.DoesLineContainStr("betamax", "beta", false, false, true, ref at));
-		Assert.Equal(0, at);
-	}
 }

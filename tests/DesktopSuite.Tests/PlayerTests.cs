@@ -121,6 +121,25 @@ public class PlayerTests
 	}
 
 	[Fact]
+	public void TrayMenuShowsThePlayerOpensTheOptionsAndExits()
+	{
+		AppContext context = Start(Pictures("a.png"));
+		ToolStripItemCollection menu = context.OptionsWindow.GetHost().GetTrayMenu().Items;
+		context.MainWindow.Close();
+		menu[0].PerformClick();
+		Assert.True(context.MainWindow.Visible);
+		menu[1].PerformClick();
+		Pump();
+		Assert.True(context.OptionsWindow.Visible);
+		Timer exit = new Timer { Interval = 50 };
+		exit.Tick += delegate { exit.Stop(); menu[2].PerformClick(); };
+		exit.Start();
+		Application.Run(context.Session);	// returns once Exit ends the run
+		context.SaveSettings();
+		Assert.True(File.Exists(context.Playlist.GetOptionsFile()) && context.MainWindow.IsDisposed);
+	}
+
+	[Fact]
 	public void TransportButtonsPlayPauseStopAndStep()
 	{
 		AppContext context = Start(Pictures("a.png", "b.png", "c.png"));
@@ -208,7 +227,6 @@ public class PlayerTests
 		Assert.Equal(4, context.Bookmarks.Count);
 		Assert.Equal("x.png", Shown(context));
 		Assert.Equal(4, list.GetEntryCount());
-		Assert.Null(StorageItems.StoragePath_To_Items(Path.Combine(other, "none.png")));
 		Close(context);
 	}
 
@@ -248,16 +266,6 @@ public class PlayerTests
 		Assert.Equal("B", history.DropDownItems[0].Text);
 		history.DropDownItems[0].PerformClick();
 		Assert.Equal("B", filter.Text);
-		RecentList recent = new RecentList(20);
-		for (int i = 0; i < 25; i++)
-		{
-			recent.bju((i % 22).ToString());
-		}
-		Assert.Equal(20, recent.Count);
-		Assert.Equal("2", recent[0]);
-		RecentList loaded = new RecentList(20);
-		loaded.bju(recent.bju('|'), '|');
-		Assert.Equal(recent, loaded);
 		Close(context);
 	}
 

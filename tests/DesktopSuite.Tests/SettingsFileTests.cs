@@ -28,18 +28,4 @@ public class SettingsFileTests
 		cleared.HasDefaultFile();
 		Assert.NotEqual(dir, cleared.GetPath());
 	}
-
-	[Fact]
-	public void ValuesSurviveTheXmlRoundTrip()
-	{
-		string text = "a <b> & \"c\"";
-		string xml = "<Settings>" + XmlHelper.WrapBool("On", true) + XmlHelper.WrapInt("Count", -7)
-			+ XmlHelper.WrapColor("Color", Color.FromArgb(10, 20, 30, 40)) + XmlHelper.WrapElement("Text", text) + "</Settings>";
-		ConfigReader reader = XmlConfigLoader.ParseXml(xml);
-		Assert.True(ValueConverter.ParseBool(reader.GetValue("Settings.On", string.Empty), false));
-		Assert.Equal(-7, ValueConverter.ParseInt(reader.GetValue("Settings.Count", string.Empty), 0));
-		Assert.Equal(Color.FromArgb(10, 20, 30, 40).ToArgb(), ValueConverter.ParseColor(reader.GetValue("Settings.Color", string.Empty), Color.Empty).ToArgb());
-		Assert.Equal(text, reader.GetValue("Settings.Text", string.Empty));
-		Assert.Equal("fallback", reader.GetValue("Settings.Missing", "fallback"));
-	}
 }

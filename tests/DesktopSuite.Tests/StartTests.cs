@@ -8,9 +8,11 @@ using Xunit;
 public class StartTests
 {
 	[Theory]
-	[InlineData("")]
-	[InlineData("editor /save")]
-	public void NoArgumentPrintsUsageAndFails(string args)
+	[InlineData("", "usage:")]
+	[InlineData("editor /save", "usage:")]
+	[InlineData("desktop \"\"", "cannot open the tab set")]
+	[InlineData("apps \"\"", "cannot open the settings")]
+	public void AWrongStartPrintsWhatIsWrongAndFails(string args, string message)
 	{
 		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\" " + args);
 		info.UseShellExecute = false;
@@ -20,7 +22,7 @@ public class StartTests
 			string error = process.StandardError.ReadToEnd();
 			process.WaitForExit();
 			Assert.NotEqual(0, process.ExitCode);
-			Assert.Contains("usage:", error);
+			Assert.Contains(message, error);
 		}
 	}
 }

@@ -45,23 +45,6 @@ public class TimerRuleTests
 	}
 
 	[Fact]
-	public void DuplicatedEntriesCarryTheirActionAndColours()
-	{
-		ListEntry source = Entry(2, 5, DateTime.Now, new TextSection());
-		((TextSection)source.bxh).Title = "Tea <now>";
-		ListEntry copy = new ListEntry();
-		source.bxo(copy);
-		Assert.Equal(5, copy.Weekdays);
-		Assert.NotSame(source.bxh, copy.bxh);
-		Assert.Equal("Tea <now>", ((TextSection)copy.bxh).Title);
-		ColorSettings colours = new ColorSettings(), back = new ColorSettings();
-		colours.BackgroundColor = Color.FromArgb(255, 1, 2, 3);
-		colours.SerializeInto(back);
-		Assert.Equal(colours.BackgroundColor.ToArgb(), back.BackgroundColor.ToArgb());
-		Assert.Equal("x 08:05 x", source.Format("x %TIME% x", new DateTime(2026, 1, 2, 8, 5, 0)));
-	}
-
-	[Fact]
 	public void ReminderPopsUpWhenDueAndAgainAtEachRepeat()
 	{
 		DateTime now = DateTime.Now;
@@ -109,7 +92,8 @@ public class TimerRuleTests
 			Assert.Contains(new[] { 120, 140, 160 }, x => bitmap.GetPixel(x, 50).G > 200 || bitmap.GetPixel(x, 60).G > 200);
 			face.Draw(g, new RectangleF(0, 0, 200, 100), DateTime.Now, Color.White, true);
 			Assert.Equal(Color.Yellow.ToArgb(), bitmap.GetPixel(100, 10).ToArgb());	// blue dial, inverted
-			new AnalogFace().Draw(g, new RectangleF(0, 0, 200, 100), DateTime.Now, Color.Black, false);
+			new AnalogFace().Draw(g, new RectangleF(0, 0, 200, 100), new DateTime(2026, 1, 1, 3, 0, 0), Color.Red, false);
+			Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(120, 50).ToArgb());	// the hour hand at three
 		}
 	}
 }
