@@ -22,4 +22,16 @@ public sealed class CategoryComboBox : ComboBox
 		SelectedIndex = selected >= 0 && selected < Items.Count ? selected : Items.Count > 0 ? 0 : -1;
 		EndUpdate();
 	}
+
+	// Owner-drawn: each item is drawn as its name on the state's background.
+	protected override void OnDrawItem(DrawItemEventArgs e)
+	{
+		e.DrawBackground();
+		if (e.Index >= 0 && e.Index < Items.Count)
+		{
+			TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+		}
+		e.DrawFocusRectangle();
+		base.OnDrawItem(e);
+	}
 }

@@ -127,7 +127,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		this.layoutTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
 		this.layoutTable.Controls.Add(this.frameWidthLabel, 0, 17);
 		this.layoutTable.Controls.Add(this.frameLabel, 0, 16);
-		this.layoutTable.Controls.Add(this.frameComboBox, 0, 16);
+		this.layoutTable.Controls.Add(this.frameComboBox, 1, 16);
 		this.layoutTable.Controls.Add(this.paddingLabel, 0, 13);
 		this.layoutTable.Controls.Add(this.profileLabel, 0, 0);
 		this.layoutTable.Controls.Add(this.profileComboBox, 1, 0);

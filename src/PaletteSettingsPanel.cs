@@ -1193,6 +1193,18 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 	{
 		base.LoadState(selection, name);
 	}
+	// The language changed: the choices of the combos are taken again.
+	public override void RefreshContent()
+	{
+		this.isSuspended = true;
+		FillMarginChoices(this.sessionMarginComboBox);
+		FillMarginChoices(this.loggedInMarginComboBox);
+		FillMarginChoices(this.loggedOutMarginComboBox);
+		FillBackgroundChoices(this.sessionBackgroundComboBox);
+		FillBackgroundChoices(this.loggedInBackgroundComboBox);
+		FillBackgroundChoices(this.loggedOutBackgroundComboBox);
+		this.isSuspended = false;
+	}
 	public override void ResetState()
 	{
 	}

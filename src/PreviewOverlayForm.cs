@@ -238,6 +238,17 @@ public sealed class PreviewOverlayForm : BackdropForm
   {
     StorePosition();
   }
+  // The menu's texts in the chosen language: each item's key is its name under the prefix.
+  public void TranslateResource(SelectionManager iSelection, string iPrefix)
+  {
+    ResourceLookup texts = new ResourceLookup();
+    texts.SetLanguage(iSelection, iPrefix);
+    tsmiOpenItem.Text = texts.GetItemString(tsmiOpenItem.Name, StringTable.Get(-300759660));
+    bubbleSettingsTsmi.Text = texts.GetItemString(bubbleSettingsTsmi.Name, StringTable.Get(-300791358));
+    tsmiOpenManager.Text = texts.GetItemString(tsmiOpenManager.Name, StringTable.Get(-300762314));
+    tsmiLockPosition.Text = texts.GetItemString(tsmiLockPosition.Name, StringTable.Get(-300762232));
+    tsmiClose.Text = texts.GetItemString(tsmiClose.Name, StringTable.Get(-300762205));
+  }
   public void RefreshSelection()
   {
     RefreshMe(this, null);

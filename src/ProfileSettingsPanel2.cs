@@ -1312,6 +1312,19 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		base.Bind(manager, name);
 	}
 
+	// The language changed: the choices of the combos are taken again.
+	public override void RefreshContent()
+	{
+		isBusy = true;
+		InitCornerComboBox(cmbNormalCorner);
+		InitCornerComboBox(cmbHoverCorner);
+		InitCornerComboBox(cmbPressedCorner);
+		InitGradientComboBox(cmbNormalGradient);
+		InitGradientComboBox(cmbHoverGradient);
+		InitGradientComboBox(cmbPressedGradient);
+		isBusy = false;
+	}
+
 	public override void ClearState()
 	{
 	}

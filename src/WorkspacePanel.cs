@@ -19,6 +19,7 @@ public sealed class WorkspacePanel : ControlPanel
 	private ProfileSettingsPanel2 themePage;
 	private CheckedFileListView fileList = new CheckedFileListView();
 	private FileInfoPanel fileInfo = new FileInfoPanel();
+	private List<Control> labelled = new List<Control>();
 	private bool loading;
 
 	public WorkspacePanel(AppContext2 host, WorkspaceView view)
@@ -29,7 +30,7 @@ public sealed class WorkspacePanel : ControlPanel
 		pages.Dock = DockStyle.Fill;
 		Controls.Add(pages);
 		Button exit = new Button();
-		exit.Text = "Exit";
+		Caption(exit, "Exit");
 		exit.Dock = DockStyle.Bottom;
 		exit.Click += delegate { Application.Exit(); };
 		Controls.Add(exit);
@@ -64,7 +65,8 @@ public sealed class WorkspacePanel : ControlPanel
 
 	private TabPage AddPage(string title, BufferedNotifier page)
 	{
-		TabPage tab = new TabPage(title);
+		TabPage tab = new TabPage();
+		Caption(tab, title);
 		pages.TabPages.Add(tab);
 		if (page != null)
 		{
@@ -80,10 +82,31 @@ public sealed class WorkspacePanel : ControlPanel
 	private void AddButton(TabPage page, string text, int top, EventHandler click)
 	{
 		Button button = new Button();
-		button.Text = text;
+		Caption(button, text);
 		button.Bounds = new Rectangle(266, top, 90, 24);
 		button.Click += click;
 		page.Controls.Add(button);
+	}
+
+	// A page title or button: its text is its name, the key of its text in the chosen language.
+	private void Caption(Control control, string text)
+	{
+		control.Name = control.Text = text;
+		labelled.Add(control);
+	}
+
+	// The language changed: the titles, the buttons and each page's own texts are taken again.
+	public override void RefreshPages()
+	{
+		base.RefreshPages();
+		foreach (Control control in labelled)
+		{
+			control.Text = Localize(StringTable.Get(-300769674) + control.Name, control.Name);
+		}
+		foreach (BufferedNotifier page in settingPages)
+		{
+			page.Localize();
+		}
 	}
 
 	public override string GetTitle()
@@ -119,6 +142,7 @@ public sealed class WorkspacePanel : ControlPanel
 				tabList.Items.Add(AppSettings.BlockTag + " " + (i + 1), workspace.Tabs[i].IsEnabled);
 			}
 			tabList.SelectedIndex = Math.Min(selected, tabList.Items.Count - 1);
+			tabList.Invalidate();
 			loading = false;
 			fileList.LoadFiles(workspace, workspace.Loader.ezg);
 		}

@@ -13,6 +13,8 @@ public class WorkspaceView
 	private bool started;
 	private bool shown;
 	private EventSource changes = new EventSource();
+	private SelectionManager language;
+	private string languagePrefix;
 
 	public List<PreviewOverlayForm> eyv = new List<PreviewOverlayForm>();
 	public ControlPanel eyw;
@@ -123,6 +125,7 @@ public class WorkspaceView
 	{
 		PreviewOverlayForm bubble = new PreviewOverlayForm(Workspace, tab);
 		bubble.SubscribeChanges(changes);
+		bubble.TranslateResource(language, languagePrefix);
 		eyv.Add(bubble);
 		ShowBubble(eyv.Count - 1, false);
 		eyy();
@@ -142,14 +145,22 @@ public class WorkspaceView
 		return true;
 	}
 
-	// The bubbles have no texts of their own to translate.
+	// The language the bubbles' menus take their texts from, under the prefix; the panel is bound to it too
+	// (the Workspace2 binds its panel again under its own prefix, the Device does not).
 	public void eyx(SelectionManager selection, string prefix)
 	{
+		language = selection;
+		languagePrefix = prefix + StringTable.Get(-300769674);
+		eyw.vn(selection, prefix);
 	}
 
-	// The language changed: the options panel takes its texts again.
+	// The language changed: the bubbles' menus and the options panel take their texts again.
 	public void ezc()
 	{
+		foreach (PreviewOverlayForm bubble in eyv)
+		{
+			bubble.TranslateResource(language, languagePrefix);
+		}
 		eyw.RefreshPages();
 	}
 

@@ -54,14 +54,27 @@ public class DesktopTests
 		return ws;
 	}
 
-	// The manager window as Program.OpenDesktop shows it.
+	// The manager window as Program.OpenDesktop joins it, opened as a bubble's "Open Manager" opens it.
 	static Control Manager(Workspace2 ws)
 	{
-		SettingsHostForm manager = new SettingsHostForm();
-		manager.SetRootNode(ws.GetOptionsPanel());
-		manager.Show();
+		Program.OpenDesktop(ws, ws.GetOptionsPanel());
+		ws.RaiseSettingChanged(StringTable.Get(-300758097), null);
 		Pump();
 		return ws.GetOptionsPanel();
+	}
+
+	// The dark pixels the screen shows in a part of a control.
+	static int DarkPixels(Control c, Rectangle part)
+	{
+		using (Bitmap shot = new Bitmap(part.Width, part.Height))
+		{
+			using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(c.PointToScreen(part.Location), Point.Empty, part.Size);
+			int dark = 0;
+			for (int x = 0; x < part.Width; x++)
+				for (int y = 0; y < part.Height; y++)
+					if (shot.GetPixel(x, y).GetBrightness() < 0.4f) dark++;
+			return dark;
+		}
 	}
 
 	[Fact]
@@ -163,6 +176,51 @@ public class DesktopTests
 	}
 
 	[Fact]
+	public void TabsPageShowsTheTicksKeptAfterAddAndRemove()
+	{
+		Workspace2 ws = Start(NewFolder());
+		Control panel = Manager(ws);
+		CheckedListBox list = Field<CheckedListBox>(panel, "tabList");
+		TabPage tabs = Field<TabControl>(panel, "pages").TabPages[0];
+		Button Button(string text) { foreach (Control c in tabs.Controls) if (c.Text == text) return (Button)c; return null; }
+		Button("Add").PerformClick();
+		Button("Add").PerformClick();
+		list.SelectedIndex = 0;
+		Button("Remove").PerformClick();
+		Pump();
+		Rectangle Box(int i) { Rectangle row = list.GetItemRectangle(i); return new Rectangle(row.X, row.Y, row.Height, row.Height); }
+		Assert.Equal(2, list.Items.Count);
+		Assert.Equal(DarkPixels(list, Box(0)), DarkPixels(list, Box(1)));
+		ws.HideView();
+	}
+
+	[Fact]
+	public void ThemePageDrawsTheTabNames()
+	{
+		Workspace2 ws = Start(NewFolder());
+		Control panel = Manager(ws);
+		Field<TabControl>(panel, "pages").SelectedIndex = 1;
+		Pump();
+		ComboBox target = Field<ComboBox>(Field<ProfileSettingsPanel2>(panel, "themePage"), "cmbTarget");
+		Assert.True(DarkPixels(target, new Rectangle(4, 4, target.Width - 30, target.Height - 8)) > 10);
+		ws.HideView();
+	}
+
+	[Fact]
+	public void LanguageSwitchRelabelsTheManagerAndTheBubbleMenus()
+	{
+		string dir = NewFolder();
+		Directory.CreateDirectory(Path.Combine(dir, "Languages"));
+		File.WriteAllText(Path.Combine(dir, "Languages", "de.txt"), "tp_chart.Tabs\tReiter\nchart.tsmiClose\tSchließen\n");
+		Workspace2 ws = Start(dir, "/bin/true");
+		Control panel = Manager(ws);
+		ws.ApplySetting("gccy", "de");
+		Assert.Equal("Reiter", Field<TabControl>(panel, "pages").TabPages[0].Text);
+		Assert.Equal("Schließen", Field<ToolStripMenuItem>(ws.View.eyv[0], "tsmiClose").Text);
+		ws.HideView();
+	}
+
+	[Fact]
 	public void ThemePageEditsTheChosenTabAndLoadsPresets()
 	{
 		Workspace2 ws = Start(NewFolder(), "/bin/true");
@@ -230,6 +288,24 @@ public class DesktopTests
 		again.Load(new List<string> { Path.Combine(dir, "apps.xml") });
 		Assert.Equal(9d, again.evaluator.bgk.aeg.Primary.ahg.gpk());
 		Assert.Equal(3, again.evaluator.bgk.aeh.Columns);
+	}
+
+	[Fact]
+	public void GridPageSaveButtonTakesTheClickAtItsPlace()
+	{
+		Device device = new Device();
+		Assert.True(device.Load(new List<string> { Path.Combine(NewFolder(), "apps.xml") }));
+		device.Play();
+		Control panel = device.GetControlPanel();
+		Program.OpenDesktop(device, (ControlPanel)panel);
+		Field<TabControl>(panel, "pages").SelectedIndex = 1;
+		Pump();
+		ExportSettingsPanel grid = Field<List<BufferedNotifier>>(panel, "settingPages")[1] as ExportSettingsPanel;
+		ToolStrip strip = Field<ToolStrip>(grid, "saveToolStrip");
+		ToolStripButton save = Field<ToolStripButton>(grid, "saveProfileButton");
+		Point click = new Point(strip.Left + save.Bounds.X + save.Width / 2, strip.Top + save.Bounds.Y + save.Height / 2);
+		Assert.Same(strip, Field<TableLayoutPanel>(grid, "layoutTable").GetChildAtPoint(click));
+		Assert.Same(save, strip.GetItemAt(click.X - strip.Left, click.Y - strip.Top));
 	}
 
 	[Fact]
