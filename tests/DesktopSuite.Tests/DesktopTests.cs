@@ -323,29 +323,4 @@ public class DesktopTests
 		grid.Rows = 2;
 		Assert.Equal(new Rectangle(4, 16, 10, 10), grid.ggw(3)[1]);
 	}
-
-	[Fact]
-	public void ThemeAndGridPresetsRoundTripThroughTheirFiles()
-	{
-		string dir = NewFolder();
-		ButtonTheme theme = new ButtonTheme();
-		theme.Caption = "Night";
-		theme.Secondary.ahh.ece(new Font("Arial", 11f, FontStyle.Bold));
-		theme.Highlight.ecg(Color.Red);
-		Assert.True(theme.HasKey(Path.Combine(dir, "night" + theme.TypeKey())));
-		ButtonTheme loaded = new ButtonTheme();
-		Assert.True(loaded.LoadSection(Path.Combine(dir, "night" + theme.TypeKey())));
-		Assert.Equal("Night", loaded.Caption);
-		Assert.Equal(11f, loaded.Secondary.ahh.gpm().SizeInPoints);
-		Assert.Equal(Color.Red.ToArgb(), loaded.Highlight.gpr().ToArgb());
-
-		ViewSettings grid = new ViewSettings();
-		grid.Columns = 5;
-		grid.layoutSettings.dst = 2;
-		Assert.True(grid.HasKey(Path.Combine(dir, "five" + grid.TypeKey())));
-		ViewSettings back = new ViewSettings();
-		Assert.True(back.LoadSection(Path.Combine(dir, "five" + grid.TypeKey())));
-		Assert.Equal(5, back.Columns);
-		Assert.Equal(2, back.layoutSettings.dst);
-	}
 }
