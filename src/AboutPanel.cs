@@ -86,7 +86,7 @@ public sealed class AboutPanel : BufferedUserControl
 	{
 		try
 		{
-			System.Diagnostics.Process.Start(infoPanel.GetProfile().description);
+			NativeShell.Open(infoPanel.GetProfile().description);
 		}
 		catch { }
 	}

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 
@@ -36,7 +35,7 @@ public sealed class FileItem
 	{
 		try
 		{
-			Process.Start(mPath);
+			NativeShell.Open(mPath);
 			return true;
 		}
 		catch

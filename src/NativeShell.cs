@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
 
 // shell32 calls of ShellFileOperations: copy, move and delete files, and open or edit a file with its program.
@@ -42,4 +44,19 @@ public static class NativeShell
 
     [DllImport("shell32.dll", EntryPoint = "ShellExecuteExW", CharSet = CharSet.Unicode)]
     public static extern bool Execute(ref ShellExecuteInfo info);
+
+    // Opens a file, folder or address with the system's program. Mono cannot hand a document or an address on:
+    // there one that exists, or an address, goes to xdg-open.
+    public static void Open(string target)
+    {
+        try
+        {
+            Process.Start(target);
+        }
+        catch when (Type.GetType("Mono.Runtime") != null && (File.Exists(target) || Directory.Exists(target)
+            || Uri.TryCreate(target, UriKind.Absolute, out Uri address) && !address.IsFile))
+        {
+            Process.Start(new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false });
+        }
+    }
 }

@@ -131,6 +131,46 @@ public class DesktopTests
 		ws.HideView();
 	}
 
+	// Runs the job with a logging xdg-open first on PATH; the targets handed to it, one a line.
+	internal static string[] OpenedBy(Action job, int expected)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "suite-open-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		string log = Path.Combine(dir, "log"), path = Environment.GetEnvironmentVariable("PATH");
+		File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + log + "\"\n");
+		System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
+		Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+		try { job(); }
+		finally { Environment.SetEnvironmentVariable("PATH", path); }
+		for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < expected); i++) Pump(20);
+		Pump(200);
+		return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
+	}
+
+	[Fact]
+	public void DocumentTilesGoToXdgOpenWhileProgramsRunAndMissingFilesOpenNothing()
+	{
+		string dir = NewFolder(), doc = Path.Combine(dir, "notes.txt"), gone = Path.Combine(dir, "gone.txt");
+		File.WriteAllText(doc, "x");
+		File.WriteAllText(gone, "x");
+		Workspace2 ws = Start(dir, "/bin/true", gone, doc);
+		File.Delete(gone);
+		PreviewOverlayForm bubble = ws.View.eyv[0];
+		List<string> events = new List<string>();
+		ws.SettingChanged += (s, name, data) => events.Add(name);
+		string[] opened = OpenedBy(delegate
+		{
+			foreach (Rectangle tile in Field<TileRenderer>(bubble, "fSettingsDrawer").GetTileBounds())
+			{
+				Call(bubble, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, tile.X + 2, tile.Y + 2, 0));
+				Call(bubble, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, tile.X + 2, tile.Y + 2, 0));
+			}
+		}, 1);
+		Assert.Equal(new[] { doc }, opened);
+		Assert.Equal(2, events.Count);
+		ws.HideView();
+	}
+
 	[Fact]
 	public void BubbleMenuLocksClosesAndOpensTheManager()
 	{
