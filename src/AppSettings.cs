@@ -99,7 +99,7 @@ public sealed class AppSettings : XmlConfigLoader
 			f.mCaption = captions[i];
 			f.mIsBold = ValueConverter.ParseBool(bold[i], false);
 			f.mIcon = icons[i];
-			f.mCaptionColor = ValueConverter.ParseColor(captionColors[i], Color.Black);
+			f.mCaptionColor = ValueConverter.ParseColor(captionColors[i], Color.Empty);
 			f.mIconColor = ValueConverter.ParseColor(iconColors[i], Color.Transparent);
 			f.mKey = keys[i];
 			Options.Add(f);

@@ -10,7 +10,8 @@ public sealed class FileItem
 	public string mCaption = string.Empty;
 	public bool mIsBold;
 	public string mIcon = string.Empty;
-	public Color mCaptionColor = Color.Black;
+	// Transparent (Empty) when not set: the caption takes the theme's text colour.
+	public Color mCaptionColor = Color.Empty;
 	public Color mIconColor = Color.Transparent;
 	// The key that opens the item (a Keys name), empty for none.
 	public string mKey = string.Empty;

@@ -188,7 +188,8 @@ public sealed partial class TileRenderer
 		}
 		if (!rcText.IsEmpty && !string.IsNullOrEmpty(drive.eye))
 		{
-			TextImageRenderer.DrawContrastText(graphics, drive.eye, brushZone.CreateFont(), brushZone.lineColor, rcText, strFormat);
+			Font font = brushZone.CreateFont();
+			TextImageRenderer.DrawContrastText(graphics, drive.eye, drive.mIsBold ? new Font(font, font.Style | FontStyle.Bold) : font, drive.mCaptionColor.A == 0 ? brushZone.lineColor : drive.mCaptionColor, rcText, strFormat);
 		}
 		bitmap.apg();
 		return bitmap;

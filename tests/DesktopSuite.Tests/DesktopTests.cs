@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -63,18 +64,23 @@ public class DesktopTests
 		return ws.GetOptionsPanel();
 	}
 
-	// The dark pixels the screen shows in a part of a control.
-	static int DarkPixels(Control c, Rectangle part)
+	// The columns of a part of a control in which it draws pixels that match.
+	static List<int> Columns(Control c, Rectangle part, Func<Color, bool> match)
 	{
-		using (Bitmap shot = new Bitmap(part.Width, part.Height))
+		using (Bitmap shot = new Bitmap(c.Width, c.Height))
 		{
-			using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(c.PointToScreen(part.Location), Point.Empty, part.Size);
-			int dark = 0;
+			c.DrawToBitmap(shot, new Rectangle(Point.Empty, c.Size));
+			List<int> columns = new List<int>();
 			for (int x = 0; x < part.Width; x++)
 				for (int y = 0; y < part.Height; y++)
-					if (shot.GetPixel(x, y).GetBrightness() < 0.4f) dark++;
-			return dark;
+					if (match(shot.GetPixel(part.X + x, part.Y + y))) columns.Add(x);
+			return columns;
 		}
+	}
+
+	static int DarkPixels(Control c, Rectangle part)
+	{
+		return Columns(c, part, p => p.GetBrightness() < 0.4f).Count;
 	}
 
 	[Fact]
@@ -169,6 +175,65 @@ public class DesktopTests
 		Assert.Equal(new[] { doc }, opened);
 		Assert.Equal(2, events.Count);
 		ws.HideView();
+	}
+
+	[Fact]
+	public void EditItemDrawsABoldCaptionInItsOwnColourAndKeepsIt()
+	{
+		string dir = NewFolder();
+		Workspace2 ws = Start(dir, "/bin/true", "/bin/sh");
+		ws.Tabs[0].Display.Theme.dpt.lineColor = ws.Tabs[0].Display.Theme.dpu.lineColor = Color.Red;
+		ws.View.eyv[0].RefreshSelection();
+		Pump();
+		PreviewOverlayForm bubble = ws.View.eyv[0];
+		Rectangle tile = Field<TileRenderer>(bubble, "fSettingsDrawer").GetTileBounds()[0];
+		Func<Color, bool> red = p => p.R > 150 && p.G < 90 && p.B < 90, white = p => p.R > 200 && p.G > 200 && p.B > 200;
+		// The width of a tile's caption (right of the icon) in a colour.
+		Func<int, Func<Color, bool>, int> width = (i, colour) =>
+		{
+			Rectangle t = Field<TileRenderer>(bubble, "fSettingsDrawer").GetTileBounds()[i];
+			List<int> x = Columns(bubble, new Rectangle(t.X + t.Width / 4, t.Y, t.Width * 3 / 4, t.Height), colour);
+			return x.Count == 0 ? 0 : x[x.Count - 1] - x[0];
+		};
+		int before = width(0, red);
+		Assert.True(before > 5);
+		Call(bubble, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, tile.X + 2, tile.Y + 2, 0));
+		// Edit Item is modal, and so is the colour picker its caption colour button opens: each gets its own timer.
+		Timer timer = new Timer { Interval = 50 }, pick = new Timer { Interval = 50 };
+		pick.Tick += delegate
+		{
+			ColorPickerDialog picker = Application.OpenForms.OfType<ColorPickerDialog>().LastOrDefault(f => f.Visible);
+			if (picker == null) return;
+			pick.Stop();
+			foreach (string channel in new[] { "nudRed", "nudGreen", "nudBlue" }) Field<NumericUpDown>(picker, channel).Value = 255;
+			Field<Button>(picker, "btnOK").PerformClick();
+		};
+		timer.Tick += delegate
+		{
+			EditDialog dialog = Application.OpenForms.OfType<EditDialog>().LastOrDefault(f => f.Visible);
+			if (dialog == null) return;
+			timer.Stop();
+			Field<CheckBox>(dialog, "boldBox").Checked = true;
+			pick.Start();
+			Call(Field<ColorButton>(dialog, "captionColor"), "OnClick", EventArgs.Empty);
+			Field<Button>(dialog, "okButton").PerformClick();
+		};
+		timer.Start();
+		Field<ToolStripMenuItem>(bubble, "bubbleSettingsTsmi").PerformClick();
+		Pump();
+		Assert.True(width(0, white) > before);
+		Assert.Equal(0, width(0, red));
+		Assert.Equal(0, width(1, white));
+		Assert.True(width(1, red) > 5);
+
+		Assert.True(ws.TrySave(false));
+		Workspace2 again = new Workspace2();
+		Assert.True(again.TryOpenFiles(new List<string> { Path.Combine(dir, "set.xml") }));
+		Assert.True(again.Tabs[0].Options[0].mIsBold);
+		Assert.Equal(Color.White.ToArgb(), again.Tabs[0].Options[0].mCaptionColor.ToArgb());
+		Assert.Equal(0, again.Tabs[0].Options[1].mCaptionColor.A);
+		ws.HideView();
+		again.HideView();
 	}
 
 	[Fact]
