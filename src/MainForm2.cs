@@ -251,6 +251,8 @@ public sealed class MainForm2 : BaseForm {
 			this.openSplitButton.Visible = (this.mainSplitter.Panel1Collapsed && !this.browserSplitter.Panel1Collapsed);
 			this.openMinimalSplitButton.Visible = (this.mainSplitter.Panel1Collapsed && this.browserSplitter.Panel1Collapsed);
 			this.showListMenuItem.Checked = panel1Collapsed;
+			this.ArrangeToolStrips();
+			this.mainToolStrip.PerformLayout();
 		} catch {
 		}
 	}

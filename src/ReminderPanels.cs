@@ -9,6 +9,8 @@ public class DailyRulePanel : UserControl
 	private readonly Label label = new Label();
 	private readonly ComboBox valueBox = new ComboBox();
 	private int valueOffset = 83;
+	// The rule of the reminder being edited: OK applies the panel to it, Preview to a copy.
+	private DailyRule editedRule;
 
 	public DailyRulePanel() : this("Text:")
 	{
@@ -34,6 +36,7 @@ public class DailyRulePanel : UserControl
 
 	public void dee(DailyRule rule)
 	{
+		editedRule = rule;
 		valueBox.Text = rule.Value;
 	}
 
@@ -49,7 +52,7 @@ public class DailyRulePanel : UserControl
 	public void def(DailyRule rule)
 	{
 		rule.Value = valueBox.Text;
-		if (valueBox.Text.Length > 0 && !valueBox.Items.Contains(valueBox.Text))
+		if (rule == editedRule && valueBox.Text.Length > 0 && !valueBox.Items.Contains(valueBox.Text))
 		{
 			valueBox.Items.Add(valueBox.Text);	// offered again, and handed back by gnd()
 		}

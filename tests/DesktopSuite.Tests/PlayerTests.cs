@@ -266,6 +266,14 @@ public class PlayerTests
 		Assert.Equal("B", history.DropDownItems[0].Text);
 		history.DropDownItems[0].PerformClick();
 		Assert.Equal("B", filter.Text);
+		// The list off, the window narrowed, the list on: the tool bar stays whole, without a further resize.
+		ToolStripItem showList = Item(context.MainWindow, "showListMenuItem"), hide = Item(context.MainWindow, "hideButton");
+		showList.PerformClick();
+		context.MainWindow.Width -= 40;
+		showList.PerformClick();
+		Pump();
+		Assert.True(history.Visible && hide.Visible && history.Bounds.Left >= filter.Bounds.Right && hide.Bounds.Left >= history.Bounds.Right);
+		Assert.True(hide.Bounds.Right <= filter.Owner.DisplayRectangle.Right);
 		Close(context);
 	}
 

@@ -136,6 +136,34 @@ public class TimerJobTests
 	}
 
 	[Fact]
+	public void DailyTextIsOfferedAgainAndSavedOnlyOnceItsReminderIsAccepted()
+	{
+		ClientSession session;
+		using (TimerForm form = Start(out session))
+		{
+			ScheduleListBox list = Find<ScheduleListBox>(form, "listBox");
+			// A daily-text reminder given the text, then the named button pressed.
+			Action<string, string> edit = (text, button) => WhenShown(f => f is ReminderDialog, d =>
+			{
+				Find<TaggedComboBox>(d, "kindComboBox").SelectByNumber(1, 0);
+				Find<Panel>(d, "kindPanel").Controls[0].Controls.OfType<ComboBox>().First().Text = text;
+				if (button == "btnCancel") Find<Button>(d, "previewButton").PerformClick();
+				Find<Button>(d, button).PerformClick();
+				return true;
+			});
+			edit("Tea", "btnCancel");
+			Key(list, Keys.Control | Keys.N);
+			edit("Walk", "btnOK");
+			Key(list, Keys.Control | Keys.N);
+			Assert.Equal(new[] { "Walk" }, session.Options.fsc);
+			Assert.True(session.Save());
+		}
+		ClientSession again = new ClientSession();
+		again.Load();
+		Assert.Equal(new[] { "Walk" }, again.Options.fsc);
+	}
+
+	[Fact]
 	public void FloatingDisplayResetsStartsNextLocksHidesShowsAgainAndRemembersItsBounds()
 	{
 		ClientSession session;
