@@ -89,7 +89,7 @@ public static class StorageItems
 			{
 				if (Array.IndexOf(pictureExtensions, Path.GetExtension(file).ToLowerInvariant()) >= 0)
 				{
-					items.Add(new FileEntry(file));
+					items.Add(new FileEntry(Path.GetFullPath(file)));
 				}
 			}
 			return items;

@@ -124,7 +124,7 @@ public sealed class AppearancePage : BaseOptionsPanel
 	{
 		if (dialog != null && !dialog.IsDisposed)
 		{
-			((TaggedComboBox)dialog.Controls.Find("combo_Preset", true)[0]).SelectByNumber(AppState.Options.displayPreset, 0);
+			((TaggedComboBox)dialog.Controls.Find("combo_Preset", true)[0]).SelectByNumber(AppState.Options.displayPreset, 1);
 		}
 	}
 

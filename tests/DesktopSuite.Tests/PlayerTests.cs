@@ -233,16 +233,20 @@ public class PlayerTests
 	[Fact]
 	public void PlayListFileKeepsTheEntriesInOrder()
 	{
-		string folder = Pictures("b.png", "a.png");
-		AppContext context = Start(Path.Combine(folder, "b.png"), Path.Combine(folder, "gone.png"), Path.Combine(folder, "a.png"));
-		Assert.Equal(2, context.Bookmarks.Count);
+		string folder = Pictures("b.png", "a.png"), given = Pictures("c.png"), working = Environment.CurrentDirectory;
+		// A folder given relative to the working folder, as on the command line.
+		Environment.CurrentDirectory = Path.GetDirectoryName(given);
+		AppContext context = Start(Path.GetFileName(given), Path.Combine(folder, "b.png"), Path.Combine(folder, "gone.png"), Path.Combine(folder, "a.png"));
+		Environment.CurrentDirectory = working;
+		Assert.Equal(3, context.Bookmarks.Count);
 		string file = Path.Combine(TempFolder(), "saved.m3u");
 		Assert.True(context.Bookmarks.SaveToFile(file));
 		Close(context);
 		AppContext again = Start();
 		Assert.True(again.Bookmarks.LoadFromFile(file));
-		Assert.Equal(new string[] { "b.png", "a.png" }, again.Bookmarks.ConvertAll(e => e.FileName).ToArray());
-		Assert.Equal(2, ((FileListView2)Find<FileListView>(again.MainWindow, "fileList").Controls[0]).GetEntryCount());
+		Assert.Equal(new string[] { "c.png", "b.png", "a.png" }, again.Bookmarks.ConvertAll(e => e.FileName).ToArray());
+		Assert.All(again.Bookmarks, e => Assert.True(File.Exists(e.FullPath)));
+		Assert.Equal(3, ((FileListView2)Find<FileListView>(again.MainWindow, "fileList").Controls[0]).GetEntryCount());
 		Assert.False(again.Bookmarks.LoadFromFile(Path.Combine(folder, "none.m3u")));
 		Close(again);
 	}
