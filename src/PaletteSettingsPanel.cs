@@ -88,12 +88,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 	public PaletteSettingsPanel(AppContext2 context) : base(context)
 	{
 		InitializeComponent();
-		FillMarginChoices(this.sessionMarginComboBox);
-		FillMarginChoices(this.loggedInMarginComboBox);
-		FillMarginChoices(this.loggedOutMarginComboBox);
-		FillBackgroundChoices(this.sessionBackgroundComboBox);
-		FillBackgroundChoices(this.loggedInBackgroundComboBox);
-		FillBackgroundChoices(this.loggedOutBackgroundComboBox);
+		RefreshContent();
 		this.layoutPanel.Scroll += new System.Windows.Forms.ScrollEventHandler(this.OnLayoutScroll);
 		this.profileComboBox.SelectedIndexChanged += new System.EventHandler(this.OnProfileSelected);
 		this.settingsComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSettingsSelected);
@@ -1193,7 +1188,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 	{
 		base.LoadState(selection, name);
 	}
-	// The language changed: the choices of the combos are taken again.
+	// The choices of the combos, taken again when the language changes.
 	public override void RefreshContent()
 	{
 		this.isSuspended = true;

@@ -81,12 +81,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 	{
 		InitializeComponent();
 
-		InitCornerComboBox(cmbNormalCorner);
-		InitCornerComboBox(cmbHoverCorner);
-		InitCornerComboBox(cmbPressedCorner);
-		InitGradientComboBox(cmbNormalGradient);
-		InitGradientComboBox(cmbHoverGradient);
-		InitGradientComboBox(cmbPressedGradient);
+		RefreshContent();
 
 		tableLayoutPanel1.Scroll += OnScroll;
 		cmbTarget.SelectedIndexChanged += OnSelectedIndexChanged;
@@ -1312,7 +1307,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		base.Bind(manager, name);
 	}
 
-	// The language changed: the choices of the combos are taken again.
+	// The choices of the combos, taken again when the language changes.
 	public override void RefreshContent()
 	{
 		isBusy = true;

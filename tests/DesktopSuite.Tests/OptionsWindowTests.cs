@@ -128,8 +128,8 @@ public class OptionsWindowTests
 				info.Controls[0].Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
 			// A click on the link starts the record's description: the home page the about text names.
 			Assert.Equal("https://example.com/desktopsuite", info.GetProfile().description);
-			Assert.Contains(info.GetProfile().description, Find<LinkTextBox>(page, "linkText").Text);
 			LinkTextBox link = Find<LinkTextBox>(page, "linkText");
+			Assert.Contains(info.GetProfile().description, link.Text);
 			Assert.Equal(new[] { info.GetProfile().description }, DesktopTests.OpenedBy(() =>
 				typeof(LinkTextBox).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
 					.Invoke(link, new object[] { new LinkClickedEventArgs(info.GetProfile().description) }), 1));
