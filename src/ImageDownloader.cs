@@ -37,7 +37,7 @@ public sealed class ImageDownloader
 
     try
     {
-      var client = new WebClient();
+      using var client = new WebClient();
       var countText = client.DownloadString(baseUrl + galleryPath + StringTable.Get(-300767443));
       if (string.IsNullOrEmpty(countText)) return files;
 
@@ -66,7 +66,7 @@ public sealed class ImageDownloader
 
     try
     {
-      var client = new WebClient();
+      using var client = new WebClient();
       for (int i = 0; i < urls.Count; i++)
       {
         if (IsCancelled(i)) break;

@@ -210,6 +210,8 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
         }
         catch(Exception er)
         {
+            updateFormData(2, 0);
+            MessageBox.Show(er.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }
 
@@ -231,6 +233,8 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
         }
         catch(Exception er)
         {
+            updateFormData(1, 0);
+            MessageBox.Show(er.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }
     

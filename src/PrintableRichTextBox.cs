@@ -47,6 +47,9 @@ public class PrintableRichTextBox : RichTextBox
 
   private void OnBeginPrint(object sender, PrintEventArgs e) => printedChars = 0;
 
+  // Frees the control's cached printer formatting once the job is done.
+  private void OnEndPrint(object sender, PrintEventArgs e) => SendMessage(Handle, EM_FORMATRANGE, IntPtr.Zero, IntPtr.Zero);
+
   private void OnPrintPage(object sender, PrintPageEventArgs e)
   {
     printedChars = FormatText(printedChars, TextLength, e);
@@ -82,7 +85,7 @@ public class PrintableRichTextBox : RichTextBox
       printDocument.Print();
       return true;
     }
-    catch { }
+    catch (Exception ex) { MessageBox.Show(ex.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
     return false;
   }
 
@@ -100,7 +103,7 @@ public class PrintableRichTextBox : RichTextBox
 
       pageSetupDialog.ShowDialog();
     }
-    catch { }
+    catch (Exception ex) { MessageBox.Show(ex.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
   }
 
   public void ShowPrintPreview()
@@ -117,7 +120,7 @@ public class PrintableRichTextBox : RichTextBox
 
       printPreviewDialog.ShowDialog();
     }
-    catch { }
+    catch (Exception ex) { MessageBox.Show(ex.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
   }
 
   protected int FormatText(int start, int end, PrintPageEventArgs e)
@@ -169,5 +172,6 @@ public class PrintableRichTextBox : RichTextBox
     printDocument.PrintPage += new PrintPageEventHandler(this.OnPrintPage);
     printDocument.BeginPrint += new PrintEventHandler(this.
       OnBeginPrint);
+    printDocument.EndPrint += new PrintEventHandler(this.OnEndPrint);
   }
 }

@@ -269,14 +269,20 @@ public class EditorStartTests
 	{
 		using (EditorHarness h = new EditorHarness("text"))
 		{
-			bool shown = false;
+			bool shown = false, told = false;
 			EditorHarness.OnDialog(d =>
 			{
 				shown = d.Text == "Print";
 				EditorHarness.Find<Button>(d, b => b.Text == "OK").PerformClick();
+			}, d =>
+			{
+				// With no printer here, the failure is shown, not taken for a cancel.
+				told = true;
+				d.Close();
 			});
 			h.Start(2);
 			Assert.True(shown);
+			Assert.True(told);
 			Assert.True(h.Form.IsDisposed);
 		}
 	}
