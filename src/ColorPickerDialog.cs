@@ -51,6 +51,15 @@ public sealed class ColorPickerDialog : BaseForm
         {
             components.Dispose();
         }
+        if (e)
+        {
+            rgbPage.Dispose();
+            hslPage.Dispose();
+            hexPage.Dispose();
+            cmykPage.Dispose();
+            systemPage.Dispose();
+            listPage.Dispose();
+        }
         base.Dispose(e);
     }
     private void InitializeComponent()

@@ -137,6 +137,8 @@ public sealed class DrawingHelpers
 
             GraphicsPath path = new GraphicsPath();
             path.AddString(text, family, fontStyle, (float)emSize, rect, format);
+            family.Dispose();
+            format.Dispose();
 
             return path;
         }
@@ -237,6 +239,7 @@ public sealed class DrawingHelpers
                 gradientPath.AddRectangle(bounds);
             }
             PathGradientBrush brush = new PathGradientBrush(gradientPath);
+            gradientPath.Dispose();
             {
                 PathGradientBrush target = brush;
                 Color[] surround = new Color[] { startColor };
@@ -471,9 +474,15 @@ public sealed class DrawingHelpers
                 float width = scale * image.Width;
                 float height = scale * image.Height;
                 GraphicsState state = g.Save();
-                g.SetClip(bounds);
-                g.DrawImage(image, centerX - 0.5f * width, centerY - 0.5f * height, width, height);
-                g.Restore(state);
+                try
+                {
+                    g.SetClip(bounds);
+                    g.DrawImage(image, centerX - 0.5f * width, centerY - 0.5f * height, width, height);
+                }
+                finally
+                {
+                    g.Restore(state);
+                }
             }
             else if (drawMode == 3 || drawMode == 4 || drawMode == 5 || drawMode == 6)
             {
@@ -495,8 +504,10 @@ public sealed class DrawingHelpers
                     wrap = 0;
                 }
                 WrapMode wrapMode = (WrapMode)wrap;
-                TextureBrush brush = new TextureBrush(image, wrapMode);
-                g.FillRectangle(brush, bounds);
+                using (TextureBrush brush = new TextureBrush(image, wrapMode))
+                {
+                    g.FillRectangle(brush, bounds);
+                }
             }
         }
         catch
@@ -551,11 +562,14 @@ public sealed class DrawingHelpers
         if (brush != null)
         {
             g.FillPath(brush, path);
+            brush.Dispose();
         }
         if (pen != null)
         {
             g.DrawPath(pen, path);
+            pen.Dispose();
         }
+        path.Dispose();
     }
     #endregion
 }

@@ -114,6 +114,7 @@ public sealed class GradientSlider : PressableControl
         HatchBrush brush = new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.White);
         graphics.RenderingOrigin = barRect.Location;
         graphics.FillRectangle(brush, barRect);
+        brush.Dispose();
     }
     private void DrawGradient(Graphics graphics)
     {
@@ -147,6 +148,7 @@ public sealed class GradientSlider : PressableControl
         }
 
         graphics.FillRectangle(brush, barRect);
+        brush.Dispose();
     }
     private void DrawBorder(Graphics graphics)
     {
@@ -170,7 +172,10 @@ public sealed class GradientSlider : PressableControl
         }
 
         graphics.SmoothingMode = SmoothingMode.AntiAlias;
-        graphics.FillPolygon(new SolidBrush(this.ForeColor), points);
+        using (SolidBrush brush = new SolidBrush(this.ForeColor))
+        {
+            graphics.FillPolygon(brush, points);
+        }
         graphics.DrawPolygon(SystemPens.ButtonHighlight, points);
     }
     private void UpdateFromMouse(MouseEventArgs e)

@@ -15,7 +15,7 @@ public sealed class TextImageRenderer {
 			{
 				srcClr.Clear(Color.Black);
 
-				srcClr.DrawString(_string, _font, new SolidBrush(Color.White),
+				srcClr.DrawString(_string, _font, Brushes.White,
 								   new RectangleF(0, 0, _rectangle.Width, _rectangle.Height), _stringFormat);
 
 				DrawString_To_Alpha_Save(srcBmp, _color, false);
@@ -25,14 +25,16 @@ public sealed class TextImageRenderer {
 			{
 				srcClr.Clear(Color.White);
 
-				srcClr.DrawString(_string, _font, new SolidBrush(Color.Black),
+				srcClr.DrawString(_string, _font, Brushes.Black,
 								   new RectangleF(0, 0, _rectangle.Width, _rectangle.Height), _stringFormat);
 
 				DrawString_To_Alpha_Save(srcBmp, _color, true);
 			}
 		}
+		srcClr.Dispose();
 
 		_graphics.DrawImage(srcBmp, (int)_rectangle.X, (int)_rectangle.Y);
+		srcBmp.Dispose();
 	}
 
 	private unsafe static void DrawString_To_Alpha(Bitmap _source, Color color) {

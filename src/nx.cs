@@ -110,7 +110,10 @@ public sealed class ColorSwatch2 : Label
 		e.Graphics.DrawLine(System.Drawing.SystemPens.ControlDark, 0, 0, 0, this.Height - 1);
 		e.Graphics.DrawLine(System.Drawing.SystemPens.ControlLight, this.Width - 1, this.Height - 1, this.Width - 1, 0);
 		e.Graphics.DrawLine(System.Drawing.SystemPens.ControlLight, this.Width - 1, this.Height - 1, 0, this.Height - 1);
-		e.Graphics.FillRectangle(new System.Drawing.SolidBrush(this.BackColor), 1, 1, this.Width - 2, this.Height - 2);
+		using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(this.BackColor))
+		{
+			e.Graphics.FillRectangle(brush, 1, 1, this.Width - 2, this.Height - 2);
+		}
 	}
 
 	protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
@@ -486,7 +489,7 @@ public sealed class ButtonDialog : BaseForm
 		else if (buttonSet == ButtonSet.OkCancel)
 		{
 			SetupButton(this.FirstButton, ButtonSet.Ok);
-			SetupButton(this.SecondButton, ButtonSet.Close);
+			SetupButton(this.SecondButton, ButtonSet.Cancel);
 		}
 		else if (buttonSet == ButtonSet.YesNo)
 		{
