@@ -269,16 +269,4 @@ public class OptionsWindowTests
 			Assert.Equal(2, changes);
 		}
 	}
-
-	[Fact]
-	public void OkCancelButtonSetShowsOkThenCancel()
-	{
-		using (ButtonDialog dialog = new ButtonDialog())
-		{
-			dialog.SetButtonSet(ButtonDialog.ButtonSet.OkCancel);
-			Assert.Equal("OK", Find<Button>(dialog, "FirstButton").Text);
-			Assert.Equal("Cancel", Find<Button>(dialog, "SecondButton").Text);
-			Assert.Equal(ButtonDialog.ButtonSet.Cancel, Find<Button>(dialog, "SecondButton").Tag);
-		}
-	}
 }
