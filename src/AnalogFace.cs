@@ -49,6 +49,7 @@ public sealed class AnalogFace : ClockPart
             float secondTipY = centerY + secondLength * (float)System.Math.Sin((double)(startAngle + secondAngle));
             Pen secondPen = new Pen(brush, 1f);
             graphics.DrawLine(secondPen, secondTailX, secondTailY, secondTipX, secondTipY);
+            secondPen.Dispose();
         }
         float minuteLength = 0.75f * radius;
         float minuteAngle = (float)(6.2831853071795862 * (double)(time.Minute * 60 + time.Second) / 3600.0);
@@ -60,6 +61,7 @@ public sealed class AnalogFace : ClockPart
         minutePen.StartCap = LineCap.Round;
         minutePen.EndCap = LineCap.Round;
         graphics.DrawLine(minutePen, minuteTailX, minuteTailY, minuteTipX, minuteTipY);
+        minutePen.Dispose();
         float hourLength = 0.6f * radius;
         float hourAngle = (float)(6.2831853071795862 * (double)(time.Hour * 60 + time.Minute) / 720.0);
         float hourTailX = centerX - 0.05f * hourLength * (float)System.Math.Cos((double)(startAngle + hourAngle));
@@ -70,5 +72,7 @@ public sealed class AnalogFace : ClockPart
         hourPen.StartCap = LineCap.Round;
         hourPen.EndCap = LineCap.Round;
         graphics.DrawLine(hourPen, hourTailX, hourTailY, hourTipX, hourTipY);
+        hourPen.Dispose();
+        brush.Dispose();
     }
 }

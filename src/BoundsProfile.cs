@@ -49,7 +49,7 @@ public sealed class BoundsProfile : ProfileSet
 		buffer.AppendLine(XmlHelper.WrapDouble("y", this.relativeTop));
 		buffer.AppendLine(XmlHelper.WrapDouble("width", this.relativeWidth));
 		buffer.AppendLine(XmlHelper.WrapDouble("height", this.relativeHeight));
-		buffer.AppendLine("Splits");
+		buffer.AppendLine("<!--Splits-->");
 		buffer.AppendLine(XmlHelper.WrapInt("splits", this.formatVersion));
 		buffer.AppendLine(XmlHelper.WrapBool("alwaysOnTop", this.alwaysOnTop));
 

@@ -38,9 +38,9 @@ public sealed class ClockDocument : IClockDocument
             bool drawn = false;
             if (string.Compare(current.ekr, StringTable.bdq(-300809431), true) == 0)
             {
+                string format = current.eks;
                 try
                 {
-                    string format = current.eks;
                     current.eks = time.ToString(format);
                     current.elb(graphics, bounds, 1f, style, false);
                     current.eks = format;
@@ -48,6 +48,7 @@ public sealed class ClockDocument : IClockDocument
                 }
                 catch
                 {
+                    current.eks = format;
                 }
             }
             if (!drawn)

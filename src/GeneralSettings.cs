@@ -36,7 +36,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     autoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
     keepHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
     confirmExit = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
-    includeHidden = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), true);
+    includeHidden = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
     showStatusBar = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
     useProxy = false;
     retryDelay = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);

@@ -178,6 +178,7 @@ public sealed class ImageClockFace : ClockPart
         if (System.Math.Abs(angle) < 0.0001)
         {
             graphics.DrawImage(image, destRect, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imageAttributes);
+            imageAttributes.Dispose();
             return;
         }
         GraphicsState gstate = graphics.Save();
@@ -189,6 +190,7 @@ public sealed class ImageClockFace : ClockPart
         graphics.PixelOffsetMode = PixelOffsetMode.Half;
         destRect = new Rectangle((int)(-0.5f * (float)image.Width - 1f), (int)(-0.5f * (float)image.Height - 1f), image.Width, image.Height);
         graphics.DrawImage(image, destRect, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imageAttributes);
+        imageAttributes.Dispose();
         graphics.Restore(gstate);
     }
 
@@ -200,6 +202,7 @@ public sealed class ImageClockFace : ClockPart
         graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
         graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
         graphics.DrawImage(image, 0, 0, bitmap.Width, bitmap.Height);
+        graphics.Dispose();
         return bitmap;
     }
 }

@@ -45,6 +45,13 @@ public sealed class ReminderDialog: BaseForm
         {
             components.Dispose();
         }
+        if( disposing )
+        {
+            dailyRulePanel.Dispose();
+            weeklyRulePanel.Dispose();
+            listRulePanel.Dispose();
+            colorPairEditor.Dispose();
+        }
         base.Dispose( disposing );
     }
 

@@ -301,7 +301,7 @@ public class ScheduleListBox : ListBox
 			right -= m_sty.paddingRight;
 			bottom -= m_sty.paddingBottom;
 			
-			if(left >= right || top >= bottom) return;
+			if(left >= right || top >= bottom) { a_g.SetClip(regOld, System.Drawing.Drawing2D.CombineMode.Replace); regOld.Dispose(); return; }
 			
 			// Draw check box
 			DrawCheckBox(a_g, ref left, ref top, a_ted.entry.CheckState != 2);
@@ -314,6 +314,7 @@ public class ScheduleListBox : ListBox
 			
 			// Reset clip
 			a_g.SetClip(regOld, System.Drawing.Drawing2D.CombineMode.Replace);
+			regOld.Dispose();
 		}
 		catch(Exception) { }
 	}
@@ -340,7 +341,7 @@ public class ScheduleListBox : ListBox
 		{
 			a_g.FillRectangle(m_sty.backgroundBrush, new Rectangle(a_nL, a_nT, a_nR - a_nL, a_nB - a_nT));
 		}
-		a_g.DrawLine(new Pen(Color.FromArgb(20, 0, 0, 0)), a_nL, a_nB - 1, a_nR, a_nB - 1);
+		using(Pen pen = new Pen(Color.FromArgb(20, 0, 0, 0))) a_g.DrawLine(pen, a_nL, a_nB - 1, a_nR, a_nB - 1);
 	}
 	
 	/// <summary>
@@ -436,6 +437,11 @@ public class ScheduleListBox : ListBox
 	private void InitDrawing()
 	{
 		m_sty.itemFont = this.Font;
+		if(m_sty.labelFont != null)
+		{ // release the previous resources
+			m_sty.labelFont.Dispose(); m_sty.textBrush.Dispose(); m_sty.dimmedTextBrush.Dispose();
+			m_sty.backgroundBrush.Dispose(); m_sty.separatorPen.Dispose(); m_sty.selectionBrush.Dispose();
+		}
 		m_sty.labelFont = new Font(this.Font, FontStyle.Regular);
 		m_sty.lineHeight = (int)System.Math.Ceiling(m_sty.itemFont.GetHeight());
 		m_sty.textBrush = new SolidBrush(this.ForeColor);

@@ -18,7 +18,7 @@ public sealed class SkinLoader : ClockPart
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(path);
-            XmlNode firstChild = xmlDocument.FirstChild;
+            XmlNode firstChild = xmlDocument.DocumentElement;
             if (firstChild == null)
             {
                 result = false;

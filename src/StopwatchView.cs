@@ -112,7 +112,7 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.button_Save.ImageTransparentColor = Color.Magenta;
 		this.button_Save.Name = "rename";
 		this.button_Save.Size = new Size(80, 22);
-		this.button_Save.Text = "ﾘﾈｰﾑ";
+		this.button_Save.Text = "保存";
 		//
 		// cancel
 		//
@@ -144,7 +144,7 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.button_Reset.ImageTransparentColor = Color.Magenta;
 		this.button_Reset.Name = "save";
 		this.button_Reset.Size = new Size(49, 20);
-		this.button_Reset.Text = "保存";
+		this.button_Reset.Text = "ﾘｾｯﾄ";
 		//
 		// listBox_Main
 		//
@@ -252,6 +252,7 @@ public sealed class StopwatchView : DocumentViewBase {
 
 		//ダイアログを表示する
 		if(sfd.ShowDialog() != DialogResult.OK) {
+			sfd.Dispose();
 			return;
 		}
 
@@ -277,7 +278,8 @@ public sealed class StopwatchView : DocumentViewBase {
 
 			File.WriteAllText(sfd.FileName, file, System.Text.Encoding.UTF8);
 
-		} catch {;}
+		} catch(Exception ex) { MessageBox.Show(ex.Message, sfd.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+		sfd.Dispose();
 	}
 
 	private void Timer_Tick(object sender, EventArgs e) {

@@ -361,7 +361,7 @@ public sealed class TrayMenuForm : CompositePageControl
 			return;
 		}
 
-		TopMost = true;
+		TopMost = !session.Options.AllowResize;
 		TopLevel = true;
 		BringToFront();
 		resizer.SetIsEnabled(session.Options.AllowResize);

@@ -106,6 +106,24 @@ public class TimerJobTests
 	}
 
 	[Fact]
+	public void StopwatchButtonCaptionedSaveOpensTheSaveDialogAndKeepsTheTimes()
+	{
+		ClientSession session;
+		using (TimerForm form = Start(out session))
+		{
+			ToolStripItemCollection bar = Find<ToolStrip>(form, "repeatWindow").Items;
+			bar["start"].PerformClick();
+			bar["stop"].PerformClick();
+			bool shown = false;
+			Timer cancel = WhenShown(f => f.GetType().Name == "DialogForm", d => { shown = true; d.DialogResult = DialogResult.Cancel; return true; });
+			bar.Cast<ToolStripItem>().Single(i => i.Text == "保存").PerformClick();
+			cancel.Stop();
+			Assert.True(shown);
+			Assert.True(bar["cancel"].Available && Find<ListView>(form, "listBox_Main").Items.Count == 1);
+		}
+	}
+
+	[Fact]
 	public void ReminderListNewDuplicateEditMoveCheckAllInvertAndDelete()
 	{
 		ClientSession session;

@@ -96,4 +96,12 @@ public class TimerRuleTests
 			Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(120, 50).ToArgb());	// the hour hand at three
 		}
 	}
+
+	[Fact]
+	public void ClockSkinAfterAnXmlDeclarationAndACommentLoads()
+	{
+		string path = Path.Combine(Path.GetTempPath(), "skin-" + Guid.NewGuid().ToString("N") + ".xml");
+		File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<!-- a red skin -->\n<Shape><Fill>1</Fill><FillColor>#FF0000</FillColor></Shape>");
+		Assert.True(new SkinLoader().Load(path));
+	}
 }
