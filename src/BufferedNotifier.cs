@@ -39,10 +39,11 @@ public class BufferedNotifier : ContainerUserControl
 
     private void DispatchEvents(object sender, EventArgs e)
     {
-        if (evc != null)
+        EventCallback handler = evc;
+        if (handler != null)
         {
             BufferedEvent ed = this.buffer.gna() as BufferedEvent;
-            evc(ed.Sender, ed.Index, ed.Payload);
+            handler(ed.Sender, ed.Index, ed.Payload);
         }
     }
 

@@ -42,7 +42,7 @@ public class GridLayout : NamedSection
 		this.Gap.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768899));
 		this.Cell.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768892));
 		this.Quality = ValueConverter.ParseInt(dictProperty.bwj(basePath + StringTable.bdq(-300768854), string.Empty), 10);
-		this.Scale = ValueConverter.ParseDouble(dictProperty.bwj(basePath + StringTable.bdq(-300768836), string.Empty), 0.5);
+		this.Scale = ValueConverter.ParseDouble(dictProperty.bwj(basePath + StringTable.bdq(-300768836), string.Empty), 0.14);
 		this.Padding.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768832));
 		return true;
 	}

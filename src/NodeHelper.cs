@@ -156,7 +156,7 @@ public sealed class NodeHelper
                 }
                 else
                 {
-                    if (char.IsNumber(c))
+                    if (char.IsNumber(c) || c == '.' || c == '-' || c == '+')
                     {
                         digits += c;
                     }

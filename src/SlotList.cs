@@ -180,7 +180,7 @@ public sealed class SlotList : List<Slot>
 			XmlDocument document = new XmlDocument();
 			document.XmlResolver = null;
 			document.Load(filePath);
-			LoadFromXml(document.FirstChild);
+			LoadFromXml(document.DocumentElement);
 		}
 		catch
 		{

@@ -82,7 +82,7 @@ public sealed class ValueConverter
             foreach (string part in parts)
             {
                 int position = text.IndexOf(part, comparison);
-                while (position >= 0)
+                while (part.Length > 0 && position >= 0)
                 {
                     text = text.Remove(position, part.Length);
                     position = text.IndexOf(part, comparison);
@@ -131,7 +131,7 @@ public sealed class ValueConverter
             return defaultValue;
         }
         double result = defaultValue;
-        if (!double.TryParse(text, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out result))
+        if (!double.TryParse(text, NumberStyles.Number | NumberStyles.AllowExponent, NumberFormatInfo.InvariantInfo, out result))
         {
             return defaultValue;
         }
@@ -373,7 +373,7 @@ public sealed class ValueConverter
         {
             return ValueConverter.LongToText(value.Ticks);
         }
-        return value.ToString(StringTable.Get(-300793310));
+        return value.ToString(StringTable.Get(-300793310), DateTimeFormatInfo.InvariantInfo);
     }
     public static string Escape(string text)
     {

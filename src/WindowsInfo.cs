@@ -103,7 +103,7 @@ public sealed class ShellFileOperations
         }
         else
         {
-            tagSHFILEOPSTRUCT.fFlags = 84;
+            tagSHFILEOPSTRUCT.fFlags = 20;
         }
         NativeShell.Execute(ref tagSHFILEOPSTRUCT);
         return !tagSHFILEOPSTRUCT.fAnyOperationsAborted;
@@ -177,6 +177,7 @@ public sealed class ShellFileOperations
                 tagSHELLEXECUTEINFO.fMask = 12u;
                 tagSHELLEXECUTEINFO.lpVerb = StringTable.Get(-300746846);
                 tagSHELLEXECUTEINFO.lpFile = file;
+                tagSHELLEXECUTEINFO.nShow = 1u;
                 NativeShell.Execute(ref tagSHELLEXECUTEINFO);
                 result = true;
             }
@@ -229,10 +230,11 @@ public sealed class FileCopier
         return totalBytes;
     }
 
-    private void OnProgress(long dwTotalFileSize, long dwTotalBytesTransferred, long dwStreamSize, long dwStreamBytesTransferred, uint dwStreamNumber, uint dwCallbackReason, IntPtr hSourceFile, IntPtr hDestinationFile, IntPtr lpData)
+    private uint OnProgress(long dwTotalFileSize, long dwTotalBytesTransferred, long dwStreamSize, long dwStreamBytesTransferred, uint dwStreamNumber, uint dwCallbackReason, IntPtr hSourceFile, IntPtr hDestinationFile, IntPtr lpData)
     {
         bytesTransferred = dwTotalBytesTransferred;
         totalBytes = dwTotalFileSize;
+        return 0u;
     }
 
     public bool Copy(string src, string dst)
@@ -252,6 +254,6 @@ public sealed class FileCopier
         {
         }
 
-        public delegate void CopyProgressRoutine(long totalFileSize, long totalBytesTransferred, long streamSize, long streamBytesTransferred, uint streamNumber, uint callbackReason, IntPtr sourceFile, IntPtr destinationFile, IntPtr data);
+        public delegate uint CopyProgressRoutine(long totalFileSize, long totalBytesTransferred, long streamSize, long streamBytesTransferred, uint streamNumber, uint callbackReason, IntPtr sourceFile, IntPtr destinationFile, IntPtr data);
     }
 }

@@ -25,7 +25,7 @@ public class XmlConfigLoader
 			System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
 			xmlDocument.XmlResolver = (System.Xml.XmlResolver)null;
 			xmlDocument.Load(path);
-			return this.ProcessNode(xmlDocument.FirstChild);
+			return this.ProcessNode(xmlDocument.DocumentElement);
 		}
 		catch
 		{
@@ -40,7 +40,7 @@ public class XmlConfigLoader
 			System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
 			xmlDocument.XmlResolver = (System.Xml.XmlResolver)null;
 			xmlDocument.LoadXml(xml);
-			return this.ProcessNode(xmlDocument.FirstChild);
+			return this.ProcessNode(xmlDocument.DocumentElement);
 		}
 		catch
 		{
@@ -83,7 +83,7 @@ public class XmlConfigLoader
 			xmlDocument.XmlResolver = (System.Xml.XmlResolver)null;
 			xmlDocument.LoadXml(cfg);
 			ConfigReader reader = new ConfigReader();
-			XmlConfigLoader.FlattenNode(string.Empty, xmlDocument.FirstChild, reader);
+			XmlConfigLoader.FlattenNode(string.Empty, xmlDocument.DocumentElement, reader);
 			return reader;
 		}
 		catch
@@ -104,7 +104,7 @@ public class XmlConfigLoader
 			xmlDocument.XmlResolver = (System.Xml.XmlResolver)null;
 			xmlDocument.Load(path);
 			ConfigReader reader = new ConfigReader();
-			XmlConfigLoader.FlattenNode(string.Empty, xmlDocument.FirstChild, reader);
+			XmlConfigLoader.FlattenNode(string.Empty, xmlDocument.DocumentElement, reader);
 			return reader;
 		}
 		catch

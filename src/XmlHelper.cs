@@ -67,6 +67,7 @@ public sealed class XmlHelper
             XmlNode item = node;
             for (int ni = 0; ni < names.Length; ni++)
             {
+                XmlNode parent = item;
                 for (int ii = 0; ii < item.ChildNodes.Count; ii++)
                 {
                     if (0 == string.Compare(item.ChildNodes[ii].Name, names[ni], true))
@@ -74,6 +75,10 @@ public sealed class XmlHelper
                         item = item.ChildNodes[ii];
                         break;
                     }
+                }
+                if (item == parent)
+                {
+                    return null;
                 }
             }
 
@@ -100,6 +105,7 @@ public sealed class XmlHelper
             XmlNode item = node;
             for (int ni = 0; ni < names.Length; ni++)
             {
+                XmlNode parent = item;
                 for (int ii = 0; ii < item.ChildNodes.Count; ii++)
                 {
                     if (0 == string.Compare(item.ChildNodes[ii].Name, names[ni], true))
@@ -114,6 +120,10 @@ public sealed class XmlHelper
                             break;
                         }
                     }
+                }
+                if (ni < (names.Length - 1) && item == parent)
+                {
+                    break;
                 }
             }
         }
@@ -149,6 +159,7 @@ public sealed class XmlHelper
         xml = xml.Replace("&quot;", "\"");
         xml = xml.Replace("&lt;", "<");
         xml = xml.Replace("&gt;", ">");
+        xml = xml.Replace("&amp;", "&");
         return xml;
     }
 

@@ -162,6 +162,7 @@ public sealed class FormVisibilityController
         }
 
         this.form.Load -= new EventHandler(OnFormLoad);
+        this.form.Resize -= new EventHandler(OnFormResize);
     }
 
     ///<summary>
