@@ -71,7 +71,7 @@ public sealed class FileInfoPanel : ContainerUserControl
 
     public bool HasPath()
     {
-        return (null != this.filePath);
+        return !string.IsNullOrEmpty(this.filePath);
     }
 
     public override void RefreshContent()
@@ -213,7 +213,7 @@ public sealed class FileInfoPanel : ContainerUserControl
                 this.AddInfoLine("os-file-name", info.Name);
                 this.AddInfoLine("os-file-path", info.FullName);
                 this.AddInfoLine("os-file-size", FormatDetector.djt(info.Length, false, true));
-                this.AddInfoLine("os-file-last-modified", info.CreationTime.ToString("dd.MM.yyyy  HH:mm"));
+                this.AddInfoLine("os-file-last-modified", info.LastWriteTime.ToString("dd.MM.yyyy  HH:mm"));
                 this.AddInfoLine("os-win-files-description", desc);
                 try
                 {
@@ -273,7 +273,7 @@ public sealed class FileInfoPanel : ContainerUserControl
             {
                 texts += "\r\n";
             }
-            this.infoBox.Text = texts + this.ExpandTemplate("[T:" + tag + "[T:") + " " + text;
+            this.infoBox.Text = texts + this.ExpandTemplate("[T:" + tag + "]") + " " + text;
         }
         catch
         {
@@ -313,6 +313,10 @@ public sealed class FileInfoPanel : ContainerUserControl
         if (e && (null != this.components))
         {
             this.components.Dispose();
+        }
+        if (e)
+        {
+            this.refreshTimer.Dispose();
         }
         base.Dispose(e);
     }

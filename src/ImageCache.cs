@@ -23,14 +23,14 @@ public sealed class ImageCache
 		try
 		{
 			string key = driveLetter.ToLower();
-			if (!reuse || this.images.ContainsKey(key))
+			if (reuse && this.images.ContainsKey(key))
 			{
 				CachedImage cached = this.images[key];
 				return cached.bhq(w, h);
 			}
 			CachedImage created = new CachedImage();
 			created.bhq(driveLetter, this.loadOptions);
-			this.images.Add(key, created);
+			this.images[key] = created;
 			return created.bhq(w, h);
 		}
 		catch

@@ -21,12 +21,12 @@ public sealed class InstalledProgram
                 try
                 {
                     InstalledProgram val = new InstalledProgram();
-                    RegistryKey skey = key.OpenSubKey(name, false);
-                    val.DisplayName = (string)skey.GetValue("ProductVersion");
-                    val.InstallLocation = (string)skey.GetValue("DisplayName");
-                    val.Publisher = (string)skey.GetValue("LocalPackage");
-                    val.ReadIdentity((byte[])skey.GetValue("EstimatedSize"));
-                    object ics = skey.GetValue("ICS");
+                    RegistryKey skey = key.OpenSubKey(name + @"\InstallProperties", false);
+                    val.DisplayName = (string)skey.GetValue("DisplayName");
+                    val.InstallLocation = (string)skey.GetValue("InstallLocation");
+                    val.Publisher = (string)skey.GetValue("Publisher");
+                    val.ReadIdentity((byte[])skey.GetValue("ICS", new byte[12]));
+                    object ics = skey.GetValue("EstimatedSize");
                     if (null != ics)
                     {
                         try

@@ -497,7 +497,10 @@ public sealed class PreviewOverlayForm : BackdropForm
     {
       SetRenderOnLoad(false);
       Bitmap emptyBitmap = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-      Graphics.FromImage(emptyBitmap).Clear(Color.Transparent);
+      using (Graphics graphics = Graphics.FromImage(emptyBitmap))
+      {
+        graphics.Clear(Color.Transparent);
+      }
       SetBitmap(emptyBitmap);
       this.MaximumSize = new Size(iBounds.Width, iBounds.Height);
     }

@@ -117,6 +117,7 @@ public sealed partial class TileRenderer
 				tile.DrawMasked(hdc, this.tileBounds[i].X, this.tileBounds[i].Y);
 			}
 		}
+		format.Dispose();
 	}
 
 	private void EnsureLayout(AppSettings ss, int width, int height, Clipboard rcHlp)
@@ -188,8 +189,11 @@ public sealed partial class TileRenderer
 		}
 		if (!rcText.IsEmpty && !string.IsNullOrEmpty(drive.eye))
 		{
-			Font font = brushZone.CreateFont();
-			TextImageRenderer.DrawContrastText(graphics, drive.eye, drive.mIsBold ? new Font(font, font.Style | FontStyle.Bold) : font, drive.mCaptionColor.A == 0 ? brushZone.lineColor : drive.mCaptionColor, rcText, strFormat);
+			using (Font font = brushZone.CreateFont())
+			using (Font bold = drive.mIsBold ? new Font(font, font.Style | FontStyle.Bold) : null)
+			{
+				TextImageRenderer.DrawContrastText(graphics, drive.eye, bold ?? font, drive.mCaptionColor.A == 0 ? brushZone.lineColor : drive.mCaptionColor, rcText, strFormat);
+			}
 		}
 		bitmap.apg();
 		return bitmap;
@@ -281,6 +285,7 @@ public sealed partial class TileRenderer
 				else
 				{
 					int halfWidth = penWidth / 2;
+					graphicsPath.Dispose();
 					graphicsPath = sd.ekd(new RectangleF((float)(r.X + (float)halfWidth), (float)(r.Y + (float)halfWidth), r.Width - (float)penWidth, r.Height - (float)penWidth));
 					pen.Alignment = PenAlignment.Center;
 				}
@@ -288,6 +293,7 @@ public sealed partial class TileRenderer
 			else
 			{
 				float halfOffset = (float)penWidth * 0.5f;
+				graphicsPath.Dispose();
 				graphicsPath = sd.ekd(new RectangleF(r.X + halfOffset, r.Y + halfOffset, r.Width - (float)penWidth, r.Height - (float)penWidth));
 				g.PixelOffsetMode = PixelOffsetMode.Half;
 				g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -303,11 +309,14 @@ public sealed partial class TileRenderer
 			g.FillPath(brush, graphicsPath);
 			g.SmoothingMode = fillSmoothingMode;
 			g.PixelOffsetMode = fillPixelOffsetMode;
+			brush.Dispose();
 		}
 		if (pen != null)
 		{
 			g.DrawPath(pen, graphicsPath);
+			pen.Dispose();
 		}
+		graphicsPath.Dispose();
 		g.PixelOffsetMode = pixelOffsetMode;
 		g.SmoothingMode = smoothingMode;
 	}

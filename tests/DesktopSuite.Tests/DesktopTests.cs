@@ -372,6 +372,71 @@ public class DesktopTests
 		ws.HideView();
 	}
 
+	// The details box of the Files page, as WorkspacePanel fills it, for a file written after it was made.
+	static FileInfoPanel Details()
+	{
+		string file = Path.Combine(NewFolder(), "a.txt");
+		File.WriteAllText(file, "a");
+		File.SetLastWriteTime(file, new DateTime(2099, 2, 3, 4, 5, 0));
+		FileInfoPanel info = new FileInfoPanel();
+		Assert.True(info.ShowFile(file, "d", 250, 150, false));
+		return info;
+	}
+
+	[Fact]
+	public void FileDetailsHaveNoPathOnceThePlaceholderShows()
+	{
+		FileInfoPanel info = Details();
+		Assert.True(info.HasPath());
+		info.ShowPlaceholder(250, 150);
+		Assert.False(info.HasPath());
+	}
+
+	[Fact]
+	public void FileDetailsShowTheLastWriteTime()
+	{
+		Assert.Contains("03.02.2099  04:05", Field<TextBox>(Details(), "infoBox").Text);
+	}
+
+	[Fact]
+	public void FileDetailsCloseTheMarkerOfEachLine()
+	{
+		Assert.Equal("[T:os-file-name] a.txt", Field<TextBox>(Details(), "infoBox").Lines[0]);
+	}
+
+	[Fact]
+	public void TileIconCacheLoadsAPictureNotYetCachedWithoutReuse()
+	{
+		string file = Path.Combine(NewFolder(), "a.png");
+		using (Bitmap picture = new Bitmap(4, 4)) picture.Save(file);
+		Assert.NotNull(new ImageCache().GetImage(file, false, 16, 16));
+	}
+
+	// One installed product in Mono's stand-in registry (its folder is the first one set in the run).
+	static void InstallProduct(string name, params object[] values)
+	{
+		Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", NewFolder());
+		using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(
+			@"SOFTWARE\Microsoft\Windows\CurrentVersion\Installer\UserData\S-1-5-18\Products\" + name + @"\InstallProperties"))
+			for (int i = 0; i < values.Length; i += 2) key.SetValue((string)values[i], values[i + 1]);
+	}
+
+	[Fact]
+	public void InstalledProgramsAreFoundByNameFolderAndPublisher()
+	{
+		InstallProduct("A1", "DisplayName", "Editor", "DisplayVersion", "1.0", "InstallLocation", "/opt/Edit/", "Publisher", "Acme");
+		ProfileList2 programs = new ProfileList2();
+		programs.Reload();
+		Assert.Equal(new[] { 0, 0, 0 }, new[] { programs.FindIndex("Editor"), programs.FindIndex("Edit"), programs.FindIndex("Editor (Acme)") });
+	}
+
+	[Fact]
+	public void InstalledProgramKeepsASizeStoredAsANumber()
+	{
+		InstallProduct("B2", "DisplayName", "Viewer", "EstimatedSize", 1234);
+		Assert.Equal(1234, InstalledProgram.ReadInstalled().Find(p => p.DisplayName == "Viewer").EstimatedSize);
+	}
+
 	[Fact]
 	public void AppsHostEditsTheGlobalThemeAndGridAndSavesThem()
 	{
