@@ -35,7 +35,7 @@ public sealed class ThumbnailGridSettings : NamedSection
 		spacing.ReadFrom(file, seg + "GridOffFrame");
 		cellSize.ReadFrom(file, seg + "GridResolution");
 		zoom = ValueConverter.ParseInt(file.GetValue(seg + "GridHysteresis", string.Empty), 10);
-		scale = ValueConverter.ParseDouble(file.GetValue(seg + "GridMinDensity", string.Empty), 0.5);
+		scale = ValueConverter.ParseDouble(file.GetValue(seg + "GridMinDensity", string.Empty), 0.14);
 		padding.ReadFrom(file, seg + "GridOffset");
 		return true;
 	}
