@@ -42,33 +42,25 @@ public class SettingsFileTests
 		return path;
 	}
 
+	// A settings file, a preset and an image list, each read through its own loader.
 	[Fact]
-	public void SettingsFileWithAnXmlDeclarationIsRead()
+	public void FilesWithAnXmlDeclarationAreRead()
 	{
 		WorkspaceOptions options = new WorkspaceOptions();
 		options.Mode = 3;
-		string path = TempFile(Declaration + options.ToXmlString());
-		WorkspaceOptions loaded = new WorkspaceOptions();
-		Assert.True(loaded.LoadFile(path));
-		Assert.Equal(3, loaded.Mode);
-	}
+		WorkspaceOptions loadedOptions = new WorkspaceOptions();
+		Assert.True(loadedOptions.LoadFile(TempFile(Declaration + options.ToXmlString())));
+		Assert.Equal(3, loadedOptions.Mode);
 
-	[Fact]
-	public void PresetFileWithAnXmlDeclarationIsRead()
-	{
 		GridLayout layout = new GridLayout();
 		layout.Columns = 5;
 		string path = TempFile(string.Empty);
 		Assert.True(layout.HasKey(path));
 		File.WriteAllText(path, Declaration + File.ReadAllText(path));
-		GridLayout loaded = new GridLayout();
-		Assert.True(loaded.LoadSection(path));
-		Assert.Equal(5, loaded.Columns);
-	}
+		GridLayout loadedLayout = new GridLayout();
+		Assert.True(loadedLayout.LoadSection(path));
+		Assert.Equal(5, loadedLayout.Columns);
 
-	[Fact]
-	public void ImageListFileWithAnXmlDeclarationIsRead()
-	{
 		SlotList list = new SlotList();
 		list.LoadFromXmlFile(TempFile(Declaration + "<Images><Image>3</Image><Image>5</Image></Images>"));
 		Assert.Equal(new byte[] { 3, 5 }, list.ToByteArray());
