@@ -234,10 +234,10 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 			m_man.Options.Enabled = m_chkEnabled.Checked;
 			bModified = true;
 		}
-		int nRemembered = m_comRemembered.GetSelectedNumber(1);
-		if(nRemembered != m_man.Options.Mode)
+		int nMode = m_comRemembered.GetSelectedNumber(1);
+		if(nMode != m_man.Options.Mode)
 		{
-			m_man.Options.Mode = nRemembered;
+			m_man.Options.Mode = nMode;
 			bModified = true;
 		}
 		
