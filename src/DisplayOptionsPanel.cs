@@ -175,9 +175,9 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 		m_bIn = true;
 
 		Color clrTmp = m_labKeepColor.GetColor();
-		Color CorrectedEarlierLastModification = m_labTimeColor.GetColor();
+		Color clrSecondary = m_labTimeColor.GetColor();
 		m_labTimeColor.SetColor(clrTmp);
-		m_labKeepColor.SetColor(CorrectedEarlierLastModification);
+		m_labKeepColor.SetColor(clrSecondary);
 
 		m_man.Options.PrimaryColor = m_labKeepColor.GetColor();
 		m_man.Options.SecondaryColor = m_labTimeColor.GetColor();
