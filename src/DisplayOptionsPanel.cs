@@ -172,7 +172,7 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 	}
 	private void OnSwapColorsClick(object sender, System.EventArgs e)
 	{
-		m_bIn = true;
+		m_bUpdating = true;
 
 		Color clrTmp = m_labKeepColor.GetColor();
 		Color clrSecondary = m_labTimeColor.GetColor();
@@ -182,7 +182,7 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 		m_man.Options.PrimaryColor = m_labKeepColor.GetColor();
 		m_man.Options.SecondaryColor = m_labTimeColor.GetColor();
 
-		m_bIn = false;
+		m_bUpdating = false;
 		SetModified(1);
 	}
 	#endregion
@@ -192,7 +192,7 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 	{
 		if(m_man == null) return;
 		
-		m_bIn = true;
+		m_bUpdating = true;
 		
 		m_chkEnabled.Checked = m_man.Options.Enabled;
 		OnEnabledChanged((object)this, (EventArgs)null);
@@ -201,7 +201,7 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 		m_labKeepColor.SetColor(m_man.Options.PrimaryColor);
 		m_labTimeColor.SetColor(m_man.Options.SecondaryColor);
 		
-		m_bIn = false;
+		m_bUpdating = false;
 	}
 	
 	public override void ApplyDisplayContext(SelectionManager a_mod, string a_strCode)
@@ -224,7 +224,7 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 	#region Update UI
 	private void UpdateSettings()
 	{
-		if(m_bIn || m_man == null) return;
+		if(m_bUpdating || m_man == null) return;
 		
 		bool bModified = false;
 		

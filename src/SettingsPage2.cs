@@ -7,7 +7,7 @@ using System;
 public class SettingsPage2 : BufferedUserControl
 {
 	protected Workspace m_man;
-	protected bool m_bIn;
+	protected bool m_bUpdating;
 
 	public SettingsPage2(Workspace man)
 	{
