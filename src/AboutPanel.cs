@@ -132,7 +132,7 @@ public sealed class AboutPanel : BufferedUserControl
 	}
 
 
-	public void BindHandlers(ConfigRecord e, ProfileController x)
+	public void BindProfile(ConfigRecord e, ProfileController x)
 	{
 		infoPanel.Bind(e, x);
 	}

@@ -91,7 +91,7 @@ public static class Program
 		{
 			if (entry.Value is AboutPanel)
 			{
-				((AboutPanel)entry.Value).BindHandlers(workspace.GetAboutRecord(), null);
+				((AboutPanel)entry.Value).BindProfile(workspace.GetAboutRecord(), null);
 			}
 		}
 		panel.AddSelectionChanged(delegate { workspace.Save(); });
