@@ -65,9 +65,9 @@ public sealed class AboutPanel : BufferedUserControl
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-	public void AddChangedHandler(System.EventHandler e)
+	public void AddChangedHandler(System.EventHandler handler)
 	{
-		changedHandler += e;
+		changedHandler += handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
