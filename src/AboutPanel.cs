@@ -71,9 +71,9 @@ public sealed class AboutPanel : BufferedUserControl
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-	public void RemoveChangedHandler(System.EventHandler e)
+	public void RemoveChangedHandler(System.EventHandler handler)
 	{
-		changedHandler -= e;
+		changedHandler -= handler;
 	}
 
 	protected override void OnLoad(System.EventArgs e)
