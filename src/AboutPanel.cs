@@ -82,7 +82,7 @@ public sealed class AboutPanel : BufferedUserControl
 		RefreshContent();
 	}
 
-	private void OnLinkClicked(object sender, string link, System.Windows.Forms.MouseEventArgs y)
+	private void OnLinkClicked(object sender, string link, System.Windows.Forms.MouseEventArgs e)
 	{
 		try
 		{
