@@ -91,11 +91,11 @@ public sealed class AboutPanel : BufferedUserControl
 		catch { }
 	}
 
-	protected void RaiseChanged(object e, System.EventArgs x)
+	protected void RaiseChanged(object sender, System.EventArgs x)
 	{
 		if (changedHandler != null)
 		{
-			changedHandler(e, null);
+			changedHandler(sender, null);
 		}
 	}
 
