@@ -91,7 +91,7 @@ public sealed class AboutPanel : BufferedUserControl
 		catch { }
 	}
 
-	protected void RaiseChanged(object sender, System.EventArgs x)
+	protected void RaiseChanged(object sender, System.EventArgs e)
 	{
 		if (changedHandler != null)
 		{
