@@ -112,19 +112,19 @@ public sealed class AboutPanel : BufferedUserControl
 
 		groupBox.Text = TranslateText(StringTable.Get(-300747252), StringTable.Get(-300754986));
 
-		System.Text.StringBuilder e = new System.Text.StringBuilder();
-		e.AppendLine(StringTable.Get(-300754949));
-		e.AppendLine(StringTable.Get(-300755399));
-		e.AppendLine(StringTable.Get(-300755350));
-		e.AppendLine(string.Empty);
+		System.Text.StringBuilder builder = new System.Text.StringBuilder();
+		builder.AppendLine(StringTable.Get(-300754949));
+		builder.AppendLine(StringTable.Get(-300755399));
+		builder.AppendLine(StringTable.Get(-300755350));
+		builder.AppendLine(string.Empty);
 
-		e.AppendLine(StringTable.Get(-300755318));
-		e.AppendLine(StringTable.Get(-300755269));
-		e.AppendLine(StringTable.Get(-300755230));
+		builder.AppendLine(StringTable.Get(-300755318));
+		builder.AppendLine(StringTable.Get(-300755269));
+		builder.AppendLine(StringTable.Get(-300755230));
 
-		e.AppendLine(StringTable.Get(-300754645));
-		e.AppendLine(StringTable.Get(-300754623));
-		linkText.SetContent(TranslateText(StringTable.Get(-300754557), e.ToString()));
+		builder.AppendLine(StringTable.Get(-300754645));
+		builder.AppendLine(StringTable.Get(-300754623));
+		linkText.SetContent(TranslateText(StringTable.Get(-300754557), builder.ToString()));
 
 		infoPanel.UpdateColors();
 
