@@ -132,8 +132,8 @@ public sealed class AboutPanel : BufferedUserControl
 	}
 
 
-	public void BindProfile(ConfigRecord e, ProfileController x)
+	public void BindProfile(ConfigRecord record, ProfileController x)
 	{
-		infoPanel.Bind(e, x);
+		infoPanel.Bind(record, x);
 	}
 }
