@@ -132,8 +132,8 @@ public sealed class AboutPanel : BufferedUserControl
 	}
 
 
-	public void BindProfile(ConfigRecord record, ProfileController x)
+	public void BindProfile(ConfigRecord record, ProfileController owner)
 	{
-		infoPanel.Bind(record, x);
+		infoPanel.Bind(record, owner);
 	}
 }
