@@ -54,7 +54,7 @@ public sealed class ColorSizeDialog : BaseForm
 		foregroundButton.AddColorSelectedHandler(user_Changed);
 		backgroundButton.AddColorChangedHandler(user_Changed);
 		backgroundButton.AddColorSelectedHandler(user_Changed);
-		swapLabel.Click += color_Clicked;
+		swapLabel.Click += swap_Clicked;
 		okButton.Click += ok_Clicked;
 	}
 	#endregion
@@ -252,7 +252,7 @@ public sealed class ColorSizeDialog : BaseForm
 	/// <summary>
 	/// Swaps the foreground and background colors.
 	/// </summary>
-	private void color_Clicked(object sender, EventArgs e)
+	private void swap_Clicked(object sender, EventArgs e)
 	{
 		Color foreground = foregroundButton.GetColor();
 		Color background = backgroundButton.GetColor();
