@@ -195,7 +195,7 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 		m_bUpdating = true;
 		
 		m_chkEnabled.Checked = m_man.Options.Enabled;
-		OnEnabledChanged((object)this, (EventArgs)null);
+		OnEnabledChanged(this, null);
 		FillModeList();
 		m_comRemembered.SelectByNumber(m_man.Options.Mode, 0);
 		m_labKeepColor.SetColor(m_man.Options.PrimaryColor);
