@@ -77,7 +77,7 @@ public sealed class OptionsPanel : ControlPanel
     PageList.ItemHeight = 16;
     PageList.Location = new Point(6, 6);
     PageList.Name = StringTable.Get(-300769138);
-    PageList.SetSelectedEntry((OwnerDrawListBox.ListEntry) null);
+    PageList.SetSelectedEntry(null);
     PageList.SetShowConnectors(false);
     PageList.Size = new Size(158, 388);
     PageList.TabIndex = 2;
