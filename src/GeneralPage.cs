@@ -1,5 +1,5 @@
 /// <summary>
-/// The "General" settings page. The code gives it no settings of its own: it is an empty page with the members
+/// The "General" settings page. It has no settings of its own: it is an empty page with the members
 /// OptionsPanel calls.
 /// </summary>
 public sealed class GeneralPage : SettingsPage2
