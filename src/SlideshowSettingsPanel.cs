@@ -1,5 +1,5 @@
 /// <summary>
-/// The "Slideshow" settings page. The code gives it no settings of its own: it is an empty page with the members
+/// The "Slideshow" settings page. It has no settings of its own: it is an empty page with the members
 /// OptionsPanel calls.
 /// </summary>
 public sealed class SlideshowSettingsPanel : SettingsPage2
