@@ -4,10 +4,10 @@ using System.IO;
 // The text editor's host: its settings and its icon.
 public class AppContext3 : AppContext2
 {
-	public ProfileSettings fna = new ProfileSettings();
+	public ProfileSettings Options = new ProfileSettings();
 
 	// The settings pages' names for the same things: Workspace.Layout.Titles (the title styles) and Settings.View.Layout
-	// (the grid layout) are the two layouts of fna.WindowSection; Folders and Paths give the preset folder.
+	// (the grid layout) are the two layouts of Options.WindowSection; Folders and Paths give the preset folder.
 	public AppContext3 Workspace { get { return this; } }
 
 	public AppContext3 Settings { get { return this; } }
@@ -16,7 +16,7 @@ public class AppContext3 : AppContext2
 
 	public AppContext3 Paths { get { return this; } }
 
-	public WindowLayouts Layout { get { return new WindowLayouts(fna.WindowSection); } }
+	public WindowLayouts Layout { get { return new WindowLayouts(Options.WindowSection); } }
 
 	public WindowLayouts View { get { return Layout; } }
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 // The text editor's settings (the root of its settings window, as OptionsPanel is the workspace's): the title styles page
-// (SettingsPanel) and the grid layout page (ProfileSettingsPanel), both on the editor's settings (AppContext3.fna).
+// (SettingsPanel) and the grid layout page (ProfileSettingsPanel), both on the editor's settings (AppContext3.Options).
 public sealed class EditorOptionsPanel : ControlPanel
 {
 	private AppContext3 context;

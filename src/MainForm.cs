@@ -132,7 +132,7 @@ public sealed class MainForm: Form
 		InitializeToolStripActions();
 		InitializeStatusBarComponents();
 		Icon = context.aoe();
-		settings = context.fna;
+		settings = context.Options;
 		document = doc;
 		startupMode = mode;
 		editor.ContextMenuStrip = editorContextMenu;

@@ -108,7 +108,7 @@ public static class Program
 		{
 			AppContext3 settings = new AppContext3();
 			Application.Run(OpenEditorSettings(settings));
-			settings.fna.SaveToFile(EditorSettingsFile());
+			settings.Options.SaveToFile(EditorSettingsFile());
 			return 0;
 		}
 		int mode = 0;
@@ -129,18 +129,18 @@ public static class Program
 		}
 		AppContext3 context = new AppContext3();
 		Application.Run(OpenEditor(context, args[0], mode));
-		context.fna.SaveToFile(EditorSettingsFile());
+		context.Options.SaveToFile(EditorSettingsFile());
 		return 0;
 	}
 
 	// The editor's settings window: its title styles and grid layout pages on the editor's settings, saved on every change.
 	public static SettingsHostForm OpenEditorSettings(AppContext3 context)
 	{
-		context.fna.LoadFile(EditorSettingsFile());
+		context.Options.LoadFile(EditorSettingsFile());
 		EditorOptionsPanel panel = new EditorOptionsPanel(context);
 		SettingsHostForm form = new SettingsHostForm();
 		form.Text = panel.GetTitle();
-		panel.AddSelectionChanged(delegate { context.fna.SaveToFile(EditorSettingsFile()); });
+		panel.AddSelectionChanged(delegate { context.Options.SaveToFile(EditorSettingsFile()); });
 		form.SetRootNode(panel);
 		return form;
 	}
@@ -153,7 +153,7 @@ public static class Program
 	// Loads the editor's settings into the context and makes the window for FILE (a missing FILE is a new document).
 	public static MainForm OpenEditor(AppContext3 context, string file, int mode)
 	{
-		context.fna.LoadFile(EditorSettingsFile());
+		context.Options.LoadFile(EditorSettingsFile());
 		MainForm form = new MainForm(context, new Document(System.IO.Path.GetFullPath(file)), mode);
 		form.SetIsNewDocument(!System.IO.File.Exists(file));
 		return form;

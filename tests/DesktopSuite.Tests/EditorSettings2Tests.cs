@@ -51,7 +51,7 @@ public class EditorSettings2Tests
 				BufferedNotifier page = ShowPage(form, 0);
 				NumericUpDown width = Field<NumericUpDown>(page, "widgetNumberMainWidth");
 				width.Value = 7;
-				Assert.Equal(7, context.fna.WindowSection.Layout.MainTitle.normalStyle.GetWidth());
+				Assert.Equal(7, context.Options.WindowSection.Layout.MainTitle.normalStyle.GetWidth());
 				SavePreset(page, "widgetToolBar", "mine");
 				Assert.True(File.Exists(Path.Combine(context.GetPresetFolder(), "mine" + new LayoutSettings3().TypeKey())));
 				ComboBox presets = Field<ComboBox>(page, "widgetComboEditorType");
@@ -80,7 +80,7 @@ public class EditorSettings2Tests
 				Field<NumericUpDown>(page, "countUpDown").Value = 3;
 				Field<NumericUpDown>(page, "paddingUpDown").Value = 9;
 				Field<NumericUpDown>(page, "cellWidthUpDown").Value = 50;
-				LayoutSettings layout = context.fna.WindowSection.Panels;
+				LayoutSettings layout = context.Options.WindowSection.Panels;
 				Assert.Equal(new[] { 1, -1, 3, 9, 50 }, new[] { layout.Mode, layout.Columns, layout.Rows, layout.Padding.gbz, layout.Cell.gcf });
 				Assert.Equal("Rows", Field<Label>(page, "countLabel").Text);
 				SavePreset(page, "profileToolStrip", "wide");

@@ -129,13 +129,13 @@ public class EditorViewTests
 			h.Start();
 			h.Click("wordWrapMenu");
 			Assert.True(h.Editor.WordWrap);
-			Assert.True(h.Context.fna.AdvancedSection.WordWrap);
+			Assert.True(h.Context.Options.AdvancedSection.WordWrap);
 			float size = h.Editor.Font.Size;
 			h.Click("fontBiggerMenu");
 			Assert.Equal(size + 1, h.Editor.Font.Size);
 			h.Click("fontSmallerMenu");
 			h.Click("fontSmallerMenu");
-			Assert.Equal(size - 1, h.Context.fna.AdvancedSection.EditorFont.Size);
+			Assert.Equal(size - 1, h.Context.Options.AdvancedSection.EditorFont.Size);
 			EditorHarness.OnDialog(d =>
 			{
 				ListBox sizes = EditorHarness.Find<ListBox>(d, l => l.Text == (size - 1).ToString());
@@ -166,7 +166,7 @@ public class EditorViewTests
 			Assert.Equal(1.45f, h.Editor.ZoomFactor, 2);
 			h.Click("statusZoomFigure");
 			Assert.Equal(1f, h.Editor.ZoomFactor, 2);
-			Assert.Equal(1.0, h.Context.fna.AdvancedSection.Zoom);
+			Assert.Equal(1.0, h.Context.Options.AdvancedSection.Zoom);
 		}
 	}
 
@@ -180,7 +180,7 @@ public class EditorViewTests
 			int right = h.Editor.GetPositionFromCharIndex(2).X;
 			h.Click("zoom150Menu");
 			Assert.True(h.Editor.GetPositionFromCharIndex(2).X > right);
-			Assert.Equal(size, h.Context.fna.AdvancedSection.EditorFont.Size);
+			Assert.Equal(size, h.Context.Options.AdvancedSection.EditorFont.Size);
 			h.Click("zoom100Menu");
 			Assert.Equal(right, h.Editor.GetPositionFromCharIndex(2).X);
 		}
@@ -200,7 +200,7 @@ public class EditorViewTests
 			Assert.False(h.Strip("tsTools").Visible);
 			h.Click("toggleStatusMenu");
 			Assert.False(h.Strip("statusStrip").Visible);
-			Assert.False(h.Context.fna.AdvancedSection.AntiAlias);
+			Assert.False(h.Context.Options.AdvancedSection.AntiAlias);
 			h.Editor.Select(6, 0);
 			Assert.Equal("Ln 2, Col 3 (0)", h.Item("statusPositionText").Text);
 		}
@@ -340,7 +340,7 @@ public sealed class EditorHarness : IDisposable
 	{
 		Form.Close();
 		Application.DoEvents();
-		Context.fna.SaveToFile(Program.EditorSettingsFile());
+		Context.Options.SaveToFile(Program.EditorSettingsFile());
 	}
 
 	public EditorBox Editor { get { return (EditorBox)Form.Controls["editbox"]; } }
