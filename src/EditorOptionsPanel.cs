@@ -59,7 +59,7 @@ public sealed class EditorOptionsPanel : ControlPanel
 
 	public override Icon GetIcon()
 	{
-		return context.aoe();
+		return context.GetIcon();
 	}
 
 	// Fills both pages from the settings (their preset lists too) and shows the first.

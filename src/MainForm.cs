@@ -131,7 +131,7 @@ public sealed class MainForm: Form
 		InitializeContextActions();
 		InitializeToolStripActions();
 		InitializeStatusBarComponents();
-		Icon = context.aoe();
+		Icon = context.GetIcon();
 		settings = context.Options;
 		document = doc;
 		startupMode = mode;
