@@ -724,7 +724,7 @@ public sealed class MainForm: Form
 
 	private void OnAutoSaveTick(object sender, EventArgs e)
 	{
-		if (settings.SecondFlag && isModified)
+		if (settings.AutoSave && isModified)
 		{
 			TrySave(false);
 		}
@@ -736,7 +736,7 @@ public sealed class MainForm: Form
 		{
 			isModified = true;
 			UpdateTitle();
-			if (settings.SecondFlag)
+			if (settings.AutoSave)
 			{
 				autoSaveTimer.gnb();
 			}

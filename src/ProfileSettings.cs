@@ -3,7 +3,7 @@ using System.Collections.Generic;
 public sealed class ProfileSettings : XmlConfigLoader
 {
 	public bool FirstFlag = false;
-	public bool SecondFlag = false;
+	public bool AutoSave = false;
 	public bool ThirdFlag = false;
 	public bool FourthFlag = false;
 	public MainWindowSettings WindowSection = new MainWindowSettings();
@@ -24,7 +24,7 @@ public sealed class ProfileSettings : XmlConfigLoader
 		AdvancedSection.ReadFrom(e, StringTable.Get(-300789061));
 
 		FirstFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300789051), string.Empty), false);
-		SecondFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788995), string.Empty), false);
+		AutoSave = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788995), string.Empty), false);
 		ThirdFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788459), string.Empty), false);
 		FourthFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788430), string.Empty), false);
 
@@ -63,7 +63,7 @@ public sealed class ProfileSettings : XmlConfigLoader
 		e.AppendLine(StringTable.Get(-300788270));
 		e.AppendLine(StringTable.Get(-300766979));
 		e.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300788250), FirstFlag));
-		e.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300788736), SecondFlag));
+		e.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300788736), AutoSave));
 
 		e.AppendLine(StringTable.Get(-300766453));
 		e.AppendLine(StringTable.Get(-300788694));

@@ -13,7 +13,7 @@ public class EditorSettingsTests
 	{
 		using (EditorHarness h = new EditorHarness(""))
 		{
-			ProfileSettings saved = new ProfileSettings { FirstFlag = true, SecondFlag = true, ThirdFlag = true, FourthFlag = true };
+			ProfileSettings saved = new ProfileSettings { FirstFlag = true, AutoSave = true, ThirdFlag = true, FourthFlag = true };
 			saved.RecentItems.AddRange(Enumerable.Range(0, 60).Select(i => "r" + i));
 			saved.FavoriteItems.Add("f <&>");
 			saved.AdvancedSection.WordWrap = true;
@@ -25,7 +25,7 @@ public class EditorSettingsTests
 			Assert.True(saved.SaveToFile(Program.EditorSettingsFile()));
 			ProfileSettings loaded = new ProfileSettings();
 			Assert.True(loaded.LoadFile(Program.EditorSettingsFile()));
-			Assert.True(loaded.FirstFlag && loaded.SecondFlag && loaded.ThirdFlag && loaded.FourthFlag);
+			Assert.True(loaded.FirstFlag && loaded.AutoSave && loaded.ThirdFlag && loaded.FourthFlag);
 			Assert.Equal(saved.RecentItems.Take(50), loaded.RecentItems);
 			Assert.Equal(new List<string> { "f <&>" }, loaded.FavoriteItems);
 			Assert.True(loaded.AdvancedSection.WordWrap);

@@ -215,7 +215,7 @@ public class EditorStartTests
 	{
 		using (EditorHarness h = new EditorHarness("abc"))
 		{
-			new ProfileSettings { SecondFlag = true }.SaveToFile(Program.EditorSettingsFile());
+			new ProfileSettings { AutoSave = true }.SaveToFile(Program.EditorSettingsFile());
 			h.Start();
 			((AutoSaveTimer)typeof(MainForm).GetField("autoSaveTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(h.Form)).SetInterval(50);
 			h.Editor.SelectedText = "x";
