@@ -22,7 +22,7 @@ public sealed class AppearanceSettings : SerializableSection
 
     public double Height = double.MinValue;
 
-    public bool ShowGridLines = true;
+    public bool ShowMenuBar = true;
 
     public bool ShowIcons = true;
 
@@ -55,7 +55,7 @@ public sealed class AppearanceSettings : SerializableSection
 
     public double cmy { get { return Height; } set { Height = value; } }
 
-    public bool cmz { get { return ShowGridLines; } set { ShowGridLines = value; } }
+    public bool cmz { get { return ShowMenuBar; } set { ShowMenuBar = value; } }
 
     public bool cna { get { return ShowIcons; } set { ShowIcons = value; } }
 
@@ -73,7 +73,7 @@ public sealed class AppearanceSettings : SerializableSection
         Top = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770112), string.Empty), -1.7976931348623157E+308);
         Width = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770072), string.Empty), -1.7976931348623157E+308);
         Height = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770060), string.Empty), -1.7976931348623157E+308);
-        ShowGridLines = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788894), string.Empty), true);
+        ShowMenuBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788894), string.Empty), true);
         WordWrap = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788878), string.Empty), false);
         ShowIcons = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788857), string.Empty), true);
         AntiAlias = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788823), string.Empty), true);
@@ -97,7 +97,7 @@ public sealed class AppearanceSettings : SerializableSection
         report.AppendLine(StringTable.Get(-300769299));
         report.AppendLine(StringTable.Get(-300769760));
         report.AppendLine(StringTable.Get(-300789241));
-        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789230), ShowGridLines));
+        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789230), ShowMenuBar));
         report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789201), WordWrap));
         report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789408), ShowIcons));
         report.AppendLine(StringTable.Get(-300789187));
