@@ -24,7 +24,7 @@ public sealed class AppearanceSettings : SerializableSection
 
     public bool ShowMenuBar = true;
 
-    public bool ShowIcons = true;
+    public bool ShowToolBar = true;
 
     public bool AntiAlias = true;
 
@@ -57,7 +57,7 @@ public sealed class AppearanceSettings : SerializableSection
 
     public bool cmz { get { return ShowMenuBar; } set { ShowMenuBar = value; } }
 
-    public bool cna { get { return ShowIcons; } set { ShowIcons = value; } }
+    public bool cna { get { return ShowToolBar; } set { ShowToolBar = value; } }
 
     public bool cnb { get { return AntiAlias; } set { AntiAlias = value; } }
 
@@ -75,7 +75,7 @@ public sealed class AppearanceSettings : SerializableSection
         Height = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770060), string.Empty), -1.7976931348623157E+308);
         ShowMenuBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788894), string.Empty), true);
         WordWrap = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788878), string.Empty), false);
-        ShowIcons = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788857), string.Empty), true);
+        ShowToolBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788857), string.Empty), true);
         AntiAlias = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788823), string.Empty), true);
         EditorFont = ValueConverter.ParseFont(obj.ReadEntry(name + StringTable.Get(-300788801), string.Empty), DefaultFont);
         Zoom = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300788799), string.Empty), 1.0);
@@ -99,7 +99,7 @@ public sealed class AppearanceSettings : SerializableSection
         report.AppendLine(StringTable.Get(-300789241));
         report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789230), ShowMenuBar));
         report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789201), WordWrap));
-        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789408), ShowIcons));
+        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789408), ShowToolBar));
         report.AppendLine(StringTable.Get(-300789187));
         report.AppendLine(StringTable.Get(-300806646));
         report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789173), AntiAlias));
