@@ -26,7 +26,7 @@ public sealed class AppearanceSettings : SerializableSection
 
     public bool ShowToolBar = true;
 
-    public bool AntiAlias = true;
+    public bool ShowStatusBar = true;
 
     public static Font DefaultFont = new Font(StringTable.Get(-300789109), 8f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
 
@@ -59,7 +59,7 @@ public sealed class AppearanceSettings : SerializableSection
 
     public bool cna { get { return ShowToolBar; } set { ShowToolBar = value; } }
 
-    public bool cnb { get { return AntiAlias; } set { AntiAlias = value; } }
+    public bool cnb { get { return ShowStatusBar; } set { ShowStatusBar = value; } }
 
     public bool cnc { get { return WordWrap; } set { WordWrap = value; } }
 
@@ -76,7 +76,7 @@ public sealed class AppearanceSettings : SerializableSection
         ShowMenuBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788894), string.Empty), true);
         WordWrap = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788878), string.Empty), false);
         ShowToolBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788857), string.Empty), true);
-        AntiAlias = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788823), string.Empty), true);
+        ShowStatusBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788823), string.Empty), true);
         EditorFont = ValueConverter.ParseFont(obj.ReadEntry(name + StringTable.Get(-300788801), string.Empty), DefaultFont);
         Zoom = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300788799), string.Empty), 1.0);
         ForegroundColor = ValueConverter.ParseColor(obj.ReadEntry(name + StringTable.Get(-300788777), string.Empty), SystemColors.WindowText);
@@ -102,7 +102,7 @@ public sealed class AppearanceSettings : SerializableSection
         report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789408), ShowToolBar));
         report.AppendLine(StringTable.Get(-300789187));
         report.AppendLine(StringTable.Get(-300806646));
-        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789173), AntiAlias));
+        report.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300789173), ShowStatusBar));
         report.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300756006), ValueConverter.FontToText(EditorFont)));
         report.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300789160), Zoom));
         report.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300789143), ForegroundColor));

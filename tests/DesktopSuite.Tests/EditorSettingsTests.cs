@@ -18,7 +18,7 @@ public class EditorSettingsTests
 			saved.FavoriteItems.Add("f <&>");
 			saved.AdvancedSection.WordWrap = true;
 			saved.AdvancedSection.Zoom = 1.75;
-			saved.AdvancedSection.AntiAlias = false;
+			saved.AdvancedSection.ShowStatusBar = false;
 			saved.AdvancedSection.EditorFont = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold);
 			saved.AdvancedSection.BackgroundColor = Color.FromArgb(1, 2, 3);
 			saved.WindowSection.Panels.Columns = 3;
@@ -30,7 +30,7 @@ public class EditorSettingsTests
 			Assert.Equal(new List<string> { "f <&>" }, loaded.FavoriteItems);
 			Assert.True(loaded.AdvancedSection.WordWrap);
 			Assert.Equal(1.75, loaded.AdvancedSection.Zoom);
-			Assert.False(loaded.AdvancedSection.AntiAlias);
+			Assert.False(loaded.AdvancedSection.ShowStatusBar);
 			Assert.Equal(12f, loaded.AdvancedSection.EditorFont.Size);
 			Assert.True(loaded.AdvancedSection.EditorFont.Bold);
 			Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), loaded.AdvancedSection.BackgroundColor.ToArgb());

@@ -200,7 +200,7 @@ public class EditorViewTests
 			Assert.False(h.Strip("tsTools").Visible);
 			h.Click("toggleStatusMenu");
 			Assert.False(h.Strip("statusStrip").Visible);
-			Assert.False(h.Context.Options.AdvancedSection.AntiAlias);
+			Assert.False(h.Context.Options.AdvancedSection.ShowStatusBar);
 			h.Editor.Select(6, 0);
 			Assert.Equal("Ln 2, Col 3 (0)", h.Item("statusPositionText").Text);
 		}
