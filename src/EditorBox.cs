@@ -13,7 +13,7 @@ public class EditorBox : PrintableRichTextBox
 	private string replaceText = string.Empty;
 
 	// Loads the document's text and applies the editor settings.
-	public void die(ProfileSettings settings, Document document)
+	public void LoadDocument(ProfileSettings settings, Document document)
 	{
 		this.settings = settings;
 		this.document = document;

@@ -953,7 +953,7 @@ public sealed class MainForm: Form
 	protected override void OnLoad(EventArgs e)
 	{
 		isLoading = true;
-		editor.die(settings, document);
+		editor.LoadDocument(settings, document);
 		editor.Focus();
 		editor.SelectionStart = 0;
 		editor.SelectionLength = 0;
