@@ -29,7 +29,7 @@ public class EditorBox : PrintableRichTextBox
 	}
 
 	// Saves the text to the document's file, asking nothing.
-	public bool gnk()
+	public bool SaveDocument()
 	{
 		try
 		{
@@ -48,7 +48,7 @@ public class EditorBox : PrintableRichTextBox
 	{
 		if (!Visible)
 		{
-			gnk();
+			SaveDocument();
 			return;
 		}
 		using (SaveFileDialog dialog = new SaveFileDialog())
@@ -61,7 +61,7 @@ public class EditorBox : PrintableRichTextBox
 			}
 			Document previous = document;
 			document = new Document(dialog.FileName);
-			if (!gnk())
+			if (!SaveDocument())
 			{
 				document = previous;
 				MessageBox.Show("The file could not be saved.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);

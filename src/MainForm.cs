@@ -1152,7 +1152,7 @@ public sealed class MainForm: Form
 				return true;
 			}
 
-			if (editor.gnk())
+			if (editor.SaveDocument())
 			{
 				isModified = false;
 				UpdateTitle();
