@@ -44,7 +44,7 @@ public class EditorBox : PrintableRichTextBox
 
 	// Save As: asks for a file name, saves the text there and goes on with that file.
 	// With no window shown (start mode 1) there is no one to ask: it saves in place.
-	public void dij(object sender, EventArgs e)
+	public void OnSaveAsClick(object sender, EventArgs e)
 	{
 		if (!Visible)
 		{

@@ -962,7 +962,7 @@ public sealed class MainForm: Form
 		base.OnLoad(e);
 		if (startupMode == 1)
 		{
-			editor.dij(this, null);
+			editor.OnSaveAsClick(this, null);
 			Dispose();
 		}
 		else if (startupMode == 2)
@@ -990,7 +990,7 @@ public sealed class MainForm: Form
 	{
 		mainMenu.vk().aem = true;
 		mainMenu.vk().aek = 3;
-		saveAsMenu.Click += editor.dij;
+		saveAsMenu.Click += editor.OnSaveAsClick;
 		saveMenu.Click += OnSaveAsClick;
 		printMenu.Click += editor.dik;
 		exitMenu.Click += OnExitClick;
@@ -1031,7 +1031,7 @@ public sealed class MainForm: Form
 	{
 		toolStrip.GetRenderer().aem = true;
 		toolStrip.GetRenderer().aek = 3;
-		tsSaveAsMenu.Click += editor.dij;
+		tsSaveAsMenu.Click += editor.OnSaveAsClick;
 		tsSaveMenu.Click += OnSaveAsClick;
 		tsPrintMenu.Click += editor.dik;
 		tsEditMenu.DropDownOpening += OnEditMenuOpening;
@@ -1055,7 +1055,7 @@ public sealed class MainForm: Form
 		tsFontMenu.Click += editor.diw;
 		tsFontBiggerMenu.Click += editor.dix;
 		tsFontSmallerMenu.Click += editor.diy;
-		tsSaveButton.Click += editor.dij;
+		tsSaveButton.Click += editor.OnSaveAsClick;
 		tsFindButton.Click += editor.dis;
 		tsReplaceButton.Click += editor.div;
 	}
