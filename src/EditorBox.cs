@@ -73,7 +73,7 @@ public class EditorBox : PrintableRichTextBox
 		}
 	}
 
-	public void dik(object sender, EventArgs e)
+	public void OnPrintClick(object sender, EventArgs e)
 	{
 		PrintWithDialog(false);
 	}

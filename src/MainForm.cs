@@ -967,7 +967,7 @@ public sealed class MainForm: Form
 		}
 		else if (startupMode == 2)
 		{
-			editor.dik(this, null);
+			editor.OnPrintClick(this, null);
 			Dispose();
 		}
 	}
@@ -992,7 +992,7 @@ public sealed class MainForm: Form
 		mainMenu.vk().aek = 3;
 		saveAsMenu.Click += editor.OnSaveAsClick;
 		saveMenu.Click += OnSaveAsClick;
-		printMenu.Click += editor.dik;
+		printMenu.Click += editor.OnPrintClick;
 		exitMenu.Click += OnExitClick;
 		editMenu.DropDownOpening += OnEditMenuOpening;
 		undoMenu.Click += editor.dim;
@@ -1033,7 +1033,7 @@ public sealed class MainForm: Form
 		toolStrip.GetRenderer().aek = 3;
 		tsSaveAsMenu.Click += editor.OnSaveAsClick;
 		tsSaveMenu.Click += OnSaveAsClick;
-		tsPrintMenu.Click += editor.dik;
+		tsPrintMenu.Click += editor.OnPrintClick;
 		tsEditMenu.DropDownOpening += OnEditMenuOpening;
 		tsUndoMenu.Click += editor.dim;
 		tsRedoMenu.Click += editor.din;
