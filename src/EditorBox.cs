@@ -78,7 +78,7 @@ public class EditorBox : PrintableRichTextBox
 		PrintWithDialog(false);
 	}
 
-	public void dim(object sender, EventArgs e)
+	public void OnUndoClick(object sender, EventArgs e)
 	{
 		Undo();
 	}

@@ -995,7 +995,7 @@ public sealed class MainForm: Form
 		printMenu.Click += editor.OnPrintClick;
 		exitMenu.Click += OnExitClick;
 		editMenu.DropDownOpening += OnEditMenuOpening;
-		undoMenu.Click += editor.dim;
+		undoMenu.Click += editor.OnUndoClick;
 		redoMenu.Click += editor.din;
 		cutMenu.Click += editor.dio;
 		copyMenu.Click += editor.dip;
@@ -1020,7 +1020,7 @@ public sealed class MainForm: Form
 	private void InitializeContextActions()
 	{
 		editorContextMenu.Opening += OnContextMenuOpening;
-		cmUndo.Click += editor.dim;
+		cmUndo.Click += editor.OnUndoClick;
 		cmRedo.Click += editor.din;
 		cmCut.Click += editor.dio;
 		cmCopy.Click += editor.dip;
@@ -1035,7 +1035,7 @@ public sealed class MainForm: Form
 		tsSaveMenu.Click += OnSaveAsClick;
 		tsPrintMenu.Click += editor.OnPrintClick;
 		tsEditMenu.DropDownOpening += OnEditMenuOpening;
-		tsUndoMenu.Click += editor.dim;
+		tsUndoMenu.Click += editor.OnUndoClick;
 		tsRedoMenu.Click += editor.din;
 		tsCutMenu.Click += editor.dio;
 		tsCopyMenu.Click += editor.dip;
