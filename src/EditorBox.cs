@@ -83,7 +83,7 @@ public class EditorBox : PrintableRichTextBox
 		Undo();
 	}
 
-	public void din(object sender, EventArgs e)
+	public void OnRedoClick(object sender, EventArgs e)
 	{
 		Redo();
 	}

@@ -996,7 +996,7 @@ public sealed class MainForm: Form
 		exitMenu.Click += OnExitClick;
 		editMenu.DropDownOpening += OnEditMenuOpening;
 		undoMenu.Click += editor.OnUndoClick;
-		redoMenu.Click += editor.din;
+		redoMenu.Click += editor.OnRedoClick;
 		cutMenu.Click += editor.dio;
 		copyMenu.Click += editor.dip;
 		pasteMenu.Click += editor.diq;
@@ -1021,7 +1021,7 @@ public sealed class MainForm: Form
 	{
 		editorContextMenu.Opening += OnContextMenuOpening;
 		cmUndo.Click += editor.OnUndoClick;
-		cmRedo.Click += editor.din;
+		cmRedo.Click += editor.OnRedoClick;
 		cmCut.Click += editor.dio;
 		cmCopy.Click += editor.dip;
 		cmPaste.Click += editor.diq;
@@ -1036,7 +1036,7 @@ public sealed class MainForm: Form
 		tsPrintMenu.Click += editor.OnPrintClick;
 		tsEditMenu.DropDownOpening += OnEditMenuOpening;
 		tsUndoMenu.Click += editor.OnUndoClick;
-		tsRedoMenu.Click += editor.din;
+		tsRedoMenu.Click += editor.OnRedoClick;
 		tsCutMenu.Click += editor.dio;
 		tsCopyMenu.Click += editor.dip;
 		tsPasteMenu.Click += editor.diq;
