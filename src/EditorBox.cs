@@ -88,7 +88,7 @@ public class EditorBox : PrintableRichTextBox
 		Redo();
 	}
 
-	public void dio(object sender, EventArgs e)
+	public void OnCutClick(object sender, EventArgs e)
 	{
 		Cut();
 	}

@@ -997,7 +997,7 @@ public sealed class MainForm: Form
 		editMenu.DropDownOpening += OnEditMenuOpening;
 		undoMenu.Click += editor.OnUndoClick;
 		redoMenu.Click += editor.OnRedoClick;
-		cutMenu.Click += editor.dio;
+		cutMenu.Click += editor.OnCutClick;
 		copyMenu.Click += editor.dip;
 		pasteMenu.Click += editor.diq;
 		selectAllMenu.Click += editor.dir;
@@ -1022,7 +1022,7 @@ public sealed class MainForm: Form
 		editorContextMenu.Opening += OnContextMenuOpening;
 		cmUndo.Click += editor.OnUndoClick;
 		cmRedo.Click += editor.OnRedoClick;
-		cmCut.Click += editor.dio;
+		cmCut.Click += editor.OnCutClick;
 		cmCopy.Click += editor.dip;
 		cmPaste.Click += editor.diq;
 	}
@@ -1037,7 +1037,7 @@ public sealed class MainForm: Form
 		tsEditMenu.DropDownOpening += OnEditMenuOpening;
 		tsUndoMenu.Click += editor.OnUndoClick;
 		tsRedoMenu.Click += editor.OnRedoClick;
-		tsCutMenu.Click += editor.dio;
+		tsCutMenu.Click += editor.OnCutClick;
 		tsCopyMenu.Click += editor.dip;
 		tsPasteMenu.Click += editor.diq;
 		tsSelectAllMenu.Click += editor.dir;
