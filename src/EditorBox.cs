@@ -93,7 +93,7 @@ public class EditorBox : PrintableRichTextBox
 		Cut();
 	}
 
-	public void dip(object sender, EventArgs e)
+	public void OnCopyClick(object sender, EventArgs e)
 	{
 		Copy();
 	}

@@ -998,7 +998,7 @@ public sealed class MainForm: Form
 		undoMenu.Click += editor.OnUndoClick;
 		redoMenu.Click += editor.OnRedoClick;
 		cutMenu.Click += editor.OnCutClick;
-		copyMenu.Click += editor.dip;
+		copyMenu.Click += editor.OnCopyClick;
 		pasteMenu.Click += editor.diq;
 		selectAllMenu.Click += editor.dir;
 		findMenu.Click += editor.dis;
@@ -1023,7 +1023,7 @@ public sealed class MainForm: Form
 		cmUndo.Click += editor.OnUndoClick;
 		cmRedo.Click += editor.OnRedoClick;
 		cmCut.Click += editor.OnCutClick;
-		cmCopy.Click += editor.dip;
+		cmCopy.Click += editor.OnCopyClick;
 		cmPaste.Click += editor.diq;
 	}
 
@@ -1038,7 +1038,7 @@ public sealed class MainForm: Form
 		tsUndoMenu.Click += editor.OnUndoClick;
 		tsRedoMenu.Click += editor.OnRedoClick;
 		tsCutMenu.Click += editor.OnCutClick;
-		tsCopyMenu.Click += editor.dip;
+		tsCopyMenu.Click += editor.OnCopyClick;
 		tsPasteMenu.Click += editor.diq;
 		tsSelectAllMenu.Click += editor.dir;
 		tsFindMenu.Click += editor.dis;
