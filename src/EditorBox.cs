@@ -98,7 +98,7 @@ public class EditorBox : PrintableRichTextBox
 		Copy();
 	}
 
-	public void diq(object sender, EventArgs e)
+	public void OnPasteClick(object sender, EventArgs e)
 	{
 		Paste(DataFormats.GetFormat(DataFormats.Text));
 	}

@@ -999,7 +999,7 @@ public sealed class MainForm: Form
 		redoMenu.Click += editor.OnRedoClick;
 		cutMenu.Click += editor.OnCutClick;
 		copyMenu.Click += editor.OnCopyClick;
-		pasteMenu.Click += editor.diq;
+		pasteMenu.Click += editor.OnPasteClick;
 		selectAllMenu.Click += editor.dir;
 		findMenu.Click += editor.dis;
 		findNextMenu.Click += editor.dit;
@@ -1024,7 +1024,7 @@ public sealed class MainForm: Form
 		cmRedo.Click += editor.OnRedoClick;
 		cmCut.Click += editor.OnCutClick;
 		cmCopy.Click += editor.OnCopyClick;
-		cmPaste.Click += editor.diq;
+		cmPaste.Click += editor.OnPasteClick;
 	}
 
 	private void InitializeToolStripActions()
@@ -1039,7 +1039,7 @@ public sealed class MainForm: Form
 		tsRedoMenu.Click += editor.OnRedoClick;
 		tsCutMenu.Click += editor.OnCutClick;
 		tsCopyMenu.Click += editor.OnCopyClick;
-		tsPasteMenu.Click += editor.diq;
+		tsPasteMenu.Click += editor.OnPasteClick;
 		tsSelectAllMenu.Click += editor.dir;
 		tsFindMenu.Click += editor.dis;
 		tsFindNextMenu.Click += editor.dit;
