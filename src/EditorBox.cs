@@ -103,7 +103,7 @@ public class EditorBox : PrintableRichTextBox
 		Paste(DataFormats.GetFormat(DataFormats.Text));
 	}
 
-	public void dir(object sender, EventArgs e)
+	public void OnSelectAllClick(object sender, EventArgs e)
 	{
 		SelectAll();
 	}

@@ -1000,7 +1000,7 @@ public sealed class MainForm: Form
 		cutMenu.Click += editor.OnCutClick;
 		copyMenu.Click += editor.OnCopyClick;
 		pasteMenu.Click += editor.OnPasteClick;
-		selectAllMenu.Click += editor.dir;
+		selectAllMenu.Click += editor.OnSelectAllClick;
 		findMenu.Click += editor.dis;
 		findNextMenu.Click += editor.dit;
 		findPrevMenu.Click += editor.diu;
@@ -1040,7 +1040,7 @@ public sealed class MainForm: Form
 		tsCutMenu.Click += editor.OnCutClick;
 		tsCopyMenu.Click += editor.OnCopyClick;
 		tsPasteMenu.Click += editor.OnPasteClick;
-		tsSelectAllMenu.Click += editor.dir;
+		tsSelectAllMenu.Click += editor.OnSelectAllClick;
 		tsFindMenu.Click += editor.dis;
 		tsFindNextMenu.Click += editor.dit;
 		tsFindPrevMenu.Click += editor.diu;
