@@ -109,7 +109,7 @@ public class EditorBox : PrintableRichTextBox
 	}
 
 	// Find...: asks for the text, then finds it after the caret.
-	public void dis(object sender, EventArgs e)
+	public void OnFindClick(object sender, EventArgs e)
 	{
 		if (AskText("Find", ref findText))
 		{
@@ -121,7 +121,7 @@ public class EditorBox : PrintableRichTextBox
 	{
 		if (findText.Length < 1)
 		{
-			dis(sender, e);
+			OnFindClick(sender, e);
 			return;
 		}
 		FindText(true);
@@ -131,7 +131,7 @@ public class EditorBox : PrintableRichTextBox
 	{
 		if (findText.Length < 1)
 		{
-			dis(sender, e);
+			OnFindClick(sender, e);
 			return;
 		}
 		FindText(false);

@@ -1001,7 +1001,7 @@ public sealed class MainForm: Form
 		copyMenu.Click += editor.OnCopyClick;
 		pasteMenu.Click += editor.OnPasteClick;
 		selectAllMenu.Click += editor.OnSelectAllClick;
-		findMenu.Click += editor.dis;
+		findMenu.Click += editor.OnFindClick;
 		findNextMenu.Click += editor.dit;
 		findPrevMenu.Click += editor.diu;
 		replaceMenu.Click += editor.div;
@@ -1041,7 +1041,7 @@ public sealed class MainForm: Form
 		tsCopyMenu.Click += editor.OnCopyClick;
 		tsPasteMenu.Click += editor.OnPasteClick;
 		tsSelectAllMenu.Click += editor.OnSelectAllClick;
-		tsFindMenu.Click += editor.dis;
+		tsFindMenu.Click += editor.OnFindClick;
 		tsFindNextMenu.Click += editor.dit;
 		tsFindPrevMenu.Click += editor.diu;
 		tsReplaceMenu.Click += editor.div;
@@ -1056,7 +1056,7 @@ public sealed class MainForm: Form
 		tsFontBiggerMenu.Click += editor.dix;
 		tsFontSmallerMenu.Click += editor.diy;
 		tsSaveButton.Click += editor.OnSaveAsClick;
-		tsFindButton.Click += editor.dis;
+		tsFindButton.Click += editor.OnFindClick;
 		tsReplaceButton.Click += editor.div;
 	}
 
