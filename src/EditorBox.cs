@@ -117,7 +117,7 @@ public class EditorBox : PrintableRichTextBox
 		}
 	}
 
-	public void dit(object sender, EventArgs e)
+	public void OnFindNextClick(object sender, EventArgs e)
 	{
 		if (findText.Length < 1)
 		{

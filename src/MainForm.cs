@@ -1002,7 +1002,7 @@ public sealed class MainForm: Form
 		pasteMenu.Click += editor.OnPasteClick;
 		selectAllMenu.Click += editor.OnSelectAllClick;
 		findMenu.Click += editor.OnFindClick;
-		findNextMenu.Click += editor.dit;
+		findNextMenu.Click += editor.OnFindNextClick;
 		findPrevMenu.Click += editor.diu;
 		replaceMenu.Click += editor.div;
 		viewMenu.DropDownOpening += OnViewMenuOpening;
@@ -1042,7 +1042,7 @@ public sealed class MainForm: Form
 		tsPasteMenu.Click += editor.OnPasteClick;
 		tsSelectAllMenu.Click += editor.OnSelectAllClick;
 		tsFindMenu.Click += editor.OnFindClick;
-		tsFindNextMenu.Click += editor.dit;
+		tsFindNextMenu.Click += editor.OnFindNextClick;
 		tsFindPrevMenu.Click += editor.diu;
 		tsReplaceMenu.Click += editor.div;
 		tsViewMenu.DropDownOpening += OnViewMenuOpening;
