@@ -127,7 +127,7 @@ public class EditorBox : PrintableRichTextBox
 		FindText(true);
 	}
 
-	public void diu(object sender, EventArgs e)
+	public void OnFindPreviousClick(object sender, EventArgs e)
 	{
 		if (findText.Length < 1)
 		{

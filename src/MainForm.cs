@@ -1003,7 +1003,7 @@ public sealed class MainForm: Form
 		selectAllMenu.Click += editor.OnSelectAllClick;
 		findMenu.Click += editor.OnFindClick;
 		findNextMenu.Click += editor.OnFindNextClick;
-		findPrevMenu.Click += editor.diu;
+		findPrevMenu.Click += editor.OnFindPreviousClick;
 		replaceMenu.Click += editor.div;
 		viewMenu.DropDownOpening += OnViewMenuOpening;
 		toggleMenuBarMenu.Click += OnToggleMenuBarClick;
@@ -1043,7 +1043,7 @@ public sealed class MainForm: Form
 		tsSelectAllMenu.Click += editor.OnSelectAllClick;
 		tsFindMenu.Click += editor.OnFindClick;
 		tsFindNextMenu.Click += editor.OnFindNextClick;
-		tsFindPrevMenu.Click += editor.diu;
+		tsFindPrevMenu.Click += editor.OnFindPreviousClick;
 		tsReplaceMenu.Click += editor.div;
 		tsViewMenu.DropDownOpening += OnViewMenuOpening;
 		tsToggleMenuBarMenu.Click += OnTsToggleMenuBarClick;
