@@ -138,7 +138,7 @@ public class EditorBox : PrintableRichTextBox
 	}
 
 	// Replace...: asks for the text and its replacement, then replaces every occurrence.
-	public void div(object sender, EventArgs e)
+	public void OnReplaceClick(object sender, EventArgs e)
 	{
 		if (!AskText("Replace", ref findText) || !AskText("Replace with", ref replaceText))
 		{

@@ -1004,7 +1004,7 @@ public sealed class MainForm: Form
 		findMenu.Click += editor.OnFindClick;
 		findNextMenu.Click += editor.OnFindNextClick;
 		findPrevMenu.Click += editor.OnFindPreviousClick;
-		replaceMenu.Click += editor.div;
+		replaceMenu.Click += editor.OnReplaceClick;
 		viewMenu.DropDownOpening += OnViewMenuOpening;
 		toggleMenuBarMenu.Click += OnToggleMenuBarClick;
 		toggleToolBarMenu.Click += OnToggleToolBarClick;
@@ -1044,7 +1044,7 @@ public sealed class MainForm: Form
 		tsFindMenu.Click += editor.OnFindClick;
 		tsFindNextMenu.Click += editor.OnFindNextClick;
 		tsFindPrevMenu.Click += editor.OnFindPreviousClick;
-		tsReplaceMenu.Click += editor.div;
+		tsReplaceMenu.Click += editor.OnReplaceClick;
 		tsViewMenu.DropDownOpening += OnViewMenuOpening;
 		tsToggleMenuBarMenu.Click += OnTsToggleMenuBarClick;
 		tsToggleToolBarMenu.Click += OnTsToggleToolBarClick;
@@ -1057,7 +1057,7 @@ public sealed class MainForm: Form
 		tsFontSmallerMenu.Click += editor.diy;
 		tsSaveButton.Click += editor.OnSaveAsClick;
 		tsFindButton.Click += editor.OnFindClick;
-		tsReplaceButton.Click += editor.div;
+		tsReplaceButton.Click += editor.OnReplaceClick;
 	}
 
 	private void InitializeStatusBarComponents()
