@@ -159,7 +159,7 @@ public class EditorBox : PrintableRichTextBox
 		}
 	}
 
-	public void diw(object sender, EventArgs e)
+	public void OnFontClick(object sender, EventArgs e)
 	{
 		using (FontDialog dialog = new FontDialog())
 		{

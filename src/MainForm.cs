@@ -1012,7 +1012,7 @@ public sealed class MainForm: Form
 		zoomMenu.DropDownItemClicked += OnZoomMenuItemClicked;
 		formatMenu.DropDownOpening += OnFormatMenuOpening;
 		wordWrapMenu.Click += OnWordWrapClick;
-		fontMenu.Click += editor.diw;
+		fontMenu.Click += editor.OnFontClick;
 		fontBiggerMenu.Click += editor.dix;
 		fontSmallerMenu.Click += editor.diy;
 	}
@@ -1052,7 +1052,7 @@ public sealed class MainForm: Form
 		tsZoomMenu.DropDownItemClicked += OnZoomMenuItemClicked;
 		tsFormatMenu.DropDownOpening += OnFormatMenuOpening;
 		tsWordWrapMenu.Click += OnTsWordWrapClick;
-		tsFontMenu.Click += editor.diw;
+		tsFontMenu.Click += editor.OnFontClick;
 		tsFontBiggerMenu.Click += editor.dix;
 		tsFontSmallerMenu.Click += editor.diy;
 		tsSaveButton.Click += editor.OnSaveAsClick;
