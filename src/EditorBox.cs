@@ -171,7 +171,7 @@ public class EditorBox : PrintableRichTextBox
 		}
 	}
 
-	public void dix(object sender, EventArgs e)
+	public void OnFontBiggerClick(object sender, EventArgs e)
 	{
 		SetFont(settings.AdvancedSection.EditorFont.Size + 1f, settings.AdvancedSection.EditorFont);
 	}

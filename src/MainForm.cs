@@ -1013,7 +1013,7 @@ public sealed class MainForm: Form
 		formatMenu.DropDownOpening += OnFormatMenuOpening;
 		wordWrapMenu.Click += OnWordWrapClick;
 		fontMenu.Click += editor.OnFontClick;
-		fontBiggerMenu.Click += editor.dix;
+		fontBiggerMenu.Click += editor.OnFontBiggerClick;
 		fontSmallerMenu.Click += editor.diy;
 	}
 
@@ -1053,7 +1053,7 @@ public sealed class MainForm: Form
 		tsFormatMenu.DropDownOpening += OnFormatMenuOpening;
 		tsWordWrapMenu.Click += OnTsWordWrapClick;
 		tsFontMenu.Click += editor.OnFontClick;
-		tsFontBiggerMenu.Click += editor.dix;
+		tsFontBiggerMenu.Click += editor.OnFontBiggerClick;
 		tsFontSmallerMenu.Click += editor.diy;
 		tsSaveButton.Click += editor.OnSaveAsClick;
 		tsFindButton.Click += editor.OnFindClick;
