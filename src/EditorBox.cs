@@ -176,7 +176,7 @@ public class EditorBox : PrintableRichTextBox
 		SetFont(settings.AdvancedSection.EditorFont.Size + 1f, settings.AdvancedSection.EditorFont);
 	}
 
-	public void diy(object sender, EventArgs e)
+	public void OnFontSmallerClick(object sender, EventArgs e)
 	{
 		SetFont(Math.Max(2f, settings.AdvancedSection.EditorFont.Size - 1f), settings.AdvancedSection.EditorFont);
 	}

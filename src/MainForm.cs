@@ -1014,7 +1014,7 @@ public sealed class MainForm: Form
 		wordWrapMenu.Click += OnWordWrapClick;
 		fontMenu.Click += editor.OnFontClick;
 		fontBiggerMenu.Click += editor.OnFontBiggerClick;
-		fontSmallerMenu.Click += editor.diy;
+		fontSmallerMenu.Click += editor.OnFontSmallerClick;
 	}
 
 	private void InitializeContextActions()
@@ -1054,7 +1054,7 @@ public sealed class MainForm: Form
 		tsWordWrapMenu.Click += OnTsWordWrapClick;
 		tsFontMenu.Click += editor.OnFontClick;
 		tsFontBiggerMenu.Click += editor.OnFontBiggerClick;
-		tsFontSmallerMenu.Click += editor.diy;
+		tsFontSmallerMenu.Click += editor.OnFontSmallerClick;
 		tsSaveButton.Click += editor.OnSaveAsClick;
 		tsFindButton.Click += editor.OnFindClick;
 		tsReplaceButton.Click += editor.OnReplaceClick;
