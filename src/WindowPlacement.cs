@@ -5,7 +5,7 @@ using System.Windows.Forms;
 // width, height) and as a screen rectangle (x, y, width, height).
 public class WindowPlacement
 {
-	public int bcr;
+	public int BoundsX;
 	public int bcs;
 	public int bct;
 	public int bcu;
@@ -26,7 +26,7 @@ public class WindowPlacement
 
 	public WindowPlacement(Rectangle bounds)
 	{
-		bcr = bounds.X;
+		BoundsX = bounds.X;
 		bcs = bounds.Y;
 		bct = bounds.Width;
 		bcu = bounds.Height;
@@ -42,11 +42,11 @@ public class WindowPlacement
 		}
 		Screen[] screens = Screen.AllScreens;
 		Rectangle area = (bcv >= 0 && bcv < screens.Length ? screens[bcv] : Screen.PrimaryScreen).WorkingArea;
-		bcr = area.X + (int)bcw;
+		BoundsX = area.X + (int)bcw;
 		bcs = area.Y + (int)bcx;
 		bct = (int)bcy;
 		bcu = (int)bcz;
-		Rectangle shown = Rectangle.Intersect(area, new Rectangle(bcr, bcs, bct, bcu));
+		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, bcs, bct, bcu));
 		return shown.Width >= visible && shown.Height >= visible;
 	}
 
@@ -54,7 +54,7 @@ public class WindowPlacement
 	public void bda()
 	{
 		Screen[] screens = Screen.AllScreens;
-		Rectangle bounds = new Rectangle(bcr, bcs, bct, bcu);
+		Rectangle bounds = new Rectangle(BoundsX, bcs, bct, bcu);
 		Screen screen = Screen.FromRectangle(bounds);
 		bcv = 0;
 		for (int i = 0; i < screens.Length; i++)
@@ -64,7 +64,7 @@ public class WindowPlacement
 				bcv = i;
 			}
 		}
-		bcw = bcr - screen.WorkingArea.X;
+		bcw = BoundsX - screen.WorkingArea.X;
 		bcx = bcs - screen.WorkingArea.Y;
 		bcy = bct;
 		bcz = bcu;
