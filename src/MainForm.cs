@@ -1091,7 +1091,7 @@ public sealed class MainForm: Form
 			   MinimumSize.Height, placement.bcu);
 			StartPosition = FormStartPosition.Manual;
 			WindowState = settings.AdvancedSection.cmt;
-			Bounds = new Rectangle(placement.BoundsX, placement.bcs, width, height);
+			Bounds = new Rectangle(placement.BoundsX, placement.BoundsY, width, height);
 		}
 		else
 		{

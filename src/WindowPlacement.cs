@@ -6,7 +6,7 @@ using System.Windows.Forms;
 public class WindowPlacement
 {
 	public int BoundsX;
-	public int bcs;
+	public int BoundsY;
 	public int bct;
 	public int bcu;
 	public int bcv;
@@ -27,7 +27,7 @@ public class WindowPlacement
 	public WindowPlacement(Rectangle bounds)
 	{
 		BoundsX = bounds.X;
-		bcs = bounds.Y;
+		BoundsY = bounds.Y;
 		bct = bounds.Width;
 		bcu = bounds.Height;
 	}
@@ -43,10 +43,10 @@ public class WindowPlacement
 		Screen[] screens = Screen.AllScreens;
 		Rectangle area = (bcv >= 0 && bcv < screens.Length ? screens[bcv] : Screen.PrimaryScreen).WorkingArea;
 		BoundsX = area.X + (int)bcw;
-		bcs = area.Y + (int)bcx;
+		BoundsY = area.Y + (int)bcx;
 		bct = (int)bcy;
 		bcu = (int)bcz;
-		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, bcs, bct, bcu));
+		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, BoundsY, bct, bcu));
 		return shown.Width >= visible && shown.Height >= visible;
 	}
 
@@ -54,7 +54,7 @@ public class WindowPlacement
 	public void bda()
 	{
 		Screen[] screens = Screen.AllScreens;
-		Rectangle bounds = new Rectangle(BoundsX, bcs, bct, bcu);
+		Rectangle bounds = new Rectangle(BoundsX, BoundsY, bct, bcu);
 		Screen screen = Screen.FromRectangle(bounds);
 		bcv = 0;
 		for (int i = 0; i < screens.Length; i++)
@@ -65,7 +65,7 @@ public class WindowPlacement
 			}
 		}
 		bcw = BoundsX - screen.WorkingArea.X;
-		bcx = bcs - screen.WorkingArea.Y;
+		bcx = BoundsY - screen.WorkingArea.Y;
 		bcy = bct;
 		bcz = bcu;
 	}
