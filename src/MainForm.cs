@@ -1085,8 +1085,8 @@ public sealed class MainForm: Form
 		   settings.AdvancedSection.cmv, settings.AdvancedSection.cmw, settings.AdvancedSection.cmx, settings.AdvancedSection.cmy);
 		if (placement.bda(32))
 		{
-			int width = placement.bct < 1 ? 400 : Math.Max(
-			   MinimumSize.Width, placement.bct);
+			int width = placement.BoundsWidth < 1 ? 400 : Math.Max(
+			   MinimumSize.Width, placement.BoundsWidth);
 			int height = placement.bcu < 1 ? 300 : Math.Max(
 			   MinimumSize.Height, placement.bcu);
 			StartPosition = FormStartPosition.Manual;

@@ -7,7 +7,7 @@ public class WindowPlacement
 {
 	public int BoundsX;
 	public int BoundsY;
-	public int bct;
+	public int BoundsWidth;
 	public int bcu;
 	public int bcv;
 	public double bcw;
@@ -28,7 +28,7 @@ public class WindowPlacement
 	{
 		BoundsX = bounds.X;
 		BoundsY = bounds.Y;
-		bct = bounds.Width;
+		BoundsWidth = bounds.Width;
 		bcu = bounds.Height;
 	}
 
@@ -44,9 +44,9 @@ public class WindowPlacement
 		Rectangle area = (bcv >= 0 && bcv < screens.Length ? screens[bcv] : Screen.PrimaryScreen).WorkingArea;
 		BoundsX = area.X + (int)bcw;
 		BoundsY = area.Y + (int)bcx;
-		bct = (int)bcy;
+		BoundsWidth = (int)bcy;
 		bcu = (int)bcz;
-		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, BoundsY, bct, bcu));
+		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, BoundsY, BoundsWidth, bcu));
 		return shown.Width >= visible && shown.Height >= visible;
 	}
 
@@ -54,7 +54,7 @@ public class WindowPlacement
 	public void bda()
 	{
 		Screen[] screens = Screen.AllScreens;
-		Rectangle bounds = new Rectangle(BoundsX, BoundsY, bct, bcu);
+		Rectangle bounds = new Rectangle(BoundsX, BoundsY, BoundsWidth, bcu);
 		Screen screen = Screen.FromRectangle(bounds);
 		bcv = 0;
 		for (int i = 0; i < screens.Length; i++)
@@ -66,7 +66,7 @@ public class WindowPlacement
 		}
 		bcw = BoundsX - screen.WorkingArea.X;
 		bcx = BoundsY - screen.WorkingArea.Y;
-		bcy = bct;
+		bcy = BoundsWidth;
 		bcz = bcu;
 	}
 }
