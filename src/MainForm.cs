@@ -1087,8 +1087,8 @@ public sealed class MainForm: Form
 		{
 			int width = placement.BoundsWidth < 1 ? 400 : Math.Max(
 			   MinimumSize.Width, placement.BoundsWidth);
-			int height = placement.bcu < 1 ? 300 : Math.Max(
-			   MinimumSize.Height, placement.bcu);
+			int height = placement.BoundsHeight < 1 ? 300 : Math.Max(
+			   MinimumSize.Height, placement.BoundsHeight);
 			StartPosition = FormStartPosition.Manual;
 			WindowState = settings.AdvancedSection.cmt;
 			Bounds = new Rectangle(placement.BoundsX, placement.BoundsY, width, height);

@@ -8,7 +8,7 @@ public class WindowPlacement
 	public int BoundsX;
 	public int BoundsY;
 	public int BoundsWidth;
-	public int bcu;
+	public int BoundsHeight;
 	public int bcv;
 	public double bcw;
 	public double bcx;
@@ -29,7 +29,7 @@ public class WindowPlacement
 		BoundsX = bounds.X;
 		BoundsY = bounds.Y;
 		BoundsWidth = bounds.Width;
-		bcu = bounds.Height;
+		BoundsHeight = bounds.Height;
 	}
 
 	// Works out the screen rectangle from the kept values; true when they were set and at least
@@ -45,8 +45,8 @@ public class WindowPlacement
 		BoundsX = area.X + (int)bcw;
 		BoundsY = area.Y + (int)bcx;
 		BoundsWidth = (int)bcy;
-		bcu = (int)bcz;
-		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, BoundsY, BoundsWidth, bcu));
+		BoundsHeight = (int)bcz;
+		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, BoundsY, BoundsWidth, BoundsHeight));
 		return shown.Width >= visible && shown.Height >= visible;
 	}
 
@@ -54,7 +54,7 @@ public class WindowPlacement
 	public void bda()
 	{
 		Screen[] screens = Screen.AllScreens;
-		Rectangle bounds = new Rectangle(BoundsX, BoundsY, BoundsWidth, bcu);
+		Rectangle bounds = new Rectangle(BoundsX, BoundsY, BoundsWidth, BoundsHeight);
 		Screen screen = Screen.FromRectangle(bounds);
 		bcv = 0;
 		for (int i = 0; i < screens.Length; i++)
@@ -67,6 +67,6 @@ public class WindowPlacement
 		bcw = BoundsX - screen.WorkingArea.X;
 		bcx = BoundsY - screen.WorkingArea.Y;
 		bcy = BoundsWidth;
-		bcz = bcu;
+		bcz = BoundsHeight;
 	}
 }
