@@ -1130,7 +1130,7 @@ public sealed class MainForm: Form
 	{
 		var placement = new WindowPlacement(Bounds);
 		placement.bda();
-		settings.AdvancedSection.cmu = placement.bcv;
+		settings.AdvancedSection.cmu = placement.Monitor;
 		settings.AdvancedSection.cmv = placement.bcw;
 		settings.AdvancedSection.cmw = placement.bcx;
 		settings.AdvancedSection.cmx = placement.bcy;

@@ -9,7 +9,7 @@ public class WindowPlacement
 	public int BoundsY;
 	public int BoundsWidth;
 	public int BoundsHeight;
-	public int bcv;
+	public int Monitor;
 	public double bcw;
 	public double bcx;
 	public double bcy;
@@ -17,7 +17,7 @@ public class WindowPlacement
 
 	public WindowPlacement(int monitor, double left, double top, double width, double height)
 	{
-		bcv = monitor;
+		Monitor = monitor;
 		bcw = left;
 		bcx = top;
 		bcy = width;
@@ -41,7 +41,7 @@ public class WindowPlacement
 			return false;
 		}
 		Screen[] screens = Screen.AllScreens;
-		Rectangle area = (bcv >= 0 && bcv < screens.Length ? screens[bcv] : Screen.PrimaryScreen).WorkingArea;
+		Rectangle area = (Monitor >= 0 && Monitor < screens.Length ? screens[Monitor] : Screen.PrimaryScreen).WorkingArea;
 		BoundsX = area.X + (int)bcw;
 		BoundsY = area.Y + (int)bcx;
 		BoundsWidth = (int)bcy;
@@ -56,12 +56,12 @@ public class WindowPlacement
 		Screen[] screens = Screen.AllScreens;
 		Rectangle bounds = new Rectangle(BoundsX, BoundsY, BoundsWidth, BoundsHeight);
 		Screen screen = Screen.FromRectangle(bounds);
-		bcv = 0;
+		Monitor = 0;
 		for (int i = 0; i < screens.Length; i++)
 		{
 			if (screens[i].Bounds == screen.Bounds)
 			{
-				bcv = i;
+				Monitor = i;
 			}
 		}
 		bcw = BoundsX - screen.WorkingArea.X;
