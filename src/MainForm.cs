@@ -1131,7 +1131,7 @@ public sealed class MainForm: Form
 		var placement = new WindowPlacement(Bounds);
 		placement.bda();
 		settings.AdvancedSection.cmu = placement.Monitor;
-		settings.AdvancedSection.cmv = placement.bcw;
+		settings.AdvancedSection.cmv = placement.Left;
 		settings.AdvancedSection.cmw = placement.bcx;
 		settings.AdvancedSection.cmx = placement.bcy;
 		settings.AdvancedSection.cmy = placement.bcz;

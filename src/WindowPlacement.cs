@@ -10,7 +10,7 @@ public class WindowPlacement
 	public int BoundsWidth;
 	public int BoundsHeight;
 	public int Monitor;
-	public double bcw;
+	public double Left;
 	public double bcx;
 	public double bcy;
 	public double bcz;
@@ -18,7 +18,7 @@ public class WindowPlacement
 	public WindowPlacement(int monitor, double left, double top, double width, double height)
 	{
 		Monitor = monitor;
-		bcw = left;
+		Left = left;
 		bcx = top;
 		bcy = width;
 		bcz = height;
@@ -36,13 +36,13 @@ public class WindowPlacement
 	// `visible` pixels of the window each way lie on the monitor.
 	public bool bda(int visible)
 	{
-		if (bcw == double.MinValue || bcx == double.MinValue || bcy == double.MinValue || bcz == double.MinValue)
+		if (Left == double.MinValue || bcx == double.MinValue || bcy == double.MinValue || bcz == double.MinValue)
 		{
 			return false;
 		}
 		Screen[] screens = Screen.AllScreens;
 		Rectangle area = (Monitor >= 0 && Monitor < screens.Length ? screens[Monitor] : Screen.PrimaryScreen).WorkingArea;
-		BoundsX = area.X + (int)bcw;
+		BoundsX = area.X + (int)Left;
 		BoundsY = area.Y + (int)bcx;
 		BoundsWidth = (int)bcy;
 		BoundsHeight = (int)bcz;
@@ -64,7 +64,7 @@ public class WindowPlacement
 				Monitor = i;
 			}
 		}
-		bcw = BoundsX - screen.WorkingArea.X;
+		Left = BoundsX - screen.WorkingArea.X;
 		bcx = BoundsY - screen.WorkingArea.Y;
 		bcy = BoundsWidth;
 		bcz = BoundsHeight;
