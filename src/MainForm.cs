@@ -1132,7 +1132,7 @@ public sealed class MainForm: Form
 		placement.bda();
 		settings.AdvancedSection.cmu = placement.Monitor;
 		settings.AdvancedSection.cmv = placement.Left;
-		settings.AdvancedSection.cmw = placement.bcx;
+		settings.AdvancedSection.cmw = placement.Top;
 		settings.AdvancedSection.cmx = placement.bcy;
 		settings.AdvancedSection.cmy = placement.bcz;
 		settings.AdvancedSection.cmt = WindowState;

@@ -11,7 +11,7 @@ public class WindowPlacement
 	public int BoundsHeight;
 	public int Monitor;
 	public double Left;
-	public double bcx;
+	public double Top;
 	public double bcy;
 	public double bcz;
 
@@ -19,7 +19,7 @@ public class WindowPlacement
 	{
 		Monitor = monitor;
 		Left = left;
-		bcx = top;
+		Top = top;
 		bcy = width;
 		bcz = height;
 	}
@@ -36,14 +36,14 @@ public class WindowPlacement
 	// `visible` pixels of the window each way lie on the monitor.
 	public bool bda(int visible)
 	{
-		if (Left == double.MinValue || bcx == double.MinValue || bcy == double.MinValue || bcz == double.MinValue)
+		if (Left == double.MinValue || Top == double.MinValue || bcy == double.MinValue || bcz == double.MinValue)
 		{
 			return false;
 		}
 		Screen[] screens = Screen.AllScreens;
 		Rectangle area = (Monitor >= 0 && Monitor < screens.Length ? screens[Monitor] : Screen.PrimaryScreen).WorkingArea;
 		BoundsX = area.X + (int)Left;
-		BoundsY = area.Y + (int)bcx;
+		BoundsY = area.Y + (int)Top;
 		BoundsWidth = (int)bcy;
 		BoundsHeight = (int)bcz;
 		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, BoundsY, BoundsWidth, BoundsHeight));
@@ -65,7 +65,7 @@ public class WindowPlacement
 			}
 		}
 		Left = BoundsX - screen.WorkingArea.X;
-		bcx = BoundsY - screen.WorkingArea.Y;
+		Top = BoundsY - screen.WorkingArea.Y;
 		bcy = BoundsWidth;
 		bcz = BoundsHeight;
 	}
