@@ -1133,7 +1133,7 @@ public sealed class MainForm: Form
 		settings.AdvancedSection.cmu = placement.Monitor;
 		settings.AdvancedSection.cmv = placement.Left;
 		settings.AdvancedSection.cmw = placement.Top;
-		settings.AdvancedSection.cmx = placement.bcy;
+		settings.AdvancedSection.cmx = placement.Width;
 		settings.AdvancedSection.cmy = placement.bcz;
 		settings.AdvancedSection.cmt = WindowState;
 	}

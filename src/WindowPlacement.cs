@@ -12,7 +12,7 @@ public class WindowPlacement
 	public int Monitor;
 	public double Left;
 	public double Top;
-	public double bcy;
+	public double Width;
 	public double bcz;
 
 	public WindowPlacement(int monitor, double left, double top, double width, double height)
@@ -20,7 +20,7 @@ public class WindowPlacement
 		Monitor = monitor;
 		Left = left;
 		Top = top;
-		bcy = width;
+		Width = width;
 		bcz = height;
 	}
 
@@ -36,7 +36,7 @@ public class WindowPlacement
 	// `visible` pixels of the window each way lie on the monitor.
 	public bool bda(int visible)
 	{
-		if (Left == double.MinValue || Top == double.MinValue || bcy == double.MinValue || bcz == double.MinValue)
+		if (Left == double.MinValue || Top == double.MinValue || Width == double.MinValue || bcz == double.MinValue)
 		{
 			return false;
 		}
@@ -44,7 +44,7 @@ public class WindowPlacement
 		Rectangle area = (Monitor >= 0 && Monitor < screens.Length ? screens[Monitor] : Screen.PrimaryScreen).WorkingArea;
 		BoundsX = area.X + (int)Left;
 		BoundsY = area.Y + (int)Top;
-		BoundsWidth = (int)bcy;
+		BoundsWidth = (int)Width;
 		BoundsHeight = (int)bcz;
 		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, BoundsY, BoundsWidth, BoundsHeight));
 		return shown.Width >= visible && shown.Height >= visible;
@@ -66,7 +66,7 @@ public class WindowPlacement
 		}
 		Left = BoundsX - screen.WorkingArea.X;
 		Top = BoundsY - screen.WorkingArea.Y;
-		bcy = BoundsWidth;
+		Width = BoundsWidth;
 		bcz = BoundsHeight;
 	}
 }
