@@ -1134,7 +1134,7 @@ public sealed class MainForm: Form
 		settings.AdvancedSection.cmv = placement.Left;
 		settings.AdvancedSection.cmw = placement.Top;
 		settings.AdvancedSection.cmx = placement.Width;
-		settings.AdvancedSection.cmy = placement.bcz;
+		settings.AdvancedSection.cmy = placement.Height;
 		settings.AdvancedSection.cmt = WindowState;
 	}
 

@@ -13,7 +13,7 @@ public class WindowPlacement
 	public double Left;
 	public double Top;
 	public double Width;
-	public double bcz;
+	public double Height;
 
 	public WindowPlacement(int monitor, double left, double top, double width, double height)
 	{
@@ -21,7 +21,7 @@ public class WindowPlacement
 		Left = left;
 		Top = top;
 		Width = width;
-		bcz = height;
+		Height = height;
 	}
 
 	public WindowPlacement(Rectangle bounds)
@@ -36,7 +36,7 @@ public class WindowPlacement
 	// `visible` pixels of the window each way lie on the monitor.
 	public bool bda(int visible)
 	{
-		if (Left == double.MinValue || Top == double.MinValue || Width == double.MinValue || bcz == double.MinValue)
+		if (Left == double.MinValue || Top == double.MinValue || Width == double.MinValue || Height == double.MinValue)
 		{
 			return false;
 		}
@@ -45,7 +45,7 @@ public class WindowPlacement
 		BoundsX = area.X + (int)Left;
 		BoundsY = area.Y + (int)Top;
 		BoundsWidth = (int)Width;
-		BoundsHeight = (int)bcz;
+		BoundsHeight = (int)Height;
 		Rectangle shown = Rectangle.Intersect(area, new Rectangle(BoundsX, BoundsY, BoundsWidth, BoundsHeight));
 		return shown.Width >= visible && shown.Height >= visible;
 	}
@@ -67,6 +67,6 @@ public class WindowPlacement
 		Left = BoundsX - screen.WorkingArea.X;
 		Top = BoundsY - screen.WorkingArea.Y;
 		Width = BoundsWidth;
-		bcz = BoundsHeight;
+		Height = BoundsHeight;
 	}
 }
