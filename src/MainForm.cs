@@ -1083,7 +1083,7 @@ public sealed class MainForm: Form
 	{
 		var placement = new WindowPlacement(settings.AdvancedSection.cmu,
 		   settings.AdvancedSection.cmv, settings.AdvancedSection.cmw, settings.AdvancedSection.cmx, settings.AdvancedSection.cmy);
-		if (placement.bda(32))
+		if (placement.ComputeBounds(32))
 		{
 			int width = placement.BoundsWidth < 1 ? 400 : Math.Max(
 			   MinimumSize.Width, placement.BoundsWidth);

@@ -34,7 +34,7 @@ public class WindowPlacement
 
 	// Works out the screen rectangle from the kept values; true when they were set and at least
 	// `visible` pixels of the window each way lie on the monitor.
-	public bool bda(int visible)
+	public bool ComputeBounds(int visible)
 	{
 		if (Left == double.MinValue || Top == double.MinValue || Width == double.MinValue || Height == double.MinValue)
 		{
