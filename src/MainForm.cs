@@ -1129,7 +1129,7 @@ public sealed class MainForm: Form
 	private void OnServiceUnload()
 	{
 		var placement = new WindowPlacement(Bounds);
-		placement.bda();
+		placement.ComputePlacement();
 		settings.AdvancedSection.cmu = placement.Monitor;
 		settings.AdvancedSection.cmv = placement.Left;
 		settings.AdvancedSection.cmw = placement.Top;

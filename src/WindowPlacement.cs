@@ -51,7 +51,7 @@ public class WindowPlacement
 	}
 
 	// Works out the values to keep from the screen rectangle.
-	public void bda()
+	public void ComputePlacement()
 	{
 		Screen[] screens = Screen.AllScreens;
 		Rectangle bounds = new Rectangle(BoundsX, BoundsY, BoundsWidth, BoundsHeight);
