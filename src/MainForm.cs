@@ -902,7 +902,7 @@ public sealed class MainForm: Form
 	private void OnZoomOutClick(object sender, EventArgs e)
 	{
 		int current = (int)(100.0 * settings.AdvancedSection.cne);
-		int target = Math.Max(statusZoomSlider.duv().Minimum, current - 5);
+		int target = Math.Max(statusZoomSlider.GetTrackBar().Minimum, current - 5);
 		if (Math.Abs(current - target) < 1)
 		{
 			return;
@@ -914,7 +914,7 @@ public sealed class MainForm: Form
 	private void OnZoomInClick(object sender, EventArgs e)
 	{
 		int current = (int)(100.0 * settings.AdvancedSection.cne);
-		int target = Math.Min(statusZoomSlider.duv().Maximum, current + 5);
+		int target = Math.Min(statusZoomSlider.GetTrackBar().Maximum, current + 5);
 		if (Math.Abs(current - target) < 1)
 		{
 			return;
@@ -926,7 +926,7 @@ public sealed class MainForm: Form
 	private void OnZoomSliderValueChanged(object sender, EventArgs e)
 	{
 		int current = (int)(100.0 * settings.AdvancedSection.cne);
-		int target = statusZoomSlider.duv().Value;
+		int target = statusZoomSlider.GetTrackBar().Value;
 		if (Math.Abs(target - current) < 1)
 		{
 			return;
@@ -1120,10 +1120,10 @@ public sealed class MainForm: Form
 	private void ApplyZoom()
 	{
 		int percent = (int)(100.0 * settings.AdvancedSection.cne);
-		statusZoomSlider.duv().Value = Math.Min(Math.Max(
-		   statusZoomSlider.duv().Minimum, percent), statusZoomSlider.duv().Maximum);
+		statusZoomSlider.GetTrackBar().Value = Math.Min(Math.Max(
+		   statusZoomSlider.GetTrackBar().Minimum, percent), statusZoomSlider.GetTrackBar().Maximum);
 		statusZoomFigure.Text = percent + "%";
-		editor.ZoomFactor = 0.01f * statusZoomSlider.duv().Value;
+		editor.ZoomFactor = 0.01f * statusZoomSlider.GetTrackBar().Value;
 	}
 
 	private void OnServiceUnload()

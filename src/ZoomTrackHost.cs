@@ -8,7 +8,7 @@ public class ZoomTrackHost : ToolStripControlHost
 	{
 	}
 
-	public TrackBar duv()
+	public TrackBar GetTrackBar()
 	{
 		return (TrackBar)Control;
 	}

@@ -157,7 +157,7 @@ public class EditorViewTests
 			h.Click("zoom200Menu");
 			Assert.Equal(2f, h.Editor.ZoomFactor, 2);
 			Assert.Equal("200%", figure.Text);
-			((ZoomTrackHost)h.Item("statusZoomSlider")).duv().Value = 150;
+			((ZoomTrackHost)h.Item("statusZoomSlider")).GetTrackBar().Value = 150;
 			Assert.Equal(1.5f, h.Editor.ZoomFactor, 2);
 			h.Click("statusPlusButton");
 			Assert.Equal("155%", figure.Text);
