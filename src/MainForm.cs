@@ -797,7 +797,7 @@ public sealed class MainForm: Form
 		}
 	}
 
-	private void OnSaveAsClick(object sender, EventArgs e)
+	private void OnSaveClick(object sender, EventArgs e)
 	{
 		TrySave(true);
 	}
@@ -991,7 +991,7 @@ public sealed class MainForm: Form
 		mainMenu.vk().aem = true;
 		mainMenu.vk().aek = 3;
 		saveAsMenu.Click += editor.OnSaveAsClick;
-		saveMenu.Click += OnSaveAsClick;
+		saveMenu.Click += OnSaveClick;
 		printMenu.Click += editor.OnPrintClick;
 		exitMenu.Click += OnExitClick;
 		editMenu.DropDownOpening += OnEditMenuOpening;
@@ -1032,7 +1032,7 @@ public sealed class MainForm: Form
 		toolStrip.GetRenderer().aem = true;
 		toolStrip.GetRenderer().aek = 3;
 		tsSaveAsMenu.Click += editor.OnSaveAsClick;
-		tsSaveMenu.Click += OnSaveAsClick;
+		tsSaveMenu.Click += OnSaveClick;
 		tsPrintMenu.Click += editor.OnPrintClick;
 		tsEditMenu.DropDownOpening += OnEditMenuOpening;
 		tsUndoMenu.Click += editor.OnUndoClick;
