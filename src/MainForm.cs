@@ -139,7 +139,7 @@ public sealed class MainForm: Form
 		editor.TextChanged += OnEditorTextChanged;
 		editor.SelectionChanged += OnEditorSelectionChanged;
 		editor.KeyDown += OnEditorKeyDown;
-		OnServiceLoad();
+		LoadWindowSettings();
 		autoSaveTimer.dda(OnAutoSaveTick);
 		Visible = false;
 	}
@@ -1079,7 +1079,7 @@ public sealed class MainForm: Form
 		statusZoomFigure.Click += OnZoomResetClick;
 	}
 
-	private void OnServiceLoad()
+	private void LoadWindowSettings()
 	{
 		var placement = new WindowPlacement(settings.AdvancedSection.cmu,
 		   settings.AdvancedSection.cmv, settings.AdvancedSection.cmw, settings.AdvancedSection.cmx, settings.AdvancedSection.cmy);
