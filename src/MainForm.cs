@@ -977,7 +977,7 @@ public sealed class MainForm: Form
 	{
 		if (startupMode == 0)
 		{
-			OnServiceUnload();
+			SaveWindowSettings();
 			if (!TrySave(true))
 			{
 				e.Cancel = true;
@@ -1126,7 +1126,7 @@ public sealed class MainForm: Form
 		editor.ZoomFactor = 0.01f * statusZoomSlider.GetTrackBar().Value;
 	}
 
-	private void OnServiceUnload()
+	private void SaveWindowSettings()
 	{
 		var placement = new WindowPlacement(Bounds);
 		placement.ComputePlacement();
