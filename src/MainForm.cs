@@ -1163,9 +1163,9 @@ public sealed class MainForm: Form
 
 		if (showError)
 		{
-			var fg = "Warning";
+			var caption = "Warning";
 			var bg = "The changes to your file could not be saved.";
-			MessageBox.Show(bg, fg, MessageBoxButtons.OK,
+			MessageBox.Show(bg, caption, MessageBoxButtons.OK,
 			   MessageBoxIcon.Hand);
 		}
 		return false;
