@@ -1164,8 +1164,8 @@ public sealed class MainForm: Form
 		if (showError)
 		{
 			var caption = "Warning";
-			var bg = "The changes to your file could not be saved.";
-			MessageBox.Show(bg, caption, MessageBoxButtons.OK,
+			var message = "The changes to your file could not be saved.";
+			MessageBox.Show(message, caption, MessageBoxButtons.OK,
 			   MessageBoxIcon.Hand);
 		}
 		return false;
