@@ -348,7 +348,7 @@ public sealed class PageSelectDialog : Form
 				line = installerContents.ReadLine();
 				if (!string.IsNullOrEmpty(line)) {
 					foundLine = -1;
-					if (SU.DoesLineContainStr(line, installLocation, foundEnvVar, createShortcuts, true, ref foundLine)) {
+					if (StringUtils.DoesLineContainStr(line, installLocation, foundEnvVar, createShortcuts, true, ref foundLine)) {
 						return true;
 					}
 				}

@@ -1,7 +1,7 @@
 using System;
 
 // String helpers of the text search.
-public static class SU
+public static class StringUtils
 {
 	// Whether text occurs in line, ignoring case or not, as a whole word or anywhere. The search starts at the start of
 	// the line (fromStart) or just after position; position gets the index of the match.
