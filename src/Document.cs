@@ -8,7 +8,7 @@ public class Document
 		this.path = path;
 	}
 
-	public string GetInstallPath()
+	public string GetPath()
 	{
 		return path;
 	}

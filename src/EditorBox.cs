@@ -22,7 +22,7 @@ public class EditorBox : PrintableRichTextBox
 		Font = settings.AdvancedSection.EditorFont;
 		ForeColor = settings.AdvancedSection.ForegroundColor;
 		BackColor = settings.AdvancedSection.BackgroundColor;
-		string path = document.GetInstallPath();
+		string path = document.GetPath();
 		Text = File.Exists(path) ? File.ReadAllText(path) : string.Empty;
 		ClearUndo();
 		ZoomFactor = zoom;
@@ -33,7 +33,7 @@ public class EditorBox : PrintableRichTextBox
 	{
 		try
 		{
-			File.WriteAllText(document.GetInstallPath(), Text.Replace("\n", Environment.NewLine));
+			File.WriteAllText(document.GetPath(), Text.Replace("\n", Environment.NewLine));
 			return true;
 		}
 		catch
@@ -53,8 +53,8 @@ public class EditorBox : PrintableRichTextBox
 		}
 		using (SaveFileDialog dialog = new SaveFileDialog())
 		{
-			dialog.FileName = Path.GetFileName(document.GetInstallPath());
-			dialog.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(document.GetInstallPath()));
+			dialog.FileName = Path.GetFileName(document.GetPath());
+			dialog.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(document.GetPath()));
 			if (dialog.ShowDialog() != DialogResult.OK)
 			{
 				return;

@@ -320,13 +320,13 @@ public sealed class PageSelectDialog : Form
 
 	private Boolean CheckInstall(Document installInfo, String installLocation, Boolean createShortcuts, Boolean addToPath)
 	{
-		if (installInfo == null || String.IsNullOrEmpty(installInfo.GetInstallPath()) || !File.Exists(installInfo.GetInstallPath())) {
+		if (installInfo == null || String.IsNullOrEmpty(installInfo.GetPath()) || !File.Exists(installInfo.GetPath())) {
 			return false;
 		}
 
 		StreamReader installerContents = null;
 		try {
-			installerContents = File.OpenText(installInfo.GetInstallPath());
+			installerContents = File.OpenText(installInfo.GetPath());
 			if (installerContents == null) {
 				return false;
 			}
