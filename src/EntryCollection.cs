@@ -17,7 +17,7 @@ public class EntryCollection
 		return environment;
 	}
 
-	public int GetSEInstallerCount()
+	public int GetDocumentCount()
 	{
 		return documents.Count;
 	}

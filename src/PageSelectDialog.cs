@@ -260,29 +260,29 @@ public sealed class PageSelectDialog : Form
 
 		this.cancelled = false;
 		progressBar.Minimum = 0;
-		progressBar.Maximum = installerInfo.GetSEInstallerCount();
+		progressBar.Maximum = installerInfo.GetDocumentCount();
 		progressBar.Value = 0;
 		btnCancel.Enabled = false;
 		btnInstall.Text = "Install";
 		launcherInfo.SetSEInstallerCount(false);
 
-		for (Int32 index = 0; index < installerInfo.GetSEInstallerCount(); ++index) {
+		for (Int32 index = 0; index < installerInfo.GetDocumentCount(); ++index) {
 			Application.DoEvents();
 			if (this.cancelled) {
 				break;
 			}
 			progressBar.Value = index;
-			lblProgress.Text = "Installed " + (index + 1) + " of " + installerInfo.GetSEInstallerCount();
+			lblProgress.Text = "Installed " + (index + 1) + " of " + installerInfo.GetDocumentCount();
 			if (CheckInstall(installerInfo.GetSEInstaller(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
 				launcherInfo.AddSEInstaller(installerInfo.GetSEInstaller(index));
 			}
 		}
 
-		progressBar.Value = installerInfo.GetSEInstallerCount();
+		progressBar.Value = installerInfo.GetDocumentCount();
 		btnCancel.Enabled = true;
 		btnInstall.Text = "Install";
-		lblProgress.Text = launcherInfo.GetSEInstallerCount() + " installations found";
-		if (launcherInfo.GetSEInstallerCount() > 0) {
+		lblProgress.Text = launcherInfo.GetDocumentCount() + " installations found";
+		if (launcherInfo.GetDocumentCount() > 0) {
 			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}

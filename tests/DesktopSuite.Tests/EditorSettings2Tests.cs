@@ -122,7 +122,7 @@ public class EditorSettings2Tests
 			dialog.Controls[0].Controls["comboInstallLocation"].Text = "beta";
 			run.PerformClick();
 			Assert.Equal(DialogResult.OK, dialog.DialogResult);
-			Assert.Equal(1, dialog.GetResults().GetSEInstallerCount());
+			Assert.Equal(1, dialog.GetResults().GetDocumentCount());
 			Assert.Equal(h.File, dialog.GetResults().GetSEInstaller(0).GetPath());
 		}
 	}
