@@ -22,7 +22,7 @@ public class EntryCollection
 		return documents.Count;
 	}
 
-	public Document GetSEInstaller(int index)
+	public Document GetDocument(int index)
 	{
 		return documents[index];
 	}

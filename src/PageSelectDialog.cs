@@ -273,8 +273,8 @@ public sealed class PageSelectDialog : Form
 			}
 			progressBar.Value = index;
 			lblProgress.Text = "Installed " + (index + 1) + " of " + installerInfo.GetDocumentCount();
-			if (CheckInstall(installerInfo.GetSEInstaller(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
-				launcherInfo.AddSEInstaller(installerInfo.GetSEInstaller(index));
+			if (CheckInstall(installerInfo.GetDocument(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
+				launcherInfo.AddSEInstaller(installerInfo.GetDocument(index));
 			}
 		}
 

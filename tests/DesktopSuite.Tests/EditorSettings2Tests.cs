@@ -123,7 +123,7 @@ public class EditorSettings2Tests
 			run.PerformClick();
 			Assert.Equal(DialogResult.OK, dialog.DialogResult);
 			Assert.Equal(1, dialog.GetResults().GetDocumentCount());
-			Assert.Equal(h.File, dialog.GetResults().GetSEInstaller(0).GetPath());
+			Assert.Equal(h.File, dialog.GetResults().GetDocument(0).GetPath());
 		}
 	}
 }
