@@ -27,7 +27,7 @@ public class EntryCollection
 		return documents[index];
 	}
 
-	public void AddSEInstaller(Document document)
+	public void AddDocument(Document document)
 	{
 		documents.Add(document);
 	}

@@ -274,7 +274,7 @@ public sealed class PageSelectDialog : Form
 			progressBar.Value = index;
 			lblProgress.Text = "Installed " + (index + 1) + " of " + installerInfo.GetDocumentCount();
 			if (CheckInstall(installerInfo.GetDocument(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
-				launcherInfo.AddSEInstaller(installerInfo.GetDocument(index));
+				launcherInfo.AddDocument(installerInfo.GetDocument(index));
 			}
 		}
 

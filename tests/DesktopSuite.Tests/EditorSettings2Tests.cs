@@ -110,7 +110,7 @@ public class EditorSettings2Tests
 			EntryCollection documents = new EntryCollection(null, false);
 			foreach (string file in new[] { h.File, other, Path.Combine(h.Folder, "none.txt") })
 			{
-				documents.AddSEInstaller(new Document(file));
+				documents.AddDocument(new Document(file));
 			}
 			PageSelectDialog dialog = new PageSelectDialog();
 			dialog.LoadSources(documents, new List<string> { "delta", "beta" }, false, true);
