@@ -33,7 +33,7 @@ public class EntryCollection
 	}
 
 	// Empties the set.
-	public void SetSEInstallerCount(bool keep)
+	public void Clear(bool keep)
 	{
 		documents.Clear();
 	}

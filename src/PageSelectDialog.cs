@@ -264,7 +264,7 @@ public sealed class PageSelectDialog : Form
 		progressBar.Value = 0;
 		btnCancel.Enabled = false;
 		btnInstall.Text = "Install";
-		launcherInfo.SetSEInstallerCount(false);
+		launcherInfo.Clear(false);
 
 		for (Int32 index = 0; index < installerInfo.GetDocumentCount(); ++index) {
 			Application.DoEvents();
