@@ -17,7 +17,7 @@ public sealed class PageSelectDialog : Form
 	private TableLayoutPanel tableLayoutPanel1;
 	private ProgressBar progressBar;
 	private Label lblProgress;
-	private EntryCollection installerInfo;
+	private EntryCollection documents;
 	private EntryCollection launcherInfo;
 	private bool cancelled = false;
 
@@ -260,25 +260,25 @@ public sealed class PageSelectDialog : Form
 
 		this.cancelled = false;
 		progressBar.Minimum = 0;
-		progressBar.Maximum = installerInfo.GetDocumentCount();
+		progressBar.Maximum = documents.GetDocumentCount();
 		progressBar.Value = 0;
 		btnCancel.Enabled = false;
 		btnInstall.Text = "Install";
 		launcherInfo.Clear(false);
 
-		for (Int32 index = 0; index < installerInfo.GetDocumentCount(); ++index) {
+		for (Int32 index = 0; index < documents.GetDocumentCount(); ++index) {
 			Application.DoEvents();
 			if (this.cancelled) {
 				break;
 			}
 			progressBar.Value = index;
-			lblProgress.Text = "Installed " + (index + 1) + " of " + installerInfo.GetDocumentCount();
-			if (CheckInstall(installerInfo.GetDocument(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
-				launcherInfo.AddDocument(installerInfo.GetDocument(index));
+			lblProgress.Text = "Installed " + (index + 1) + " of " + documents.GetDocumentCount();
+			if (CheckInstall(documents.GetDocument(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
+				launcherInfo.AddDocument(documents.GetDocument(index));
 			}
 		}
 
-		progressBar.Value = installerInfo.GetDocumentCount();
+		progressBar.Value = documents.GetDocumentCount();
 		btnCancel.Enabled = true;
 		btnInstall.Text = "Install";
 		lblProgress.Text = launcherInfo.GetDocumentCount() + " installations found";
@@ -300,7 +300,7 @@ public sealed class PageSelectDialog : Form
 
 	public void LoadSources(EntryCollection installerInfo, List<String> installLocations, Boolean addToPath, Boolean createShortcuts)
 	{
-		this.installerInfo = installerInfo;
+		this.documents = installerInfo;
 		this.launcherInfo = new EntryCollection(installerInfo.GetEnvironment(), false);
 
 		comboInstallLocation.BeginUpdate();
