@@ -18,7 +18,7 @@ public sealed class PageSelectDialog : Form
 	private ProgressBar progressBar;
 	private Label lblProgress;
 	private EntryCollection documents;
-	private EntryCollection launcherInfo;
+	private EntryCollection results;
 	private bool cancelled = false;
 
 	public PageSelectDialog()
@@ -191,7 +191,7 @@ public sealed class PageSelectDialog : Form
 
 	public EntryCollection GetResults()
 	{
-		return launcherInfo;
+		return results;
 	}
 
 	public String GetSearchText()
@@ -264,7 +264,7 @@ public sealed class PageSelectDialog : Form
 		progressBar.Value = 0;
 		btnCancel.Enabled = false;
 		btnInstall.Text = "Install";
-		launcherInfo.Clear(false);
+		results.Clear(false);
 
 		for (Int32 index = 0; index < documents.GetDocumentCount(); ++index) {
 			Application.DoEvents();
@@ -274,15 +274,15 @@ public sealed class PageSelectDialog : Form
 			progressBar.Value = index;
 			lblProgress.Text = "Installed " + (index + 1) + " of " + documents.GetDocumentCount();
 			if (CheckInstall(documents.GetDocument(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
-				launcherInfo.AddDocument(documents.GetDocument(index));
+				results.AddDocument(documents.GetDocument(index));
 			}
 		}
 
 		progressBar.Value = documents.GetDocumentCount();
 		btnCancel.Enabled = true;
 		btnInstall.Text = "Install";
-		lblProgress.Text = launcherInfo.GetDocumentCount() + " installations found";
-		if (launcherInfo.GetDocumentCount() > 0) {
+		lblProgress.Text = results.GetDocumentCount() + " installations found";
+		if (results.GetDocumentCount() > 0) {
 			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}
@@ -301,7 +301,7 @@ public sealed class PageSelectDialog : Form
 	public void LoadSources(EntryCollection installerInfo, List<String> installLocations, Boolean addToPath, Boolean createShortcuts)
 	{
 		this.documents = installerInfo;
-		this.launcherInfo = new EntryCollection(installerInfo.GetEnvironment(), false);
+		this.results = new EntryCollection(installerInfo.GetEnvironment(), false);
 
 		comboInstallLocation.BeginUpdate();
 		comboInstallLocation.Items.Clear();
