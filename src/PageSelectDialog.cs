@@ -224,7 +224,7 @@ public sealed class PageSelectDialog : Form
 		return chkCreateShortcuts.Checked;
 	}
 
-	private Boolean IsInstallInProgress()
+	private Boolean IsSearchInProgress()
 	{
 		return !btnCancel.Enabled;
 	}
@@ -290,7 +290,7 @@ public sealed class PageSelectDialog : Form
 
 	private void OnCancelClicked(object sender, EventArgs e)
 	{
-		if (IsInstallInProgress()) {
+		if (IsSearchInProgress()) {
 			this.cancelled = true;
 		} else {
 			this.DialogResult = DialogResult.Cancel;
