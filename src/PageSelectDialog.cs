@@ -24,7 +24,7 @@ public sealed class PageSelectDialog : Form
 	public PageSelectDialog()
 	{
 		InitializeComponent();
-		comboInstallLocation.KeyDown += new KeyEventHandler(OnInstallLocationKeyDown);
+		comboInstallLocation.KeyDown += new KeyEventHandler(OnSearchTextKeyDown);
 		btnCancel.Click += new EventHandler(BtnInstall_Click);
 		btnInstall.Click += new EventHandler(OnCancelClicked);
 	}
@@ -237,7 +237,7 @@ public sealed class PageSelectDialog : Form
 		this.comboInstallLocation.Focus();
 	}
 
-	private void OnInstallLocationKeyDown(object sender, KeyEventArgs e)
+	private void OnSearchTextKeyDown(object sender, KeyEventArgs e)
 	{
 		if (e.KeyCode == Keys.Return) {
 			e.Handled = true;
