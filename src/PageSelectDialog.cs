@@ -25,7 +25,7 @@ public sealed class PageSelectDialog : Form
 	{
 		InitializeComponent();
 		comboInstallLocation.KeyDown += new KeyEventHandler(OnSearchTextKeyDown);
-		btnCancel.Click += new EventHandler(BtnInstall_Click);
+		btnCancel.Click += new EventHandler(OnSearchClicked);
 		btnInstall.Click += new EventHandler(OnCancelClicked);
 	}
 
@@ -242,7 +242,7 @@ public sealed class PageSelectDialog : Form
 		if (e.KeyCode == Keys.Return) {
 			e.Handled = true;
 			e.SuppressKeyPress = true;
-			BtnInstall_Click(sender, null);
+			OnSearchClicked(sender, null);
 		} else if (e.KeyCode == Keys.Escape) {
 			e.Handled = true;
 			e.SuppressKeyPress = true;
@@ -251,7 +251,7 @@ public sealed class PageSelectDialog : Form
 		}
 	}
 
-	private void BtnInstall_Click(object sender, EventArgs e)
+	private void OnSearchClicked(object sender, EventArgs e)
 	{
 		String loc = comboInstallLocation.Text;
 		if (String.IsNullOrEmpty(loc)) {
