@@ -273,7 +273,7 @@ public sealed class PageSelectDialog : Form
 			}
 			progressBar.Value = index;
 			lblProgress.Text = "Installed " + (index + 1) + " of " + documents.GetDocumentCount();
-			if (CheckInstall(documents.GetDocument(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
+			if (ContainsText(documents.GetDocument(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
 				results.AddDocument(documents.GetDocument(index));
 			}
 		}
@@ -318,7 +318,7 @@ public sealed class PageSelectDialog : Form
 		chkCreateShortcuts.Checked = createShortcuts;
 	}
 
-	private Boolean CheckInstall(Document installInfo, String installLocation, Boolean createShortcuts, Boolean addToPath)
+	private Boolean ContainsText(Document installInfo, String installLocation, Boolean createShortcuts, Boolean addToPath)
 	{
 		if (installInfo == null || String.IsNullOrEmpty(installInfo.GetPath()) || !File.Exists(installInfo.GetPath())) {
 			return false;
