@@ -202,8 +202,8 @@ public sealed class PageSelectDialog : Form
 	public List<String> GetSearchHistory()
 	{
 		List<String> list = new List<String>();
-		foreach (String location in comboInstallLocation.Items) {
-			list.Add(location);
+		foreach (String item in comboInstallLocation.Items) {
+			list.Add(item);
 		}
 		String loc = comboInstallLocation.Text;
 		if (!String.IsNullOrEmpty(loc)) {
