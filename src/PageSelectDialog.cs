@@ -205,10 +205,10 @@ public sealed class PageSelectDialog : Form
 		foreach (String item in comboInstallLocation.Items) {
 			list.Add(item);
 		}
-		String loc = comboInstallLocation.Text;
-		if (!String.IsNullOrEmpty(loc)) {
-			if (list.Count < 1 || loc != list[0]) {
-				list.Insert(0, loc);
+		String text = comboInstallLocation.Text;
+		if (!String.IsNullOrEmpty(text)) {
+			if (list.Count < 1 || text != list[0]) {
+				list.Insert(0, text);
 			}
 		}
 		return list;
