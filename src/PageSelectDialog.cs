@@ -253,8 +253,8 @@ public sealed class PageSelectDialog : Form
 
 	private void OnSearchClicked(object sender, EventArgs e)
 	{
-		String loc = comboInstallLocation.Text;
-		if (String.IsNullOrEmpty(loc)) {
+		String text = comboInstallLocation.Text;
+		if (String.IsNullOrEmpty(text)) {
 			return;
 		}
 
@@ -273,7 +273,7 @@ public sealed class PageSelectDialog : Form
 			}
 			progressBar.Value = index;
 			lblProgress.Text = "Installed " + (index + 1) + " of " + documents.GetDocumentCount();
-			if (ContainsText(documents.GetDocument(index), loc, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
+			if (ContainsText(documents.GetDocument(index), text, chkCreateShortcuts.Checked, chkAddToPath.Checked)) {
 				results.AddDocument(documents.GetDocument(index));
 			}
 		}
