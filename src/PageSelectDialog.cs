@@ -298,10 +298,10 @@ public sealed class PageSelectDialog : Form
 		}
 	}
 
-	public void LoadSources(EntryCollection installerInfo, List<String> installLocations, Boolean addToPath, Boolean createShortcuts)
+	public void LoadSources(EntryCollection documents, List<String> installLocations, Boolean addToPath, Boolean createShortcuts)
 	{
-		this.documents = installerInfo;
-		this.results = new EntryCollection(installerInfo.GetEnvironment(), false);
+		this.documents = documents;
+		this.results = new EntryCollection(documents.GetEnvironment(), false);
 
 		comboInstallLocation.BeginUpdate();
 		comboInstallLocation.Items.Clear();
