@@ -298,14 +298,14 @@ public sealed class PageSelectDialog : Form
 		}
 	}
 
-	public void LoadSources(EntryCollection documents, List<String> installLocations, Boolean addToPath, Boolean createShortcuts)
+	public void LoadSources(EntryCollection documents, List<String> history, Boolean addToPath, Boolean createShortcuts)
 	{
 		this.documents = documents;
 		this.results = new EntryCollection(documents.GetEnvironment(), false);
 
 		comboInstallLocation.BeginUpdate();
 		comboInstallLocation.Items.Clear();
-		foreach (String installLocation in installLocations) {
+		foreach (String installLocation in history) {
 			if (!String.IsNullOrEmpty(installLocation)) {
 				comboInstallLocation.Items.Add(installLocation);
 			}
