@@ -298,7 +298,7 @@ public sealed class PageSelectDialog : Form
 		}
 	}
 
-	public void LoadSources(EntryCollection documents, List<String> history, Boolean addToPath, Boolean createShortcuts)
+	public void LoadSources(EntryCollection documents, List<String> history, Boolean caseSensitive, Boolean createShortcuts)
 	{
 		this.documents = documents;
 		this.results = new EntryCollection(documents.GetEnvironment(), false);
@@ -314,7 +314,7 @@ public sealed class PageSelectDialog : Form
 			comboInstallLocation.SelectedIndex = 0;
 		}
 		comboInstallLocation.EndUpdate();
-		chkAddToPath.Checked = addToPath;
+		chkAddToPath.Checked = caseSensitive;
 		chkCreateShortcuts.Checked = createShortcuts;
 	}
 
