@@ -298,7 +298,7 @@ public sealed class PageSelectDialog : Form
 		}
 	}
 
-	public void LoadSources(EntryCollection documents, List<String> history, Boolean caseSensitive, Boolean createShortcuts)
+	public void LoadSources(EntryCollection documents, List<String> history, Boolean caseSensitive, Boolean wholeWord)
 	{
 		this.documents = documents;
 		this.results = new EntryCollection(documents.GetEnvironment(), false);
@@ -315,7 +315,7 @@ public sealed class PageSelectDialog : Form
 		}
 		comboInstallLocation.EndUpdate();
 		chkAddToPath.Checked = caseSensitive;
-		chkCreateShortcuts.Checked = createShortcuts;
+		chkCreateShortcuts.Checked = wholeWord;
 	}
 
 	private Boolean ContainsText(Document installInfo, String installLocation, Boolean createShortcuts, Boolean addToPath)
