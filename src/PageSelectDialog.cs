@@ -305,9 +305,9 @@ public sealed class PageSelectDialog : Form
 
 		comboInstallLocation.BeginUpdate();
 		comboInstallLocation.Items.Clear();
-		foreach (String installLocation in history) {
-			if (!String.IsNullOrEmpty(installLocation)) {
-				comboInstallLocation.Items.Add(installLocation);
+		foreach (String text in history) {
+			if (!String.IsNullOrEmpty(text)) {
+				comboInstallLocation.Items.Add(text);
 			}
 		}
 		if (comboInstallLocation.Items.Count > 0) {
