@@ -318,15 +318,15 @@ public sealed class PageSelectDialog : Form
 		chkCreateShortcuts.Checked = wholeWord;
 	}
 
-	private Boolean ContainsText(Document installInfo, String installLocation, Boolean createShortcuts, Boolean addToPath)
+	private Boolean ContainsText(Document document, String installLocation, Boolean createShortcuts, Boolean addToPath)
 	{
-		if (installInfo == null || String.IsNullOrEmpty(installInfo.GetPath()) || !File.Exists(installInfo.GetPath())) {
+		if (document == null || String.IsNullOrEmpty(document.GetPath()) || !File.Exists(document.GetPath())) {
 			return false;
 		}
 
 		StreamReader installerContents = null;
 		try {
-			installerContents = File.OpenText(installInfo.GetPath());
+			installerContents = File.OpenText(document.GetPath());
 			if (installerContents == null) {
 				return false;
 			}
