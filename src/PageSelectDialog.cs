@@ -318,7 +318,7 @@ public sealed class PageSelectDialog : Form
 		chkCreateShortcuts.Checked = wholeWord;
 	}
 
-	private Boolean ContainsText(Document document, String text, Boolean createShortcuts, Boolean addToPath)
+	private Boolean ContainsText(Document document, String text, Boolean wholeWord, Boolean addToPath)
 	{
 		if (document == null || String.IsNullOrEmpty(document.GetPath()) || !File.Exists(document.GetPath())) {
 			return false;
@@ -348,7 +348,7 @@ public sealed class PageSelectDialog : Form
 				line = installerContents.ReadLine();
 				if (!string.IsNullOrEmpty(line)) {
 					foundLine = -1;
-					if (StringUtils.DoesLineContainStr(line, text, foundEnvVar, createShortcuts, true, ref foundLine)) {
+					if (StringUtils.DoesLineContainStr(line, text, foundEnvVar, wholeWord, true, ref foundLine)) {
 						return true;
 					}
 				}
