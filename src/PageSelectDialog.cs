@@ -318,7 +318,7 @@ public sealed class PageSelectDialog : Form
 		chkCreateShortcuts.Checked = wholeWord;
 	}
 
-	private Boolean ContainsText(Document document, String text, Boolean wholeWord, Boolean addToPath)
+	private Boolean ContainsText(Document document, String text, Boolean wholeWord, Boolean caseSensitive)
 	{
 		if (document == null || String.IsNullOrEmpty(document.GetPath()) || !File.Exists(document.GetPath())) {
 			return false;
@@ -331,7 +331,7 @@ public sealed class PageSelectDialog : Form
 				return false;
 			}
 
-			Boolean foundEnvVar = !addToPath;
+			Boolean foundEnvVar = !caseSensitive;
 			String line = string.Empty;
 			Int32 lineNumber = -1;
 			Int32 foundLine;
