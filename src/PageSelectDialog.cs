@@ -324,10 +324,10 @@ public sealed class PageSelectDialog : Form
 			return false;
 		}
 
-		StreamReader installerContents = null;
+		StreamReader reader = null;
 		try {
-			installerContents = File.OpenText(document.GetPath());
-			if (installerContents == null) {
+			reader = File.OpenText(document.GetPath());
+			if (reader == null) {
 				return false;
 			}
 
@@ -336,7 +336,7 @@ public sealed class PageSelectDialog : Form
 			Int32 lineNumber = -1;
 			Int32 foundLine;
 
-			while (installerContents.Peek() >= 0) {
+			while (reader.Peek() >= 0) {
 				lineNumber++;
 				if (lineNumber % 100 == 0) {
 					Application.DoEvents();
@@ -345,7 +345,7 @@ public sealed class PageSelectDialog : Form
 					}
 				}
 
-				line = installerContents.ReadLine();
+				line = reader.ReadLine();
 				if (!string.IsNullOrEmpty(line)) {
 					foundLine = -1;
 					if (StringUtils.DoesLineContainStr(line, text, foundEnvVar, wholeWord, true, ref foundLine)) {
@@ -356,8 +356,8 @@ public sealed class PageSelectDialog : Form
 		} catch (Exception) {
 			// Do nothing
 		} finally {
-			if (installerContents != null) {
-				installerContents.Close();
+			if (reader != null) {
+				reader.Close();
 			}
 		}
 
