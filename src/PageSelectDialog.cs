@@ -331,7 +331,7 @@ public sealed class PageSelectDialog : Form
 				return false;
 			}
 
-			Boolean foundEnvVar = !caseSensitive;
+			Boolean ignoreCase = !caseSensitive;
 			String line = string.Empty;
 			Int32 lineNumber = -1;
 			Int32 foundLine;
@@ -348,7 +348,7 @@ public sealed class PageSelectDialog : Form
 				line = reader.ReadLine();
 				if (!string.IsNullOrEmpty(line)) {
 					foundLine = -1;
-					if (StringUtils.DoesLineContainStr(line, text, foundEnvVar, wholeWord, true, ref foundLine)) {
+					if (StringUtils.DoesLineContainStr(line, text, ignoreCase, wholeWord, true, ref foundLine)) {
 						return true;
 					}
 				}
