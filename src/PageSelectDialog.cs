@@ -334,7 +334,7 @@ public sealed class PageSelectDialog : Form
 			Boolean ignoreCase = !caseSensitive;
 			String line = string.Empty;
 			Int32 lineNumber = -1;
-			Int32 foundLine;
+			Int32 position;
 
 			while (reader.Peek() >= 0) {
 				lineNumber++;
@@ -347,8 +347,8 @@ public sealed class PageSelectDialog : Form
 
 				line = reader.ReadLine();
 				if (!string.IsNullOrEmpty(line)) {
-					foundLine = -1;
-					if (StringUtils.DoesLineContainStr(line, text, ignoreCase, wholeWord, true, ref foundLine)) {
+					position = -1;
+					if (StringUtils.DoesLineContainStr(line, text, ignoreCase, wholeWord, true, ref position)) {
 						return true;
 					}
 				}
