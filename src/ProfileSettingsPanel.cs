@@ -38,8 +38,8 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
 
     #region Constructors
 
-    public ProfileSettingsPanel(AppContext2 wizard)
-        : base(wizard)
+    public ProfileSettingsPanel(AppContext2 context)
+        : base(context)
     {
         InitializeComponent();
         FillModes();
