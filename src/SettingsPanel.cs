@@ -1214,7 +1214,7 @@ public sealed class SettingsPanel : BufferedNotifier
             return;
         }
 
-        WriteEditorListing(Path.GetFileNameWithoutExtension(saveConfigDialog.FileName));
+        LoadPresets(Path.GetFileNameWithoutExtension(saveConfigDialog.FileName));
     }
 
     private void OnSwapMainColors(object sender, EventArgs e)
@@ -1261,7 +1261,7 @@ public sealed class SettingsPanel : BufferedNotifier
     public override void OnDeactivated()
     {
         base.OnDeactivated();
-        WriteEditorListing(string.Empty);
+        LoadPresets(string.Empty);
         OnActivated();
     }
 
@@ -1308,7 +1308,7 @@ public sealed class SettingsPanel : BufferedNotifier
         }
     }
 
-    private void WriteEditorListing(string selectTarget)
+    private void LoadPresets(string selectTarget)
     {
         widgetComboEditorType.BeginUpdate();
         widgetComboEditorType.Items.Clear();
