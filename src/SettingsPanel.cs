@@ -79,9 +79,9 @@ public sealed class SettingsPanel : BufferedNotifier
     {
         InitializeComponent();
 
-        LoadComboEditorStyle(widgetComboMainPattern);
-        LoadComboEditorStyle(widgetComboNormalPattern);
-        LoadComboEditorStyle(widgetComboSelectedPattern);
+        LoadPatterns(widgetComboMainPattern);
+        LoadPatterns(widgetComboNormalPattern);
+        LoadPatterns(widgetComboSelectedPattern);
         LoadComboSpacing(widgetComboMainFill);
         LoadComboSpacing(widgetComboNormalFill);
         LoadComboSpacing(widgetComboSelectedFill);
@@ -1353,7 +1353,7 @@ public sealed class SettingsPanel : BufferedNotifier
         }
     }
 
-    private void LoadComboEditorStyle(TaggedComboBox source)
+    private void LoadPatterns(TaggedComboBox source)
     {
         source.BeginUpdate();
         int restore = source.GetSelectedNumber(1);
