@@ -82,9 +82,9 @@ public sealed class SettingsPanel : BufferedNotifier
         LoadPatterns(widgetComboMainPattern);
         LoadPatterns(widgetComboNormalPattern);
         LoadPatterns(widgetComboSelectedPattern);
-        LoadComboSpacing(widgetComboMainFill);
-        LoadComboSpacing(widgetComboNormalFill);
-        LoadComboSpacing(widgetComboSelectedFill);
+        LoadFillModes(widgetComboMainFill);
+        LoadFillModes(widgetComboNormalFill);
+        LoadFillModes(widgetComboSelectedFill);
         layoutPanelMain.Scroll += OnLayoutScroll;
         widgetComboEditorType.SelectedIndexChanged += OnComboEditorType;
 
@@ -1370,7 +1370,7 @@ public sealed class SettingsPanel : BufferedNotifier
         source.EndUpdate();
     }
 
-    private void LoadComboSpacing(TaggedComboBox target)
+    private void LoadFillModes(TaggedComboBox target)
     {
         target.BeginUpdate();
         int restore = target.GetSelectedNumber(0);
