@@ -1184,14 +1184,14 @@ public sealed class SettingsPanel : BufferedNotifier
 
     private void OnButtonSaveClick(object sender, EventArgs e)
     {
-        LayoutSettings3 x = new LayoutSettings3();
+        LayoutSettings3 preset = new LayoutSettings3();
 
         if (saveConfigDialog == null)
         {
             saveConfigDialog = new SaveFileDialog
             {
                 Title = "FCTB_ConfDiag",
-                Filter = "FCTB_ConfDiagFltr|*" + ((NamedSection)x).TypeKey()
+                Filter = "FCTB_ConfDiagFltr|*" + ((NamedSection)preset).TypeKey()
             };
         }
 
