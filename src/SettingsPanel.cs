@@ -1316,8 +1316,8 @@ public sealed class SettingsPanel : BufferedNotifier
 
         try
         {
-            LayoutSettings3 programTarget = new LayoutSettings3();
-            List<string> lookupItems = FileListing.GetFiles(GetHost().Folders.GetPresetFolder(), ((NamedSection)programTarget).TypeKey(), false);
+            LayoutSettings3 preset = new LayoutSettings3();
+            List<string> lookupItems = FileListing.GetFiles(GetHost().Folders.GetPresetFolder(), ((NamedSection)preset).TypeKey(), false);
             lookupItems.Sort();
 
             foreach (string name in lookupItems)
