@@ -43,7 +43,6 @@ public sealed class AppearanceSettings : SerializableSection
     }
 
     // The names the editor window (MainForm) uses: window state and placement, menu bar, toolbar, status bar, word wrap, zoom.
-    public FormWindowState cmt { get { return WindowState; } set { WindowState = value; } }
 
     public int cmu { get { return Monitor; } set { Monitor = value; } }
 

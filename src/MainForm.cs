@@ -1090,13 +1090,13 @@ public sealed class MainForm: Form
 			int height = placement.BoundsHeight < 1 ? 300 : Math.Max(
 			   MinimumSize.Height, placement.BoundsHeight);
 			StartPosition = FormStartPosition.Manual;
-			WindowState = settings.AdvancedSection.cmt;
+			WindowState = settings.AdvancedSection.WindowState;
 			Bounds = new Rectangle(placement.BoundsX, placement.BoundsY, width, height);
 		}
 		else
 		{
 			StartPosition = FormStartPosition.WindowsDefaultLocation;
-			WindowState = settings.AdvancedSection.cmt;
+			WindowState = settings.AdvancedSection.WindowState;
 		}
 		if (settings.AdvancedSection.cmz)
 		{
@@ -1135,7 +1135,7 @@ public sealed class MainForm: Form
 		settings.AdvancedSection.cmw = placement.Top;
 		settings.AdvancedSection.cmx = placement.Width;
 		settings.AdvancedSection.cmy = placement.Height;
-		settings.AdvancedSection.cmt = WindowState;
+		settings.AdvancedSection.WindowState = WindowState;
 	}
 
 	private bool TrySave(bool showError)
