@@ -44,8 +44,6 @@ public sealed class AppearanceSettings : SerializableSection
 
     // The names the editor window (MainForm) uses: window state and placement, menu bar, toolbar, status bar, word wrap, zoom.
 
-    public int cmu { get { return Monitor; } set { Monitor = value; } }
-
     public double cmv { get { return Left; } set { Left = value; } }
 
     public double cmw { get { return Top; } set { Top = value; } }

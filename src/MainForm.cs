@@ -1081,7 +1081,7 @@ public sealed class MainForm: Form
 
 	private void LoadWindowSettings()
 	{
-		var placement = new WindowPlacement(settings.AdvancedSection.cmu,
+		var placement = new WindowPlacement(settings.AdvancedSection.Monitor,
 		   settings.AdvancedSection.cmv, settings.AdvancedSection.cmw, settings.AdvancedSection.cmx, settings.AdvancedSection.cmy);
 		if (placement.ComputeBounds(32))
 		{
@@ -1130,7 +1130,7 @@ public sealed class MainForm: Form
 	{
 		var placement = new WindowPlacement(Bounds);
 		placement.ComputePlacement();
-		settings.AdvancedSection.cmu = placement.Monitor;
+		settings.AdvancedSection.Monitor = placement.Monitor;
 		settings.AdvancedSection.cmv = placement.Left;
 		settings.AdvancedSection.cmw = placement.Top;
 		settings.AdvancedSection.cmx = placement.Width;
