@@ -1082,7 +1082,7 @@ public sealed class MainForm: Form
 	private void LoadWindowSettings()
 	{
 		var placement = new WindowPlacement(settings.AdvancedSection.Monitor,
-		   settings.AdvancedSection.Left, settings.AdvancedSection.Top, settings.AdvancedSection.Width, settings.AdvancedSection.cmy);
+		   settings.AdvancedSection.Left, settings.AdvancedSection.Top, settings.AdvancedSection.Width, settings.AdvancedSection.Height);
 		if (placement.ComputeBounds(32))
 		{
 			int width = placement.BoundsWidth < 1 ? 400 : Math.Max(
@@ -1134,7 +1134,7 @@ public sealed class MainForm: Form
 		settings.AdvancedSection.Left = placement.Left;
 		settings.AdvancedSection.Top = placement.Top;
 		settings.AdvancedSection.Width = placement.Width;
-		settings.AdvancedSection.cmy = placement.Height;
+		settings.AdvancedSection.Height = placement.Height;
 		settings.AdvancedSection.WindowState = WindowState;
 	}
 
