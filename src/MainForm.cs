@@ -823,7 +823,7 @@ public sealed class MainForm: Form
 	private void OnToggleMenuBarClick(object sender, EventArgs e)
 	{
 		SuspendLayout();
-		settings.AdvancedSection.cmz = mainMenu.Visible = toggleMenuBarMenu.Checked;
+		settings.AdvancedSection.ShowMenuBar = mainMenu.Visible = toggleMenuBarMenu.Checked;
 		settings.AdvancedSection.cna = toolStrip.Visible = !toggleMenuBarMenu.Checked;
 		ResumeLayout();
 	}
@@ -832,7 +832,7 @@ public sealed class MainForm: Form
 	{
 		SuspendLayout();
 		settings.AdvancedSection.cna = toolStrip.Visible = toggleToolBarMenu.Checked;
-		settings.AdvancedSection.cmz = mainMenu.Visible = !toggleToolBarMenu.Checked;
+		settings.AdvancedSection.ShowMenuBar = mainMenu.Visible = !toggleToolBarMenu.Checked;
 		ResumeLayout();
 	}
 
@@ -876,7 +876,7 @@ public sealed class MainForm: Form
 	private void OnTsToggleMenuBarClick(object sender, EventArgs e)
 	{
 		SuspendLayout();
-		settings.AdvancedSection.cmz = mainMenu.Visible = tsToggleMenuBarMenu.Checked;
+		settings.AdvancedSection.ShowMenuBar = mainMenu.Visible = tsToggleMenuBarMenu.Checked;
 		settings.AdvancedSection.cna = toolStrip.Visible = !tsToggleMenuBarMenu.Checked;
 		ResumeLayout();
 	}
@@ -885,7 +885,7 @@ public sealed class MainForm: Form
 	{
 		SuspendLayout();
 		settings.AdvancedSection.cna = toolStrip.Visible = tsToggleToolBarMenu.Checked;
-		settings.AdvancedSection.cmz = mainMenu.Visible = !tsToggleToolBarMenu.Checked;
+		settings.AdvancedSection.ShowMenuBar = mainMenu.Visible = !tsToggleToolBarMenu.Checked;
 		ResumeLayout();
 	}
 
@@ -1098,7 +1098,7 @@ public sealed class MainForm: Form
 			StartPosition = FormStartPosition.WindowsDefaultLocation;
 			WindowState = settings.AdvancedSection.WindowState;
 		}
-		if (settings.AdvancedSection.cmz)
+		if (settings.AdvancedSection.ShowMenuBar)
 		{
 			mainMenu.Visible = true;
 			toolStrip.Visible = settings.AdvancedSection.cna = false;
@@ -1106,11 +1106,11 @@ public sealed class MainForm: Form
 		else if (settings.AdvancedSection.cna)
 		{
 			toolStrip.Visible = true;
-			mainMenu.Visible = settings.AdvancedSection.cmz = false;
+			mainMenu.Visible = settings.AdvancedSection.ShowMenuBar = false;
 		}
 		else
 		{
-			mainMenu.Visible = settings.AdvancedSection.cmz = true;
+			mainMenu.Visible = settings.AdvancedSection.ShowMenuBar = true;
 			toolStrip.Visible = settings.AdvancedSection.cna = false;
 		}
 		statusBar.Visible = settings.AdvancedSection.cnb;
