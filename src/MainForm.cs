@@ -824,14 +824,14 @@ public sealed class MainForm: Form
 	{
 		SuspendLayout();
 		settings.AdvancedSection.ShowMenuBar = mainMenu.Visible = toggleMenuBarMenu.Checked;
-		settings.AdvancedSection.cna = toolStrip.Visible = !toggleMenuBarMenu.Checked;
+		settings.AdvancedSection.ShowToolBar = toolStrip.Visible = !toggleMenuBarMenu.Checked;
 		ResumeLayout();
 	}
 
 	private void OnToggleToolBarClick(object sender, EventArgs e)
 	{
 		SuspendLayout();
-		settings.AdvancedSection.cna = toolStrip.Visible = toggleToolBarMenu.Checked;
+		settings.AdvancedSection.ShowToolBar = toolStrip.Visible = toggleToolBarMenu.Checked;
 		settings.AdvancedSection.ShowMenuBar = mainMenu.Visible = !toggleToolBarMenu.Checked;
 		ResumeLayout();
 	}
@@ -877,14 +877,14 @@ public sealed class MainForm: Form
 	{
 		SuspendLayout();
 		settings.AdvancedSection.ShowMenuBar = mainMenu.Visible = tsToggleMenuBarMenu.Checked;
-		settings.AdvancedSection.cna = toolStrip.Visible = !tsToggleMenuBarMenu.Checked;
+		settings.AdvancedSection.ShowToolBar = toolStrip.Visible = !tsToggleMenuBarMenu.Checked;
 		ResumeLayout();
 	}
 
 	private void OnTsToggleToolBarClick(object sender, EventArgs e)
 	{
 		SuspendLayout();
-		settings.AdvancedSection.cna = toolStrip.Visible = tsToggleToolBarMenu.Checked;
+		settings.AdvancedSection.ShowToolBar = toolStrip.Visible = tsToggleToolBarMenu.Checked;
 		settings.AdvancedSection.ShowMenuBar = mainMenu.Visible = !tsToggleToolBarMenu.Checked;
 		ResumeLayout();
 	}
@@ -1101,9 +1101,9 @@ public sealed class MainForm: Form
 		if (settings.AdvancedSection.ShowMenuBar)
 		{
 			mainMenu.Visible = true;
-			toolStrip.Visible = settings.AdvancedSection.cna = false;
+			toolStrip.Visible = settings.AdvancedSection.ShowToolBar = false;
 		}
-		else if (settings.AdvancedSection.cna)
+		else if (settings.AdvancedSection.ShowToolBar)
 		{
 			toolStrip.Visible = true;
 			mainMenu.Visible = settings.AdvancedSection.ShowMenuBar = false;
@@ -1111,7 +1111,7 @@ public sealed class MainForm: Form
 		else
 		{
 			mainMenu.Visible = settings.AdvancedSection.ShowMenuBar = true;
-			toolStrip.Visible = settings.AdvancedSection.cna = false;
+			toolStrip.Visible = settings.AdvancedSection.ShowToolBar = false;
 		}
 		statusBar.Visible = settings.AdvancedSection.cnb;
 		ApplyZoom();
