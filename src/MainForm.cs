@@ -838,7 +838,7 @@ public sealed class MainForm: Form
 
 	private void OnToggleStatusClick(object sender, EventArgs e)
 	{
-		settings.AdvancedSection.cnb = statusBar.Visible = toggleStatusMenu.Checked;
+		settings.AdvancedSection.ShowStatusBar = statusBar.Visible = toggleStatusMenu.Checked;
 	}
 
 	private void OnZoomMenuItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -891,7 +891,7 @@ public sealed class MainForm: Form
 
 	private void OnTsToggleStatusClick(object sender, EventArgs e)
 	{
-		settings.AdvancedSection.cnb = statusBar.Visible = tsToggleStatusMenu.Checked;
+		settings.AdvancedSection.ShowStatusBar = statusBar.Visible = tsToggleStatusMenu.Checked;
 	}
 
 	private void OnTsWordWrapClick(object sender, EventArgs e)
@@ -1113,7 +1113,7 @@ public sealed class MainForm: Form
 			mainMenu.Visible = settings.AdvancedSection.ShowMenuBar = true;
 			toolStrip.Visible = settings.AdvancedSection.ShowToolBar = false;
 		}
-		statusBar.Visible = settings.AdvancedSection.cnb;
+		statusBar.Visible = settings.AdvancedSection.ShowStatusBar;
 		ApplyZoom();
 	}
 
