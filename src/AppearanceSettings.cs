@@ -44,8 +44,6 @@ public sealed class AppearanceSettings : SerializableSection
 
     // The names the editor window (MainForm) uses: window state and placement, menu bar, toolbar, status bar, word wrap, zoom.
 
-    public bool cnc { get { return WordWrap; } set { WordWrap = value; } }
-
     public double cne { get { return Zoom; } set { Zoom = value; } }
 
     public override bool ReadFrom(ConfigReader obj, string name)

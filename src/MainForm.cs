@@ -864,7 +864,7 @@ public sealed class MainForm: Form
 
 	private void OnWordWrapClick(object sender, EventArgs e)
 	{
-		settings.AdvancedSection.cnc = editor.WordWrap = wordWrapMenu.Checked;
+		settings.AdvancedSection.WordWrap = editor.WordWrap = wordWrapMenu.Checked;
 	}
 
 	private void OnContextMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
@@ -896,7 +896,7 @@ public sealed class MainForm: Form
 
 	private void OnTsWordWrapClick(object sender, EventArgs e)
 	{
-		settings.AdvancedSection.cnc = editor.WordWrap = tsWordWrapMenu.Checked;
+		settings.AdvancedSection.WordWrap = editor.WordWrap = tsWordWrapMenu.Checked;
 	}
 
 	private void OnZoomOutClick(object sender, EventArgs e)
