@@ -850,7 +850,7 @@ public sealed class MainForm: Form
 			   e.ClickedItem.Text.Length - 1), NumberStyles.Number,
 			   NumberFormatInfo.InvariantInfo, out percent))
 			{
-				settings.AdvancedSection.cne = 0.01 * percent;
+				settings.AdvancedSection.Zoom = 0.01 * percent;
 				ApplyZoom();
 			}
 		}
@@ -901,37 +901,37 @@ public sealed class MainForm: Form
 
 	private void OnZoomOutClick(object sender, EventArgs e)
 	{
-		int current = (int)(100.0 * settings.AdvancedSection.cne);
+		int current = (int)(100.0 * settings.AdvancedSection.Zoom);
 		int target = Math.Max(statusZoomSlider.GetTrackBar().Minimum, current - 5);
 		if (Math.Abs(current - target) < 1)
 		{
 			return;
 		}
-		settings.AdvancedSection.cne = 0.01 * target;
+		settings.AdvancedSection.Zoom = 0.01 * target;
 		ApplyZoom();
 	}
 
 	private void OnZoomInClick(object sender, EventArgs e)
 	{
-		int current = (int)(100.0 * settings.AdvancedSection.cne);
+		int current = (int)(100.0 * settings.AdvancedSection.Zoom);
 		int target = Math.Min(statusZoomSlider.GetTrackBar().Maximum, current + 5);
 		if (Math.Abs(current - target) < 1)
 		{
 			return;
 		}
-		settings.AdvancedSection.cne = 0.01 * target;
+		settings.AdvancedSection.Zoom = 0.01 * target;
 		ApplyZoom();
 	}
 
 	private void OnZoomSliderValueChanged(object sender, EventArgs e)
 	{
-		int current = (int)(100.0 * settings.AdvancedSection.cne);
+		int current = (int)(100.0 * settings.AdvancedSection.Zoom);
 		int target = statusZoomSlider.GetTrackBar().Value;
 		if (Math.Abs(target - current) < 1)
 		{
 			return;
 		}
-		settings.AdvancedSection.cne = 0.01 * target;
+		settings.AdvancedSection.Zoom = 0.01 * target;
 		ApplyZoom();
 	}
 
@@ -942,11 +942,11 @@ public sealed class MainForm: Form
 
 	private void OnZoomResetClick(object sender, EventArgs e)
 	{
-		if (Math.Abs(settings.AdvancedSection.cne - 1.0) < 0.01)
+		if (Math.Abs(settings.AdvancedSection.Zoom - 1.0) < 0.01)
 		{
 			return;
 		}
-		settings.AdvancedSection.cne = 1.0;
+		settings.AdvancedSection.Zoom = 1.0;
 		ApplyZoom();
 	}
 
@@ -1119,7 +1119,7 @@ public sealed class MainForm: Form
 
 	private void ApplyZoom()
 	{
-		int percent = (int)(100.0 * settings.AdvancedSection.cne);
+		int percent = (int)(100.0 * settings.AdvancedSection.Zoom);
 		statusZoomSlider.GetTrackBar().Value = Math.Min(Math.Max(
 		   statusZoomSlider.GetTrackBar().Minimum, percent), statusZoomSlider.GetTrackBar().Maximum);
 		statusZoomFigure.Text = percent + "%";
