@@ -39,7 +39,6 @@ public sealed class MainWindowSettings : SerializableSection
     public LayoutSettings Panels = new LayoutSettings();
 
     // The desktop hosts' names for the theme and the grid.
-    public ButtonTheme aeg { get { return Layout; } }
 
     public ViewSettings aeh { get { return Panels; } }
 
