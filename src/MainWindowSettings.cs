@@ -40,8 +40,6 @@ public sealed class MainWindowSettings : SerializableSection
 
     // The desktop hosts' names for the theme and the grid.
 
-    public ViewSettings aeh { get { return Panels; } }
-
     public MainWindowSettings()
     {
     }

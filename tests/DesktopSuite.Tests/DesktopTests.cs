@@ -451,13 +451,13 @@ public class DesktopTests
 		Field<NumericUpDown>(palette, "sessionWidthUpDown").Value = 9;
 		Field<NumericUpDown>(grid, "countUpDown").Value = 3;
 		Assert.Equal(9d, device.evaluator.bgk.Layout.Primary.ahg.gpk());
-		Assert.Equal(3, device.evaluator.bgk.aeh.Columns);
+		Assert.Equal(3, device.evaluator.bgk.Panels.Columns);
 		Assert.True(device.Evaluate(false));
 
 		Device again = new Device();
 		again.Load(new List<string> { Path.Combine(dir, "apps.xml") });
 		Assert.Equal(9d, again.evaluator.bgk.Layout.Primary.ahg.gpk());
-		Assert.Equal(3, again.evaluator.bgk.aeh.Columns);
+		Assert.Equal(3, again.evaluator.bgk.Panels.Columns);
 	}
 
 	[Fact]
