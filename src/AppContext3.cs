@@ -20,7 +20,7 @@ public class AppContext3 : AppContext2
 
 	public WindowLayouts View { get { return Layout; } }
 
-	public Icon GetIcon()
+	public override Icon GetIcon()
 	{
 		return AppResources.GetIcon05();
 	}
