@@ -42,8 +42,6 @@ public sealed class AppearanceSettings : SerializableSection
     {
     }
 
-    // The names the editor window (MainForm) uses: window state and placement, menu bar, toolbar, status bar, word wrap, zoom.
-
     public override bool ReadFrom(ConfigReader obj, string name)
     {
         WindowState = (System.Windows.Forms.FormWindowState)ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300770168), string.Empty), 0);
