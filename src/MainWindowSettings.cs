@@ -38,8 +38,6 @@ public sealed class MainWindowSettings : SerializableSection
 
     public LayoutSettings Panels = new LayoutSettings();
 
-    // The desktop hosts' names for the theme and the grid.
-
     public MainWindowSettings()
     {
     }
