@@ -49,7 +49,7 @@ public sealed class AppearanceSettings : SerializableSection
         Left = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770120), string.Empty), -1.7976931348623157E+308);
         Top = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770112), string.Empty), -1.7976931348623157E+308);
         Width = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770072), string.Empty), -1.7976931348623157E+308);
-        Height = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770060), string.Empty), -1.7976931348623157E+308);
+        Height = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770060), string.Empty), double.MinValue);
         ShowMenuBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788894), string.Empty), true);
         WordWrap = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788878), string.Empty), false);
         ShowToolBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788857), string.Empty), true);
