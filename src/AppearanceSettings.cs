@@ -48,7 +48,7 @@ public sealed class AppearanceSettings : SerializableSection
         Monitor = ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300770147), string.Empty), int.MinValue);
         Left = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770120), string.Empty), -1.7976931348623157E+308);
         Top = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770112), string.Empty), -1.7976931348623157E+308);
-        Width = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770072), string.Empty), -1.7976931348623157E+308);
+        Width = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770072), string.Empty), double.MinValue);
         Height = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770060), string.Empty), double.MinValue);
         ShowMenuBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788894), string.Empty), true);
         WordWrap = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788878), string.Empty), false);
