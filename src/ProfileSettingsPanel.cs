@@ -472,7 +472,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
 
     public AppContext3 GetAppShell()
     {
-        return (AppContext3)(object)host;
+        return (AppContext3)host;
     }
 
     private void OnLayoutPanelScroll(object sender, ScrollEventArgs e)
