@@ -501,7 +501,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
             if (!profile.LoadSection(profilePath))
                 return;
 
-            GetAppShell().Settings.View.Layout.CopyFrom((SerializableSection)profile);
+            GetAppShell().Settings.View.Layout.CopyFrom(profile);
             Publish(this, 2, null);
         }
         catch
