@@ -516,7 +516,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         {
             saveProfileDialog = new SaveFileDialog();
             saveProfileDialog.Title = StringTable.Get(-300776504);
-            saveProfileDialog.Filter = StringTable.Get(-300775244) + ((NamedSection)profile).TypeKey();
+            saveProfileDialog.Filter = StringTable.Get(-300775244) + profile.TypeKey();
         }
         if (FileHelper.EnsureDirectory(GetAppShell().Paths.GetProfileDirectory()))
             saveProfileDialog.InitialDirectory = GetAppShell().Paths.GetProfileDirectory();
