@@ -569,7 +569,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
     {
         isSuspended = true;
         LayoutSettings layout = GetAppShell().Settings.View.Layout;
-        marginUpDown.Value = (decimal)layout.Margin.Uniform;
+        marginUpDown.Value = layout.Margin.Uniform;
         modeComboBox.SelectByNumber(layout.Mode, 0);
         if (layout.Mode == 0)
             countUpDown.Value = (decimal)layout.Columns;
