@@ -572,7 +572,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         marginUpDown.Value = layout.Margin.Uniform;
         modeComboBox.SelectByNumber(layout.Mode, 0);
         if (layout.Mode == 0)
-            countUpDown.Value = (decimal)layout.Columns;
+            countUpDown.Value = layout.Columns;
         else
             countUpDown.Value = (decimal)layout.Rows;
         gapUpDown.Value = (decimal)layout.Gap.Width;
