@@ -574,7 +574,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         if (layout.Mode == 0)
             countUpDown.Value = layout.Columns;
         else
-            countUpDown.Value = (decimal)layout.Rows;
+            countUpDown.Value = layout.Rows;
         gapUpDown.Value = (decimal)layout.Gap.Width;
         cellWidthUpDown.Value = (decimal)layout.Cell.Width;
         cellHeightUpDown.Value = (decimal)layout.Cell.Height;
