@@ -575,7 +575,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
             countUpDown.Value = layout.Columns;
         else
             countUpDown.Value = layout.Rows;
-        gapUpDown.Value = (decimal)layout.Gap.Width;
+        gapUpDown.Value = layout.Gap.Width;
         cellWidthUpDown.Value = (decimal)layout.Cell.Width;
         cellHeightUpDown.Value = (decimal)layout.Cell.Height;
         paddingUpDown.Value = (decimal)layout.Padding.Uniform;
