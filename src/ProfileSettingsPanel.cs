@@ -576,7 +576,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         else
             countUpDown.Value = layout.Rows;
         gapUpDown.Value = layout.Gap.Width;
-        cellWidthUpDown.Value = (decimal)layout.Cell.Width;
+        cellWidthUpDown.Value = layout.Cell.Width;
         cellHeightUpDown.Value = (decimal)layout.Cell.Height;
         paddingUpDown.Value = (decimal)layout.Padding.Uniform;
         isSuspended = false;
