@@ -577,7 +577,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
             countUpDown.Value = layout.Rows;
         gapUpDown.Value = layout.Gap.Width;
         cellWidthUpDown.Value = layout.Cell.Width;
-        cellHeightUpDown.Value = (decimal)layout.Cell.Height;
+        cellHeightUpDown.Value = layout.Cell.Height;
         paddingUpDown.Value = (decimal)layout.Padding.Uniform;
         isSuspended = false;
     }
