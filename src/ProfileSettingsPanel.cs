@@ -578,7 +578,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         gapUpDown.Value = layout.Gap.Width;
         cellWidthUpDown.Value = layout.Cell.Width;
         cellHeightUpDown.Value = layout.Cell.Height;
-        paddingUpDown.Value = (decimal)layout.Padding.Uniform;
+        paddingUpDown.Value = layout.Padding.Uniform;
         isSuspended = false;
     }
 
