@@ -1191,7 +1191,7 @@ public sealed class SettingsPanel : BufferedNotifier
             saveConfigDialog = new SaveFileDialog
             {
                 Title = "FCTB_ConfDiag",
-                Filter = "FCTB_ConfDiagFltr|*" + ((NamedSection)preset).TypeKey()
+                Filter = "FCTB_ConfDiagFltr|*" + preset.TypeKey()
             };
         }
 
