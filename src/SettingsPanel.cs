@@ -1317,7 +1317,7 @@ public sealed class SettingsPanel : BufferedNotifier
         try
         {
             LayoutSettings3 preset = new LayoutSettings3();
-            List<string> lookupItems = FileListing.GetFiles(GetHost().Folders.GetPresetFolder(), ((NamedSection)preset).TypeKey(), false);
+            List<string> lookupItems = FileListing.GetFiles(GetHost().Folders.GetPresetFolder(), preset.TypeKey(), false);
             lookupItems.Sort();
 
             foreach (string name in lookupItems)
