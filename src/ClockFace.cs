@@ -20,7 +20,7 @@ public sealed class ClockFace : IClockDocument
 		}
 	}
 
-	public AnalogFace ghw()
+	public AnalogFace GetHands()
 	{
 		return hands;
 	}

@@ -42,7 +42,7 @@ public sealed class SkinLoader : ClockPart
                     {
                         this.scale.ReadXml(styleNode);
                     }
-                    clockFace.ghw().cyv(false);
+                    clockFace.GetHands().cyv(false);
                     this.document = clockFace;
                 }
             }
