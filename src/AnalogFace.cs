@@ -5,7 +5,7 @@ public sealed class AnalogFace : ClockPart
 {
     public bool ShowSecondHand;
 
-    public void cyv(bool show)
+    public void SetShowSecondHand(bool show)
     {
         this.ShowSecondHand = show;
     }

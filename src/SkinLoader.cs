@@ -42,7 +42,7 @@ public sealed class SkinLoader : ClockPart
                     {
                         this.scale.ReadXml(styleNode);
                     }
-                    clockFace.GetHands().cyv(false);
+                    clockFace.GetHands().SetShowSecondHand(false);
                     this.document = clockFace;
                 }
             }
