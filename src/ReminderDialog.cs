@@ -475,7 +475,7 @@ public sealed class ReminderDialog: BaseForm
         UserControl panel = null;
         if( kind == 1 )
         {
-            dailyRulePanel.dee( entry.bxh as DailyRule );
+            dailyRulePanel.LoadRule( entry.bxh as DailyRule );
             dailyRulePanel.dee( messageTextBox.Left - kindPanel.Left, false );
             panel = dailyRulePanel;
         }

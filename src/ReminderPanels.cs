@@ -34,7 +34,7 @@ public class DailyRulePanel : UserControl
 		valueBox.SetBounds(valueOffset, 0, ClientSize.Width - valueOffset, valueBox.Height);
 	}
 
-	public void dee(DailyRule rule)
+	public void LoadRule(DailyRule rule)
 	{
 		editedRule = rule;
 		valueBox.Text = rule.Value;
@@ -81,7 +81,7 @@ public sealed class ListRulePanel : DailyRulePanel
 	{
 	}
 
-	public void djo(ListRule rule) { dee(rule); }
+	public void djo(ListRule rule) { LoadRule(rule); }
 
 	public void djo(int labelWidth, bool resizeNow) { dee(labelWidth, resizeNow); }
 
