@@ -476,7 +476,7 @@ public sealed class ReminderDialog: BaseForm
         if( kind == 1 )
         {
             dailyRulePanel.LoadRule( entry.bxh as DailyRule );
-            dailyRulePanel.dee( messageTextBox.Left - kindPanel.Left, false );
+            dailyRulePanel.SetValueOffset( messageTextBox.Left - kindPanel.Left, false );
             panel = dailyRulePanel;
         }
         else if( kind == 2 )

@@ -40,7 +40,7 @@ public class DailyRulePanel : UserControl
 		valueBox.Text = rule.Value;
 	}
 
-	public void dee(int labelWidth, bool resizeNow)
+	public void SetValueOffset(int labelWidth, bool resizeNow)
 	{
 		valueOffset = labelWidth;
 		if (resizeNow)
@@ -83,7 +83,7 @@ public sealed class ListRulePanel : DailyRulePanel
 
 	public void djo(ListRule rule) { LoadRule(rule); }
 
-	public void djo(int labelWidth, bool resizeNow) { dee(labelWidth, resizeNow); }
+	public void djo(int labelWidth, bool resizeNow) { SetValueOffset(labelWidth, resizeNow); }
 
 	public void djp(ListRule rule) { def(rule); }
 
