@@ -529,7 +529,7 @@ public sealed class ReminderDialog: BaseForm
         if( entry.bxh.GetKind() == 1 )
         {
             DailyRule dailyRule = new DailyRule();
-            dailyRulePanel.def( dailyRule );
+            dailyRulePanel.ApplyRule( dailyRule );
             section = dailyRule;
         }
         else if( entry.bxh.GetKind() == 2 )
@@ -733,7 +733,7 @@ public sealed class ReminderDialog: BaseForm
         target.bxn = intervalComboBox.GetSelectedNumber( 300 );
         if( target.bxh.GetKind() == 1 )
         {
-            dailyRulePanel.def( target.bxh as DailyRule );
+            dailyRulePanel.ApplyRule( target.bxh as DailyRule );
         }
         else if( target.bxh.GetKind() == 2 )
         {

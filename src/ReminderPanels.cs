@@ -49,7 +49,7 @@ public class DailyRulePanel : UserControl
 		}
 	}
 
-	public void def(DailyRule rule)
+	public void ApplyRule(DailyRule rule)
 	{
 		rule.Value = valueBox.Text;
 		if (rule == editedRule && valueBox.Text.Length > 0 && !valueBox.Items.Contains(valueBox.Text))
@@ -85,7 +85,7 @@ public sealed class ListRulePanel : DailyRulePanel
 
 	public void djo(int labelWidth, bool resizeNow) { SetValueOffset(labelWidth, resizeNow); }
 
-	public void djp(ListRule rule) { def(rule); }
+	public void djp(ListRule rule) { ApplyRule(rule); }
 
 	public List<string> gno() { return gnd(); }
 
