@@ -367,7 +367,7 @@ public sealed class ReminderDialog: BaseForm
 
     public List<string> GetDailyDates()
     {
-        return dailyRulePanel.gnd();
+        return dailyRulePanel.GetItems();
     }
 
     public void SetDailyDates( List<string> dates )

@@ -54,11 +54,11 @@ public class DailyRulePanel : UserControl
 		rule.Value = valueBox.Text;
 		if (rule == editedRule && valueBox.Text.Length > 0 && !valueBox.Items.Contains(valueBox.Text))
 		{
-			valueBox.Items.Add(valueBox.Text);	// offered again, and handed back by gnd()
+			valueBox.Items.Add(valueBox.Text);	// offered again, and handed back by GetItems()
 		}
 	}
 
-	public List<string> gnd()
+	public List<string> GetItems()
 	{
 		List<string> items = new List<string>();
 		foreach (object item in valueBox.Items)
@@ -87,7 +87,7 @@ public sealed class ListRulePanel : DailyRulePanel
 
 	public void djp(ListRule rule) { ApplyRule(rule); }
 
-	public List<string> gno() { return gnd(); }
+	public List<string> gno() { return GetItems(); }
 
 	public void djo(List<string> items) { dee(items); }
 }
