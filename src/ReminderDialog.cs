@@ -372,7 +372,7 @@ public sealed class ReminderDialog: BaseForm
 
     public void SetDailyDates( List<string> dates )
     {
-        dailyRulePanel.dee( dates );
+        dailyRulePanel.SetItems( dates );
     }
 
     public List<string> GetListItems()

@@ -68,7 +68,7 @@ public class DailyRulePanel : UserControl
 		return items;
 	}
 
-	public void dee(List<string> items)
+	public void SetItems(List<string> items)
 	{
 		valueBox.Items.Clear();
 		valueBox.Items.AddRange(items.ToArray());
@@ -89,7 +89,7 @@ public sealed class ListRulePanel : DailyRulePanel
 
 	public List<string> gno() { return GetItems(); }
 
-	public void djo(List<string> items) { dee(items); }
+	public void djo(List<string> items) { SetItems(items); }
 }
 
 // Edits the texts of the message popup (TextSection): title, text and window caption.
