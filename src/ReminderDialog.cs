@@ -481,7 +481,7 @@ public sealed class ReminderDialog: BaseForm
         }
         else if( kind == 2 )
         {
-            weeklyRulePanel.dje( entry.bxh as TextSection );
+            weeklyRulePanel.LoadTexts( entry.bxh as TextSection );
             weeklyRulePanel.dje( messageTextBox.Left - kindPanel.Left, false );
             panel = weeklyRulePanel;
         }

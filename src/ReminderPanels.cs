@@ -125,7 +125,7 @@ public sealed class WeeklyRulePanel : UserControl
 		}
 	}
 
-	public void dje(TextSection section)
+	public void LoadTexts(TextSection section)
 	{
 		boxes[0].Text = section.Title;
 		boxes[1].Text = section.Description;
