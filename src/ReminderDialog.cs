@@ -482,7 +482,7 @@ public sealed class ReminderDialog: BaseForm
         else if( kind == 2 )
         {
             weeklyRulePanel.LoadTexts( entry.bxh as TextSection );
-            weeklyRulePanel.dje( messageTextBox.Left - kindPanel.Left, false );
+            weeklyRulePanel.SetValueOffset( messageTextBox.Left - kindPanel.Left, false );
             panel = weeklyRulePanel;
         }
         else if( kind == 3 )

@@ -132,7 +132,7 @@ public sealed class WeeklyRulePanel : UserControl
 		boxes[2].Text = section.Footer;
 	}
 
-	public void dje(int labelWidth, bool resizeNow)
+	public void SetValueOffset(int labelWidth, bool resizeNow)
 	{
 		valueOffset = labelWidth;
 		if (resizeNow)
