@@ -535,7 +535,7 @@ public sealed class ReminderDialog: BaseForm
         else if( entry.bxh.GetKind() == 2 )
         {
             TextSection textSection = new TextSection();
-            weeklyRulePanel.djf( textSection );
+            weeklyRulePanel.ApplyTexts( textSection );
             section = textSection;
         }
         else if( entry.bxh.GetKind() == 3 )
@@ -737,7 +737,7 @@ public sealed class ReminderDialog: BaseForm
         }
         else if( target.bxh.GetKind() == 2 )
         {
-            weeklyRulePanel.djf( target.bxh as TextSection );
+            weeklyRulePanel.ApplyTexts( target.bxh as TextSection );
         }
         else if( target.bxh.GetKind() == 3 )
         {

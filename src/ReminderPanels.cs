@@ -141,7 +141,7 @@ public sealed class WeeklyRulePanel : UserControl
 		}
 	}
 
-	public void djf(TextSection section)
+	public void ApplyTexts(TextSection section)
 	{
 		section.Title = boxes[0].Text;
 		section.Description = boxes[1].Text;
