@@ -9,7 +9,7 @@ public class DocumentViewBase : ContainerUserControl
 		masterForm = session;
 	}
 
-	protected ClientSession ads
+	protected ClientSession Session
 	{
 		get { return masterForm; }
 	}

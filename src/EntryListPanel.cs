@@ -180,9 +180,9 @@ public sealed class EntryListPanel : DocumentViewBase
     if (this.entryDialog.ShowDialog() != DialogResult.OK)
       return;
     this.entryDialog.GetSettings().bxo(entry);
-    this.ads.Options.fsc = this.entryDialog.GetDailyDates();
-    this.ads.Options.fsd = this.entryDialog.GetListItems();
-    ads.Cache.Add(entry);
+    this.Session.Options.fsc = this.entryDialog.GetDailyDates();
+    this.Session.Options.fsd = this.entryDialog.GetListItems();
+    Session.Cache.Add(entry);
     this.listBox.AddEntry(entry);
     this.listBox.SelectedIndex = this.listBox.Items.Count - 1;
   }
@@ -206,8 +206,8 @@ public sealed class EntryListPanel : DocumentViewBase
     if (this.entryDialog.ShowDialog() != DialogResult.OK)
       return;
     this.entryDialog.GetSettings().bxo(entry);
-    this.ads.Options.fsc = this.entryDialog.GetDailyDates();
-    this.ads.Options.fsd = this.entryDialog.GetListItems();
+    this.Session.Options.fsc = this.entryDialog.GetDailyDates();
+    this.Session.Options.fsd = this.entryDialog.GetListItems();
     this.listBox.Invalidate();
   }
   private void OnDeleteEntry(object sender, EventArgs args)
@@ -219,7 +219,7 @@ public sealed class EntryListPanel : DocumentViewBase
     string caption = StringTable.bdq(-300774576);
     if (MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
       return;
-    ads.Cache.RemoveAt(index);
+    Session.Cache.RemoveAt(index);
     this.listBox.Items.RemoveAt(index);
     index = Math.Max(0, index - 1);
     if (index < 0 || index >= this.listBox.Items.Count)
@@ -231,11 +231,11 @@ public sealed class EntryListPanel : DocumentViewBase
     int index = this.listBox.SelectedIndex;
     if (index < 1 | index >= this.listBox.Items.Count)
       return;
-    ListEntry entry = ads.Cache[index];
+    ListEntry entry = Session.Cache[index];
     object item = this.listBox.Items[index];
-    ads.Cache.RemoveAt(index);
+    Session.Cache.RemoveAt(index);
     this.listBox.Items.RemoveAt(index);
-    ads.Cache.Insert(index - 1, entry);
+    Session.Cache.Insert(index - 1, entry);
     this.listBox.Items.Insert(index - 1, item);
     this.listBox.SelectedIndex = index - 1;
   }
@@ -244,11 +244,11 @@ public sealed class EntryListPanel : DocumentViewBase
     int index = this.listBox.SelectedIndex;
     if (index < 0 | index + 1 >= this.listBox.Items.Count)
       return;
-    ListEntry entry = ads.Cache[index];
+    ListEntry entry = Session.Cache[index];
     object item = this.listBox.Items[index];
-    ads.Cache.RemoveAt(index);
+    Session.Cache.RemoveAt(index);
     this.listBox.Items.RemoveAt(index);
-    ads.Cache.Insert(index + 1, entry);
+    Session.Cache.Insert(index + 1, entry);
     this.listBox.Items.Insert(index + 1, item);
     this.listBox.SelectedIndex = index + 1;
   }
@@ -320,22 +320,22 @@ public sealed class EntryListPanel : DocumentViewBase
   }
   public override void RefreshFromData()
   {
-    if (this.ads == null)
+    if (this.Session == null)
       return;
     this.wl = true;
     int index = Math.Max(0, this.listBox.SelectedIndex);
-    this.listBox.SetTimeFormat(this.ads.Identity.azi());
-    this.listBox.SetDateFormat(this.ads.Identity.azj());
+    this.listBox.SetTimeFormat(this.Session.Identity.azi());
+    this.listBox.SetDateFormat(this.Session.Identity.azj());
     this.listBox.BeginUpdate();
     this.listBox.Items.Clear();
-    this.listBox.AddEntries(this.ads.Cache);
+    this.listBox.AddEntries(this.Session.Cache);
     if (index >= 0 && index < this.listBox.Items.Count)
       this.listBox.SelectedIndex = index;
     this.listBox.EndUpdate();
-    this.entryDialog.SetDailyDates(this.ads.Options.fsc);
-    this.entryDialog.SetListItems(this.ads.Options.fsd);
-    this.entryDialog.SetTimeFormat(this.ads.Identity.azi());
-    this.entryDialog.SetDateFormat(this.ads.Identity.azj());
+    this.entryDialog.SetDailyDates(this.Session.Options.fsc);
+    this.entryDialog.SetListItems(this.Session.Options.fsd);
+    this.entryDialog.SetTimeFormat(this.Session.Identity.azi());
+    this.entryDialog.SetDateFormat(this.Session.Identity.azj());
     this.RefreshListFont();
     this.wl = false;
   }
