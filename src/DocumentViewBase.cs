@@ -14,7 +14,7 @@ public class DocumentViewBase : ContainerUserControl
 		get { return masterForm; }
 	}
 
-	protected bool wl
+	protected bool Loading
 	{
 		get { return removeLoaddingEvent; }
 		set { removeLoaddingEvent = value; }

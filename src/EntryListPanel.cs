@@ -322,7 +322,7 @@ public sealed class EntryListPanel : DocumentViewBase
   {
     if (this.Session == null)
       return;
-    this.wl = true;
+    this.Loading = true;
     int index = Math.Max(0, this.listBox.SelectedIndex);
     this.listBox.SetTimeFormat(this.Session.Identity.azi());
     this.listBox.SetDateFormat(this.Session.Identity.azj());
@@ -337,7 +337,7 @@ public sealed class EntryListPanel : DocumentViewBase
     this.entryDialog.SetTimeFormat(this.Session.Identity.azi());
     this.entryDialog.SetDateFormat(this.Session.Identity.azj());
     this.RefreshListFont();
-    this.wl = false;
+    this.Loading = false;
   }
   private void RefreshListFont()
   {
