@@ -52,9 +52,9 @@ public sealed class ClientSession
 			get { return Settings.section.relativeHeight; }
 			set { Settings.section.relativeHeight = value; }
 		}
-		// The texts offered to daily-text (fsc) and list-item (fsd) reminders, as the reminder editor hands them back; kept in
+		// The texts offered to daily-text (DailyDates) and list-item (fsd) reminders, as the reminder editor hands them back; kept in
 		// the settings.
-		public List<string> fsc { get { return Settings.dailyDates; } set { Settings.dailyDates = value; } }
+		public List<string> DailyDates { get { return Settings.dailyDates; } set { Settings.dailyDates = value; } }
 		public List<string> fsd { get { return Settings.listItems; } set { Settings.listItems = value; } }
 	}
 

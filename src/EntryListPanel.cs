@@ -180,7 +180,7 @@ public sealed class EntryListPanel : DocumentViewBase
     if (this.entryDialog.ShowDialog() != DialogResult.OK)
       return;
     this.entryDialog.GetSettings().bxo(entry);
-    this.Session.Options.fsc = this.entryDialog.GetDailyDates();
+    this.Session.Options.DailyDates = this.entryDialog.GetDailyDates();
     this.Session.Options.fsd = this.entryDialog.GetListItems();
     Session.Cache.Add(entry);
     this.listBox.AddEntry(entry);
@@ -206,7 +206,7 @@ public sealed class EntryListPanel : DocumentViewBase
     if (this.entryDialog.ShowDialog() != DialogResult.OK)
       return;
     this.entryDialog.GetSettings().bxo(entry);
-    this.Session.Options.fsc = this.entryDialog.GetDailyDates();
+    this.Session.Options.DailyDates = this.entryDialog.GetDailyDates();
     this.Session.Options.fsd = this.entryDialog.GetListItems();
     this.listBox.Invalidate();
   }
@@ -332,7 +332,7 @@ public sealed class EntryListPanel : DocumentViewBase
     if (index >= 0 && index < this.listBox.Items.Count)
       this.listBox.SelectedIndex = index;
     this.listBox.EndUpdate();
-    this.entryDialog.SetDailyDates(this.Session.Options.fsc);
+    this.entryDialog.SetDailyDates(this.Session.Options.DailyDates);
     this.entryDialog.SetListItems(this.Session.Options.fsd);
     this.entryDialog.SetTimeFormat(this.Session.Identity.azi());
     this.entryDialog.SetDateFormat(this.Session.Identity.azj());

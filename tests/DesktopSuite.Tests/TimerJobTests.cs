@@ -173,12 +173,12 @@ public class TimerJobTests
 			Key(list, Keys.Control | Keys.N);
 			edit("Walk", "btnOK");
 			Key(list, Keys.Control | Keys.N);
-			Assert.Equal(new[] { "Walk" }, session.Options.fsc);
+			Assert.Equal(new[] { "Walk" }, session.Options.DailyDates);
 			Assert.True(session.Save());
 		}
 		ClientSession again = new ClientSession();
 		again.Load();
-		Assert.Equal(new[] { "Walk" }, again.Options.fsc);
+		Assert.Equal(new[] { "Walk" }, again.Options.DailyDates);
 	}
 
 	[Fact]
