@@ -52,10 +52,10 @@ public sealed class ClientSession
 			get { return Settings.section.relativeHeight; }
 			set { Settings.section.relativeHeight = value; }
 		}
-		// The texts offered to daily-text (DailyDates) and list-item (fsd) reminders, as the reminder editor hands them back; kept in
+		// The texts offered to daily-text (DailyDates) and list-item (ListItems) reminders, as the reminder editor hands them back; kept in
 		// the settings.
 		public List<string> DailyDates { get { return Settings.dailyDates; } set { Settings.dailyDates = value; } }
-		public List<string> fsd { get { return Settings.listItems; } set { Settings.listItems = value; } }
+		public List<string> ListItems { get { return Settings.listItems; } set { Settings.listItems = value; } }
 	}
 
 	public sealed class SessionProgress

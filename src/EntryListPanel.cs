@@ -181,7 +181,7 @@ public sealed class EntryListPanel : DocumentViewBase
       return;
     this.entryDialog.GetSettings().bxo(entry);
     this.Session.Options.DailyDates = this.entryDialog.GetDailyDates();
-    this.Session.Options.fsd = this.entryDialog.GetListItems();
+    this.Session.Options.ListItems = this.entryDialog.GetListItems();
     Session.Cache.Add(entry);
     this.listBox.AddEntry(entry);
     this.listBox.SelectedIndex = this.listBox.Items.Count - 1;
@@ -207,7 +207,7 @@ public sealed class EntryListPanel : DocumentViewBase
       return;
     this.entryDialog.GetSettings().bxo(entry);
     this.Session.Options.DailyDates = this.entryDialog.GetDailyDates();
-    this.Session.Options.fsd = this.entryDialog.GetListItems();
+    this.Session.Options.ListItems = this.entryDialog.GetListItems();
     this.listBox.Invalidate();
   }
   private void OnDeleteEntry(object sender, EventArgs args)
@@ -333,7 +333,7 @@ public sealed class EntryListPanel : DocumentViewBase
       this.listBox.SelectedIndex = index;
     this.listBox.EndUpdate();
     this.entryDialog.SetDailyDates(this.Session.Options.DailyDates);
-    this.entryDialog.SetListItems(this.Session.Options.fsd);
+    this.entryDialog.SetListItems(this.Session.Options.ListItems);
     this.entryDialog.SetTimeFormat(this.Session.Identity.azi());
     this.entryDialog.SetDateFormat(this.Session.Identity.azj());
     this.RefreshListFont();
