@@ -97,7 +97,7 @@ public sealed class ClientSession
 
 	public sealed class TimeFormats
 	{
-		public string azi() { return StorageKeys.PrimaryKey; }
+		public string GetTimeFormat() { return StorageKeys.PrimaryKey; }
 
 		public string azj() { return StorageKeys.SecondaryKey; }
 	}

@@ -324,7 +324,7 @@ public sealed class EntryListPanel : DocumentViewBase
       return;
     this.Loading = true;
     int index = Math.Max(0, this.listBox.SelectedIndex);
-    this.listBox.SetTimeFormat(this.Session.Identity.azi());
+    this.listBox.SetTimeFormat(this.Session.Identity.GetTimeFormat());
     this.listBox.SetDateFormat(this.Session.Identity.azj());
     this.listBox.BeginUpdate();
     this.listBox.Items.Clear();
@@ -334,7 +334,7 @@ public sealed class EntryListPanel : DocumentViewBase
     this.listBox.EndUpdate();
     this.entryDialog.SetDailyDates(this.Session.Options.DailyDates);
     this.entryDialog.SetListItems(this.Session.Options.ListItems);
-    this.entryDialog.SetTimeFormat(this.Session.Identity.azi());
+    this.entryDialog.SetTimeFormat(this.Session.Identity.GetTimeFormat());
     this.entryDialog.SetDateFormat(this.Session.Identity.azj());
     this.RefreshListFont();
     this.Loading = false;
