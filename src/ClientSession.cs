@@ -99,7 +99,7 @@ public sealed class ClientSession
 	{
 		public string GetTimeFormat() { return StorageKeys.PrimaryKey; }
 
-		public string azj() { return StorageKeys.SecondaryKey; }
+		public string GetDateFormat() { return StorageKeys.SecondaryKey; }
 	}
 
 	// Loads the options (Timer.xml) and the clock skin (Clock.xml, if any) from the data folder.

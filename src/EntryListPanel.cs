@@ -325,7 +325,7 @@ public sealed class EntryListPanel : DocumentViewBase
     this.Loading = true;
     int index = Math.Max(0, this.listBox.SelectedIndex);
     this.listBox.SetTimeFormat(this.Session.Identity.GetTimeFormat());
-    this.listBox.SetDateFormat(this.Session.Identity.azj());
+    this.listBox.SetDateFormat(this.Session.Identity.GetDateFormat());
     this.listBox.BeginUpdate();
     this.listBox.Items.Clear();
     this.listBox.AddEntries(this.Session.Cache);
@@ -335,7 +335,7 @@ public sealed class EntryListPanel : DocumentViewBase
     this.entryDialog.SetDailyDates(this.Session.Options.DailyDates);
     this.entryDialog.SetListItems(this.Session.Options.ListItems);
     this.entryDialog.SetTimeFormat(this.Session.Identity.GetTimeFormat());
-    this.entryDialog.SetDateFormat(this.Session.Identity.azj());
+    this.entryDialog.SetDateFormat(this.Session.Identity.GetDateFormat());
     this.RefreshListFont();
     this.Loading = false;
   }
