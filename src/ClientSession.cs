@@ -97,7 +97,7 @@ public sealed class ClientSession
 
 	public sealed class TimeFormats
 	{
-		public string GetTimeFormat() { return StorageKeys.PrimaryKey; }
+		public string GetTimeFormat() { return StorageKeys.TimeFormat; }
 
 		public string GetDateFormat() { return StorageKeys.SecondaryKey; }
 	}

@@ -51,7 +51,7 @@ public sealed class ListEntry
 	// The template with the reminder's fields put in: %TEXT% (message), %TIME% and %DATE% (the due time).
 	public string Format(string template, DateTime time)
 	{
-		return template.Replace("%TEXT%", bxf).Replace("%TIME%", time.ToString(StorageKeys.PrimaryKey))
+		return template.Replace("%TEXT%", bxf).Replace("%TIME%", time.ToString(StorageKeys.TimeFormat))
 			.Replace("%DATE%", time.ToString(StorageKeys.SecondaryKey));
 	}
 }

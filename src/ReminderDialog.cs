@@ -668,7 +668,7 @@ public sealed class ReminderDialog: BaseForm
 
     private void InitializeDefaults()
     {
-        timePicker.CustomFormat = StorageKeys.PrimaryKey;
+        timePicker.CustomFormat = StorageKeys.TimeFormat;
         datePicker.CustomFormat = StorageKeys.SecondaryKey;
         timePicker.Value = DateTime.Now;
         datePicker.Value = DateTime.Now;

@@ -16,7 +16,7 @@ public class ScheduleListBox : ListBox
 	
 	private RenderStyle m_sty = new RenderStyle();
 	
-	private string m_strDateFormat = StorageKeys.PrimaryKey;
+	private string m_strDateFormat = StorageKeys.TimeFormat;
 	private string m_strTimeFormat = StorageKeys.SecondaryKey;
 	
 	private Timer m_tmrCheckDelay = new Timer();

@@ -4,6 +4,6 @@ public sealed class StorageKeys
     {
     }
 
-    public static string PrimaryKey = StringTable.Get(-300751361);
+    public static string TimeFormat = StringTable.Get(-300751361);
     public static string SecondaryKey = StringTable.Get(-300751861);
 }
