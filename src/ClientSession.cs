@@ -99,7 +99,7 @@ public sealed class ClientSession
 	{
 		public string GetTimeFormat() { return StorageKeys.TimeFormat; }
 
-		public string GetDateFormat() { return StorageKeys.SecondaryKey; }
+		public string GetDateFormat() { return StorageKeys.DateFormat; }
 	}
 
 	// Loads the options (Timer.xml) and the clock skin (Clock.xml, if any) from the data folder.

@@ -52,6 +52,6 @@ public sealed class ListEntry
 	public string Format(string template, DateTime time)
 	{
 		return template.Replace("%TEXT%", bxf).Replace("%TIME%", time.ToString(StorageKeys.TimeFormat))
-			.Replace("%DATE%", time.ToString(StorageKeys.SecondaryKey));
+			.Replace("%DATE%", time.ToString(StorageKeys.DateFormat));
 	}
 }

@@ -669,7 +669,7 @@ public sealed class ReminderDialog: BaseForm
     private void InitializeDefaults()
     {
         timePicker.CustomFormat = StorageKeys.TimeFormat;
-        datePicker.CustomFormat = StorageKeys.SecondaryKey;
+        datePicker.CustomFormat = StorageKeys.DateFormat;
         timePicker.Value = DateTime.Now;
         datePicker.Value = DateTime.Now;
         weekdayListBox.SetItemChecked( 0, true );

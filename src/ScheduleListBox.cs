@@ -17,7 +17,7 @@ public class ScheduleListBox : ListBox
 	private RenderStyle m_sty = new RenderStyle();
 	
 	private string m_strDateFormat = StorageKeys.TimeFormat;
-	private string m_strTimeFormat = StorageKeys.SecondaryKey;
+	private string m_strTimeFormat = StorageKeys.DateFormat;
 	
 	private Timer m_tmrCheckDelay = new Timer();
 	private DateTime m_dtLastMouseUp = DateTime.MinValue;

@@ -5,5 +5,5 @@ public sealed class StorageKeys
     }
 
     public static string TimeFormat = StringTable.Get(-300751361);
-    public static string SecondaryKey = StringTable.Get(-300751861);
+    public static string DateFormat = StringTable.Get(-300751861);
 }
