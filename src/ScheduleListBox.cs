@@ -17,7 +17,7 @@ public class ScheduleListBox : ListBox
 	private RenderStyle m_sty = new RenderStyle();
 	
 	private string m_strTimeFormatSwap = StorageKeys.TimeFormat;
-	private string m_strTimeFormat = StorageKeys.DateFormat;
+	private string m_strDateFormat = StorageKeys.DateFormat;
 	
 	private Timer m_tmrCheckDelay = new Timer();
 	private DateTime m_dtLastMouseUp = DateTime.MinValue;
@@ -99,12 +99,12 @@ public class ScheduleListBox : ListBox
 	/// Format string for time entries.
 	/// </summary>
 	/// <returns>Time format string.</returns>
-	public string GetDateFormat() { return m_strTimeFormat; }
+	public string GetDateFormat() { return m_strDateFormat; }
 	/// <summary>
 	/// Format string for time entries.
 	/// </summary>
 	/// <param name="a_strFormat">Time format string.</param>
-	public void SetDateFormat(string a_strFormat) { m_strTimeFormat = a_strFormat; }
+	public void SetDateFormat(string a_strFormat) { m_strDateFormat = a_strFormat; }
 	
 	protected override void OnForeColorChanged(EventArgs e)
 	{
@@ -388,7 +388,7 @@ public class ScheduleListBox : ListBox
 		{
 			DateTime dtt = a_ent.GetDateTime(true, true);
 			strL = dtt.ToString(m_strTimeFormatSwap);
-			strR = dtt.ToString(m_strTimeFormat);
+			strR = dtt.ToString(m_strDateFormat);
 		}
 		else
 		{
