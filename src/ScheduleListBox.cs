@@ -16,7 +16,7 @@ public class ScheduleListBox : ListBox
 	
 	private RenderStyle m_sty = new RenderStyle();
 	
-	private string m_strTimeFormatSwap = StorageKeys.TimeFormat;
+	private string m_strTimeFormat = StorageKeys.TimeFormat;
 	private string m_strDateFormat = StorageKeys.DateFormat;
 	
 	private Timer m_tmrCheckDelay = new Timer();
@@ -89,12 +89,12 @@ public class ScheduleListBox : ListBox
 	/// Format string for date entries.
 	/// </summary>
 	/// <returns>Date format string.</returns>
-	public string GetTimeFormat() { return m_strTimeFormatSwap; }
+	public string GetTimeFormat() { return m_strTimeFormat; }
 	/// <summary>
 	/// Format string for date entries.
 	/// </summary>
 	/// <param name="a_strFormat">Date format string.</param>
-	public void SetTimeFormat(string a_strFormat) { m_strTimeFormatSwap = a_strFormat; }
+	public void SetTimeFormat(string a_strFormat) { m_strTimeFormat = a_strFormat; }
 	/// <summary>
 	/// Format string for time entries.
 	/// </summary>
@@ -387,13 +387,13 @@ public class ScheduleListBox : ListBox
 		if(a_ent.Kind == 1)
 		{
 			DateTime dtt = a_ent.GetDateTime(true, true);
-			strL = dtt.ToString(m_strTimeFormatSwap);
+			strL = dtt.ToString(m_strTimeFormat);
 			strR = dtt.ToString(m_strDateFormat);
 		}
 		else
 		{
 			DateTime dtt = a_ent.GetDateTime(false, true);
-			strL = dtt.ToString(m_strTimeFormatSwap);
+			strL = dtt.ToString(m_strTimeFormat);
 			string strDays = string.Empty;
 			
 			// Try to display an order as nice as possible
