@@ -351,7 +351,7 @@ public class ScheduleListBox : ListBox
 	{
 		// Draw box
 		VisualStyleRenderer rnd = null;
-		Rectangle Match = new Rectangle(a_nL, a_nT, m_sty.checkBoxSize, m_sty.checkBoxSize);
+		Rectangle checkRect = new Rectangle(a_nL, a_nT, m_sty.checkBoxSize, m_sty.checkBoxSize);
 		try
 		{
 		if(a_in)
@@ -362,11 +362,11 @@ public class ScheduleListBox : ListBox
 		{
 			rnd = new VisualStyleRenderer(VisualStyleElement.Button.CheckBox.UncheckedNormal);
 		}
-		rnd.DrawBackground(a_g, Match);
+		rnd.DrawBackground(a_g, checkRect);
 		}
 		catch(InvalidOperationException)
 		{ // No visual styles (Mono): plain check box
-			ControlPaint.DrawCheckBox(a_g, Match, a_in ? ButtonState.Checked : ButtonState.Normal);
+			ControlPaint.DrawCheckBox(a_g, checkRect, a_in ? ButtonState.Checked : ButtonState.Normal);
 		}
 		
 		a_nL += (m_sty.checkBoxSize + m_sty.checkBoxGap);
