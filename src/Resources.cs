@@ -1,7 +1,7 @@
 // The stopwatch's formats and separators.
 public static class Resources
 {
-	public static string DateTimeType_ToDateTime = "yyyy-MM-dd HH:mm:ss";
+	public static string DateTimeFormat = "yyyy-MM-dd HH:mm:ss";
 	public static string Stream_ToAlphaType = "+";
 	public static string DoubleWord_ToDigitX2 = "00";
 	public static string Word_DoublyToDigitX1 = "0";

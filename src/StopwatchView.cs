@@ -345,7 +345,7 @@ public sealed class StopwatchView : DocumentViewBase {
 	private void AddListItem(DateTime _now, TimeSpan _lapsed, TimeSpan _period) {
 		ListViewItem newItem = new ListViewItem();
 		newItem.Text = (this.listView_Main.Items.Count + 1).ToString();					// no
-		newItem.SubItems.Add( _now.ToString(Resources.DateTimeType_ToDateTime) );		// time
+		newItem.SubItems.Add( _now.ToString(Resources.DateTimeFormat) );		// time
 		newItem.SubItems.Add( this.ToTimeString(_lapsed, false, false) );				// elapsed
 		newItem.SubItems.Add( Resources.Stream_ToAlphaType + this.ToTimeString(_period, false, false) );	// subTime
 
