@@ -347,7 +347,7 @@ public sealed class StopwatchView : DocumentViewBase {
 		newItem.Text = (this.listView_Main.Items.Count + 1).ToString();					// no
 		newItem.SubItems.Add( _now.ToString(Resources.DateTimeFormat) );		// time
 		newItem.SubItems.Add( this.ToTimeString(_lapsed, false, false) );				// elapsed
-		newItem.SubItems.Add( Resources.Stream_ToAlphaType + this.ToTimeString(_period, false, false) );	// subTime
+		newItem.SubItems.Add( Resources.PlusSign + this.ToTimeString(_period, false, false) );	// subTime
 
 		this.listView_Main.Items.Add(newItem);
 
