@@ -372,16 +372,16 @@ public sealed class StopwatchView : DocumentViewBase {
 
 		bool zero = _hms;
 		if(zero || hour>0) {
-			strTime += hour.ToString(Resources.DoubleWord_ToDigitX2) + Resources.Word_DoublyToColon;
+			strTime += hour.ToString(Resources.TwoDigits) + Resources.Word_DoublyToColon;
 			zero = true;
 		}
 
 		if(zero || min>0) {
-			strTime += min.ToString(Resources.DoubleWord_ToDigitX2) + Resources.Word_DoublyToColon;
+			strTime += min.ToString(Resources.TwoDigits) + Resources.Word_DoublyToColon;
 			zero = true;
 		}
 
-		string formatter = Resources.DoubleWord_ToDigitX2;
+		string formatter = Resources.TwoDigits;
 		if(! zero)
 			formatter = Resources.Word_DoublyToDigitX1;
 		zero = true;
