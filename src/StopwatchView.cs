@@ -383,7 +383,7 @@ public sealed class StopwatchView : DocumentViewBase {
 
 		string formatter = Resources.TwoDigits;
 		if(! zero)
-			formatter = Resources.Word_DoublyToDigitX1;
+			formatter = Resources.OneDigit;
 		zero = true;
 
 		if(zero || sec>0) {
