@@ -5,7 +5,7 @@ public static class Resources
 	public static string PlusSign = "+";
 	public static string TwoDigits = "00";
 	public static string OneDigit = "0";
-	public static string FourWord_ToDigitX4 = "000";
+	public static string ThreeDigits = "000";
 	public static string Word_DoublyToColon = ":";
 	public static string Word_DoublyToPeriod = ".";
 	public static string Character_ToPeriod = "";

@@ -394,7 +394,7 @@ public sealed class StopwatchView : DocumentViewBase {
 			strTime += Resources.Character_ToPeriod;
 
 		if(zero || milli>0) {
-			strTime += milli.ToString(Resources.FourWord_ToDigitX4);
+			strTime += milli.ToString(Resources.ThreeDigits);
 		}
 
 		return strTime;
