@@ -372,12 +372,12 @@ public sealed class StopwatchView : DocumentViewBase {
 
 		bool zero = _hms;
 		if(zero || hour>0) {
-			strTime += hour.ToString(Resources.TwoDigits) + Resources.Word_DoublyToColon;
+			strTime += hour.ToString(Resources.TwoDigits) + Resources.Colon;
 			zero = true;
 		}
 
 		if(zero || min>0) {
-			strTime += min.ToString(Resources.TwoDigits) + Resources.Word_DoublyToColon;
+			strTime += min.ToString(Resources.TwoDigits) + Resources.Colon;
 			zero = true;
 		}
 
