@@ -7,6 +7,6 @@ public static class Resources
 	public static string OneDigit = "0";
 	public static string ThreeDigits = "000";
 	public static string Colon = ":";
-	public static string Word_DoublyToPeriod = ".";
+	public static string Period = ".";
 	public static string Character_ToPeriod = "";
 }

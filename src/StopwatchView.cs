@@ -387,7 +387,7 @@ public sealed class StopwatchView : DocumentViewBase {
 		zero = true;
 
 		if(zero || sec>0) {
-			strTime += sec.ToString(formatter) + Resources.Word_DoublyToPeriod;
+			strTime += sec.ToString(formatter) + Resources.Period;
 		}
 
 		if(_milli)
