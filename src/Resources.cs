@@ -8,5 +8,5 @@ public static class Resources
 	public static string ThreeDigits = "000";
 	public static string Colon = ":";
 	public static string Period = ".";
-	public static string Character_ToPeriod = "";
+	public static string MillisecondsSeparator = "";
 }

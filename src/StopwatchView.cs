@@ -391,7 +391,7 @@ public sealed class StopwatchView : DocumentViewBase {
 		}
 
 		if(_milli)
-			strTime += Resources.Character_ToPeriod;
+			strTime += Resources.MillisecondsSeparator;
 
 		if(zero || milli>0) {
 			strTime += milli.ToString(Resources.ThreeDigits);
