@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Text;
 
 public sealed class StopwatchView : DocumentViewBase {
-	private ThemedToolStrip repeatWindow	= null;
+	private ThemedToolStrip toolStrip_Main	= null;
 	private Label label_Total			= null;
 	private ToolStripButton button_Start		= null;
 	private ToolStripButton button_Resume		= null;
@@ -31,9 +31,9 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.timer.Tick += new EventHandler(this.Timer_Tick);
 		this.timer.Stop();
 
-		this.repeatWindow.GetRenderer().aek = 1;
-		this.repeatWindow.GetRenderer().aen	= false;
-		this.repeatWindow.GetRenderer().aem	= false;
+		this.toolStrip_Main.GetRenderer().aek = 1;
+		this.toolStrip_Main.GetRenderer().aen	= false;
+		this.toolStrip_Main.GetRenderer().aem	= false;
 
 		this.button_Start.Visible		= true;		// start
 		this.button_Resume.Visible	= false;	// resume
@@ -53,7 +53,7 @@ public sealed class StopwatchView : DocumentViewBase {
 
 	private void InitializeComponent() {
 		this.Window = new TableLayoutPanel();
-		this.repeatWindow		= new ThemedToolStrip();
+		this.toolStrip_Main		= new ThemedToolStrip();
 		this.button_Start		= new ToolStripButton();
 		this.button_Save		= new ToolStripButton();
 		this.button_Resume		= new ToolStripButton();
@@ -64,14 +64,14 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.label_Total		= new Label();
 
 		this.Window.SuspendLayout();
-		this.repeatWindow.SuspendLayout();
+		this.toolStrip_Main.SuspendLayout();
 		this.SuspendLayout();
 		//
 		// Window
 		//
 		this.Window.ColumnCount = 1;
 		this.Window.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-		this.Window.Controls.Add(this.repeatWindow, 0, 1);
+		this.Window.Controls.Add(this.toolStrip_Main, 0, 1);
 		this.Window.Controls.Add(this.listView_Main, 0, 2);
 		this.Window.Controls.Add(this.label_Total, 0, 0);
 		this.Window.Dock = DockStyle.Fill;
@@ -84,18 +84,18 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.Window.Size = new Size(355, 361);
 		this.Window.TabIndex = 0;
 		//
-		// repeatWindow
+		// toolStrip_Main
 		//
-		this.repeatWindow.Anchor =  AnchorStyles.Left | AnchorStyles.Right;
-		this.repeatWindow.Dock = DockStyle.None;
-		this.repeatWindow.GripStyle = ToolStripGripStyle.Hidden;
-		this.repeatWindow.Items.AddRange(new ToolStripItem[] { this.button_Start, this.button_Save, this.button_Resume, this.button_Stop, this.button_Lap, this.button_Reset });
-		this.repeatWindow.Location = new Point(0, 168);
-		this.repeatWindow.Name = "repeatWindow";
-		this.repeatWindow.Padding = new System.Windows.Forms.Padding(0);
-		this.repeatWindow.Size = new Size(355, 25);
-		this.repeatWindow.TabIndex = 5;
-		this.repeatWindow.Text = "toolStrip1";
+		this.toolStrip_Main.Anchor =  AnchorStyles.Left | AnchorStyles.Right;
+		this.toolStrip_Main.Dock = DockStyle.None;
+		this.toolStrip_Main.GripStyle = ToolStripGripStyle.Hidden;
+		this.toolStrip_Main.Items.AddRange(new ToolStripItem[] { this.button_Start, this.button_Save, this.button_Resume, this.button_Stop, this.button_Lap, this.button_Reset });
+		this.toolStrip_Main.Location = new Point(0, 168);
+		this.toolStrip_Main.Name = "repeatWindow";
+		this.toolStrip_Main.Padding = new System.Windows.Forms.Padding(0);
+		this.toolStrip_Main.Size = new Size(355, 25);
+		this.toolStrip_Main.TabIndex = 5;
+		this.toolStrip_Main.Text = "toolStrip1";
 		//
 		// start
 		//
@@ -173,8 +173,8 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.Size = new Size(375, 381);
 		this.Window.ResumeLayout(false);
 		this.Window.PerformLayout();
-		this.repeatWindow.ResumeLayout(false);
-		this.repeatWindow.PerformLayout();
+		this.toolStrip_Main.ResumeLayout(false);
+		this.toolStrip_Main.PerformLayout();
 		this.ResumeLayout(false);
 	}
 
