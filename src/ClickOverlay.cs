@@ -116,7 +116,7 @@ public sealed class ClickOverlay : BaseOverlay
                 return;
             }
 
-            // Window AND control
+            // tableLayoutPanel_Main AND control
             Form ownerwindow = null;
             Control ownercontrol = null;
             FromCursor(ref ownercontrol, ref ownerwindow);

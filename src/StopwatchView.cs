@@ -14,7 +14,7 @@ public sealed class StopwatchView : DocumentViewBase {
 	private ToolStripButton button_Lap		= null;
 	private ToolStripButton button_Reset		= null;
 	private ToolStripButton button_Save	= null;
-	private TableLayoutPanel Window		= null;
+	private TableLayoutPanel tableLayoutPanel_Main		= null;
 	private long lapsed					= 0;
 	private DateTime startTime			= DateTime.MinValue;
 	private DateTime stopTime			= DateTime.MinValue;
@@ -52,7 +52,7 @@ public sealed class StopwatchView : DocumentViewBase {
 	}
 
 	private void InitializeComponent() {
-		this.Window = new TableLayoutPanel();
+		this.tableLayoutPanel_Main = new TableLayoutPanel();
 		this.toolStrip_Main		= new ThemedToolStrip();
 		this.button_Start		= new ToolStripButton();
 		this.button_Save		= new ToolStripButton();
@@ -63,26 +63,26 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.listView_Main		= new ListView();
 		this.label_Total		= new Label();
 
-		this.Window.SuspendLayout();
+		this.tableLayoutPanel_Main.SuspendLayout();
 		this.toolStrip_Main.SuspendLayout();
 		this.SuspendLayout();
 		//
-		// Window
+		// tableLayoutPanel_Main
 		//
-		this.Window.ColumnCount = 1;
-		this.Window.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-		this.Window.Controls.Add(this.toolStrip_Main, 0, 1);
-		this.Window.Controls.Add(this.listView_Main, 0, 2);
-		this.Window.Controls.Add(this.label_Total, 0, 0);
-		this.Window.Dock = DockStyle.Fill;
-		this.Window.Location = new Point(10, 10);
-		this.Window.Name = "Window";
-		this.Window.RowCount = 3;
-		this.Window.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-		this.Window.RowStyles.Add(new RowStyle());
-		this.Window.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-		this.Window.Size = new Size(355, 361);
-		this.Window.TabIndex = 0;
+		this.tableLayoutPanel_Main.ColumnCount = 1;
+		this.tableLayoutPanel_Main.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+		this.tableLayoutPanel_Main.Controls.Add(this.toolStrip_Main, 0, 1);
+		this.tableLayoutPanel_Main.Controls.Add(this.listView_Main, 0, 2);
+		this.tableLayoutPanel_Main.Controls.Add(this.label_Total, 0, 0);
+		this.tableLayoutPanel_Main.Dock = DockStyle.Fill;
+		this.tableLayoutPanel_Main.Location = new Point(10, 10);
+		this.tableLayoutPanel_Main.Name = "Window";
+		this.tableLayoutPanel_Main.RowCount = 3;
+		this.tableLayoutPanel_Main.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+		this.tableLayoutPanel_Main.RowStyles.Add(new RowStyle());
+		this.tableLayoutPanel_Main.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+		this.tableLayoutPanel_Main.Size = new Size(355, 361);
+		this.tableLayoutPanel_Main.TabIndex = 0;
 		//
 		// toolStrip_Main
 		//
@@ -167,12 +167,12 @@ public sealed class StopwatchView : DocumentViewBase {
 		// con01_Window
 		//
 		this.BackColor = SystemColors.Window;
-		this.Controls.Add(this.Window);
+		this.Controls.Add(this.tableLayoutPanel_Main);
 		this.Name = "kononSetParam";
 		this.Padding = new Padding(10);
 		this.Size = new Size(375, 381);
-		this.Window.ResumeLayout(false);
-		this.Window.PerformLayout();
+		this.tableLayoutPanel_Main.ResumeLayout(false);
+		this.tableLayoutPanel_Main.PerformLayout();
 		this.toolStrip_Main.ResumeLayout(false);
 		this.toolStrip_Main.PerformLayout();
 		this.ResumeLayout(false);

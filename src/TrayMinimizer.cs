@@ -194,7 +194,7 @@ public sealed class TrayMinimizer {
 			int x = (scrBounds.Left + scrBounds.Right  - this.form.MinimumSize.Width ) / 2;
 			int y = (scrBounds.Top  + scrBounds.Bottom - this.form.MinimumSize.Height) / 2;
 
-			// set Window
+			// set tableLayoutPanel_Main
 			this.form.SetBounds(x, y, this.form.MinimumSize.Width, this.form.MinimumSize.Height, BoundsSpecified.All);
 
 			// set Front
@@ -207,7 +207,7 @@ public sealed class TrayMinimizer {
 			else if(! this.form.Visible)
 				this.form.Visible = true;
 
-			this.form.BringToFront();		// Window
+			this.form.BringToFront();		// tableLayoutPanel_Main
 			this.form.Activate();			// Application
 		} catch {;}
 	}
