@@ -23,7 +23,7 @@ public sealed class StopwatchView : DocumentViewBase {
 	private ListView listView_Main		= null;
 
 
-	public StopwatchView(ClientSession window) : base(window) {
+	public StopwatchView(ClientSession session) : base(session) {
 		this.InitializeComponent();
 		this.InitializeComponent2();
 
