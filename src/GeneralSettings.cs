@@ -3,7 +3,7 @@ using System.Text;
 
 public sealed class GeneralSettings : XmlConfigLoader
 {
-  public bool enableLogging = true;
+  public bool generalVisible = true;
   public bool enableCompression = true;
   public double timeoutSeconds = 50;
   public bool showTooltips = true;
@@ -28,7 +28,7 @@ public sealed class GeneralSettings : XmlConfigLoader
 
   protected override bool WriteSection(ConfigReader reader)
   {
-    enableLogging = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766388), string.Empty), true);
+    generalVisible = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766388), string.Empty), true);
     enableCompression = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766358), string.Empty), true);
     timeoutSeconds = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766328), string.Empty), 50.0);
     showTooltips = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766295), string.Empty), true);
@@ -54,7 +54,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   {
     builder.AppendLine(StringTable.Get(-300769621));
     builder.AppendLine(StringTable.Get(-300765888));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), enableLogging));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), generalVisible));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), enableCompression));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), timeoutSeconds));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765842), showTooltips));
