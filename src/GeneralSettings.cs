@@ -4,7 +4,7 @@ using System.Text;
 public sealed class GeneralSettings : XmlConfigLoader
 {
   public bool generalVisible = true;
-  public bool enableCompression = true;
+  public bool generalEnabled = true;
   public double timeoutSeconds = 50;
   public bool showTooltips = true;
   public string outputFolder = string.Empty;
@@ -29,7 +29,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   protected override bool WriteSection(ConfigReader reader)
   {
     generalVisible = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766388), string.Empty), true);
-    enableCompression = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766358), string.Empty), true);
+    generalEnabled = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766358), string.Empty), true);
     timeoutSeconds = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766328), string.Empty), 50.0);
     showTooltips = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766295), string.Empty), true);
     outputFolder = reader.GetValue(StringTable.Get(-300766262), string.Empty);
@@ -55,7 +55,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(StringTable.Get(-300769621));
     builder.AppendLine(StringTable.Get(-300765888));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), generalVisible));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), enableCompression));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), generalEnabled));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), timeoutSeconds));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765842), showTooltips));
     builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300765837), outputFolder));
