@@ -6,7 +6,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool generalVisible = true;
   public bool generalEnabled = true;
   public double generalScale = 50;
-  public bool showTooltips = true;
+  public bool generalTooltips = true;
   public string outputFolder = string.Empty;
   public bool autoStart = true;
   public bool keepHistory = true;
@@ -31,7 +31,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     generalVisible = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766388), string.Empty), true);
     generalEnabled = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766358), string.Empty), true);
     generalScale = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766328), string.Empty), 50.0);
-    showTooltips = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766295), string.Empty), true);
+    generalTooltips = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766295), string.Empty), true);
     outputFolder = reader.GetValue(StringTable.Get(-300766262), string.Empty);
     autoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
     keepHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
@@ -57,7 +57,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), generalVisible));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), generalEnabled));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), generalScale));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765842), showTooltips));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765842), generalTooltips));
     builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300765837), outputFolder));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), autoStart));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), keepHistory));
