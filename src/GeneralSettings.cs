@@ -7,7 +7,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool generalEnabled = true;
   public double generalScale = 50;
   public bool generalTooltips = true;
-  public string outputFolder = string.Empty;
+  public string generalFolder = string.Empty;
   public bool autoStart = true;
   public bool keepHistory = true;
   public bool confirmExit = true;
@@ -32,7 +32,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     generalEnabled = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766358), string.Empty), true);
     generalScale = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766328), string.Empty), 50.0);
     generalTooltips = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766295), string.Empty), true);
-    outputFolder = reader.GetValue(StringTable.Get(-300766262), string.Empty);
+    generalFolder = reader.GetValue(StringTable.Get(-300766262), string.Empty);
     autoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
     keepHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
     confirmExit = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
@@ -58,7 +58,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), generalEnabled));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), generalScale));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765842), generalTooltips));
-    builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300765837), outputFolder));
+    builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300765837), generalFolder));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), autoStart));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), keepHistory));
     builder.AppendLine(StringTable.Get(-300765765));
