@@ -8,7 +8,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public double generalScale = 50;
   public bool generalTooltips = true;
   public string generalFolder = string.Empty;
-  public bool autoStart = true;
+  public bool generalAutoStart = true;
   public bool keepHistory = true;
   public bool confirmExit = true;
   public bool includeHidden;
@@ -33,7 +33,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     generalScale = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766328), string.Empty), 50.0);
     generalTooltips = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766295), string.Empty), true);
     generalFolder = reader.GetValue(StringTable.Get(-300766262), string.Empty);
-    autoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
+    generalAutoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
     keepHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
     confirmExit = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
     includeHidden = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
@@ -59,7 +59,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), generalScale));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765842), generalTooltips));
     builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300765837), generalFolder));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), autoStart));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), generalAutoStart));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), keepHistory));
     builder.AppendLine(StringTable.Get(-300765765));
     builder.AppendLine(StringTable.Get(-300765750));
