@@ -9,7 +9,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool generalTooltips = true;
   public string generalFolder = string.Empty;
   public bool generalAutoStart = true;
-  public bool keepHistory = true;
+  public bool generalHistory = true;
   public bool confirmExit = true;
   public bool includeHidden;
   public bool showStatusBar = true;
@@ -34,7 +34,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     generalTooltips = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766295), string.Empty), true);
     generalFolder = reader.GetValue(StringTable.Get(-300766262), string.Empty);
     generalAutoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
-    keepHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
+    generalHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
     confirmExit = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
     includeHidden = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
     showStatusBar = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
@@ -60,7 +60,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765842), generalTooltips));
     builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300765837), generalFolder));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), generalAutoStart));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), keepHistory));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), generalHistory));
     builder.AppendLine(StringTable.Get(-300765765));
     builder.AppendLine(StringTable.Get(-300765750));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), confirmExit));
