@@ -10,7 +10,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public string generalFolder = string.Empty;
   public bool generalAutoStart = true;
   public bool generalHistory = true;
-  public bool confirmExit = true;
+  public bool displayVisible = true;
   public bool includeHidden;
   public bool showStatusBar = true;
   public bool useProxy;
@@ -35,7 +35,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     generalFolder = reader.GetValue(StringTable.Get(-300766262), string.Empty);
     generalAutoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
     generalHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
-    confirmExit = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
+    displayVisible = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
     includeHidden = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
     showStatusBar = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
     useProxy = false;
@@ -63,7 +63,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), generalHistory));
     builder.AppendLine(StringTable.Get(-300765765));
     builder.AppendLine(StringTable.Get(-300765750));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), confirmExit));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), displayVisible));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300772562), includeHidden));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765731), showStatusBar));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765720), useProxy));
