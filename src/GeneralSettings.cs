@@ -11,7 +11,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool generalAutoStart = true;
   public bool generalHistory = true;
   public bool displayVisible = true;
-  public bool includeHidden;
+  public bool displayShuffle;
   public bool showStatusBar = true;
   public bool useProxy;
   public double retryDelay;
@@ -36,7 +36,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     generalAutoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766232), string.Empty), true);
     generalHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
     displayVisible = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
-    includeHidden = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
+    displayShuffle = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
     showStatusBar = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
     useProxy = false;
     retryDelay = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);
@@ -64,7 +64,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(StringTable.Get(-300765765));
     builder.AppendLine(StringTable.Get(-300765750));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), displayVisible));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300772562), includeHidden));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300772562), displayShuffle));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765731), showStatusBar));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765720), useProxy));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300770914), retryDelay));
