@@ -12,7 +12,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool generalHistory = true;
   public bool displayVisible = true;
   public bool displayShuffle;
-  public bool showStatusBar = true;
+  public bool displayRepeat = true;
   public bool useProxy;
   public double retryDelay;
   public bool verifyChecksums = true;
@@ -37,7 +37,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     generalHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766705), string.Empty), true);
     displayVisible = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
     displayShuffle = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
-    showStatusBar = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
+    displayRepeat = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
     useProxy = false;
     retryDelay = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);
     verifyChecksums = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766546), string.Empty), true);
@@ -65,7 +65,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(StringTable.Get(-300765750));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), displayVisible));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300772562), displayShuffle));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765731), showStatusBar));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765731), displayRepeat));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765720), useProxy));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300770914), retryDelay));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), verifyChecksums));
