@@ -13,7 +13,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool displayVisible = true;
   public bool displayShuffle;
   public bool displayRepeat = true;
-  public bool useProxy;
+  public bool displayProxy;
   public double retryDelay;
   public bool verifyChecksums = true;
   public double scalePercent = 50;
@@ -38,7 +38,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     displayVisible = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766686), string.Empty), true);
     displayShuffle = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
     displayRepeat = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
-    useProxy = false;
+    displayProxy = false;
     retryDelay = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);
     verifyChecksums = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766546), string.Empty), true);
     scalePercent = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766513), string.Empty), 50.0);
@@ -66,7 +66,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), displayVisible));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300772562), displayShuffle));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765731), displayRepeat));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765720), useProxy));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765720), displayProxy));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300770914), retryDelay));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), verifyChecksums));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), scalePercent));
