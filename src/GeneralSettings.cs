@@ -14,7 +14,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool displayShuffle;
   public bool displayRepeat = true;
   public bool displayProxy;
-  public double retryDelay;
+  public double displayZoom;
   public bool verifyChecksums = true;
   public double scalePercent = 50;
   public bool playSounds = true;
@@ -39,7 +39,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     displayShuffle = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766653), string.Empty), false);
     displayRepeat = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766624), string.Empty), true);
     displayProxy = false;
-    retryDelay = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);
+    displayZoom = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);
     verifyChecksums = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766546), string.Empty), true);
     scalePercent = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766513), string.Empty), 50.0);
     playSounds = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766481), string.Empty), true);
@@ -67,7 +67,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300772562), displayShuffle));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765731), displayRepeat));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765720), displayProxy));
-    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300770914), retryDelay));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300770914), displayZoom));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), verifyChecksums));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), scalePercent));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), playSounds));
