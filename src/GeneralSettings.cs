@@ -16,7 +16,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool displayProxy;
   public double displayZoom;
   public bool displayEnabled = true;
-  public double scalePercent = 50;
+  public double displayScale = 50;
   public bool playSounds = true;
   public bool showPreview = true;
 
@@ -41,7 +41,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     displayProxy = false;
     displayZoom = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);
     displayEnabled = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766546), string.Empty), true);
-    scalePercent = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766513), string.Empty), 50.0);
+    displayScale = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766513), string.Empty), 50.0);
     playSounds = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766481), string.Empty), true);
     showPreview = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300765947), string.Empty), true);
     section.ReadFrom(reader, StringTable.Get(-300765893));
@@ -69,7 +69,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765720), displayProxy));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300770914), displayZoom));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), displayEnabled));
-    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), scalePercent));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), displayScale));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), playSounds));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), showPreview));
     builder.AppendLine(StringTable.Get(-300765721));
