@@ -17,7 +17,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public double displayZoom;
   public bool displayEnabled = true;
   public double displayScale = 50;
-  public bool playSounds = true;
+  public bool displayAutoStart = true;
   public bool showPreview = true;
 
   public BoundsProfile section = new BoundsProfile();
@@ -42,7 +42,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     displayZoom = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766578), string.Empty), 0.0);
     displayEnabled = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766546), string.Empty), true);
     displayScale = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766513), string.Empty), 50.0);
-    playSounds = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766481), string.Empty), true);
+    displayAutoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766481), string.Empty), true);
     showPreview = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300765947), string.Empty), true);
     section.ReadFrom(reader, StringTable.Get(-300765893));
     dailyDates = reader.Read(StringTable.Get(-300700801));
@@ -70,7 +70,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300770914), displayZoom));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), displayEnabled));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), displayScale));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), playSounds));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), displayAutoStart));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), showPreview));
     builder.AppendLine(StringTable.Get(-300765721));
     builder.AppendLine(StringTable.Get(-300766199));
