@@ -18,7 +18,7 @@ public sealed class GeneralSettings : XmlConfigLoader
   public bool displayEnabled = true;
   public double displayScale = 50;
   public bool displayAutoStart = true;
-  public bool showPreview = true;
+  public bool displayHistory = true;
 
   public BoundsProfile section = new BoundsProfile();
   public List<string> dailyDates = new List<string>();
@@ -43,7 +43,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     displayEnabled = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766546), string.Empty), true);
     displayScale = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300766513), string.Empty), 50.0);
     displayAutoStart = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766481), string.Empty), true);
-    showPreview = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300765947), string.Empty), true);
+    displayHistory = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300765947), string.Empty), true);
     section.ReadFrom(reader, StringTable.Get(-300765893));
     dailyDates = reader.Read(StringTable.Get(-300700801));
     listItems = reader.Read(StringTable.Get(-300700802));
@@ -71,7 +71,7 @@ public sealed class GeneralSettings : XmlConfigLoader
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300767111), displayEnabled));
     builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), displayScale));
     builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765823), displayAutoStart));
-    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), showPreview));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765804), displayHistory));
     builder.AppendLine(StringTable.Get(-300765721));
     builder.AppendLine(StringTable.Get(-300766199));
     section.WriteTo(builder);
