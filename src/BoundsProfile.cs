@@ -19,7 +19,7 @@ public sealed class BoundsProfile : ProfileSet
 	/// <summary>The floating window height.</summary>
 	public double relativeHeight = Double.MinValue;
 
-	public int formatVersion = 1;
+	public int splits = 1;
 
 	/// <summary>
 	/// True if the window should always be on top of other programs.
@@ -35,7 +35,7 @@ public sealed class BoundsProfile : ProfileSet
 		this.relativeTop = ValueConverter.ParseDouble(Node.GetValue(BasePath + "y", String.Empty), Double.MinValue);
 		this.relativeWidth = ValueConverter.ParseDouble(Node.GetValue(BasePath + "width", String.Empty), Double.MinValue);
 		this.relativeHeight = ValueConverter.ParseDouble(Node.GetValue(BasePath + "height", String.Empty), Double.MinValue);
-		this.formatVersion = ValueConverter.ParseInt(Node.GetValue(BasePath + "splits", String.Empty), 1);
+		this.splits = ValueConverter.ParseInt(Node.GetValue(BasePath + "splits", String.Empty), 1);
 		this.alwaysOnTop = ValueConverter.ParseBool(Node.GetValue(BasePath + "alwaysOnTop", String.Empty), true);
 
 		return base.ReadFrom(Node, BasePath);
@@ -50,7 +50,7 @@ public sealed class BoundsProfile : ProfileSet
 		buffer.AppendLine(XmlHelper.WrapDouble("width", this.relativeWidth));
 		buffer.AppendLine(XmlHelper.WrapDouble("height", this.relativeHeight));
 		buffer.AppendLine("<!--Splits-->");
-		buffer.AppendLine(XmlHelper.WrapInt("splits", this.formatVersion));
+		buffer.AppendLine(XmlHelper.WrapInt("splits", this.splits));
 		buffer.AppendLine(XmlHelper.WrapBool("alwaysOnTop", this.alwaysOnTop));
 
 		return base.WriteTo(buffer);
