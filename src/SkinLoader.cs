@@ -18,26 +18,26 @@ public sealed class SkinLoader : ClockPart
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(path);
-            XmlNode firstChild = xmlDocument.DocumentElement;
-            if (firstChild == null)
+            XmlNode root = xmlDocument.DocumentElement;
+            if (root == null)
             {
                 result = false;
                 return result;
             }
-            string type = XmlHelper.GetAttribute(firstChild, StringTable.bdq(-300751844), string.Empty);
-            if (string.Compare(type, StringTable.bdq(-300809988), true) == 0 || string.Compare(firstChild.Name, StringTable.bdq(-300756076), true) == 0)
+            string type = XmlHelper.GetAttribute(root, StringTable.bdq(-300751844), string.Empty);
+            if (string.Compare(type, StringTable.bdq(-300809988), true) == 0 || string.Compare(root.Name, StringTable.bdq(-300756076), true) == 0)
             {
                 ClockDocument clockDocument = new ClockDocument();
-                clockDocument.Load(firstChild);
+                clockDocument.Load(root);
                 this.document = clockDocument;
             }
             else
             {
-                if (string.Compare(firstChild.Name, StringTable.bdq(-300750941), true) == 0)
+                if (string.Compare(root.Name, StringTable.bdq(-300750941), true) == 0)
                 {
                     ClockFace clockFace = new ClockFace();
-                    clockFace.Load(firstChild);
-                    XmlNode styleNode = firstChild.SelectSingleNode(StringTable.bdq(-300809471));
+                    clockFace.Load(root);
+                    XmlNode styleNode = root.SelectSingleNode(StringTable.bdq(-300809471));
                     if (styleNode != null)
                     {
                         this.scale.ReadXml(styleNode);
