@@ -576,10 +576,10 @@ public sealed class ReminderDialog: BaseForm
 
     private void FillWeekdays()
     {
-        bool[] meterial = new bool[weekdayListBox.Items.Count];
+        bool[] checkedStates = new bool[weekdayListBox.Items.Count];
         for( int i = 0; i < weekdayListBox.Items.Count; ++i )
         {
-            meterial[i] = weekdayListBox.GetItemChecked( i );
+            checkedStates[i] = weekdayListBox.GetItemChecked( i );
         }
 
         weekdayListBox.BeginUpdate();
@@ -591,9 +591,9 @@ public sealed class ReminderDialog: BaseForm
         weekdayListBox.Items.Add( StringTable.bdq( -300808885 ) );
         weekdayListBox.Items.Add( StringTable.bdq( -300808890 ) );
         weekdayListBox.Items.Add( StringTable.bdq( -300808873 ) );
-        for( int i = 0; i < meterial.Length; ++i )
+        for( int i = 0; i < checkedStates.Length; ++i )
         {
-            weekdayListBox.SetItemChecked( i, meterial[i] );
+            weekdayListBox.SetItemChecked( i, checkedStates[i] );
         }
         weekdayListBox.EndUpdate();
     }
