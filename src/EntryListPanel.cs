@@ -258,9 +258,9 @@ public sealed class EntryListPanel : DocumentViewBase
   {
     if (this.listBox.SelectedItem == null)
       return;
-    bool hitBounds = false;
+    bool inCheckBox = false;
     bool hitItem = false;
-    int hitIndex = this.listBox.HitTestItem(args.Location, ref hitBounds, ref hitItem);
+    int hitIndex = this.listBox.HitTestItem(args.Location, ref inCheckBox, ref hitItem);
     if (hitIndex < 0 || !hitItem)
       return;
     OnEditEntry(sender, null);
