@@ -259,9 +259,9 @@ public sealed class EntryListPanel : DocumentViewBase
     if (this.listBox.SelectedItem == null)
       return;
     bool inCheckBox = false;
-    bool hitItem = false;
-    int hitIndex = this.listBox.HitTestItem(args.Location, ref inCheckBox, ref hitItem);
-    if (hitIndex < 0 || !hitItem)
+    bool inText = false;
+    int hitIndex = this.listBox.HitTestItem(args.Location, ref inCheckBox, ref inText);
+    if (hitIndex < 0 || !inText)
       return;
     OnEditEntry(sender, null);
   }
