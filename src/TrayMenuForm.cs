@@ -207,9 +207,9 @@ public sealed class TrayMenuForm : CompositePageControl
 		// ensure the time is up-to-date.
 		if (session != null && session.Progress.State == 4)
 		{
-			long modificationCount = 0;
-			DateTime timerTime = session.GetLocalTimeWithOffset(ref modificationCount);
-			session.Cache.Update(timerTime, modificationCount);
+			long since = 0;
+			DateTime timerTime = session.GetLocalTimeWithOffset(ref since);
+			session.Cache.Update(timerTime, since);
 		}
 
 		// refresh the display set
