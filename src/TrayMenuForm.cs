@@ -219,7 +219,7 @@ public sealed class TrayMenuForm : CompositePageControl
 	/// <summary>
 	/// Applies the brush to the form when the brush changes.
 	/// </summary>
-	private void Settings_Changed(object E, EventArgs e)
+	private void Settings_Changed(object sender, EventArgs e)
 	{
 		ApplySettings();
 		RenderOverlay();
