@@ -256,9 +256,9 @@ public sealed class TrayMenuForm : CompositePageControl
 	/// <summary>
 	/// Provides an event handler for hotkeys.
 	/// </summary>
-	public void AttachStateHandler(SettingsSource E)
+	public void AttachStateHandler(SettingsSource source)
 	{
-		E.AddChangedHandler(Settings_Changed);
+		source.AddChangedHandler(Settings_Changed);
 	}
 
 	/// <summary>
