@@ -487,7 +487,7 @@ public sealed class ReminderDialog: BaseForm
         }
         else if( kind == 3 )
         {
-            listRulePanel.djo( entry.bxh as ListRule );
+            listRulePanel.LoadRule( entry.bxh as ListRule );
             listRulePanel.djo( messageTextBox.Left - kindPanel.Left, false );
             panel = listRulePanel;
         }
