@@ -488,7 +488,7 @@ public sealed class ReminderDialog: BaseForm
         else if( kind == 3 )
         {
             listRulePanel.LoadRule( entry.bxh as ListRule );
-            listRulePanel.djo( messageTextBox.Left - kindPanel.Left, false );
+            listRulePanel.SetValueOffset( messageTextBox.Left - kindPanel.Left, false );
             panel = listRulePanel;
         }
         else if( kind == 4 )

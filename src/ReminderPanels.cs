@@ -81,8 +81,6 @@ public sealed class ListRulePanel : DailyRulePanel
 	{
 	}
 
-	public void djo(int labelWidth, bool resizeNow) { SetValueOffset(labelWidth, resizeNow); }
-
 	public void djp(ListRule rule) { ApplyRule(rule); }
 
 	public List<string> gno() { return GetItems(); }
