@@ -541,7 +541,7 @@ public sealed class ReminderDialog: BaseForm
         else if( entry.bxh.GetKind() == 3 )
         {
             ListRule listRule = new ListRule();
-            listRulePanel.djp( listRule );
+            listRulePanel.ApplyRule( listRule );
             section = listRule;
         }
         else if( entry.bxh.GetKind() == 4 )
@@ -741,7 +741,7 @@ public sealed class ReminderDialog: BaseForm
         }
         else if( target.bxh.GetKind() == 3 )
         {
-            listRulePanel.djp( target.bxh as ListRule );
+            listRulePanel.ApplyRule( target.bxh as ListRule );
         }
         else if( target.bxh.GetKind() == 4 )
         {

@@ -81,8 +81,6 @@ public sealed class ListRulePanel : DailyRulePanel
 	{
 	}
 
-	public void djp(ListRule rule) { ApplyRule(rule); }
-
 	public List<string> gno() { return GetItems(); }
 
 	public void djo(List<string> items) { SetItems(items); }
