@@ -377,7 +377,7 @@ public sealed class ReminderDialog: BaseForm
 
     public List<string> GetListItems()
     {
-        return listRulePanel.gno();
+        return listRulePanel.GetItems();
     }
 
     public void SetListItems( List<string> items )

@@ -81,8 +81,6 @@ public sealed class ListRulePanel : DailyRulePanel
 	{
 	}
 
-	public List<string> gno() { return GetItems(); }
-
 	public void djo(List<string> items) { SetItems(items); }
 }
 
