@@ -382,7 +382,7 @@ public sealed class ReminderDialog: BaseForm
 
     public void SetListItems( List<string> items )
     {
-        listRulePanel.djo( items );
+        listRulePanel.SetItems( items );
     }
 
     ///

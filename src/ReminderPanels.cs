@@ -80,8 +80,6 @@ public sealed class ListRulePanel : DailyRulePanel
 	public ListRulePanel() : base("Item:")
 	{
 	}
-
-	public void djo(List<string> items) { SetItems(items); }
 }
 
 // Edits the texts of the message popup (TextSection): title, text and window caption.
