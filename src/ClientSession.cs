@@ -78,7 +78,6 @@ public sealed class ClientSession
 	public sealed class ImageAssets
 	{
 		// The desktop hosts' name for LoadImage.
-		public Image ddj(string path, int maxSize, bool stretch) { return LoadImage(path, maxSize, stretch); }
 
 		// Loads a picture, shrunk to fit maxSize (or scaled to it when stretch is set).
 		public Image LoadImage(string path, int maxSize, bool stretch)

@@ -1,4 +1,4 @@
-// The desktop hosts' picture loader is the timer session's: Clipboard.ddj ≡ ClientSession.Assets.LoadImage.
+// The desktop hosts' picture loader is the timer session's: Clipboard.LoadImage ≡ ClientSession.Assets.LoadImage.
 global using Clipboard = ClientSession.ImageAssets;
 
 // A host's setting change: the sender, the setting's name and its value.

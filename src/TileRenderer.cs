@@ -216,7 +216,7 @@ public sealed partial class TileRenderer
 			{
 				return;
 			}
-			Image image = rcHlp.ddj(zone.caption, 512, false);
+			Image image = rcHlp.LoadImage(zone.caption, 512, false);
 			if (image == null)
 			{
 				return;
