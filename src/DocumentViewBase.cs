@@ -42,9 +42,4 @@ public class DocumentViewBase : ContainerUserControl
 	public virtual void ApplyLocalizedText()
 	{
 	}
-
-	protected string vo(string key, string defaultValue)
-	{
-		return TranslateText(key, defaultValue);
-	}
 }

@@ -303,18 +303,18 @@ public sealed class EntryListPanel : DocumentViewBase
   public override void ApplyLocalizedText()
   {
     this.toolStrip.SuspendLayout();
-    this.mMain.Text = this.vo(StringTable.bdq(-300795501), StringTable.bdq(-300808975));
-    this.mMain.ToolTipText = this.vo(StringTable.bdq(-300795463), StringTable.bdq(-300795934));
-    this.miNew.Text = this.vo(StringTable.bdq(-300795443), StringTable.bdq(-300796386));
-    this.miDuplicate.Text = this.vo(StringTable.bdq(-300795439), StringTable.bdq(-300796336));
-    this.tsbEdit.Text = this.vo(StringTable.bdq(-300795420), StringTable.bdq(-300761771));
-    this.tsbEdit.ToolTipText = this.vo(StringTable.bdq(-300795891), StringTable.bdq(-300796300));
-    this.tsbDelete.Text = this.vo(StringTable.bdq(-300795888), StringTable.bdq(-300808695));
-    this.tsbDelete.ToolTipText = this.vo(StringTable.bdq(-300795845), StringTable.bdq(-300796250));
-    this.tsbUp.Text = this.vo(StringTable.bdq(-300795840), string.Empty);
-    this.tsbUp.ToolTipText = this.vo(StringTable.bdq(-300795797), StringTable.bdq(-300796175));
-    this.tsbDown.Text = this.vo(StringTable.bdq(-300795792), string.Empty);
-    this.tsbDown.ToolTipText = this.vo(StringTable.bdq(-300795747), StringTable.bdq(-300796197));
+    this.mMain.Text = this.TranslateText(StringTable.bdq(-300795501), StringTable.bdq(-300808975));
+    this.mMain.ToolTipText = this.TranslateText(StringTable.bdq(-300795463), StringTable.bdq(-300795934));
+    this.miNew.Text = this.TranslateText(StringTable.bdq(-300795443), StringTable.bdq(-300796386));
+    this.miDuplicate.Text = this.TranslateText(StringTable.bdq(-300795439), StringTable.bdq(-300796336));
+    this.tsbEdit.Text = this.TranslateText(StringTable.bdq(-300795420), StringTable.bdq(-300761771));
+    this.tsbEdit.ToolTipText = this.TranslateText(StringTable.bdq(-300795891), StringTable.bdq(-300796300));
+    this.tsbDelete.Text = this.TranslateText(StringTable.bdq(-300795888), StringTable.bdq(-300808695));
+    this.tsbDelete.ToolTipText = this.TranslateText(StringTable.bdq(-300795845), StringTable.bdq(-300796250));
+    this.tsbUp.Text = this.TranslateText(StringTable.bdq(-300795840), string.Empty);
+    this.tsbUp.ToolTipText = this.TranslateText(StringTable.bdq(-300795797), StringTable.bdq(-300796175));
+    this.tsbDown.Text = this.TranslateText(StringTable.bdq(-300795792), string.Empty);
+    this.tsbDown.ToolTipText = this.TranslateText(StringTable.bdq(-300795747), StringTable.bdq(-300796197));
     this.toolStrip.ResumeLayout();
     this.entryDialog.Initialize();
   }
