@@ -62,7 +62,7 @@ public class ScheduleListBox : ListBox
 	protected void RaiseChanged()
 	{
 		if(m_evtCheckBoxesChanged != null && m_entCopyMove != null)
-			m_evtCheckBoxesChanged(m_entCopyMove, (System.EventArgs)null);
+			m_evtCheckBoxesChanged(m_entCopyMove, null);
 	}
 	
 	/// <summary>
