@@ -25,7 +25,7 @@ public sealed class TimestampList : List<DateTime>
         this.Add(start);
         for (int index = 0; index < count; index++)
         {
-            this.Add(start.AddSeconds((double)((1 + index) * intervalSeconds)));
+            this.Add(start.AddSeconds((1 + index) * intervalSeconds));
         }
     }
 }
