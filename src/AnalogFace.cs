@@ -12,7 +12,7 @@ public sealed class AnalogFace : ClockPart
 
     public void Draw(Graphics graphics, RectangleF bounds, System.DateTime time, Color color, bool inverted)
     {
-        Color drawColor = inverted ? Color.FromArgb((int)color.A, 255 - (int)color.R, 255 - (int)color.G, 255 - (int)color.B) : color;
+        Color drawColor = inverted ? Color.FromArgb(color.A, 255 - color.R, 255 - color.G, 255 - color.B) : color;
         Brush brush = new SolidBrush(drawColor);
         float centerX = 0.5f * (bounds.Left + bounds.Right);
         float centerY = 0.5f * (bounds.Top + bounds.Bottom);
