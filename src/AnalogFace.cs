@@ -36,7 +36,7 @@ public sealed class AnalogFace : ClockPart
             }
             float angle = (float)(6.2831853071795862 * i / 60.0);
             float dotX = centerX + radius * (float)System.Math.Cos(startAngle + angle);
-            float dotY = centerY + radius * (float)System.Math.Sin((double)(startAngle + angle));
+            float dotY = centerY + radius * (float)System.Math.Sin(startAngle + angle);
             graphics.FillEllipse(brush, dotX - dotSize, dotY - dotSize, 2f * dotSize, 2f * dotSize);
         }
         if (this.ShowSecondHand)
