@@ -46,7 +46,7 @@ public sealed class AnalogFace : ClockPart
             float secondTailX = centerX - 0.2f * secondLength * (float)System.Math.Cos(startAngle + secondAngle);
             float secondTailY = centerY - 0.2f * secondLength * (float)System.Math.Sin(startAngle + secondAngle);
             float secondTipX = centerX + secondLength * (float)System.Math.Cos(startAngle + secondAngle);
-            float secondTipY = centerY + secondLength * (float)System.Math.Sin((double)(startAngle + secondAngle));
+            float secondTipY = centerY + secondLength * (float)System.Math.Sin(startAngle + secondAngle);
             Pen secondPen = new Pen(brush, 1f);
             graphics.DrawLine(secondPen, secondTailX, secondTailY, secondTipX, secondTipY);
             secondPen.Dispose();
