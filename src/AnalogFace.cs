@@ -55,7 +55,7 @@ public sealed class AnalogFace : ClockPart
         float minuteAngle = (float)(6.2831853071795862 * (double)(time.Minute * 60 + time.Second) / 3600.0);
         float minuteTailX = centerX - 0.05f * minuteLength * (float)System.Math.Cos(startAngle + minuteAngle);
         float minuteTailY = centerY - 0.05f * minuteLength * (float)System.Math.Sin(startAngle + minuteAngle);
-        float minuteTipX = centerX + minuteLength * (float)System.Math.Cos((double)(startAngle + minuteAngle));
+        float minuteTipX = centerX + minuteLength * (float)System.Math.Cos(startAngle + minuteAngle);
         float minuteTipY = centerY + minuteLength * (float)System.Math.Sin((double)(startAngle + minuteAngle));
         Pen minutePen = new Pen(brush, 3f);
         minutePen.StartCap = LineCap.Round;
