@@ -56,7 +56,7 @@ public sealed class AnalogFace : ClockPart
         float minuteTailX = centerX - 0.05f * minuteLength * (float)System.Math.Cos(startAngle + minuteAngle);
         float minuteTailY = centerY - 0.05f * minuteLength * (float)System.Math.Sin(startAngle + minuteAngle);
         float minuteTipX = centerX + minuteLength * (float)System.Math.Cos(startAngle + minuteAngle);
-        float minuteTipY = centerY + minuteLength * (float)System.Math.Sin((double)(startAngle + minuteAngle));
+        float minuteTipY = centerY + minuteLength * (float)System.Math.Sin(startAngle + minuteAngle);
         Pen minutePen = new Pen(brush, 3f);
         minutePen.StartCap = LineCap.Round;
         minutePen.EndCap = LineCap.Round;
