@@ -66,7 +66,7 @@ public sealed class AnalogFace : ClockPart
         float hourAngle = (float)(6.2831853071795862 * (double)(time.Hour * 60 + time.Minute) / 720.0);
         float hourTailX = centerX - 0.05f * hourLength * (float)System.Math.Cos(startAngle + hourAngle);
         float hourTailY = centerY - 0.05f * hourLength * (float)System.Math.Sin(startAngle + hourAngle);
-        float hourTipX = centerX + hourLength * (float)System.Math.Cos((double)(startAngle + hourAngle));
+        float hourTipX = centerX + hourLength * (float)System.Math.Cos(startAngle + hourAngle);
         float hourTipY = centerY + hourLength * (float)System.Math.Sin((double)(startAngle + hourAngle));
         Pen hourPen = new Pen(brush, 5f);
         hourPen.StartCap = LineCap.Round;
