@@ -67,7 +67,7 @@ public sealed class AnalogFace : ClockPart
         float hourTailX = centerX - 0.05f * hourLength * (float)System.Math.Cos(startAngle + hourAngle);
         float hourTailY = centerY - 0.05f * hourLength * (float)System.Math.Sin(startAngle + hourAngle);
         float hourTipX = centerX + hourLength * (float)System.Math.Cos(startAngle + hourAngle);
-        float hourTipY = centerY + hourLength * (float)System.Math.Sin((double)(startAngle + hourAngle));
+        float hourTipY = centerY + hourLength * (float)System.Math.Sin(startAngle + hourAngle);
         Pen hourPen = new Pen(brush, 5f);
         hourPen.StartCap = LineCap.Round;
         hourPen.EndCap = LineCap.Round;
