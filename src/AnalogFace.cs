@@ -42,7 +42,7 @@ public sealed class AnalogFace : ClockPart
         if (this.ShowSecondHand)
         {
             float secondLength = radius;
-            float secondAngle = (float)(6.2831853071795862 * (double)time.Second / 60.0);
+            float secondAngle = (float)(6.2831853071795862 * time.Second / 60.0);
             float secondTailX = centerX - 0.2f * secondLength * (float)System.Math.Cos(startAngle + secondAngle);
             float secondTailY = centerY - 0.2f * secondLength * (float)System.Math.Sin(startAngle + secondAngle);
             float secondTipX = centerX + secondLength * (float)System.Math.Cos(startAngle + secondAngle);
