@@ -52,7 +52,7 @@ public sealed class AnalogFace : ClockPart
             secondPen.Dispose();
         }
         float minuteLength = 0.75f * radius;
-        float minuteAngle = (float)(6.2831853071795862 * (double)(time.Minute * 60 + time.Second) / 3600.0);
+        float minuteAngle = (float)(6.2831853071795862 * (time.Minute * 60 + time.Second) / 3600.0);
         float minuteTailX = centerX - 0.05f * minuteLength * (float)System.Math.Cos(startAngle + minuteAngle);
         float minuteTailY = centerY - 0.05f * minuteLength * (float)System.Math.Sin(startAngle + minuteAngle);
         float minuteTipX = centerX + minuteLength * (float)System.Math.Cos(startAngle + minuteAngle);
