@@ -63,7 +63,7 @@ public sealed class AnalogFace : ClockPart
         graphics.DrawLine(minutePen, minuteTailX, minuteTailY, minuteTipX, minuteTipY);
         minutePen.Dispose();
         float hourLength = 0.6f * radius;
-        float hourAngle = (float)(6.2831853071795862 * (double)(time.Hour * 60 + time.Minute) / 720.0);
+        float hourAngle = (float)(6.2831853071795862 * (time.Hour * 60 + time.Minute) / 720.0);
         float hourTailX = centerX - 0.05f * hourLength * (float)System.Math.Cos(startAngle + hourAngle);
         float hourTailY = centerY - 0.05f * hourLength * (float)System.Math.Sin(startAngle + hourAngle);
         float hourTipX = centerX + hourLength * (float)System.Math.Cos(startAngle + hourAngle);
