@@ -22,7 +22,7 @@ public sealed class ImageClockFace : ClockPart
     public void Draw(Graphics graphics, RectangleF bounds, System.DateTime time, Color color, bool inverted)
     {
         RectangleF rect = default(RectangleF);
-        rect.X = (float)System.Math.Round((double)bounds.X);
+        rect.X = (float)System.Math.Round(bounds.X);
         rect.Y = (float)System.Math.Round((double)bounds.Y);
         rect.Width = (float)System.Math.Round((double)bounds.Width);
         rect.Height = (float)System.Math.Round((double)bounds.Height);
