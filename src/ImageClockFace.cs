@@ -24,7 +24,7 @@ public sealed class ImageClockFace : ClockPart
         RectangleF rect = default(RectangleF);
         rect.X = (float)System.Math.Round(bounds.X);
         rect.Y = (float)System.Math.Round(bounds.Y);
-        rect.Width = (float)System.Math.Round((double)bounds.Width);
+        rect.Width = (float)System.Math.Round(bounds.Width);
         rect.Height = (float)System.Math.Round((double)bounds.Height);
         rect.Width -= (int)rect.Width % 2;
         rect.Height -= (int)rect.Height % 2;
