@@ -25,7 +25,7 @@ public sealed class ImageClockFace : ClockPart
         rect.X = (float)System.Math.Round(bounds.X);
         rect.Y = (float)System.Math.Round(bounds.Y);
         rect.Width = (float)System.Math.Round(bounds.Width);
-        rect.Height = (float)System.Math.Round((double)bounds.Height);
+        rect.Height = (float)System.Math.Round(bounds.Height);
         rect.Width -= (int)rect.Width % 2;
         rect.Height -= (int)rect.Height % 2;
         this.DrawFrame(graphics, this.face, rect, 0f, color, inverted);
