@@ -31,7 +31,7 @@ public sealed class ImageClockFace : ClockPart
         this.DrawFrame(graphics, this.face, rect, 0f, color, inverted);
         this.DrawFrame(graphics, this.hourHand, rect, 360f * (60 * (time.Hour % 12) + time.Minute) / 720f, color, inverted);
         this.DrawFrame(graphics, this.minuteHand, rect, 360f * (time.Minute / 60f), color, inverted);
-        this.DrawFrame(graphics, this.secondHand, rect, 360f * ((float)time.Second / 60f), color, inverted);
+        this.DrawFrame(graphics, this.secondHand, rect, 360f * (time.Second / 60f), color, inverted);
         this.DrawFrame(graphics, this.overlay, rect, 0f, color, inverted);
     }
 
