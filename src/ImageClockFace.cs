@@ -132,7 +132,7 @@ public sealed class ImageClockFace : ClockPart
         {
             new float[]
             {
-                scale * (float)((int)color.R),
+                scale * color.R,
                 0f,
                 0f,
                 0f,
