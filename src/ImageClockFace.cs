@@ -141,7 +141,7 @@ public sealed class ImageClockFace : ClockPart
             new float[]
             {
                 0f,
-                scale * (float)((int)color.G),
+                scale * color.G,
                 0f,
                 0f,
                 0f
