@@ -150,7 +150,7 @@ public sealed class ImageClockFace : ClockPart
             {
                 0f,
                 0f,
-                scale * (float)((int)color.B),
+                scale * color.B,
                 0f,
                 0f
             },
