@@ -159,7 +159,7 @@ public sealed class ImageClockFace : ClockPart
                 0f,
                 0f,
                 0f,
-                (float)(int)color.A / 255f,
+                color.A / 255f,
                 0f
             },
             new float[]
