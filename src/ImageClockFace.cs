@@ -182,7 +182,7 @@ public sealed class ImageClockFace : ClockPart
             return;
         }
         GraphicsState gstate = graphics.Save();
-        float scaleX = bounds.Width / (float)image.Width;
+        float scaleX = bounds.Width / image.Width;
         float scaleY = bounds.Height / (float)image.Height;
         graphics.TranslateTransform(bounds.X + 0.5f * bounds.Width, bounds.Y + 0.5f * bounds.Height);
         graphics.ScaleTransform(scaleX, scaleY);
