@@ -183,7 +183,7 @@ public sealed class ImageClockFace : ClockPart
         }
         GraphicsState gstate = graphics.Save();
         float scaleX = bounds.Width / image.Width;
-        float scaleY = bounds.Height / (float)image.Height;
+        float scaleY = bounds.Height / image.Height;
         graphics.TranslateTransform(bounds.X + 0.5f * bounds.Width, bounds.Y + 0.5f * bounds.Height);
         graphics.ScaleTransform(scaleX, scaleY);
         graphics.RotateTransform(angle);
