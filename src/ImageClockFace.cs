@@ -188,7 +188,7 @@ public sealed class ImageClockFace : ClockPart
         graphics.ScaleTransform(scaleX, scaleY);
         graphics.RotateTransform(angle);
         graphics.PixelOffsetMode = PixelOffsetMode.Half;
-        destRect = new Rectangle((int)(-0.5f * (float)image.Width - 1f), (int)(-0.5f * (float)image.Height - 1f), image.Width, image.Height);
+        destRect = new Rectangle((int)(-0.5f * image.Width - 1f), (int)(-0.5f * image.Height - 1f), image.Width, image.Height);
         graphics.DrawImage(image, destRect, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imageAttributes);
         imageAttributes.Dispose();
         graphics.Restore(gstate);
