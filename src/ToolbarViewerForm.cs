@@ -179,7 +179,7 @@ public sealed class ToolbarViewerForm : BaseForm
 
 	private void OnBackClick(object sender, EventArgs args)
 	{
-		host.Output.StepBackward(true, true);
+		host.Output.fvn(true, true);
 	}
 
 	private void OnForwardClick(object sender, EventArgs args)
