@@ -246,8 +246,6 @@ public sealed class PlayerOutput
 		}
 	}
 
-	public void StepForward(bool play, bool clear) { fvo(play, clear); }
-
 	// Add files, add a folder.
 	public void fvw() { fvn(false, false); }
 
