@@ -298,8 +298,6 @@ public sealed class PlayerOutput
 		context.Playback.View.ClearPage();
 	}
 
-	public void Stop() { fvq(); }
-
 	public void fvu() { Raise(previousRequested, this); }
 
 	public void Previous() { fvu(); }
