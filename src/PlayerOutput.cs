@@ -300,8 +300,6 @@ public sealed class PlayerOutput
 
 	public void fvu() { Raise(previousRequested, this); }
 
-	public void Previous() { fvu(); }
-
 	public void fvv() { Raise(nextRequested, this); }
 
 	public void Next() { fvv(); }
