@@ -302,8 +302,6 @@ public sealed class PlayerOutput
 
 	public void fvv() { Raise(nextRequested, this); }
 
-	public void Next() { fvv(); }
-
 	public void ToggleRepeat()
 	{
 		context.Options.dgv = !context.Options.dgv;
