@@ -852,7 +852,7 @@ public sealed class MainForm2 : BaseForm {
 		this.zoomLabel.Text = StringTable.bdq(-300770914);
 		this.zoomSlider.AutoSize = false;
 		this.zoomSlider.Margin = new System.Windows.Forms.Padding(0);
-		this.zoomSlider.anj(0.0);
+		this.zoomSlider.SetValue(0.0);
 		this.zoomSlider.byh(null);
 		this.zoomSlider.anh(0.0);
 		this.zoomSlider.Name = StringTable.bdq(-300770897);
@@ -862,7 +862,7 @@ public sealed class MainForm2 : BaseForm {
 		this.progressSlider.Alignment = ToolStripItemAlignment.Right;
 		this.progressSlider.AutoSize = false;
 		this.progressSlider.Margin = new System.Windows.Forms.Padding(0);
-		this.progressSlider.anj(1.0);
+		this.progressSlider.SetValue(1.0);
 		this.progressSlider.anh(0.0);
 		this.progressSlider.Name = StringTable.bdq(-300770823);
 		this.progressSlider.Size = new System.Drawing.Size(60, 25);

@@ -102,8 +102,6 @@ public class ToolStripRangeBar : ToolStripItem
       Redraw();
    }
 
-   public void anj(double e) { SetValue(e); }
-
    public void anh(double e) { SetMinimum(e); }
 
    public void anl(double e) { SetMaximum(e); }
