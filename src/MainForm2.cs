@@ -854,7 +854,7 @@ public sealed class MainForm2 : BaseForm {
 		this.zoomSlider.Margin = new System.Windows.Forms.Padding(0);
 		this.zoomSlider.SetValue(0.0);
 		this.zoomSlider.byh(null);
-		this.zoomSlider.anh(0.0);
+		this.zoomSlider.SetMinimum(0.0);
 		this.zoomSlider.Name = StringTable.bdq(-300770897);
 		this.zoomSlider.Size = new System.Drawing.Size(100, 25);
 		this.zoomSlider.ToolTipText = StringTable.bdq(-300770868);
@@ -863,7 +863,7 @@ public sealed class MainForm2 : BaseForm {
 		this.progressSlider.AutoSize = false;
 		this.progressSlider.Margin = new System.Windows.Forms.Padding(0);
 		this.progressSlider.SetValue(1.0);
-		this.progressSlider.anh(0.0);
+		this.progressSlider.SetMinimum(0.0);
 		this.progressSlider.Name = StringTable.bdq(-300770823);
 		this.progressSlider.Size = new System.Drawing.Size(60, 25);
 		this.progressSlider.Text = StringTable.bdq(-300771324);

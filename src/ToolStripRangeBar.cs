@@ -102,8 +102,6 @@ public class ToolStripRangeBar : ToolStripItem
       Redraw();
    }
 
-   public void anh(double e) { SetMinimum(e); }
-
    public void anl(double e) { SetMaximum(e); }
 
    protected override void
