@@ -858,7 +858,7 @@ public sealed class MainForm2 : BaseForm {
 		this.zoomSlider.Name = StringTable.bdq(-300770897);
 		this.zoomSlider.Size = new System.Drawing.Size(100, 25);
 		this.zoomSlider.ToolTipText = StringTable.bdq(-300770868);
-		this.zoomSlider.anl(0.0);
+		this.zoomSlider.SetMaximum(0.0);
 		this.progressSlider.Alignment = ToolStripItemAlignment.Right;
 		this.progressSlider.AutoSize = false;
 		this.progressSlider.Margin = new System.Windows.Forms.Padding(0);
@@ -868,7 +868,7 @@ public sealed class MainForm2 : BaseForm {
 		this.progressSlider.Size = new System.Drawing.Size(60, 25);
 		this.progressSlider.Text = StringTable.bdq(-300771324);
 		this.progressSlider.ToolTipText = StringTable.bdq(-300771298);
-		this.progressSlider.anl(0.4999999701976776);
+		this.progressSlider.SetMaximum(0.4999999701976776);
 		this.progressLabel.Alignment = ToolStripItemAlignment.Right;
 		this.progressLabel.Name = StringTable.bdq(-300771269);
 		this.progressLabel.Size = new System.Drawing.Size(48, 23);

@@ -102,8 +102,6 @@ public class ToolStripRangeBar : ToolStripItem
       Redraw();
    }
 
-   public void anl(double e) { SetMaximum(e); }
-
    protected override void
    OnPaint(PaintEventArgs e)
    {
