@@ -257,11 +257,6 @@ public class BaseOverlay : Control
 		canvas.Invalidate();
 	}
 
-	public void RefreshView()
-	{
-		RefreshOverlay();
-	}
-
 	// The page shapes of the Setup presets (width / height): the whole view, 37.6:23, 19:9, early movies (4:3), square.
 	private static readonly double[] aspects = { 0d, 37.6d / 23d, 19d / 9d, 4d / 3d, 1d };
 

@@ -157,7 +157,7 @@ public sealed class ToolbarViewerForm : BaseForm
 			host.Playback.View.Visible = true;
 			Controls.Add(host.Playback.View);
 			host.Playback.View.BringToFront();
-			host.Playback.View.RefreshView();
+			host.Playback.View.RefreshOverlay();
 		}
 		catch
 		{
