@@ -131,9 +131,9 @@ public sealed class MainForm2 : BaseForm {
 
 	private void OpenFilesClicked(object sender, EventArgs e)
 	{
-		bool flag = sender != this.openSplitButton && !(sender == this.openFilesSplitMenuItem);
-		bool clear = flag || this.context.Bookmarks.Count < 1;
-		this.context.Output.fvn(flag, clear);
+		bool play = sender != this.openSplitButton && !(sender == this.openFilesSplitMenuItem);
+		bool clear = play || this.context.Bookmarks.Count < 1;
+		this.context.Output.fvn(play, clear);
 	}
 
 	private void OpenFolderClicked(object sender, EventArgs e)
