@@ -138,9 +138,9 @@ public sealed class MainForm2 : BaseForm {
 
 	private void OpenFolderClicked(object sender, EventArgs e)
 	{
-		bool flag = !(sender == this.openFolderSplitMenuItem);
-		bool clear = flag || this.context.Bookmarks.Count < 1;
-		this.context.Output.fvo(flag, clear);
+		bool play = !(sender == this.openFolderSplitMenuItem);
+		bool clear = play || this.context.Bookmarks.Count < 1;
+		this.context.Output.fvo(play, clear);
 	}
 
 	private void RepeatToggled(object sender, EventArgs e)
