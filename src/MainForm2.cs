@@ -149,17 +149,17 @@ public sealed class MainForm2 : BaseForm {
 			if (sender == null) {
 				return;
 			}
-			bool flag = false;
+			bool repeat = false;
 			if (sender.GetType() == typeof(bool)) {
-				flag = (bool)sender;
+				repeat = (bool)sender;
 			} else if (sender is ToolStripButton) {
-				flag = ((ToolStripButton)sender).Checked;
+				repeat = ((ToolStripButton)sender).Checked;
 			} else if (sender is ToolStripMenuItem) {
-				flag = ((ToolStripMenuItem)sender).Checked;
+				repeat = ((ToolStripMenuItem)sender).Checked;
 			}
-			this.context.Options.dgv = flag;
-			this.repeatMenuItem.Checked = flag;
-			this.repeatButton.Checked = flag;
+			this.context.Options.dgv = repeat;
+			this.repeatMenuItem.Checked = repeat;
+			this.repeatButton.Checked = repeat;
 		} catch {
 		}
 	}
