@@ -170,17 +170,17 @@ public sealed class MainForm2 : BaseForm {
 			if (sender == null) {
 				return;
 			}
-			bool flag = false;
+			bool shuffle = false;
 			if (sender.GetType() == typeof(bool)) {
-				flag = (bool)sender;
+				shuffle = (bool)sender;
 			} else if (sender is ToolStripButton) {
-				flag = ((ToolStripButton)sender).Checked;
+				shuffle = ((ToolStripButton)sender).Checked;
 			} else if (sender is ToolStripMenuItem) {
-				flag = ((ToolStripMenuItem)sender).Checked;
+				shuffle = ((ToolStripMenuItem)sender).Checked;
 			}
-			this.context.Options.dgu = flag;
-			this.shuffleMenuItem.Checked = flag;
-			this.shuffleButton.Checked = flag;
+			this.context.Options.dgu = shuffle;
+			this.shuffleMenuItem.Checked = shuffle;
+			this.shuffleButton.Checked = shuffle;
 		} catch {
 		}
 	}
