@@ -238,19 +238,19 @@ public sealed class MainForm2 : BaseForm {
 			if (sender == null) {
 				return;
 			}
-			bool panel1Collapsed = false;
+			bool show = false;
 			if (sender.GetType() == typeof(bool)) {
-				panel1Collapsed = (bool)sender;
+				show = (bool)sender;
 			} else if (sender is ToolStripButton) {
-				panel1Collapsed = ((ToolStripButton)sender).Checked;
+				show = ((ToolStripButton)sender).Checked;
 			} else if (sender is ToolStripMenuItem) {
-				panel1Collapsed = ((ToolStripMenuItem)sender).Checked;
+				show = ((ToolStripMenuItem)sender).Checked;
 			}
-			this.mainSplitter.Panel1Collapsed = !panel1Collapsed;
+			this.mainSplitter.Panel1Collapsed = !show;
 			this.addSplitButton.Visible = this.toolbarActionButton.Visible = this.filterSeparator.Visible = this.filterLabel.Visible = this.filterTextBox.Visible = this.historyButton.Visible = !this.mainSplitter.Panel1Collapsed;
 			this.openSplitButton.Visible = (this.mainSplitter.Panel1Collapsed && !this.browserSplitter.Panel1Collapsed);
 			this.openMinimalSplitButton.Visible = (this.mainSplitter.Panel1Collapsed && this.browserSplitter.Panel1Collapsed);
-			this.showListMenuItem.Checked = panel1Collapsed;
+			this.showListMenuItem.Checked = show;
 			this.ArrangeToolStrips();
 			this.mainToolStrip.PerformLayout();
 		} catch {
