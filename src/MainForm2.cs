@@ -263,18 +263,18 @@ public sealed class MainForm2 : BaseForm {
 			if (sender == null) {
 				return;
 			}
-			bool panel1Collapsed = false;
+			bool show = false;
 			if (sender.GetType() == typeof(bool)) {
-				panel1Collapsed = (bool)sender;
+				show = (bool)sender;
 			} else if (sender is ToolStripButton) {
-				panel1Collapsed = ((ToolStripButton)sender).Checked;
+				show = ((ToolStripButton)sender).Checked;
 			} else if (sender is ToolStripMenuItem) {
-				panel1Collapsed = ((ToolStripMenuItem)sender).Checked;
+				show = ((ToolStripMenuItem)sender).Checked;
 			}
-			this.browserSplitter.Panel1Collapsed = !panel1Collapsed;
+			this.browserSplitter.Panel1Collapsed = !show;
 			this.openSplitButton.Visible = (this.mainSplitter.Panel1Collapsed && !this.browserSplitter.Panel1Collapsed);
 			this.openMinimalSplitButton.Visible = (this.mainSplitter.Panel1Collapsed && this.browserSplitter.Panel1Collapsed);
-			this.showBrowserMenuItem.Checked = panel1Collapsed;
+			this.showBrowserMenuItem.Checked = show;
 		} catch {
 		}
 	}
