@@ -25,9 +25,9 @@ public class ToolStripRangeBar : ToolStripItem
    }
 
    public void
-   AddValueChanged(EventHandler e)
+   AddValueChanged(EventHandler handler)
    {
-      valueChanged += e;
+      valueChanged += handler;
    }
 
    public void
