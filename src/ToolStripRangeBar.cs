@@ -31,9 +31,9 @@ public class ToolStripRangeBar : ToolStripItem
    }
 
    public void
-   RemoveValueChanged(EventHandler e)
+   RemoveValueChanged(EventHandler handler)
    {
-      valueChanged -= e;
+      valueChanged -= handler;
    }
 
    public double
