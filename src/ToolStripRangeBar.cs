@@ -43,12 +43,12 @@ public class ToolStripRangeBar : ToolStripItem
    }
 
    public void
-   SetMinimum(double e)
+   SetMinimum(double value)
    {
-      if(e == minimum) {
+      if(value == minimum) {
          return;
       }
-      minimum = e;
+      minimum = value;
       if(minimum > maximum) {
          minimum = maximum;
       }
