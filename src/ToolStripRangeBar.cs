@@ -65,12 +65,12 @@ public class ToolStripRangeBar : ToolStripItem
    }
 
    public void
-   SetMaximum(double e)
+   SetMaximum(double value)
    {
-      if(e == maximum) {
+      if(value == maximum) {
          return;
       }
-      maximum = e;
+      maximum = value;
       if(maximum < minimum) {
          maximum = minimum;
       }
