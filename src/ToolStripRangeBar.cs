@@ -87,12 +87,12 @@ public class ToolStripRangeBar : ToolStripItem
    }
 
    public void
-   SetValue(double e)
+   SetValue(double value)
    {
-      if(e == current) {
+      if(value == current) {
          return;
       }
-      current = e;
+      current = value;
       if(current < minimum) {
          current = minimum;
       }
