@@ -182,17 +182,17 @@ public class ToolStripRangeBar : ToolStripItem
    }
 
    private void
-   UpdateFromMouse(int e, bool x)
+   UpdateFromMouse(int e, bool committed)
    {
       Rectangle rc = new Rectangle(0, 0, Width, Height);
       rc.Inflate(-2, -3);
       double val = GetMinimum() + ((GetMaximum() - GetMinimum()) * (e - rc.Left) / Math.Max(1, rc.Width));
       val = Math.Min(Math.Max(GetMinimum(), val), GetMaximum());
-      if(val == current && !x) {
+      if(val == current && !committed) {
          return;
       }
       SetValue(val);
-      OnValueCommitted(x);
+      OnValueCommitted(committed);
       if(valueChanged != null) {
          valueChanged(this, new EventArgs());
       }
