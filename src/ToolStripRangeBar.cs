@@ -182,11 +182,11 @@ public class ToolStripRangeBar : ToolStripItem
    }
 
    private void
-   UpdateFromMouse(int e, bool committed)
+   UpdateFromMouse(int x, bool committed)
    {
       Rectangle rc = new Rectangle(0, 0, Width, Height);
       rc.Inflate(-2, -3);
-      double val = GetMinimum() + ((GetMaximum() - GetMinimum()) * (e - rc.Left) / Math.Max(1, rc.Width));
+      double val = GetMinimum() + ((GetMaximum() - GetMinimum()) * (x - rc.Left) / Math.Max(1, rc.Width));
       val = Math.Min(Math.Max(GetMinimum(), val), GetMaximum());
       if(val == current && !committed) {
          return;
