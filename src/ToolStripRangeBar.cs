@@ -199,7 +199,7 @@ public class ToolStripRangeBar : ToolStripItem
    }
 
    protected virtual void
-   OnValueCommitted(bool e)
+   OnValueCommitted(bool committed)
    {
    }
 }
