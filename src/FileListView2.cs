@@ -63,18 +63,18 @@ public sealed class FileListView2 : ListView
     base.OnRetrieveVirtualItem(e);
     try
     {
-      FileEntry vi = fCachedDetailLoadItems[e.ItemIndex];
-      ListViewItem item = new ListViewItem(vi.FileName);
-      AddSubItem(item, System.IO.Path.GetDirectoryName(vi.FullPath));
-      if (vi.Metadata != null)
+      FileEntry entry = fCachedDetailLoadItems[e.ItemIndex];
+      ListViewItem item = new ListViewItem(entry.FileName);
+      AddSubItem(item, System.IO.Path.GetDirectoryName(entry.FullPath));
+      if (entry.Metadata != null)
       {
-        AddSubItem(item, vi.Metadata.CreationTimeString);
-        AddSubItem(item, vi.Metadata.LastWriteTimeString);
-        AddSubItem(item, vi.Metadata.LastAccessTimeString);
-        AddSubItem(item, vi.Metadata.FileSizeString);
-        AddSubItem(item, vi.Metadata.HiddenString);
-        AddSubItem(item, vi.Metadata.OwnerString);
-        AddSubItem(item, vi.Metadata.FileExtension);
+        AddSubItem(item, entry.Metadata.CreationTimeString);
+        AddSubItem(item, entry.Metadata.LastWriteTimeString);
+        AddSubItem(item, entry.Metadata.LastAccessTimeString);
+        AddSubItem(item, entry.Metadata.FileSizeString);
+        AddSubItem(item, entry.Metadata.HiddenString);
+        AddSubItem(item, entry.Metadata.OwnerString);
+        AddSubItem(item, entry.Metadata.FileExtension);
       }
       else
       {
@@ -89,9 +89,9 @@ public sealed class FileListView2 : ListView
 
       if (fImageList.Images.Count > 1)
       {
-        item.ImageIndex = (vi.Format == FileFormat.DiskObject ? 0 : 1);
+        item.ImageIndex = (entry.Format == FileFormat.DiskObject ? 0 : 1);
       }
-      item.Tag = vi;
+      item.Tag = entry;
       e.Item = item;
     }
     catch
