@@ -101,9 +101,9 @@ public sealed class FileListView2 : ListView
     return;
   }
 
-  public void SetSortKeys(UniqueItemList val)
+  public void SetSortKeys(UniqueItemList items)
   {
-    fStartupItemFileInfoCache = val;
+    fStartupItemFileInfoCache = items;
   }
   public int GetEntryCount()
   {
