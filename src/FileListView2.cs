@@ -110,9 +110,9 @@ public sealed class FileListView2 : ListView
     return fCachedDetailLoadItems.Count;
   }
 
-  public FileEntry GetEntry(int val)
+  public FileEntry GetEntry(int index)
   {
-    return fCachedDetailLoadItems[val];
+    return fCachedDetailLoadItems[index];
   }
 
   public void ClearEntries()
