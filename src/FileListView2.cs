@@ -120,9 +120,9 @@ public sealed class FileListView2 : ListView
     this.VirtualListSize = 0;
     fCachedDetailLoadItems.Clear();
   }
-  public void AddEntry(FileEntry val)
+  public void AddEntry(FileEntry entry)
   {
-    fCachedDetailLoadItems.Add(val);
+    fCachedDetailLoadItems.Add(entry);
   }
 
   public void RemoveEntryAt(int val)
