@@ -125,9 +125,9 @@ public sealed class FileListView2 : ListView
     fCachedDetailLoadItems.Add(entry);
   }
 
-  public void RemoveEntryAt(int val)
+  public void RemoveEntryAt(int index)
   {
-    fCachedDetailLoadItems.RemoveAt(val);
+    fCachedDetailLoadItems.RemoveAt(index);
   }
 
   public void RemoveEntries(DropData val)
