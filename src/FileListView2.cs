@@ -130,14 +130,14 @@ public sealed class FileListView2 : ListView
     fCachedDetailLoadItems.RemoveAt(index);
   }
 
-  public void RemoveEntries(DropData val)
+  public void RemoveEntries(DropData entries)
   {
     this.BeginUpdate();
-    for (int i = 0; i < val.Count; i++)
+    for (int i = 0; i < entries.Count; i++)
     {
       try
       {
-        fCachedDetailLoadItems.Remove(val[i]);
+        fCachedDetailLoadItems.Remove(entries[i]);
       }
       catch { }
     }
