@@ -4,9 +4,9 @@ public sealed class ImportRequest
 	public bool includeSystem = false;
 	public DropData options = new DropData();
 
-	public ImportRequest(DropData options, bool includeHidden, bool includeSystem)
+	public ImportRequest(DropData items, bool includeHidden, bool includeSystem)
 	{
-		this.options = options;
+		this.options = items;
 		this.includeHidden = includeHidden;
 		this.includeSystem = includeSystem;
 	}
