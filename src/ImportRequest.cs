@@ -4,10 +4,10 @@ public sealed class ImportRequest
 	public bool includeSystem = false;
 	public DropData options = new DropData();
 
-	public ImportRequest(DropData items, bool includeHidden, bool includeSystem)
+	public ImportRequest(DropData items, bool clear, bool includeSystem)
 	{
 		this.options = items;
-		this.includeHidden = includeHidden;
+		this.includeHidden = clear;
 		this.includeSystem = includeSystem;
 	}
 }
