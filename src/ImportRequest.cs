@@ -4,10 +4,10 @@ public sealed class ImportRequest
 	public bool includeSystem = false;
 	public DropData options = new DropData();
 
-	public ImportRequest(DropData items, bool clear, bool includeSystem)
+	public ImportRequest(DropData items, bool clear, bool play)
 	{
 		this.options = items;
 		this.includeHidden = clear;
-		this.includeSystem = includeSystem;
+		this.includeSystem = play;
 	}
 }
