@@ -10,11 +10,11 @@ public sealed class DragState
 	public MouseButtons button;
 	public Point startLocation = Point.Empty;
 
-	public DragState(Form ownerForm, Control targetControl, int dragThreshold, Point startLocation, MouseButtons button)
+	public DragState(Form ownerForm, Control targetControl, int clicks, Point startLocation, MouseButtons button)
 	{
 		this.ownerForm = ownerForm;
 		this.targetControl = targetControl;
-		this.dragThreshold = dragThreshold;
+		this.dragThreshold = clicks;
 		this.startLocation = startLocation;
 		this.button = button;
 	}
