@@ -10,12 +10,12 @@ public sealed class DragState
 	public MouseButtons button;
 	public Point startLocation = Point.Empty;
 
-	public DragState(Form ownerForm, Control targetControl, int clicks, Point startLocation, MouseButtons button)
+	public DragState(Form ownerForm, Control targetControl, int clicks, Point location, MouseButtons button)
 	{
 		this.ownerForm = ownerForm;
 		this.targetControl = targetControl;
 		this.dragThreshold = clicks;
-		this.startLocation = startLocation;
+		this.startLocation = location;
 		this.button = button;
 	}
 }
