@@ -250,23 +250,23 @@ public sealed class ClickOverlay : BaseOverlay
     #endregion
 
     // Get the mouse control
-    private void FromCursor(ref Control c, ref Form f)
+    private void FromCursor(ref Control control, ref Form f)
     {
-        c = null;
+        control = null;
         f = null;
 
         try
         {
             IntPtr child = NativeMethods.WindowFromPoint(System.Windows.Forms.Cursor.Position);
-            c = System.Windows.Forms.Control.FromChildHandle(child);
-            if (c != null)
+            control = System.Windows.Forms.Control.FromChildHandle(child);
+            if (control != null)
             {
-                f = c.FindForm();
+                f = control.FindForm();
             }
         }
         catch
         {
-            c = null;
+            control = null;
             f = null;
         }
     }
