@@ -250,10 +250,10 @@ public sealed class ClickOverlay : BaseOverlay
     #endregion
 
     // Get the mouse control
-    private void FromCursor(ref Control control, ref Form f)
+    private void FromCursor(ref Control control, ref Form form)
     {
         control = null;
-        f = null;
+        form = null;
 
         try
         {
@@ -261,13 +261,13 @@ public sealed class ClickOverlay : BaseOverlay
             control = System.Windows.Forms.Control.FromChildHandle(child);
             if (control != null)
             {
-                f = control.FindForm();
+                form = control.FindForm();
             }
         }
         catch
         {
             control = null;
-            f = null;
+            form = null;
         }
     }
 }
