@@ -88,17 +88,17 @@ public sealed class OptionsView : ControlPanel {
     }
 
     private void OnPageChanged(object sender, EventArgs args) {
-        int num = 1;
+        int change = 1;
         if ((sender != null) && (sender.GetType() == typeof(int))) {
-            num = (int) sender;
+            change = (int) sender;
         }
-        if (num == 2) {
+        if (change == 2) {
             this.appearancePage.RefreshControls();
             this.pageSettingsPanel.RefreshControls();
         } else {
             this.appearancePage.ResetSelection();
             this.pageSettingsPanel.SelectFirstPreset();
-            if (num == 3) {
+            if (change == 3) {
                 this.RefreshPages();
             }
         }
