@@ -274,9 +274,9 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
     {
         // Swap the back and fore colours
         Color BackColour = mainBackColourButton.GetColor();
-        Color Temp = mainForeColourButton.GetColor();
+        Color ForeColour = mainForeColourButton.GetColor();
         mainForeColourButton.SetColor(BackColour);
-        mainBackColourButton.SetColor(Temp);
+        mainBackColourButton.SetColor(ForeColour);
 
         applyToSettings();
     }
