@@ -285,9 +285,9 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
     {
         // Swap the back and fore colours
         Color BackColour = entryBackColourButton.GetColor();
-        Color Temp = entryForeColourButton.GetColor();
+        Color ForeColour = entryForeColourButton.GetColor();
         entryForeColourButton.SetColor(BackColour);
-        entryBackColourButton.SetColor(Temp);
+        entryBackColourButton.SetColor(ForeColour);
 
         applyToSettings();
     }
