@@ -296,9 +296,9 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
     {
         // Swap the back and fore colours
         Color BackColour = entryAltBackColourButton.GetColor();
-        Color Temp = entryAltForeColourButton.GetColor();
+        Color ForeColour = entryAltForeColourButton.GetColor();
         entryAltForeColourButton.SetColor(BackColour);
-        entryAltBackColourButton.SetColor(Temp);
+        entryAltBackColourButton.SetColor(ForeColour);
 
         applyToSettings();
     }
