@@ -133,7 +133,7 @@ public sealed class MainForm2 : BaseForm {
 	{
 		bool play = sender != this.openSplitButton && !(sender == this.openFilesSplitMenuItem);
 		bool clear = play || this.context.Bookmarks.Count < 1;
-		this.context.Output.fvn(play, clear);
+		this.context.Output.OpenFiles(play, clear);
 	}
 
 	private void OpenFolderClicked(object sender, EventArgs e)

@@ -220,7 +220,7 @@ public sealed class PlayerOutput
 	#region Commands
 
 	// Open files (into a cleared list, or added, playing the first new one or not).
-	public void fvn(bool play, bool clear)
+	public void OpenFiles(bool play, bool clear)
 	{
 		using (OpenFileDialog dialog = new OpenFileDialog())
 		{
@@ -247,7 +247,7 @@ public sealed class PlayerOutput
 	}
 
 	// Add files, add a folder.
-	public void fvw() { fvn(false, false); }
+	public void fvw() { OpenFiles(false, false); }
 
 	public void fvx() { fvo(false, false); }
 

@@ -179,7 +179,7 @@ public sealed class ToolbarViewerForm : BaseForm
 
 	private void OnBackClick(object sender, EventArgs args)
 	{
-		host.Output.fvn(true, true);
+		host.Output.OpenFiles(true, true);
 	}
 
 	private void OnForwardClick(object sender, EventArgs args)
