@@ -140,7 +140,7 @@ public sealed class MainForm2 : BaseForm {
 	{
 		bool play = !(sender == this.openFolderSplitMenuItem);
 		bool clear = play || this.context.Bookmarks.Count < 1;
-		this.context.Output.fvo(play, clear);
+		this.context.Output.OpenFolder(play, clear);
 	}
 
 	private void RepeatToggled(object sender, EventArgs e)

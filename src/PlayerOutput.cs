@@ -235,7 +235,7 @@ public sealed class PlayerOutput
 	}
 
 	// Open a folder.
-	public void fvo(bool play, bool clear)
+	public void OpenFolder(bool play, bool clear)
 	{
 		using (FolderBrowserDialog dialog = new FolderBrowserDialog())
 		{
@@ -249,7 +249,7 @@ public sealed class PlayerOutput
 	// Add files, add a folder.
 	public void fvw() { OpenFiles(false, false); }
 
-	public void fvx() { fvo(false, false); }
+	public void fvx() { OpenFolder(false, false); }
 
 	// Play: goes on after a pause, plays the current entry again after a stop, or the first one.
 	public void fvs()

@@ -184,7 +184,7 @@ public sealed class ToolbarViewerForm : BaseForm
 
 	private void OnForwardClick(object sender, EventArgs args)
 	{
-		host.Output.fvo(true, true);
+		host.Output.OpenFolder(true, true);
 	}
 
 	private void OnPlayClick(object sender, EventArgs args)
