@@ -197,7 +197,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void AddFilesClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvw();
+		this.context.Output.AddFiles();
 	}
 
 	private void AddFolderClicked(object sender, EventArgs e)

@@ -247,7 +247,7 @@ public sealed class PlayerOutput
 	}
 
 	// Add files, add a folder.
-	public void fvw() { OpenFiles(false, false); }
+	public void AddFiles() { OpenFiles(false, false); }
 
 	public void fvx() { OpenFolder(false, false); }
 
