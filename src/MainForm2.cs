@@ -202,7 +202,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void AddFolderClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvx();
+		this.context.Output.AddFolder();
 	}
 
 	private void ToolbarActionClicked(object sender, EventArgs e)

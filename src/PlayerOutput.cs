@@ -249,7 +249,7 @@ public sealed class PlayerOutput
 	// Add files, add a folder.
 	public void AddFiles() { OpenFiles(false, false); }
 
-	public void fvx() { OpenFolder(false, false); }
+	public void AddFolder() { OpenFolder(false, false); }
 
 	// Play: goes on after a pause, plays the current entry again after a stop, or the first one.
 	public void fvs()
