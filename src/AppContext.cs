@@ -93,7 +93,7 @@ public sealed class AppContext
 		}
 		if (Bookmarks.Count > 0)
 		{
-			Output.fvs();
+			Output.Play();
 		}
 	}
 

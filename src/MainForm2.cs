@@ -116,7 +116,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void PlayClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvs();
+		this.context.Output.Play();
 	}
 
 	private void PauseClicked(object sender, EventArgs e)

@@ -252,7 +252,7 @@ public sealed class PlayerOutput
 	public void AddFolder() { OpenFolder(false, false); }
 
 	// Play: goes on after a pause, plays the current entry again after a stop, or the first one.
-	public void fvs()
+	public void Play()
 	{
 		if (context.Playback.State == PlaybackState.Paused)
 		{
@@ -288,7 +288,7 @@ public sealed class PlayerOutput
 		}
 		else
 		{
-			fvs();
+			Play();
 		}
 	}
 

@@ -180,7 +180,7 @@ public class PlayerTests
 		context.Playback.OnTick(null, null);
 		Assert.Equal(PlaybackState.Stopped, context.Playback.State);
 		context.Options.dgv = true;
-		context.Output.fvs();
+		context.Output.Play();
 		context.Output.fvv();
 		Assert.Equal("a.png", Shown(context));
 		context.Output.fvu();
