@@ -121,7 +121,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void PauseClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvr();
+		this.context.Output.Pause();
 	}
 
 	private void StopClicked(object sender, EventArgs e)

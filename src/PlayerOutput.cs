@@ -272,7 +272,7 @@ public sealed class PlayerOutput
 		}
 	}
 
-	public void fvr()
+	public void Pause()
 	{
 		if (context.Playback.State == PlaybackState.Playing)
 		{
@@ -284,7 +284,7 @@ public sealed class PlayerOutput
 	{
 		if (context.Playback.State == PlaybackState.Playing)
 		{
-			fvr();
+			Pause();
 		}
 		else
 		{
