@@ -203,7 +203,7 @@ public sealed class PlaybackState
 			}
 			else
 			{
-				context.Output.fvq();
+				context.Output.Stop();
 			}
 		}
 	}

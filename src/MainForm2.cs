@@ -126,7 +126,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void StopClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvq();
+		this.context.Output.Stop();
 	}
 
 	private void OpenFilesClicked(object sender, EventArgs e)

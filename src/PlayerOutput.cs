@@ -292,7 +292,7 @@ public sealed class PlayerOutput
 		}
 	}
 
-	public void fvq()
+	public void Stop()
 	{
 		context.Playback.SetState(PlaybackState.Stopped);
 		context.Playback.View.ClearPage();

@@ -194,7 +194,7 @@ public sealed class ToolbarViewerForm : BaseForm
 
 	private void OnStopClick(object sender, EventArgs args)
 	{
-		host.Output.fvq();
+		host.Output.Stop();
 	}
 
 	private void OnPreviousClick(object sender, EventArgs args)

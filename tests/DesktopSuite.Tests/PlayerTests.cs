@@ -364,7 +364,7 @@ public class PlayerTests
 	public void DoubleClickOnTheSurfaceTogglesFullScreen()
 	{
 		AppContext context = Start(Pictures("a.png"));
-		context.Output.fvq(); // stopped: the viewer's own double-click (exit) is for a playing page
+		context.Output.Stop(); // stopped: the viewer's own double-click (exit) is for a playing page
 		BaseOverlay view = context.Playback.View;
 		Control surface = view.Controls[0];
 		Cursor.Position = surface.PointToScreen(new Point(surface.Width / 2, surface.Height / 2));
