@@ -187,7 +187,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void PreviousClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvu();
+		this.context.Output.Previous();
 	}
 
 	private void NextClicked(object sender, EventArgs e)

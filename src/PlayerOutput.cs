@@ -298,7 +298,7 @@ public sealed class PlayerOutput
 		context.Playback.View.ClearPage();
 	}
 
-	public void fvu() { Raise(previousRequested, this); }
+	public void Previous() { Raise(previousRequested, this); }
 
 	public void fvv() { Raise(nextRequested, this); }
 

@@ -199,7 +199,7 @@ public sealed class ToolbarViewerForm : BaseForm
 
 	private void OnPreviousClick(object sender, EventArgs args)
 	{
-		host.Output.fvu();
+		host.Output.Previous();
 	}
 
 	private void OnNextClick(object sender, EventArgs args)

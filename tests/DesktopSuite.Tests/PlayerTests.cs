@@ -183,11 +183,11 @@ public class PlayerTests
 		context.Output.Play();
 		context.Output.fvv();
 		Assert.Equal("a.png", Shown(context));
-		context.Output.fvu();
+		context.Output.Previous();
 		Assert.Equal("c.png", Shown(context));
 		context.Options.dgv = false;
-		context.Output.fvu();
-		context.Output.fvu();
+		context.Output.Previous();
+		context.Output.Previous();
 		Assert.Equal(0, context.Bookmarks.GetCurrentIndex());
 		Close(context);
 	}
@@ -208,7 +208,7 @@ public class PlayerTests
 		}
 		for (int i = played.Count - 1; i >= 0; i--)
 		{
-			context.Output.fvu();
+			context.Output.Previous();
 			Assert.Equal(played[i], context.Bookmarks.GetCurrentIndex());
 		}
 		Close(context);
