@@ -194,7 +194,7 @@ public sealed class PlaybackState
 			return;
 		}
 		int index = context.Bookmarks.GetCurrentIndex();
-		context.Output.fvv();
+		context.Output.Next();
 		if (index == context.Bookmarks.GetCurrentIndex())
 		{
 			if (context.Options.dgv)

@@ -192,7 +192,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void NextClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvv();
+		this.context.Output.Next();
 	}
 
 	private void AddFilesClicked(object sender, EventArgs e)

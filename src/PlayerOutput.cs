@@ -267,7 +267,7 @@ public sealed class PlayerOutput
 			}
 			else
 			{
-				fvv();
+				Next();
 			}
 		}
 	}
@@ -300,7 +300,7 @@ public sealed class PlayerOutput
 
 	public void Previous() { Raise(previousRequested, this); }
 
-	public void fvv() { Raise(nextRequested, this); }
+	public void Next() { Raise(nextRequested, this); }
 
 	public void ToggleRepeat()
 	{

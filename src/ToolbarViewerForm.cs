@@ -204,7 +204,7 @@ public sealed class ToolbarViewerForm : BaseForm
 
 	private void OnNextClick(object sender, EventArgs args)
 	{
-		host.Output.fvv();
+		host.Output.Next();
 	}
 
 	private void OnRepeatClick(object sender, EventArgs args)

@@ -172,16 +172,16 @@ public class PlayerTests
 		AppContext context = Start(list);
 		Assert.Equal(3, context.Bookmarks.Count);
 		Assert.Equal("a.png", Shown(context));
-		context.Output.fvv();
+		context.Output.Next();
 		Assert.Equal("c.png", Shown(context));
-		context.Output.fvv();
+		context.Output.Next();
 		Assert.Equal(2, context.Bookmarks.GetCurrentIndex());
 		context.Playback.View.Seek(1d);
 		context.Playback.OnTick(null, null);
 		Assert.Equal(PlaybackState.Stopped, context.Playback.State);
 		context.Options.dgv = true;
 		context.Output.Play();
-		context.Output.fvv();
+		context.Output.Next();
 		Assert.Equal("a.png", Shown(context));
 		context.Output.Previous();
 		Assert.Equal("c.png", Shown(context));
@@ -203,7 +203,7 @@ public class PlayerTests
 		for (int i = 0; i < 6; i++)
 		{
 			played.Add(context.Bookmarks.GetCurrentIndex());
-			context.Output.fvv();
+			context.Output.Next();
 			Assert.NotEqual(played[played.Count - 1], context.Bookmarks.GetCurrentIndex());
 		}
 		for (int i = played.Count - 1; i >= 0; i--)
