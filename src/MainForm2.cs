@@ -90,7 +90,7 @@ public sealed class MainForm2 : BaseForm {
 		if (e.CloseReason == CloseReason.UserClosing) {
 			e.Cancel = true;
 			try {
-				this.context.Output.fvo();
+				this.context.Output.HideMainWindow();
 			} catch {
 			}
 		} else {
@@ -281,7 +281,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void HideClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvo();
+		this.context.Output.HideMainWindow();
 	}
 
 	private void CompactClicked(object sender, EventArgs e)

@@ -308,7 +308,7 @@ public sealed class PlayerOutput
 	}
 
 	// Hide the main window (the tray icon brings it back).
-	public void fvo()
+	public void HideMainWindow()
 	{
 		context.MainWindow.Hide();
 	}
