@@ -217,7 +217,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void ListActionClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvo(false);
+		this.context.Output.SavePlaylist(false);
 	}
 
 	private void HistoryEntryAdded(object sender, EventArgs e)

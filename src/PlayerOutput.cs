@@ -314,7 +314,7 @@ public sealed class PlayerOutput
 	}
 
 	// Save the play-list to a file.
-	public void fvo(bool unused)
+	public void SavePlaylist(bool unused)
 	{
 		using (SaveFileDialog dialog = new SaveFileDialog())
 		{
