@@ -212,7 +212,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void FilterTextChanged(object sender, EventArgs e)
 	{
-		this.context.Output.fvo(this.filterTextBox.Text);
+		this.context.Output.SetFilter(this.filterTextBox.Text);
 	}
 
 	private void ListActionClicked(object sender, EventArgs e)

@@ -328,7 +328,7 @@ public sealed class PlayerOutput
 	}
 
 	// Filter the list.
-	public void fvo(string text)
+	public void SetFilter(string text)
 	{
 		Raise(filterChanged, text);
 	}
