@@ -286,7 +286,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void CompactClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvn(false);
+		this.context.Output.ShowCompact(false);
 	}
 
 	private void HistoryDropDownOpening(object sender, EventArgs e)

@@ -345,7 +345,7 @@ public sealed class PlayerOutput
 	}
 
 	// Compact mode: the viewer alone, until it is closed.
-	public void fvn(bool fullscreen)
+	public void ShowCompact(bool fullscreen)
 	{
 		compact = true;
 		context.MainWindow.Hide();
