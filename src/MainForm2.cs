@@ -207,7 +207,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void ToolbarActionClicked(object sender, EventArgs e)
 	{
-		this.context.Output.fvy();
+		this.context.Output.ShowNavigateDialog();
 	}
 
 	private void FilterTextChanged(object sender, EventArgs e)

@@ -353,7 +353,7 @@ public sealed class PlayerOutput
 	}
 
 	// "Navigate To": an entry by its number or a part of its name.
-	public void fvy()
+	public void ShowNavigateDialog()
 	{
 		ComboPromptDialog dialog = new ComboPromptDialog();
 		dialog.SetItems(navigateHistory, navigateFirst, navigateKeepZoom);

@@ -417,7 +417,7 @@ public class PlayerTests
 	public void NavigateToPlaysTheEntryByNumberOrName()
 	{
 		AppContext context = Start(Pictures("a.png", "b.png", "c.png"));
-		context.Output.fvy();
+		context.Output.ShowNavigateDialog();
 		Pump();
 		ComboPromptDialog dialog = (ComboPromptDialog)Application.OpenForms["DialogGoto"];
 		Find<ComboBox>(dialog, "comboGoto").Text = "3";
