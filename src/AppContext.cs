@@ -169,7 +169,7 @@ public sealed class PlaybackState
 		timer.Start();
 	}
 
-	public BaseOverlay bjg
+	public BaseOverlay Overlay
 	{
 		get { return View; }
 	}

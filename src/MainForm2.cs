@@ -411,7 +411,7 @@ public sealed class MainForm2 : BaseForm {
 		this.nextButton.Click += new EventHandler(this.NextClicked);
 		this.mainToolStrip.CanOverflow = false;
 		this.playerToolStrip.CanOverflow = false;
-		this.zoomSlider.byh(this.context.Playback.bjg);
+		this.zoomSlider.byh(this.context.Playback.Overlay);
 		this.openFilesMenuItem.Click += new EventHandler(this.OpenFilesClicked);
 		this.openFolderMenuItem.Click += new EventHandler(this.OpenFolderClicked);
 		this.hideMenuItem.Click += new EventHandler(this.HideClicked);
