@@ -222,7 +222,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 	public bool UpdateExclusive;
 	public bool autoStart_Is_RepeatList;
 	public bool autoStart_Is_RepeatRand;
-	public bool dgn = true;
+	public bool showList = true;
 	public bool dgy = true;
 	public string dgq = string.Empty;
 	public int dgo;
@@ -267,7 +267,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		DisplayPosition = ValueConverter.ParseDouble(reader.GetValue(root + "Position", null), DisplayPosition);
 		autoStart_Is_RepeatList = ValueConverter.ParseBool(reader.GetValue(root + "Repeat", null), autoStart_Is_RepeatList);
 		autoStart_Is_RepeatRand = ValueConverter.ParseBool(reader.GetValue(root + "Shuffle", null), autoStart_Is_RepeatRand);
-		dgn = ValueConverter.ParseBool(reader.GetValue(root + "ShowList", null), dgn);
+		showList = ValueConverter.ParseBool(reader.GetValue(root + "ShowList", null), showList);
 		dgy = ValueConverter.ParseBool(reader.GetValue(root + "ShowBrowser", null), dgy);
 		dgq = reader.GetValue(root + "FilterHistory", dgq);
 		dgo = ValueConverter.ParseInt(reader.GetValue(root + "ListSplit", null), dgo);
@@ -296,7 +296,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		builder.AppendLine(XmlHelper.WrapDouble("Position", DisplayPosition));
 		builder.AppendLine(XmlHelper.WrapBool("Repeat", autoStart_Is_RepeatList));
 		builder.AppendLine(XmlHelper.WrapBool("Shuffle", autoStart_Is_RepeatRand));
-		builder.AppendLine(XmlHelper.WrapBool("ShowList", dgn));
+		builder.AppendLine(XmlHelper.WrapBool("ShowList", showList));
 		builder.AppendLine(XmlHelper.WrapBool("ShowBrowser", dgy));
 		builder.AppendLine(XmlHelper.WrapElement("FilterHistory", dgq));
 		builder.AppendLine(XmlHelper.WrapInt("ListSplit", dgo));

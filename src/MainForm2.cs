@@ -337,7 +337,7 @@ public sealed class MainForm2 : BaseForm {
 			this.fileList.bmj();
 			this.directoryTree.grb();
 			this.context.Options.dgq = this.history.bju('|');
-			this.context.Options.dgn = this.showListMenuItem.Checked;
+			this.context.Options.showList = this.showListMenuItem.Checked;
 			this.context.Options.dgy = this.showBrowserMenuItem.Checked;
 			this.context.Options.dgo = this.mainSplitter.gqh();
 			this.context.Options.dgz = this.browserSplitter.gqh();
@@ -350,7 +350,7 @@ public sealed class MainForm2 : BaseForm {
 		this.history.bju(this.context.Options.dgq, '|');
 		this.RepeatToggled(this.context.Options.dgv, null);
 		this.ShuffleToggled(this.context.Options.dgu, null);
-		this.ShowListToggled(this.context.Options.dgn, null);
+		this.ShowListToggled(this.context.Options.showList, null);
 		this.ShowBrowserToggled(this.context.Options.dgy, null);
 		this.mainSplitter.eid(this.context.Options.dgo);
 		this.browserSplitter.eid(this.context.Options.dgz);

@@ -303,7 +303,7 @@ public class PlayerTests
 		Item(context.MainWindow, "hideButton").PerformClick();
 		Assert.False(context.MainWindow.Visible);
 		context.SaveSettings();
-		Assert.False(context.Options.dgn);
+		Assert.False(context.Options.showList);
 		Assert.False(context.Options.dgy);
 		Close(context);
 	}
