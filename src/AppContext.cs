@@ -223,7 +223,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 	public bool autoStart_Is_RepeatList;
 	public bool autoStart_Is_RepeatRand;
 	public bool showList = true;
-	public bool dgy = true;
+	public bool showBrowser = true;
 	public string dgq = string.Empty;
 	public int dgo;
 	public int dgz;
@@ -268,7 +268,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		autoStart_Is_RepeatList = ValueConverter.ParseBool(reader.GetValue(root + "Repeat", null), autoStart_Is_RepeatList);
 		autoStart_Is_RepeatRand = ValueConverter.ParseBool(reader.GetValue(root + "Shuffle", null), autoStart_Is_RepeatRand);
 		showList = ValueConverter.ParseBool(reader.GetValue(root + "ShowList", null), showList);
-		dgy = ValueConverter.ParseBool(reader.GetValue(root + "ShowBrowser", null), dgy);
+		showBrowser = ValueConverter.ParseBool(reader.GetValue(root + "ShowBrowser", null), showBrowser);
 		dgq = reader.GetValue(root + "FilterHistory", dgq);
 		dgo = ValueConverter.ParseInt(reader.GetValue(root + "ListSplit", null), dgo);
 		dgz = ValueConverter.ParseInt(reader.GetValue(root + "BrowserSplit", null), dgz);
@@ -297,7 +297,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		builder.AppendLine(XmlHelper.WrapBool("Repeat", autoStart_Is_RepeatList));
 		builder.AppendLine(XmlHelper.WrapBool("Shuffle", autoStart_Is_RepeatRand));
 		builder.AppendLine(XmlHelper.WrapBool("ShowList", showList));
-		builder.AppendLine(XmlHelper.WrapBool("ShowBrowser", dgy));
+		builder.AppendLine(XmlHelper.WrapBool("ShowBrowser", showBrowser));
 		builder.AppendLine(XmlHelper.WrapElement("FilterHistory", dgq));
 		builder.AppendLine(XmlHelper.WrapInt("ListSplit", dgo));
 		builder.AppendLine(XmlHelper.WrapInt("BrowserSplit", dgz));

@@ -338,7 +338,7 @@ public sealed class MainForm2 : BaseForm {
 			this.directoryTree.grb();
 			this.context.Options.dgq = this.history.bju('|');
 			this.context.Options.showList = this.showListMenuItem.Checked;
-			this.context.Options.dgy = this.showBrowserMenuItem.Checked;
+			this.context.Options.showBrowser = this.showBrowserMenuItem.Checked;
 			this.context.Options.dgo = this.mainSplitter.gqh();
 			this.context.Options.dgz = this.browserSplitter.gqh();
 		} catch {
@@ -351,7 +351,7 @@ public sealed class MainForm2 : BaseForm {
 		this.RepeatToggled(this.context.Options.dgv, null);
 		this.ShuffleToggled(this.context.Options.dgu, null);
 		this.ShowListToggled(this.context.Options.showList, null);
-		this.ShowBrowserToggled(this.context.Options.dgy, null);
+		this.ShowBrowserToggled(this.context.Options.showBrowser, null);
 		this.mainSplitter.eid(this.context.Options.dgo);
 		this.browserSplitter.eid(this.context.Options.dgz);
 		this.thumbnailView.dnt(this.context);

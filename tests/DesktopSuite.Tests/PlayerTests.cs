@@ -304,7 +304,7 @@ public class PlayerTests
 		Assert.False(context.MainWindow.Visible);
 		context.SaveSettings();
 		Assert.False(context.Options.showList);
-		Assert.False(context.Options.dgy);
+		Assert.False(context.Options.showBrowser);
 		Close(context);
 	}
 
