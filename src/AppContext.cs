@@ -224,7 +224,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 	public bool autoStart_Is_RepeatRand;
 	public bool showList = true;
 	public bool showBrowser = true;
-	public string dgq = string.Empty;
+	public string filterHistory = string.Empty;
 	public int dgo;
 	public int dgz;
 	public string listColumns = string.Empty;
@@ -269,7 +269,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		autoStart_Is_RepeatRand = ValueConverter.ParseBool(reader.GetValue(root + "Shuffle", null), autoStart_Is_RepeatRand);
 		showList = ValueConverter.ParseBool(reader.GetValue(root + "ShowList", null), showList);
 		showBrowser = ValueConverter.ParseBool(reader.GetValue(root + "ShowBrowser", null), showBrowser);
-		dgq = reader.GetValue(root + "FilterHistory", dgq);
+		filterHistory = reader.GetValue(root + "FilterHistory", filterHistory);
 		dgo = ValueConverter.ParseInt(reader.GetValue(root + "ListSplit", null), dgo);
 		dgz = ValueConverter.ParseInt(reader.GetValue(root + "BrowserSplit", null), dgz);
 		listColumns = reader.GetValue(root + "ListColumns", listColumns);
@@ -298,7 +298,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		builder.AppendLine(XmlHelper.WrapBool("Shuffle", autoStart_Is_RepeatRand));
 		builder.AppendLine(XmlHelper.WrapBool("ShowList", showList));
 		builder.AppendLine(XmlHelper.WrapBool("ShowBrowser", showBrowser));
-		builder.AppendLine(XmlHelper.WrapElement("FilterHistory", dgq));
+		builder.AppendLine(XmlHelper.WrapElement("FilterHistory", filterHistory));
 		builder.AppendLine(XmlHelper.WrapInt("ListSplit", dgo));
 		builder.AppendLine(XmlHelper.WrapInt("BrowserSplit", dgz));
 		builder.AppendLine(XmlHelper.WrapElement("ListColumns", listColumns));

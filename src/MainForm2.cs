@@ -336,7 +336,7 @@ public sealed class MainForm2 : BaseForm {
 		try {
 			this.fileList.bmj();
 			this.directoryTree.grb();
-			this.context.Options.dgq = this.history.bju('|');
+			this.context.Options.filterHistory = this.history.bju('|');
 			this.context.Options.showList = this.showListMenuItem.Checked;
 			this.context.Options.showBrowser = this.showBrowserMenuItem.Checked;
 			this.context.Options.dgo = this.mainSplitter.gqh();
@@ -347,7 +347,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void LoadSettings()
 	{
-		this.history.bju(this.context.Options.dgq, '|');
+		this.history.bju(this.context.Options.filterHistory, '|');
 		this.RepeatToggled(this.context.Options.dgv, null);
 		this.ShuffleToggled(this.context.Options.dgu, null);
 		this.ShowListToggled(this.context.Options.showList, null);
