@@ -225,7 +225,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 	public bool showList = true;
 	public bool showBrowser = true;
 	public string filterHistory = string.Empty;
-	public int dgo;
+	public int listSplit;
 	public int dgz;
 	public string listColumns = string.Empty;
 	public string browseFolder = string.Empty;
@@ -270,7 +270,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		showList = ValueConverter.ParseBool(reader.GetValue(root + "ShowList", null), showList);
 		showBrowser = ValueConverter.ParseBool(reader.GetValue(root + "ShowBrowser", null), showBrowser);
 		filterHistory = reader.GetValue(root + "FilterHistory", filterHistory);
-		dgo = ValueConverter.ParseInt(reader.GetValue(root + "ListSplit", null), dgo);
+		listSplit = ValueConverter.ParseInt(reader.GetValue(root + "ListSplit", null), listSplit);
 		dgz = ValueConverter.ParseInt(reader.GetValue(root + "BrowserSplit", null), dgz);
 		listColumns = reader.GetValue(root + "ListColumns", listColumns);
 		browseFolder = reader.GetValue(root + "BrowseFolder", browseFolder);
@@ -299,7 +299,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		builder.AppendLine(XmlHelper.WrapBool("ShowList", showList));
 		builder.AppendLine(XmlHelper.WrapBool("ShowBrowser", showBrowser));
 		builder.AppendLine(XmlHelper.WrapElement("FilterHistory", filterHistory));
-		builder.AppendLine(XmlHelper.WrapInt("ListSplit", dgo));
+		builder.AppendLine(XmlHelper.WrapInt("ListSplit", listSplit));
 		builder.AppendLine(XmlHelper.WrapInt("BrowserSplit", dgz));
 		builder.AppendLine(XmlHelper.WrapElement("ListColumns", listColumns));
 		builder.AppendLine(XmlHelper.WrapElement("BrowseFolder", browseFolder));

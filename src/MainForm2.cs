@@ -339,7 +339,7 @@ public sealed class MainForm2 : BaseForm {
 			this.context.Options.filterHistory = this.history.bju('|');
 			this.context.Options.showList = this.showListMenuItem.Checked;
 			this.context.Options.showBrowser = this.showBrowserMenuItem.Checked;
-			this.context.Options.dgo = this.mainSplitter.gqh();
+			this.context.Options.listSplit = this.mainSplitter.gqh();
 			this.context.Options.dgz = this.browserSplitter.gqh();
 		} catch {
 		}
@@ -352,7 +352,7 @@ public sealed class MainForm2 : BaseForm {
 		this.ShuffleToggled(this.context.Options.dgu, null);
 		this.ShowListToggled(this.context.Options.showList, null);
 		this.ShowBrowserToggled(this.context.Options.showBrowser, null);
-		this.mainSplitter.eid(this.context.Options.dgo);
+		this.mainSplitter.eid(this.context.Options.listSplit);
 		this.browserSplitter.eid(this.context.Options.dgz);
 		this.thumbnailView.dnt(this.context);
 		this.fileList.bmi(this.context);
