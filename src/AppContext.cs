@@ -226,7 +226,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 	public bool showBrowser = true;
 	public string filterHistory = string.Empty;
 	public int listSplit;
-	public int dgz;
+	public int browserSplit;
 	public string listColumns = string.Empty;
 	public string browseFolder = string.Empty;
 	public int displayPreset;
@@ -271,7 +271,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		showBrowser = ValueConverter.ParseBool(reader.GetValue(root + "ShowBrowser", null), showBrowser);
 		filterHistory = reader.GetValue(root + "FilterHistory", filterHistory);
 		listSplit = ValueConverter.ParseInt(reader.GetValue(root + "ListSplit", null), listSplit);
-		dgz = ValueConverter.ParseInt(reader.GetValue(root + "BrowserSplit", null), dgz);
+		browserSplit = ValueConverter.ParseInt(reader.GetValue(root + "BrowserSplit", null), browserSplit);
 		listColumns = reader.GetValue(root + "ListColumns", listColumns);
 		browseFolder = reader.GetValue(root + "BrowseFolder", browseFolder);
 		displayPreset = ValueConverter.ParseInt(reader.GetValue(root + "DisplayPreset", null), displayPreset);
@@ -300,7 +300,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		builder.AppendLine(XmlHelper.WrapBool("ShowBrowser", showBrowser));
 		builder.AppendLine(XmlHelper.WrapElement("FilterHistory", filterHistory));
 		builder.AppendLine(XmlHelper.WrapInt("ListSplit", listSplit));
-		builder.AppendLine(XmlHelper.WrapInt("BrowserSplit", dgz));
+		builder.AppendLine(XmlHelper.WrapInt("BrowserSplit", browserSplit));
 		builder.AppendLine(XmlHelper.WrapElement("ListColumns", listColumns));
 		builder.AppendLine(XmlHelper.WrapElement("BrowseFolder", browseFolder));
 		builder.AppendLine(XmlHelper.WrapInt("DisplayPreset", displayPreset));

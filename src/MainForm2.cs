@@ -340,7 +340,7 @@ public sealed class MainForm2 : BaseForm {
 			this.context.Options.showList = this.showListMenuItem.Checked;
 			this.context.Options.showBrowser = this.showBrowserMenuItem.Checked;
 			this.context.Options.listSplit = this.mainSplitter.gqh();
-			this.context.Options.dgz = this.browserSplitter.gqh();
+			this.context.Options.browserSplit = this.browserSplitter.gqh();
 		} catch {
 		}
 	}
@@ -353,7 +353,7 @@ public sealed class MainForm2 : BaseForm {
 		this.ShowListToggled(this.context.Options.showList, null);
 		this.ShowBrowserToggled(this.context.Options.showBrowser, null);
 		this.mainSplitter.eid(this.context.Options.listSplit);
-		this.browserSplitter.eid(this.context.Options.dgz);
+		this.browserSplitter.eid(this.context.Options.browserSplit);
 		this.thumbnailView.dnt(this.context);
 		this.fileList.bmi(this.context);
 		this.directoryTree.eot(this.context);
