@@ -197,7 +197,7 @@ public sealed class PlaybackState
 		context.Output.Next();
 		if (index == context.Bookmarks.GetCurrentIndex())
 		{
-			if (context.Options.dgv)
+			if (context.Options.Repeat)
 			{
 				View.Seek(0d);
 			}
@@ -243,7 +243,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		profiles.sections.Add(title);
 	}
 
-	public bool dgv
+	public bool Repeat
 	{
 		get { return autoStart_Is_RepeatList; }
 		set { autoStart_Is_RepeatList = value; }

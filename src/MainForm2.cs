@@ -157,7 +157,7 @@ public sealed class MainForm2 : BaseForm {
 			} else if (sender is ToolStripMenuItem) {
 				repeat = ((ToolStripMenuItem)sender).Checked;
 			}
-			this.context.Options.dgv = repeat;
+			this.context.Options.Repeat = repeat;
 			this.repeatMenuItem.Checked = repeat;
 			this.repeatButton.Checked = repeat;
 		} catch {
@@ -348,7 +348,7 @@ public sealed class MainForm2 : BaseForm {
 	private void LoadSettings()
 	{
 		this.history.bju(this.context.Options.filterHistory, '|');
-		this.RepeatToggled(this.context.Options.dgv, null);
+		this.RepeatToggled(this.context.Options.Repeat, null);
 		this.ShuffleToggled(this.context.Options.dgu, null);
 		this.ShowListToggled(this.context.Options.showList, null);
 		this.ShowBrowserToggled(this.context.Options.showBrowser, null);

@@ -304,7 +304,7 @@ public sealed class PlayerOutput
 
 	public void ToggleRepeat()
 	{
-		context.Options.dgv = !context.Options.dgv;
+		context.Options.Repeat = !context.Options.Repeat;
 	}
 
 	// Hide the main window (the tray icon brings it back).

@@ -116,7 +116,7 @@ public class PlayerTests
 		Close(context);
 		AppContext again = new AppContext();
 		again.LoadSettings();
-		Assert.True(again.Options.dgv);
+		Assert.True(again.Options.Repeat);
 		Assert.Equal(1, again.Options.profiles.sections.Count);
 	}
 
@@ -179,13 +179,13 @@ public class PlayerTests
 		context.Playback.View.Seek(1d);
 		context.Playback.OnTick(null, null);
 		Assert.Equal(PlaybackState.Stopped, context.Playback.State);
-		context.Options.dgv = true;
+		context.Options.Repeat = true;
 		context.Output.Play();
 		context.Output.Next();
 		Assert.Equal("a.png", Shown(context));
 		context.Output.Previous();
 		Assert.Equal("c.png", Shown(context));
-		context.Options.dgv = false;
+		context.Options.Repeat = false;
 		context.Output.Previous();
 		context.Output.Previous();
 		Assert.Equal(0, context.Bookmarks.GetCurrentIndex());
