@@ -249,7 +249,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		set { autoStart_Is_RepeatList = value; }
 	}
 
-	public bool dgu
+	public bool Shuffle
 	{
 		get { return autoStart_Is_RepeatRand; }
 		set { autoStart_Is_RepeatRand = value; }

@@ -178,7 +178,7 @@ public sealed class MainForm2 : BaseForm {
 			} else if (sender is ToolStripMenuItem) {
 				shuffle = ((ToolStripMenuItem)sender).Checked;
 			}
-			this.context.Options.dgu = shuffle;
+			this.context.Options.Shuffle = shuffle;
 			this.shuffleMenuItem.Checked = shuffle;
 			this.shuffleButton.Checked = shuffle;
 		} catch {
@@ -349,7 +349,7 @@ public sealed class MainForm2 : BaseForm {
 	{
 		this.history.bju(this.context.Options.filterHistory, '|');
 		this.RepeatToggled(this.context.Options.Repeat, null);
-		this.ShuffleToggled(this.context.Options.dgu, null);
+		this.ShuffleToggled(this.context.Options.Shuffle, null);
 		this.ShowListToggled(this.context.Options.showList, null);
 		this.ShowBrowserToggled(this.context.Options.showBrowser, null);
 		this.mainSplitter.eid(this.context.Options.listSplit);

@@ -198,7 +198,7 @@ public class PlayerTests
 		AppContext context = Start(Pictures("a.png", "b.png", "c.png", "d.png"));
 		ToolStripButton shuffle = (ToolStripButton)Item(context.MainWindow, "shuffleButton");
 		shuffle.PerformClick();
-		Assert.True(context.Options.dgu);
+		Assert.True(context.Options.Shuffle);
 		List<int> played = new List<int>();
 		for (int i = 0; i < 6; i++)
 		{
