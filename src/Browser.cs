@@ -28,7 +28,7 @@ public sealed class FileListView : UserControl
 	{
 	}
 
-	public void bmi(AppContext context)
+	public void SetHost(AppContext context)
 	{
 		this.context = context;
 		context.Output.AddListSetHandler(OnListSet);

@@ -355,7 +355,7 @@ public sealed class MainForm2 : BaseForm {
 		this.mainSplitter.eid(this.context.Options.listSplit);
 		this.browserSplitter.eid(this.context.Options.browserSplit);
 		this.thumbnailView.dnt(this.context);
-		this.fileList.bmi(this.context);
+		this.fileList.SetHost(this.context);
 		this.directoryTree.eot(this.context);
 	}
 
