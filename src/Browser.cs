@@ -43,7 +43,7 @@ public sealed class FileListView : UserControl
 	}
 
 	// The handler gets the filter text with which an entry was played.
-	public void bmi(EventHandler handler)
+	public void AddHistoryAddedHandler(EventHandler handler)
 	{
 		historyAdded += handler;
 	}

@@ -426,7 +426,7 @@ public sealed class MainForm2 : BaseForm {
 		this.nextMenuItem.Click += new EventHandler(this.NextClicked);
 		this.repeatMenuItem.Click += new EventHandler(this.RepeatToggled);
 		this.shuffleMenuItem.Click += new EventHandler(this.ShuffleToggled);
-		this.fileList.bmi(new EventHandler(this.HistoryEntryAdded));
+		this.fileList.AddHistoryAddedHandler(new EventHandler(this.HistoryEntryAdded));
 	}
 
 	private void ArrangeToolStrips()
