@@ -49,7 +49,7 @@ public sealed class FileListView : UserControl
 	}
 
 	// Keeps the column widths in the options.
-	public void bmj()
+	public void SaveColumnWidths()
 	{
 		List<string> widths = new List<string>();
 		foreach (ColumnHeader column in list.Columns)

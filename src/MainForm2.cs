@@ -334,7 +334,7 @@ public sealed class MainForm2 : BaseForm {
 		} catch {
 		}
 		try {
-			this.fileList.bmj();
+			this.fileList.SaveColumnWidths();
 			this.directoryTree.grb();
 			this.context.Options.filterHistory = this.history.bju('|');
 			this.context.Options.showList = this.showListMenuItem.Checked;
