@@ -162,7 +162,7 @@ public sealed class DirectoryTreeView : UserControl
 	}
 
 	// Lists the drives and opens the folder chosen last time.
-	public void eot(AppContext context)
+	public void SetHost(AppContext context)
 	{
 		this.context = context;
 		tree.Nodes.Clear();

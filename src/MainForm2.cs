@@ -356,7 +356,7 @@ public sealed class MainForm2 : BaseForm {
 		this.browserSplitter.eid(this.context.Options.browserSplit);
 		this.thumbnailView.dnt(this.context);
 		this.fileList.SetHost(this.context);
-		this.directoryTree.eot(this.context);
+		this.directoryTree.SetHost(this.context);
 	}
 
 	private void ApplyAppearance()
