@@ -174,7 +174,7 @@ public sealed class DirectoryTreeView : UserControl
 	}
 
 	// Keeps the chosen folder in the options.
-	public void grb()
+	public void SaveSelectedFolder()
 	{
 		if (tree.SelectedNode != null)
 		{

@@ -335,7 +335,7 @@ public sealed class MainForm2 : BaseForm {
 		}
 		try {
 			this.fileList.SaveColumnWidths();
-			this.directoryTree.grb();
+			this.directoryTree.SaveSelectedFolder();
 			this.context.Options.filterHistory = this.history.bju('|');
 			this.context.Options.showList = this.showListMenuItem.Checked;
 			this.context.Options.showBrowser = this.showBrowserMenuItem.Checked;
