@@ -274,7 +274,7 @@ public sealed class ThumbnailView : UserControl
 	{
 	}
 
-	public void dnt(AppContext context)
+	public void SetHost(AppContext context)
 	{
 		this.context = context;
 		context.Output.AddFolderHandler(delegate(object sender, EventArgs e) { ShowFolder(sender as string); });

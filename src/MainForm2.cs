@@ -354,7 +354,7 @@ public sealed class MainForm2 : BaseForm {
 		this.ShowBrowserToggled(this.context.Options.showBrowser, null);
 		this.mainSplitter.eid(this.context.Options.listSplit);
 		this.browserSplitter.eid(this.context.Options.browserSplit);
-		this.thumbnailView.dnt(this.context);
+		this.thumbnailView.SetHost(this.context);
 		this.fileList.SetHost(this.context);
 		this.directoryTree.SetHost(this.context);
 	}
