@@ -280,7 +280,7 @@ public sealed class ThumbnailView : UserControl
 		context.Output.AddFolderHandler(delegate(object sender, EventArgs e) { ShowFolder(sender as string); });
 	}
 
-	public void dnt()
+	public void RefreshFolder()
 	{
 		ShowFolder(folder);
 	}

@@ -324,7 +324,7 @@ public sealed class MainForm2 : BaseForm {
 
 	public void RefreshThumbnails()
 	{
-		this.thumbnailView.dnt();
+		this.thumbnailView.RefreshFolder();
 	}
 
 	public void SaveSettings()
