@@ -62,7 +62,7 @@ public sealed class FileListView : UserControl
 	private void OnListSet(object sender, EventArgs e)
 	{
 		ImportRequest request = (ImportRequest)sender;
-		if (request.includeHidden)
+		if (request.clear)
 		{
 			entries.Clear();
 		}

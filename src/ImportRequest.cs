@@ -1,13 +1,13 @@
 public sealed class ImportRequest
 {
-	public bool includeHidden = false;
+	public bool clear = false;
 	public bool includeSystem = false;
 	public DropData options = new DropData();
 
 	public ImportRequest(DropData items, bool clear, bool play)
 	{
 		this.options = items;
-		this.includeHidden = clear;
+		this.clear = clear;
 		this.includeSystem = play;
 	}
 }

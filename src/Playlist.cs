@@ -34,7 +34,7 @@ public sealed class Playlist : DropData {
 	private void PlayerCtrl_PlayList_To_Clear(object _sender, EventArgs _eventArgs) {
 		try {
 			ImportRequest list = (ImportRequest)_sender;
-			if(list.includeHidden) {
+			if(list.clear) {
 				this.Clear();
 				this.masterForm.Output.PlayList_Clear();
 
@@ -44,7 +44,7 @@ public sealed class Playlist : DropData {
 
 			int pre = this.Count;
 			base.AddRange(list.options);
-			this.masterForm.Output.PlayList_To_SetEvent(list.options, list.includeHidden, list.includeSystem);
+			this.masterForm.Output.PlayList_To_SetEvent(list.options, list.clear, list.includeSystem);
 
 			if(list.includeSystem) {
 				this.currentItemIndex = Math.Max(0, Math.Min(this.Count-1, pre));
