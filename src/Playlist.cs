@@ -44,9 +44,9 @@ public sealed class Playlist : DropData {
 
 			int pre = this.Count;
 			base.AddRange(list.options);
-			this.masterForm.Output.PlayList_To_SetEvent(list.options, list.clear, list.includeSystem);
+			this.masterForm.Output.PlayList_To_SetEvent(list.options, list.clear, list.play);
 
-			if(list.includeSystem) {
+			if(list.play) {
 				this.currentItemIndex = Math.Max(0, Math.Min(this.Count-1, pre));
 
 				this.masterForm.Output.PathPosition(this.currentItemIndex);
