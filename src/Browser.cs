@@ -66,7 +66,7 @@ public sealed class FileListView : UserControl
 		{
 			entries.Clear();
 		}
-		entries.AddRange(request.options);
+		entries.AddRange(request.items);
 		Fill();
 	}
 

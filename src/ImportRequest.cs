@@ -2,11 +2,11 @@ public sealed class ImportRequest
 {
 	public bool clear = false;
 	public bool play = false;
-	public DropData options = new DropData();
+	public DropData items = new DropData();
 
 	public ImportRequest(DropData items, bool clear, bool play)
 	{
-		this.options = items;
+		this.items = items;
 		this.clear = clear;
 		this.play = play;
 	}

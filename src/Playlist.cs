@@ -43,8 +43,8 @@ public sealed class Playlist : DropData {
 			}
 
 			int pre = this.Count;
-			base.AddRange(list.options);
-			this.masterForm.Output.PlayList_To_SetEvent(list.options, list.clear, list.play);
+			base.AddRange(list.items);
+			this.masterForm.Output.PlayList_To_SetEvent(list.items, list.clear, list.play);
 
 			if(list.play) {
 				this.currentItemIndex = Math.Max(0, Math.Min(this.Count-1, pre));
