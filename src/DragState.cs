@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed class DragState
 {
-	public bool isDragging;
+	public bool handled;
 	public Form ownerForm;
 	public Control targetControl;
 	public int dragThreshold;

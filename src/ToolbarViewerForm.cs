@@ -231,11 +231,11 @@ public sealed class ToolbarViewerForm : BaseForm
 				return;
 			}
 			DragState state = (DragState)sender;
-			if (state.isDragging)
+			if (state.handled)
 			{
 				return;
 			}
-			state.isDragging = true;
+			state.handled = true;
 			if (state.dragThreshold == 2)
 			{
 				OnExitClick(this, null);
