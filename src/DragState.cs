@@ -6,7 +6,7 @@ public sealed class DragState
 	public bool handled;
 	public Form ownerForm;
 	public Control targetControl;
-	public int dragThreshold;
+	public int clicks;
 	public MouseButtons button;
 	public Point startLocation = Point.Empty;
 
@@ -14,7 +14,7 @@ public sealed class DragState
 	{
 		this.ownerForm = ownerForm;
 		this.targetControl = targetControl;
-		this.dragThreshold = clicks;
+		this.clicks = clicks;
 		this.startLocation = location;
 		this.button = button;
 	}

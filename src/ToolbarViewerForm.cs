@@ -236,11 +236,11 @@ public sealed class ToolbarViewerForm : BaseForm
 				return;
 			}
 			state.handled = true;
-			if (state.dragThreshold == 2)
+			if (state.clicks == 2)
 			{
 				OnExitClick(this, null);
 			}
-			else if (state.dragThreshold == 1 && state.button == MouseButtons.Right)
+			else if (state.clicks == 1 && state.button == MouseButtons.Right)
 			{
 				contextMenu.Show(state.startLocation);
 			}
