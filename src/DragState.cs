@@ -8,14 +8,14 @@ public sealed class DragState
 	public Control targetControl;
 	public int clicks;
 	public MouseButtons button;
-	public Point startLocation = Point.Empty;
+	public Point location = Point.Empty;
 
 	public DragState(Form ownerForm, Control targetControl, int clicks, Point location, MouseButtons button)
 	{
 		this.ownerForm = ownerForm;
 		this.targetControl = targetControl;
 		this.clicks = clicks;
-		this.startLocation = location;
+		this.location = location;
 		this.button = button;
 	}
 }

@@ -242,7 +242,7 @@ public sealed class ToolbarViewerForm : BaseForm
 			}
 			else if (state.clicks == 1 && state.button == MouseButtons.Right)
 			{
-				contextMenu.Show(state.startLocation);
+				contextMenu.Show(state.location);
 			}
 		}
 		catch
