@@ -5,7 +5,7 @@ using System.Windows.Forms;
 public sealed class ClickOverlay : BaseOverlay
 {
     AppContext context;
-    System.Windows.Forms.Timer global;
+    System.Windows.Forms.Timer stateTimer;
     long parkMe;
     AutoSaveTimer waitTimer = new AutoSaveTimer(310);
 
@@ -21,10 +21,10 @@ public sealed class ClickOverlay : BaseOverlay
             Size = new Size(500, 300);
             TabIndex = 0;
 
-            global = new System.Windows.Forms.Timer();
-            global.Interval = 1000;
-            global.Tick += new EventHandler(UpdateState);
-            global.Start();
+            stateTimer = new System.Windows.Forms.Timer();
+            stateTimer.Interval = 1000;
+            stateTimer.Tick += new EventHandler(UpdateState);
+            stateTimer.Start();
 
             waitTimer.AddElapsedHandler(new EventHandler(AllowCheck));
 
