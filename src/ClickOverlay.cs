@@ -6,7 +6,7 @@ public sealed class ClickOverlay : BaseOverlay
 {
     AppContext context;
     System.Windows.Forms.Timer stateTimer;
-    long parkMe;
+    long lastClickTicks;
     AutoSaveTimer waitTimer = new AutoSaveTimer(310);
 
     public ClickOverlay(AppContext m_context) : base()
@@ -142,17 +142,17 @@ public sealed class ClickOverlay : BaseOverlay
             if (clicktype < 2 && btns == System.Windows.Forms.MouseButtons.Left)
             {
                 now = System.DateTime.Now.Ticks;
-                if ((now - parkMe) < 3000000L)
+                if ((now - lastClickTicks) < 3000000L)
                 {
                     clicktype = 2;
                 }
-                parkMe = now;
+                lastClickTicks = now;
             }
 
             // Handle the click
             if (clicktype == 2) // If double, toggle AND set up wait
             {
-                parkMe = 0;
+                lastClickTicks = 0;
                 ScreenClicked(this, null);
                 ifPark = false;
                 waitTimer.Restart(1000);
@@ -161,7 +161,7 @@ public sealed class ClickOverlay : BaseOverlay
             {
                 if (btns == System.Windows.Forms.MouseButtons.Right)
                 {
-                    parkMe = 0;
+                    lastClickTicks = 0;
                 }
                 else if (btns == System.Windows.Forms.MouseButtons.Left)
                 {
