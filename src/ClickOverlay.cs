@@ -67,10 +67,10 @@ public sealed class ClickOverlay : BaseOverlay
     }
 
     // Allows clicks to be handled again
-    bool ifPark = true;
+    bool clicksAllowed = true;
     private void AllowCheck(Object sender, EventArgs e)
     {
-        ifPark = true;
+        clicksAllowed = true;
     }
 
     // Handles a mouse message
@@ -111,7 +111,7 @@ public sealed class ClickOverlay : BaseOverlay
             }
 
             m.Result = System.IntPtr.Zero;
-            if (!ifPark)
+            if (!clicksAllowed)
             {
                 return;
             }
@@ -154,7 +154,7 @@ public sealed class ClickOverlay : BaseOverlay
             {
                 lastClickTicks = 0;
                 ScreenClicked(this, null);
-                ifPark = false;
+                clicksAllowed = false;
                 waitTimer.Restart(1000);
             }
             else if (clicktype == 1) // If single, toggle buttons
