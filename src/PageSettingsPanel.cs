@@ -100,7 +100,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
 
         fieldLayout.Scroll += new ScrollEventHandler(fieldLayout_Scroll);
 
-		schemeComboBox.SelectedIndexChanged += new EventHandler(assistOnUpdate);
+		schemeComboBox.SelectedIndexChanged += new EventHandler(schemeComboBox_SelectedIndexChanged);
 		profileComboBox.SelectedIndexChanged += new EventHandler(profileComboBox_SelectedIndexChanged);
 
         schemeStrip.GetRenderer().aek = 1;
@@ -184,7 +184,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
         }
     }
     
-    private void assistOnUpdate(object sender, EventArgs e)
+    private void schemeComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
         try
         {
