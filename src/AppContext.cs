@@ -13,7 +13,7 @@ public sealed class AppContext
 	public AdvancedSettings Browser = new AdvancedSettings();
 	public PlayerOutput Output;
 	public PlaybackState Playback;
-	public PlayerFolders Playlist = new PlayerFolders();
+	public PlayerFolders Folders = new PlayerFolders();
 	public PlayerPreferences Preferences = new PlayerPreferences();
 	public Playlist Bookmarks;
 	public ApplicationContext Session = new ApplicationContext();
@@ -47,8 +47,8 @@ public sealed class AppContext
 
 	public void LoadSettings()
 	{
-		Options.LoadFile(Playlist.GetOptionsFile());
-		Browser.LoadFile(Playlist.GetBrowserFile());
+		Options.LoadFile(Folders.GetOptionsFile());
+		Browser.LoadFile(Folders.GetBrowserFile());
 	}
 
 	public void SaveSettings()
@@ -57,8 +57,8 @@ public sealed class AppContext
 		{
 			MainWindow.SaveSettings();
 		}
-		Options.SaveToFile(Playlist.GetOptionsFile());
-		Browser.SaveToFile(Playlist.GetBrowserFile());
+		Options.SaveToFile(Folders.GetOptionsFile());
+		Browser.SaveToFile(Folders.GetBrowserFile());
 		// Saving is the run's last step: the windows go now, not in finalizers, where under Mono the filter box
 		// lays its strip out with fonts already freed and the tray icon writes to a closed display (a fatal error).
 		if (MainWindow != null)

@@ -92,7 +92,7 @@ public sealed class PageRenderer
 			LayoutContent(entry.GetValue(), area, ref imageArea, ref textArea, ref text, ref format);
 			if (!imageArea.IsEmpty)
 			{
-				entry.options.LoadImages(host.Playlist.GetFolder(), false);
+				entry.options.LoadImages(host.Folders.GetFolder(), false);
 				Image image = selected ? entry.options.selectedImage : entry.options.normalImage;
 				if (image != null)
 				{

@@ -197,7 +197,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
                 return;
 
 			ProfileFile file = new ProfileFile();
-			string fullName = string.Concat(AppState.Playlist.GetSettingsPath(), StringTable.Get(-300767371), item, file.TypeKey());
+			string fullName = string.Concat(AppState.Folders.GetSettingsPath(), StringTable.Get(-300767371), item, file.TypeKey());
 			
 			// Load selected scheme from file
 			if (!file.LoadSection(fullName))
@@ -249,8 +249,8 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
             saveFileDialog.Filter = string.Concat(StringTable.Get(-300775244), file.TypeKey());
         }
 
-        if (FileHelper.EnsureDirectory(AppState.Playlist.GetSettingsPath())) {
-            saveFileDialog.InitialDirectory = AppState.Playlist.GetSettingsPath();
+        if (FileHelper.EnsureDirectory(AppState.Folders.GetSettingsPath())) {
+            saveFileDialog.InitialDirectory = AppState.Folders.GetSettingsPath();
         }
 
         if (saveFileDialog.ShowDialog() != DialogResult.OK)
@@ -403,7 +403,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
         try
         {
             ProfileFile file = new ProfileFile();
-            List<string> files = FileListing.GetFiles(AppState.Playlist.GetSettingsPath(), file.TypeKey(), false);
+            List<string> files = FileListing.GetFiles(AppState.Folders.GetSettingsPath(), file.TypeKey(), false);
             foreach (string fileName in files)
                 schemeComboBox.Items.Add(System.IO.Path.GetFileNameWithoutExtension(fileName));
         }
@@ -437,7 +437,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
 
         try
         {
-            foreach (string directory in System.IO.Directory.GetDirectories(AppState.Playlist.GetProfilesPath()))
+            foreach (string directory in System.IO.Directory.GetDirectories(AppState.Folders.GetProfilesPath()))
                 profileComboBox.Items.Add(System.IO.Path.GetFileName(directory));
         }
         catch

@@ -136,7 +136,7 @@ public class PlayerTests
 		exit.Start();
 		Application.Run(context.Session);	// returns once Exit ends the run
 		context.SaveSettings();
-		Assert.True(File.Exists(context.Playlist.GetOptionsFile()) && context.MainWindow.IsDisposed);
+		Assert.True(File.Exists(context.Folders.GetOptionsFile()) && context.MainWindow.IsDisposed);
 	}
 
 	[Fact]
@@ -399,13 +399,13 @@ public class PlayerTests
 		Assert.Equal(7d, context.Options.profiles.primarySection.details.primaryStyle.GetWeight());
 		ProfileFile scheme = new ProfileFile();
 		scheme.ReadFrom(context.Options);
-		Assert.True(scheme.HasKey(Path.Combine(context.Playlist.GetSettingsPath(), "Seven" + scheme.TypeKey())));
+		Assert.True(scheme.HasKey(Path.Combine(context.Folders.GetSettingsPath(), "Seven" + scheme.TypeKey())));
 		weight.Value = 3;
 		panel.ResetToDefaults();
 		ComboBox schemes = Find<ComboBox>(panel, "schemeComboBox");
 		schemes.SelectedIndex = schemes.FindStringExact("Seven");
 		Assert.Equal(7d, context.Options.profiles.primarySection.details.primaryStyle.GetWeight());
-		Directory.CreateDirectory(Path.Combine(context.Playlist.GetProfilesPath(), "Night"));
+		Directory.CreateDirectory(Path.Combine(context.Folders.GetProfilesPath(), "Night"));
 		panel.ResetToDefaults();
 		ComboBox sets = Find<ComboBox>(panel, "profileComboBox");
 		sets.SelectedIndex = sets.FindStringExact("Night");
