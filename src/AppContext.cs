@@ -15,7 +15,7 @@ public sealed class AppContext
 	public PlaybackState Playback;
 	public PlayerFolders Folders = new PlayerFolders();
 	public PlayerPreferences Preferences = new PlayerPreferences();
-	public Playlist Bookmarks;
+	public Playlist Playlist;
 	public ApplicationContext Session = new ApplicationContext();
 	public MainForm2 MainWindow;
 	public HostedForm OptionsWindow;
@@ -24,7 +24,7 @@ public sealed class AppContext
 	{
 		Output = new PlayerOutput(this);
 		Playback = new PlaybackState(this);
-		Bookmarks = new Playlist(this);
+		Playlist = new Playlist(this);
 	}
 
 	public string GetTitle()
@@ -89,9 +89,9 @@ public sealed class AppContext
 		tray.GetTrayMenu().Items.Add("Exit", null, delegate { Session.ExitThread(); });
 		foreach (string file in files)
 		{
-			Bookmarks.LoadFromFile(file);
+			Playlist.LoadFromFile(file);
 		}
-		if (Bookmarks.Count > 0)
+		if (Playlist.Count > 0)
 		{
 			Output.Play();
 		}
@@ -193,9 +193,9 @@ public sealed class PlaybackState
 		{
 			return;
 		}
-		int index = context.Bookmarks.GetCurrentIndex();
+		int index = context.Playlist.GetCurrentIndex();
 		context.Output.Next();
-		if (index == context.Bookmarks.GetCurrentIndex())
+		if (index == context.Playlist.GetCurrentIndex())
 		{
 			if (context.Options.Repeat)
 			{

@@ -45,7 +45,7 @@ public sealed class ClickOverlay : BaseOverlay
             // Sets/updates the position
             if (context.Options.bPlay && IsExclusiveFullScreen())
             {
-                Int32 current = context.Bookmarks.GetCurrentIndex();
+                Int32 current = context.Playlist.GetCurrentIndex();
                 if (current >= 0)
                 {
                     // Sets/updates total

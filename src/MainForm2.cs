@@ -132,14 +132,14 @@ public sealed class MainForm2 : BaseForm {
 	private void OpenFilesClicked(object sender, EventArgs e)
 	{
 		bool play = sender != this.openSplitButton && !(sender == this.openFilesSplitMenuItem);
-		bool clear = play || this.context.Bookmarks.Count < 1;
+		bool clear = play || this.context.Playlist.Count < 1;
 		this.context.Output.OpenFiles(play, clear);
 	}
 
 	private void OpenFolderClicked(object sender, EventArgs e)
 	{
 		bool play = !(sender == this.openFolderSplitMenuItem);
-		bool clear = play || this.context.Bookmarks.Count < 1;
+		bool clear = play || this.context.Playlist.Count < 1;
 		this.context.Output.OpenFolder(play, clear);
 	}
 

@@ -120,13 +120,13 @@ public sealed class PlayerOutput
 	// Plays the entry the user picked.
 	public void SelectIndex(int index)
 	{
-		if (index < 0 || index >= context.Bookmarks.Count)
+		if (index < 0 || index >= context.Playlist.Count)
 		{
 			return;
 		}
 		Raise(itemSelected, index);
 		PathPosition(index);
-		PlayerControl_To_SetEvent(context.Bookmarks[index].FullPath, 0d, true);
+		PlayerControl_To_SetEvent(context.Playlist[index].FullPath, 0d, true);
 	}
 
 	// Shows the file on the view from a part of its run, playing or paused; starting from a stop opens the
@@ -138,7 +138,7 @@ public sealed class PlayerOutput
 		{
 			ShowViewer(context.Options.bAutoOpenWindow);
 		}
-		Raise(pageRequested, new PageEventArgs(path, context.Bookmarks.GetCurrentIndex(), context.Bookmarks.Count));
+		Raise(pageRequested, new PageEventArgs(path, context.Playlist.GetCurrentIndex(), context.Playlist.Count));
 		context.Playback.View.Seek(position);
 		context.Playback.SetState(play ? PlaybackState.Playing : PlaybackState.Paused);
 	}
@@ -260,10 +260,10 @@ public sealed class PlayerOutput
 		}
 		else if (context.Playback.State == PlaybackState.Stopped)
 		{
-			int index = context.Bookmarks.GetCurrentIndex();
-			if (index >= 0 && index < context.Bookmarks.Count)
+			int index = context.Playlist.GetCurrentIndex();
+			if (index >= 0 && index < context.Playlist.Count)
 			{
-				PlayerControl_To_SetEvent(context.Bookmarks[index].FullPath, 0d, true);
+				PlayerControl_To_SetEvent(context.Playlist[index].FullPath, 0d, true);
 			}
 			else
 			{
@@ -322,7 +322,7 @@ public sealed class PlayerOutput
 			dialog.DefaultExt = StorageItems.ListExtension;
 			if (dialog.ShowDialog(context.MainWindow) == DialogResult.OK)
 			{
-				context.Bookmarks.SaveToFile(dialog.FileName);
+				context.Playlist.SaveToFile(dialog.FileName);
 			}
 		}
 	}
@@ -381,17 +381,17 @@ public sealed class PlayerOutput
 		}
 		else
 		{
-			for (int i = 0; i < context.Bookmarks.Count && index < 0 && !string.IsNullOrEmpty(text); i++)
+			for (int i = 0; i < context.Playlist.Count && index < 0 && !string.IsNullOrEmpty(text); i++)
 			{
-				if (context.Bookmarks[i].FileName.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+				if (context.Playlist[i].FileName.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
 				{
 					index = i;
 				}
 			}
 		}
-		if (index < 0 || index >= context.Bookmarks.Count)
+		if (index < 0 || index >= context.Playlist.Count)
 		{
-			if (!firstIfNone || context.Bookmarks.Count < 1)
+			if (!firstIfNone || context.Playlist.Count < 1)
 			{
 				return false;
 			}

@@ -103,7 +103,7 @@ public class PlayerTests
 	{
 		AppContext context = Start(Pictures("a.png", "b.png"));
 		Assert.True(context.MainWindow.Visible);
-		Assert.Equal(2, context.Bookmarks.Count);
+		Assert.Equal(2, context.Playlist.Count);
 		Assert.Equal(PlaybackState.Playing, context.Playback.State);
 		Assert.True(context.Output.GetViewer().Visible);
 		Assert.Equal(context.GetTitle() + " - a.png (1/2)", context.Output.GetViewer().Text);
@@ -170,12 +170,12 @@ public class PlayerTests
 		string list = Path.Combine(folder, "list.m3u");
 		File.WriteAllLines(list, new string[] { "# play-list", "a.png", "b.png", "c.png" });
 		AppContext context = Start(list);
-		Assert.Equal(3, context.Bookmarks.Count);
+		Assert.Equal(3, context.Playlist.Count);
 		Assert.Equal("a.png", Shown(context));
 		context.Output.Next();
 		Assert.Equal("c.png", Shown(context));
 		context.Output.Next();
-		Assert.Equal(2, context.Bookmarks.GetCurrentIndex());
+		Assert.Equal(2, context.Playlist.GetCurrentIndex());
 		context.Playback.View.Seek(1d);
 		context.Playback.OnTick(null, null);
 		Assert.Equal(PlaybackState.Stopped, context.Playback.State);
@@ -188,7 +188,7 @@ public class PlayerTests
 		context.Options.Repeat = false;
 		context.Output.Previous();
 		context.Output.Previous();
-		Assert.Equal(0, context.Bookmarks.GetCurrentIndex());
+		Assert.Equal(0, context.Playlist.GetCurrentIndex());
 		Close(context);
 	}
 
@@ -202,14 +202,14 @@ public class PlayerTests
 		List<int> played = new List<int>();
 		for (int i = 0; i < 6; i++)
 		{
-			played.Add(context.Bookmarks.GetCurrentIndex());
+			played.Add(context.Playlist.GetCurrentIndex());
 			context.Output.Next();
-			Assert.NotEqual(played[played.Count - 1], context.Bookmarks.GetCurrentIndex());
+			Assert.NotEqual(played[played.Count - 1], context.Playlist.GetCurrentIndex());
 		}
 		for (int i = played.Count - 1; i >= 0; i--)
 		{
 			context.Output.Previous();
-			Assert.Equal(played[i], context.Bookmarks.GetCurrentIndex());
+			Assert.Equal(played[i], context.Playlist.GetCurrentIndex());
 		}
 		Close(context);
 	}
@@ -221,10 +221,10 @@ public class PlayerTests
 		FileListView2 list = (FileListView2)Find<FileListView>(context.MainWindow, "fileList").Controls[0];
 		string other = Pictures("x.png", "y.png", "z.png");
 		context.Output.OpenPaths(new string[] { other }, true, true);
-		Assert.Equal(3, context.Bookmarks.Count);
+		Assert.Equal(3, context.Playlist.Count);
 		Assert.Equal("x.png", Shown(context));
 		context.Output.OpenPaths(new string[] { Path.Combine(other, "y.png") }, false, false);
-		Assert.Equal(4, context.Bookmarks.Count);
+		Assert.Equal(4, context.Playlist.Count);
 		Assert.Equal("x.png", Shown(context));
 		Assert.Equal(4, list.GetEntryCount());
 		Close(context);
@@ -238,16 +238,16 @@ public class PlayerTests
 		Environment.CurrentDirectory = Path.GetDirectoryName(given);
 		AppContext context = Start(Path.GetFileName(given), Path.Combine(folder, "b.png"), Path.Combine(folder, "gone.png"), Path.Combine(folder, "a.png"));
 		Environment.CurrentDirectory = working;
-		Assert.Equal(3, context.Bookmarks.Count);
+		Assert.Equal(3, context.Playlist.Count);
 		string file = Path.Combine(TempFolder(), "saved.m3u");
-		Assert.True(context.Bookmarks.SaveToFile(file));
+		Assert.True(context.Playlist.SaveToFile(file));
 		Close(context);
 		AppContext again = Start();
-		Assert.True(again.Bookmarks.LoadFromFile(file));
-		Assert.Equal(new string[] { "c.png", "b.png", "a.png" }, again.Bookmarks.ConvertAll(e => e.FileName).ToArray());
-		Assert.All(again.Bookmarks, e => Assert.True(File.Exists(e.FullPath)));
+		Assert.True(again.Playlist.LoadFromFile(file));
+		Assert.Equal(new string[] { "c.png", "b.png", "a.png" }, again.Playlist.ConvertAll(e => e.FileName).ToArray());
+		Assert.All(again.Playlist, e => Assert.True(File.Exists(e.FullPath)));
 		Assert.Equal(3, ((FileListView2)Find<FileListView>(again.MainWindow, "fileList").Controls[0]).GetEntryCount());
-		Assert.False(again.Bookmarks.LoadFromFile(Path.Combine(folder, "none.m3u")));
+		Assert.False(again.Playlist.LoadFromFile(Path.Combine(folder, "none.m3u")));
 		Close(again);
 	}
 
