@@ -140,7 +140,7 @@ public sealed class ToolbarViewerForm : BaseForm
 		else
 		{
 			Point current = args.Location;
-			if (current.Y >= edge && args.Location.Y <= Height - edge)
+			if (args.Location.Y >= edge && args.Location.Y <= Height - edge)
 			{
 				toolStrip.Visible = false;
 			}
