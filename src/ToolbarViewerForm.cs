@@ -139,7 +139,6 @@ public sealed class ToolbarViewerForm : BaseForm
 		}
 		else
 		{
-			Point current = args.Location;
 			if (args.Location.Y >= edge && args.Location.Y <= Height - edge)
 			{
 				toolStrip.Visible = false;
