@@ -127,7 +127,7 @@ public sealed class ToolbarViewerForm : BaseForm
 				return;
 			}
 			Point bottomLocation = args.Location;
-			if (bottomLocation.Y > Height - edge)
+			if (args.Location.Y > Height - edge)
 			{
 				toolStrip.Dock = DockStyle.Bottom;
 				toolStrip.Width = Width;
