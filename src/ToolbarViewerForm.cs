@@ -126,7 +126,6 @@ public sealed class ToolbarViewerForm : BaseForm
 				toolStrip.Visible = true;
 				return;
 			}
-			Point bottomLocation = args.Location;
 			if (args.Location.Y > Height - edge)
 			{
 				toolStrip.Dock = DockStyle.Bottom;
