@@ -117,7 +117,7 @@ public sealed class ToolbarViewerForm : BaseForm
 		if (!toolStrip.Visible)
 		{
 			Point location = args.Location;
-			if (location.Y < edge)
+			if (args.Location.Y < edge)
 			{
 				toolStrip.Dock = DockStyle.Top;
 				toolStrip.Width = Width;
