@@ -116,7 +116,6 @@ public sealed class ToolbarViewerForm : BaseForm
 		int edge = 50;
 		if (!toolStrip.Visible)
 		{
-			Point location = args.Location;
 			if (args.Location.Y < edge)
 			{
 				toolStrip.Dock = DockStyle.Top;
