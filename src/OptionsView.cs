@@ -167,7 +167,7 @@ public sealed class OptionsView : ControlPanel {
             this.pageSettingsPanel.AddChangedHandler(new EventHandler(this.OnPageChanged));
         }
         list.BeginUpdate();
-        list.ItemHeight = (int) (8.0 + Math.Ceiling((double) list.Font.GetHeight()));
+        list.ItemHeight = (int) (8.0 + Math.Ceiling(list.Font.GetHeight()));
         list.SetShowConnectors(true);
         this.itemList.SetUseGradient(true);
         list.Items.Clear();
