@@ -103,7 +103,7 @@ public sealed class OptionsView : ControlPanel {
             }
         }
         if (this.selectionChanged != null) {
-            this.selectionChanged(sender, (EventArgs) null);
+            this.selectionChanged(sender, null);
         }
     }
 
