@@ -157,7 +157,7 @@ public sealed class FileListView2 : ListView
 
       Rectangle itemRect0 = this.GetItemRect(0);
       int dy = itemRect0.Height;
-      int viewItemCount = (int)Math.Ceiling((double)this.ClientRectangle.Height / (double)Math.Max(1, dy));
+      int viewItemCount = (int)Math.Ceiling((double)this.ClientRectangle.Height / Math.Max(1, dy));
       int topInd = this.TopItem.Index;
       int botInd = topInd + viewItemCount;
       topInd = Math.Max(0, Math.Min(fCachedDetailLoadItems.Count - 1, topInd));
