@@ -249,7 +249,7 @@ public sealed class PageRenderer
 			}
 			else
 			{
-				float offset = (float)penWidth * 0.5f;
+				float offset = penWidth * 0.5f;
 				path = config.CreatePath(new RectangleF(area.X + offset, area.Y + offset, area.Width - penWidth, area.Height - penWidth));
 				graphics.PixelOffsetMode = PixelOffsetMode.Half;
 				graphics.SmoothingMode = SmoothingMode.AntiAlias;
