@@ -47,7 +47,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         layoutPanel.Scroll += OnLayoutPanelScroll;
         profileComboBox.SelectedIndexChanged += OnProfileSelected;
 
-        profileToolStrip.GetRenderer().RenderMode = 1;
+        profileToolStrip.GetRenderer().ItemPadding = 1;
         profileToolStrip.GetRenderer().RoundedEdges = false;
         profileToolStrip.GetRenderer().DrawBorder = false;
 
