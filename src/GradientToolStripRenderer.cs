@@ -15,7 +15,6 @@ public class GradientToolStripRenderer : ToolStripProfessionalRenderer
 	public int ItemPadding { get { return aek; } set { aek = value; } }
 	public bool DrawBackground { get { return aen; } set { aen = value; } }
 	public bool DrawBorder { get { return aem; } set { aem = value; } }
-	public bool RoundedEdges { get { return aen; } set { aen = value; } }
 
 	protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
 	{

@@ -48,7 +48,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         profileComboBox.SelectedIndexChanged += OnProfileSelected;
 
         profileToolStrip.GetRenderer().ItemPadding = 1;
-        profileToolStrip.GetRenderer().RoundedEdges = false;
+        profileToolStrip.GetRenderer().DrawBackground = false;
         profileToolStrip.GetRenderer().DrawBorder = false;
 
         saveProfileButton.Click += OnSaveProfileClick;
