@@ -14,10 +14,6 @@ public class Insets : SerializableSection
 	}
 
 	// Sets all four widths.
-	public void gca(int all)
-	{
-		gbw = gbx = gby = gbz = all;
-	}
 
 	public int gcb()
 	{

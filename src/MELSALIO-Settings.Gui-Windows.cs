@@ -712,7 +712,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 			return;
 		}
 		ViewSettings settings = GetHostContext().evaluator.bgk.Panels;
-		settings.Margin.gca((int)marginUpDown.Value);
+		settings.Margin.SetUniform((int)marginUpDown.Value);
 		settings.Mode = modeComboBox.GetSelectedNumber(0);
 		if (settings.Mode == 0)
 		{
@@ -727,7 +727,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		settings.Gap.gcf = settings.Gap.gcg = (int)gapUpDown.Value;
 		settings.Cell.gcf = (int)cellWidthUpDown.Value;
 		settings.Cell.gcg = (int)cellHeightUpDown.Value;
-		settings.Padding.gca((int)paddingUpDown.Value);
+		settings.Padding.SetUniform((int)paddingUpDown.Value);
 		settings.layoutSettings.dss = fillOrderComboBox.GetSelectedNumber(0);
 		settings.layoutSettings.dst = alignmentComboBox.GetSelectedNumber(1);
 		settings.layoutSettings.dsu = frameComboBox.GetSelectedNumber(2);
