@@ -102,20 +102,20 @@ public sealed class ThumbnailGridSettings : NamedSection
 					if (count >= n) {
 						return list;
 					}
-					Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.HorizDivs()));
-					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.HorizDivs(), cellSize.h + padding.VertDivs()));
+					Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.gcb()));
+					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.gcb(), cellSize.h + padding.VertDivs()));
 					++count;
 				}
 			}
 		} else {
 			for (Int32 x = 0; x < numX; ++x) {
-				Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.HorizDivs()));
+				Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.gcb()));
 				for (Int32 y = 0; y < numY; ++y) {
 					Int32 vert = (margin.y + y * (spacing.h + cellSize.h + padding.VertDivs()));
 					if (count >= n) {
 						return list;
 					}
-					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.HorizDivs(), cellSize.h + padding.VertDivs()));
+					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.gcb(), cellSize.h + padding.VertDivs()));
 					++count;
 				}
 			}
@@ -128,14 +128,14 @@ public sealed class ThumbnailGridSettings : NamedSection
 	{
 		Int32 numX = ColumnsFor(N);
 		Int32 numY = RowsFor(N);
-		Int32 w = (margin.HorizDivs()) + Math.Max(0, numX - 1) * spacing.w + Math.Max(0, numX) * (cellSize.w + padding.HorizDivs());
+		Int32 w = (margin.gcb()) + Math.Max(0, numX - 1) * spacing.w + Math.Max(0, numX) * (cellSize.w + padding.gcb());
 		Int32 h = (margin.VertDivs()) + Math.Max(0, numY - 1) * spacing.h + Math.Max(0, numY) * (cellSize.h + padding.VertDivs());
 		return new Size(w, h);
 	}
 
 	public Size GetCellSize()
 	{
-		return new Size(cellSize.w + padding.HorizDivs(), cellSize.h + padding.VertDivs());
+		return new Size(cellSize.w + padding.gcb(), cellSize.h + padding.VertDivs());
 	}
 
 	public static int ChooseIconSize(double scrW, double scrH)
