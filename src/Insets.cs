@@ -25,7 +25,7 @@ public class Insets : SerializableSection
 		return gbx + gbz;
 	}
 
-	// The names other callers use: x (left) ≡ Uniform, y (top), gcb ≡ gcb, VertDivs ≡ gcc, SetUniform sets all four.
+	// The names other callers use: x (left) ≡ Uniform, y (top), gcb ≡ gcb, gcc ≡ gcc, SetUniform sets all four.
 	public int x { get { return gbw; } set { gbw = value; } }
 
 	public int y { get { return gbx; } set { gbx = value; } }
@@ -35,11 +35,6 @@ public class Insets : SerializableSection
 	public void SetUniform(int all)
 	{
 		gbw = gbx = gby = gbz = all;
-	}
-
-	public int VertDivs()
-	{
-		return gcc();
 	}
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)
