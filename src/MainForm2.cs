@@ -411,7 +411,7 @@ public sealed class MainForm2 : BaseForm {
 		this.nextButton.Click += new EventHandler(this.NextClicked);
 		this.mainToolStrip.CanOverflow = false;
 		this.playerToolStrip.CanOverflow = false;
-		this.zoomSlider.byh(this.context.Playback.Overlay);
+		this.zoomSlider.SetTarget(this.context.Playback.Overlay);
 		this.openFilesMenuItem.Click += new EventHandler(this.OpenFilesClicked);
 		this.openFolderMenuItem.Click += new EventHandler(this.OpenFolderClicked);
 		this.hideMenuItem.Click += new EventHandler(this.HideClicked);
@@ -853,7 +853,7 @@ public sealed class MainForm2 : BaseForm {
 		this.zoomSlider.AutoSize = false;
 		this.zoomSlider.Margin = new System.Windows.Forms.Padding(0);
 		this.zoomSlider.SetValue(0.0);
-		this.zoomSlider.byh(null);
+		this.zoomSlider.SetTarget(null);
 		this.zoomSlider.SetMinimum(0.0);
 		this.zoomSlider.Name = StringTable.bdq(-300770897);
 		this.zoomSlider.Size = new System.Drawing.Size(100, 25);

@@ -140,11 +140,6 @@ public sealed class ZoomSlider : ToolStripRangeBar
 		}
 	}
 
-	public void byh(Control view)
-	{
-		SetTarget(view);
-	}
-
 	private void OnSlid(object sender, EventArgs e)
 	{
 		if (target != null)
