@@ -6,13 +6,13 @@ using System.Windows.Forms;
 public class GradientToolStripRenderer : ToolStripProfessionalRenderer
 {
 	// Corner radius of the strip's frame.
-	public int aek;
+	public int cornerRadius;
 	// Draw a frame around the strip.
 	public bool aem;
 	// Fill the strip with a top-to-bottom gradient.
 	public bool aen;
 
-	public int ItemPadding { get { return aek; } set { aek = value; } }
+	public int ItemPadding { get { return cornerRadius; } set { cornerRadius = value; } }
 	public bool DrawBackground { get { return aen; } set { aen = value; } }
 	public bool DrawBorder { get { return aem; } set { aem = value; } }
 
@@ -38,7 +38,7 @@ public class GradientToolStripRenderer : ToolStripProfessionalRenderer
 			return;
 		}
 		Rectangle r = new Rectangle(0, 0, e.ToolStrip.Width - 1, e.ToolStrip.Height - 1);
-		int d = 2 * aek;
+		int d = 2 * cornerRadius;
 		using (GraphicsPath path = new GraphicsPath())
 		using (Pen pen = new Pen(SystemColors.ControlDark))
 		{

@@ -53,7 +53,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		FillAlignmentOptions();
 		layoutTable.Scroll += new ScrollEventHandler(OnTableScroll);
 		profileComboBox.SelectedIndexChanged += new EventHandler(OnProfileSelected);
-		saveToolStrip.GetRenderer().aek = 1;
+		saveToolStrip.GetRenderer().cornerRadius = 1;
 		saveToolStrip.GetRenderer().aen = false;
 		saveToolStrip.GetRenderer().aem = false;
 		saveProfileButton.Click += new EventHandler(OnSaveProfileClick);

@@ -989,7 +989,7 @@ public sealed class MainForm: Form
 	private void InitializeMenuActions()
 	{
 		mainMenu.vk().aem = true;
-		mainMenu.vk().aek = 3;
+		mainMenu.vk().cornerRadius = 3;
 		saveAsMenu.Click += editor.OnSaveAsClick;
 		saveMenu.Click += OnSaveClick;
 		printMenu.Click += editor.OnPrintClick;
@@ -1030,7 +1030,7 @@ public sealed class MainForm: Form
 	private void InitializeToolStripActions()
 	{
 		toolStrip.GetRenderer().aem = true;
-		toolStrip.GetRenderer().aek = 3;
+		toolStrip.GetRenderer().cornerRadius = 3;
 		tsSaveAsMenu.Click += editor.OnSaveAsClick;
 		tsSaveMenu.Click += OnSaveClick;
 		tsPrintMenu.Click += editor.OnPrintClick;
@@ -1063,7 +1063,7 @@ public sealed class MainForm: Form
 	private void InitializeStatusBarComponents()
 	{
 		statusBar.GetRenderer().aen = true;
-		statusBar.GetRenderer().aek = 3;
+		statusBar.GetRenderer().cornerRadius = 3;
 		var trackBar = (TrackBar)statusZoomSlider.Control;
 		trackBar.AutoSize = false;
 		trackBar.TickStyle = TickStyle.None;

@@ -103,7 +103,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
 		schemeComboBox.SelectedIndexChanged += new EventHandler(schemeComboBox_SelectedIndexChanged);
 		profileComboBox.SelectedIndexChanged += new EventHandler(profileComboBox_SelectedIndexChanged);
 
-        schemeStrip.GetRenderer().aek = 1;
+        schemeStrip.GetRenderer().cornerRadius = 1;
         schemeStrip.GetRenderer().aen = false;
         schemeStrip.GetRenderer().aem = false;
 

@@ -92,7 +92,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.layoutPanel.Scroll += new System.Windows.Forms.ScrollEventHandler(this.OnLayoutScroll);
 		this.profileComboBox.SelectedIndexChanged += new System.EventHandler(this.OnProfileSelected);
 		this.settingsComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSettingsSelected);
-		this.profileToolStrip.GetRenderer().aek = 1;
+		this.profileToolStrip.GetRenderer().cornerRadius = 1;
 		this.profileToolStrip.GetRenderer().aen = false;
 		this.profileToolStrip.GetRenderer().aem = false;
 		this.saveProfileButton.Click += new System.EventHandler(this.OnSaveProfileClick);

@@ -31,7 +31,7 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.timer.Tick += new EventHandler(this.Timer_Tick);
 		this.timer.Stop();
 
-		this.toolStrip_Main.GetRenderer().aek = 1;
+		this.toolStrip_Main.GetRenderer().cornerRadius = 1;
 		this.toolStrip_Main.GetRenderer().aen	= false;
 		this.toolStrip_Main.GetRenderer().aem	= false;
 
