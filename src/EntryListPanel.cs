@@ -24,7 +24,7 @@ public sealed class EntryListPanel : DocumentViewBase
   {
     // Llamada necesaria para el diseñador.
     this.InitializeComponent();
-    this.toolStrip.GetRenderer().aem = false;
+    this.toolStrip.GetRenderer().drawBorder = false;
     // Asignación de métodos de evento para el menú de contexto.
     this.miNew.Click += OnNewEntry;
     this.miDuplicate.Click += OnDuplicateEntry;

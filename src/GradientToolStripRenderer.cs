@@ -8,13 +8,13 @@ public class GradientToolStripRenderer : ToolStripProfessionalRenderer
 	// Corner radius of the strip's frame.
 	public int cornerRadius;
 	// Draw a frame around the strip.
-	public bool aem;
+	public bool drawBorder;
 	// Fill the strip with a top-to-bottom gradient.
 	public bool aen;
 
 	public int ItemPadding { get { return cornerRadius; } set { cornerRadius = value; } }
 	public bool DrawBackground { get { return aen; } set { aen = value; } }
-	public bool DrawBorder { get { return aem; } set { aem = value; } }
+	public bool DrawBorder { get { return drawBorder; } set { drawBorder = value; } }
 
 	protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
 	{
@@ -32,7 +32,7 @@ public class GradientToolStripRenderer : ToolStripProfessionalRenderer
 
 	protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)
 	{
-		if (!aem || e.ToolStrip is ToolStripDropDown)
+		if (!drawBorder || e.ToolStrip is ToolStripDropDown)
 		{
 			base.OnRenderToolStripBorder(e);
 			return;

@@ -55,7 +55,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		profileComboBox.SelectedIndexChanged += new EventHandler(OnProfileSelected);
 		saveToolStrip.GetRenderer().cornerRadius = 1;
 		saveToolStrip.GetRenderer().aen = false;
-		saveToolStrip.GetRenderer().aem = false;
+		saveToolStrip.GetRenderer().drawBorder = false;
 		saveProfileButton.Click += new EventHandler(OnSaveProfileClick);
 		marginUpDown.ValueChanged += new EventHandler(OnValueChanged);
 		modeComboBox.SelectedIndexChanged += new EventHandler(OnModeChanged);

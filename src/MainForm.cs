@@ -988,7 +988,7 @@ public sealed class MainForm: Form
 
 	private void InitializeMenuActions()
 	{
-		mainMenu.vk().aem = true;
+		mainMenu.vk().drawBorder = true;
 		mainMenu.vk().cornerRadius = 3;
 		saveAsMenu.Click += editor.OnSaveAsClick;
 		saveMenu.Click += OnSaveClick;
@@ -1029,7 +1029,7 @@ public sealed class MainForm: Form
 
 	private void InitializeToolStripActions()
 	{
-		toolStrip.GetRenderer().aem = true;
+		toolStrip.GetRenderer().drawBorder = true;
 		toolStrip.GetRenderer().cornerRadius = 3;
 		tsSaveAsMenu.Click += editor.OnSaveAsClick;
 		tsSaveMenu.Click += OnSaveClick;

@@ -368,16 +368,16 @@ public sealed class MainForm2 : BaseForm {
 		this.browserSplitter.eid(true);
 		this.mainToolStrip.GetRenderer().cornerRadius = 3;
 		this.mainToolStrip.GetRenderer().aen = false;
-		this.mainToolStrip.GetRenderer().aem = false;
+		this.mainToolStrip.GetRenderer().drawBorder = false;
 		this.listToolStrip.GetRenderer().cornerRadius = 3;
 		this.listToolStrip.GetRenderer().aen = false;
-		this.listToolStrip.GetRenderer().aem = false;
+		this.listToolStrip.GetRenderer().drawBorder = false;
 		this.playerToolStrip.GetRenderer().cornerRadius = 3;
 		this.playerToolStrip.GetRenderer().aen = false;
-		this.playerToolStrip.GetRenderer().aem = false;
+		this.playerToolStrip.GetRenderer().drawBorder = false;
 		this.menuStrip.vk().cornerRadius = 1;
 		this.menuStrip.vk().aen = false;
-		this.menuStrip.vk().aem = false;
+		this.menuStrip.vk().drawBorder = false;
 		base.Icon = this.context.GetIcon();
 		base.ShowInTaskbar = false;
 	}

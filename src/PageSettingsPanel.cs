@@ -105,7 +105,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
 
         schemeStrip.GetRenderer().cornerRadius = 1;
         schemeStrip.GetRenderer().aen = false;
-        schemeStrip.GetRenderer().aem = false;
+        schemeStrip.GetRenderer().drawBorder = false;
 
         saveButton.Click += new EventHandler(saveButton_Click);
         

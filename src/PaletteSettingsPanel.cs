@@ -94,7 +94,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.settingsComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSettingsSelected);
 		this.profileToolStrip.GetRenderer().cornerRadius = 1;
 		this.profileToolStrip.GetRenderer().aen = false;
-		this.profileToolStrip.GetRenderer().aem = false;
+		this.profileToolStrip.GetRenderer().drawBorder = false;
 		this.saveProfileButton.Click += new System.EventHandler(this.OnSaveProfileClick);
 		this.sessionWidthUpDown.ValueChanged += new System.EventHandler(this.OnValueChanged);
 		this.sessionMarginComboBox.SelectedIndexChanged += new System.EventHandler(this.OnValueChanged);

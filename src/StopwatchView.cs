@@ -33,7 +33,7 @@ public sealed class StopwatchView : DocumentViewBase {
 
 		this.toolStrip_Main.GetRenderer().cornerRadius = 1;
 		this.toolStrip_Main.GetRenderer().aen	= false;
-		this.toolStrip_Main.GetRenderer().aem	= false;
+		this.toolStrip_Main.GetRenderer().drawBorder	= false;
 
 		this.button_Start.Visible		= true;		// start
 		this.button_Resume.Visible	= false;	// resume
