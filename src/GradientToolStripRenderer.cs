@@ -10,15 +10,15 @@ public class GradientToolStripRenderer : ToolStripProfessionalRenderer
 	// Draw a frame around the strip.
 	public bool drawBorder;
 	// Fill the strip with a top-to-bottom gradient.
-	public bool aen;
+	public bool drawBackground;
 
 	public int ItemPadding { get { return cornerRadius; } set { cornerRadius = value; } }
-	public bool DrawBackground { get { return aen; } set { aen = value; } }
+	public bool DrawBackground { get { return drawBackground; } set { drawBackground = value; } }
 	public bool DrawBorder { get { return drawBorder; } set { drawBorder = value; } }
 
 	protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
 	{
-		if (!aen || e.ToolStrip is ToolStripDropDown)
+		if (!drawBackground || e.ToolStrip is ToolStripDropDown)
 		{
 			base.OnRenderToolStripBackground(e);
 			return;

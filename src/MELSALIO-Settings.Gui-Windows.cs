@@ -54,7 +54,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		layoutTable.Scroll += new ScrollEventHandler(OnTableScroll);
 		profileComboBox.SelectedIndexChanged += new EventHandler(OnProfileSelected);
 		saveToolStrip.GetRenderer().cornerRadius = 1;
-		saveToolStrip.GetRenderer().aen = false;
+		saveToolStrip.GetRenderer().drawBackground = false;
 		saveToolStrip.GetRenderer().drawBorder = false;
 		saveProfileButton.Click += new EventHandler(OnSaveProfileClick);
 		marginUpDown.ValueChanged += new EventHandler(OnValueChanged);

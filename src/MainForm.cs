@@ -1062,7 +1062,7 @@ public sealed class MainForm: Form
 
 	private void InitializeStatusBarComponents()
 	{
-		statusBar.GetRenderer().aen = true;
+		statusBar.GetRenderer().drawBackground = true;
 		statusBar.GetRenderer().cornerRadius = 3;
 		var trackBar = (TrackBar)statusZoomSlider.Control;
 		trackBar.AutoSize = false;

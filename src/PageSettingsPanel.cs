@@ -104,7 +104,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
 		profileComboBox.SelectedIndexChanged += new EventHandler(profileComboBox_SelectedIndexChanged);
 
         schemeStrip.GetRenderer().cornerRadius = 1;
-        schemeStrip.GetRenderer().aen = false;
+        schemeStrip.GetRenderer().drawBackground = false;
         schemeStrip.GetRenderer().drawBorder = false;
 
         saveButton.Click += new EventHandler(saveButton_Click);

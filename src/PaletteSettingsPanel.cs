@@ -93,7 +93,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.profileComboBox.SelectedIndexChanged += new System.EventHandler(this.OnProfileSelected);
 		this.settingsComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSettingsSelected);
 		this.profileToolStrip.GetRenderer().cornerRadius = 1;
-		this.profileToolStrip.GetRenderer().aen = false;
+		this.profileToolStrip.GetRenderer().drawBackground = false;
 		this.profileToolStrip.GetRenderer().drawBorder = false;
 		this.saveProfileButton.Click += new System.EventHandler(this.OnSaveProfileClick);
 		this.sessionWidthUpDown.ValueChanged += new System.EventHandler(this.OnValueChanged);

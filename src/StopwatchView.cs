@@ -32,7 +32,7 @@ public sealed class StopwatchView : DocumentViewBase {
 		this.timer.Stop();
 
 		this.toolStrip_Main.GetRenderer().cornerRadius = 1;
-		this.toolStrip_Main.GetRenderer().aen	= false;
+		this.toolStrip_Main.GetRenderer().drawBackground	= false;
 		this.toolStrip_Main.GetRenderer().drawBorder	= false;
 
 		this.button_Start.Visible		= true;		// start
