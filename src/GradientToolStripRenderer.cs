@@ -12,7 +12,7 @@ public class GradientToolStripRenderer : ToolStripProfessionalRenderer
 	// Fill the strip with a top-to-bottom gradient.
 	public bool drawBackground;
 
-	public int ItemPadding { get { return cornerRadius; } set { cornerRadius = value; } }
+	public int CornerRadius { get { return cornerRadius; } set { cornerRadius = value; } }
 	public bool DrawBackground { get { return drawBackground; } set { drawBackground = value; } }
 	public bool DrawBorder { get { return drawBorder; } set { drawBorder = value; } }
 

@@ -47,7 +47,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         layoutPanel.Scroll += OnLayoutPanelScroll;
         profileComboBox.SelectedIndexChanged += OnProfileSelected;
 
-        profileToolStrip.GetRenderer().ItemPadding = 1;
+        profileToolStrip.GetRenderer().CornerRadius = 1;
         profileToolStrip.GetRenderer().DrawBackground = false;
         profileToolStrip.GetRenderer().DrawBorder = false;
 

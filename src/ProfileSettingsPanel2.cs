@@ -87,7 +87,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		cmbTarget.SelectedIndexChanged += OnSelectedIndexChanged;
 		cmbPreset.SelectedIndexChanged += OnSelectedIndexChangedSetting;
 
-		toolStrip1.GetRenderer().ItemPadding = 1;
+		toolStrip1.GetRenderer().CornerRadius = 1;
 		toolStrip1.GetRenderer().DrawBackground = false;
 		toolStrip1.GetRenderer().DrawBorder = false;
 

@@ -88,7 +88,7 @@ public sealed class SettingsPanel : BufferedNotifier
         layoutPanelMain.Scroll += OnLayoutScroll;
         widgetComboEditorType.SelectedIndexChanged += OnComboEditorType;
 
-        widgetToolBar.GetRenderer().ItemPadding = 1;
+        widgetToolBar.GetRenderer().CornerRadius = 1;
         widgetToolBar.GetRenderer().DrawBorder = false;
         widgetToolBar.GetRenderer().DrawBackground = false;
 
