@@ -128,7 +128,7 @@ public class GridLayout : NamedSection
 					{
 						return list;
 					}
-					int x = this.Margin.gbw + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.gcb());
+					int x = this.Margin.Left + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.gcb());
 					list.Add(new Rectangle(x, y, this.Cell.gcf + this.Padding.gcb(), this.Cell.gcg + this.Padding.gcc()));
 					placed++;
 				}
@@ -138,7 +138,7 @@ public class GridLayout : NamedSection
 		{
 			for (int column = 0; column < columns; column++)
 			{
-				int x = this.Margin.gbw + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.gcb());
+				int x = this.Margin.Left + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.gcb());
 				for (int row = 0; row < rows; row++)
 				{
 					int y = this.Margin.gbx + row * (this.Gap.gcg + this.Cell.gcg + this.Padding.gcc());

@@ -596,7 +596,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 	{
 		isSuspended = true;
 		ViewSettings settings = GetHostContext().evaluator.bgk.Panels;
-		marginUpDown.Value = (decimal)settings.Margin.gbw;
+		marginUpDown.Value = (decimal)settings.Margin.Left;
 		modeComboBox.SelectByNumber(settings.Mode, 0);
 		if (settings.Mode == 0)
 		{
@@ -609,7 +609,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		gapUpDown.Value = (decimal)settings.Gap.gcf;
 		cellWidthUpDown.Value = (decimal)settings.Cell.gcf;
 		cellHeightUpDown.Value = (decimal)settings.Cell.gcg;
-		paddingUpDown.Value = (decimal)settings.Padding.gbw;
+		paddingUpDown.Value = (decimal)settings.Padding.Left;
 		fillOrderComboBox.SelectByNumber(settings.layoutSettings.dss, 0);
 		alignmentComboBox.SelectByNumber(settings.layoutSettings.dst, 1);
 		frameComboBox.SelectByNumber(settings.layoutSettings.dsu, 2);
