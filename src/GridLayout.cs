@@ -121,7 +121,7 @@ public class GridLayout : NamedSection
 		{
 			for (int row = 0; row < rows; row++)
 			{
-				int y = this.Margin.gbx + row * (this.Gap.gcg + this.Cell.gcg + this.Padding.gcc());
+				int y = this.Margin.Top + row * (this.Gap.gcg + this.Cell.gcg + this.Padding.gcc());
 				for (int column = 0; column < columns; column++)
 				{
 					if (placed >= count)
@@ -141,7 +141,7 @@ public class GridLayout : NamedSection
 				int x = this.Margin.Left + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.gcb());
 				for (int row = 0; row < rows; row++)
 				{
-					int y = this.Margin.gbx + row * (this.Gap.gcg + this.Cell.gcg + this.Padding.gcc());
+					int y = this.Margin.Top + row * (this.Gap.gcg + this.Cell.gcg + this.Padding.gcc());
 					if (placed >= count)
 					{
 						return list;

@@ -4,13 +4,13 @@ using System.Text;
 public class Insets : SerializableSection
 {
 	public int Left;
-	public int gbx;
+	public int Top;
 	public int gby;
 	public int gbz;
 
 	public Insets(int all)
 	{
-		Left = gbx = gby = gbz = all;
+		Left = Top = gby = gbz = all;
 	}
 
 	// Sets all four widths.
@@ -22,25 +22,25 @@ public class Insets : SerializableSection
 
 	public int gcc()
 	{
-		return gbx + gbz;
+		return Top + gbz;
 	}
 
 	// The names other callers use: x (left) ≡ Uniform, y (top), gcb ≡ gcb, gcc ≡ gcc, SetUniform sets all four.
 	public int x { get { return Left; } set { Left = value; } }
 
-	public int y { get { return gbx; } set { gbx = value; } }
+	public int y { get { return Top; } set { Top = value; } }
 
 	public int Uniform { get { return Left; } }
 
 	public void SetUniform(int all)
 	{
-		Left = gbx = gby = gbz = all;
+		Left = Top = gby = gbz = all;
 	}
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)
 	{
 		Left = ValueConverter.ParseInt(reader.bwj(prefix + "Left", string.Empty), Left);
-		gbx = ValueConverter.ParseInt(reader.bwj(prefix + "Top", string.Empty), gbx);
+		Top = ValueConverter.ParseInt(reader.bwj(prefix + "Top", string.Empty), Top);
 		gby = ValueConverter.ParseInt(reader.bwj(prefix + "Right", string.Empty), gby);
 		gbz = ValueConverter.ParseInt(reader.bwj(prefix + "Bottom", string.Empty), gbz);
 		return true;
@@ -49,7 +49,7 @@ public class Insets : SerializableSection
 	public override bool WriteTo(StringBuilder builder)
 	{
 		builder.AppendLine(XmlHelper.WrapInt("Left", Left));
-		builder.AppendLine(XmlHelper.WrapInt("Top", gbx));
+		builder.AppendLine(XmlHelper.WrapInt("Top", Top));
 		builder.AppendLine(XmlHelper.WrapInt("Right", gby));
 		builder.AppendLine(XmlHelper.WrapInt("Bottom", gbz));
 		return true;
