@@ -5,19 +5,19 @@ public class Insets : SerializableSection
 {
 	public int Left;
 	public int Top;
-	public int gby;
+	public int Right;
 	public int gbz;
 
 	public Insets(int all)
 	{
-		Left = Top = gby = gbz = all;
+		Left = Top = Right = gbz = all;
 	}
 
 	// Sets all four widths.
 
 	public int gcb()
 	{
-		return Left + gby;
+		return Left + Right;
 	}
 
 	public int gcc()
@@ -34,14 +34,14 @@ public class Insets : SerializableSection
 
 	public void SetUniform(int all)
 	{
-		Left = Top = gby = gbz = all;
+		Left = Top = Right = gbz = all;
 	}
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)
 	{
 		Left = ValueConverter.ParseInt(reader.bwj(prefix + "Left", string.Empty), Left);
 		Top = ValueConverter.ParseInt(reader.bwj(prefix + "Top", string.Empty), Top);
-		gby = ValueConverter.ParseInt(reader.bwj(prefix + "Right", string.Empty), gby);
+		Right = ValueConverter.ParseInt(reader.bwj(prefix + "Right", string.Empty), Right);
 		gbz = ValueConverter.ParseInt(reader.bwj(prefix + "Bottom", string.Empty), gbz);
 		return true;
 	}
@@ -50,7 +50,7 @@ public class Insets : SerializableSection
 	{
 		builder.AppendLine(XmlHelper.WrapInt("Left", Left));
 		builder.AppendLine(XmlHelper.WrapInt("Top", Top));
-		builder.AppendLine(XmlHelper.WrapInt("Right", gby));
+		builder.AppendLine(XmlHelper.WrapInt("Right", Right));
 		builder.AppendLine(XmlHelper.WrapInt("Bottom", gbz));
 		return true;
 	}
