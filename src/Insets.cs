@@ -6,11 +6,11 @@ public class Insets : SerializableSection
 	public int Left;
 	public int Top;
 	public int Right;
-	public int gbz;
+	public int Bottom;
 
 	public Insets(int all)
 	{
-		Left = Top = Right = gbz = all;
+		Left = Top = Right = Bottom = all;
 	}
 
 	// Sets all four widths.
@@ -22,7 +22,7 @@ public class Insets : SerializableSection
 
 	public int gcc()
 	{
-		return Top + gbz;
+		return Top + Bottom;
 	}
 
 	// The names other callers use: x (left) ≡ Uniform, y (top), gcb ≡ gcb, gcc ≡ gcc, SetUniform sets all four.
@@ -34,7 +34,7 @@ public class Insets : SerializableSection
 
 	public void SetUniform(int all)
 	{
-		Left = Top = Right = gbz = all;
+		Left = Top = Right = Bottom = all;
 	}
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)
@@ -42,7 +42,7 @@ public class Insets : SerializableSection
 		Left = ValueConverter.ParseInt(reader.bwj(prefix + "Left", string.Empty), Left);
 		Top = ValueConverter.ParseInt(reader.bwj(prefix + "Top", string.Empty), Top);
 		Right = ValueConverter.ParseInt(reader.bwj(prefix + "Right", string.Empty), Right);
-		gbz = ValueConverter.ParseInt(reader.bwj(prefix + "Bottom", string.Empty), gbz);
+		Bottom = ValueConverter.ParseInt(reader.bwj(prefix + "Bottom", string.Empty), Bottom);
 		return true;
 	}
 
@@ -51,7 +51,7 @@ public class Insets : SerializableSection
 		builder.AppendLine(XmlHelper.WrapInt("Left", Left));
 		builder.AppendLine(XmlHelper.WrapInt("Top", Top));
 		builder.AppendLine(XmlHelper.WrapInt("Right", Right));
-		builder.AppendLine(XmlHelper.WrapInt("Bottom", gbz));
+		builder.AppendLine(XmlHelper.WrapInt("Bottom", Bottom));
 		return true;
 	}
 }

@@ -81,7 +81,7 @@ public class EditorSettings2Tests
 				Field<NumericUpDown>(page, "paddingUpDown").Value = 9;
 				Field<NumericUpDown>(page, "cellWidthUpDown").Value = 50;
 				LayoutSettings layout = context.Options.WindowSection.Panels;
-				Assert.Equal(new[] { 1, -1, 3, 9, 50 }, new[] { layout.Mode, layout.Columns, layout.Rows, layout.Padding.gbz, layout.Cell.gcf });
+				Assert.Equal(new[] { 1, -1, 3, 9, 50 }, new[] { layout.Mode, layout.Columns, layout.Rows, layout.Padding.Bottom, layout.Cell.gcf });
 				Assert.Equal("Rows", Field<Label>(page, "countLabel").Text);
 				SavePreset(page, "profileToolStrip", "wide");
 				ComboBox profiles = Field<ComboBox>(page, "profileComboBox");
@@ -91,11 +91,11 @@ public class EditorSettings2Tests
 				profiles.SelectedIndex = 0;
 				profiles.SelectedIndex = 1;
 				Pump();
-				Assert.Equal(new[] { 1, 3, 9 }, new[] { layout.Mode, layout.Rows, layout.Padding.gbz });
+				Assert.Equal(new[] { 1, 3, 9 }, new[] { layout.Mode, layout.Rows, layout.Padding.Bottom });
 				Assert.Equal(3, Field<NumericUpDown>(page, "countUpDown").Value);
 				ProfileSettings saved = new ProfileSettings();
 				saved.LoadFile(Program.EditorSettingsFile());
-				Assert.Equal(9, saved.WindowSection.Panels.Padding.gbz);
+				Assert.Equal(9, saved.WindowSection.Panels.Padding.Bottom);
 			}
 		}
 	}
