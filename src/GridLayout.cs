@@ -128,8 +128,8 @@ public class GridLayout : NamedSection
 					{
 						return list;
 					}
-					int x = this.Margin.Left + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.gcb());
-					list.Add(new Rectangle(x, y, this.Cell.gcf + this.Padding.gcb(), this.Cell.gcg + this.Padding.gcc()));
+					int x = this.Margin.Left + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.Horizontal());
+					list.Add(new Rectangle(x, y, this.Cell.gcf + this.Padding.Horizontal(), this.Cell.gcg + this.Padding.gcc()));
 					placed++;
 				}
 			}
@@ -138,7 +138,7 @@ public class GridLayout : NamedSection
 		{
 			for (int column = 0; column < columns; column++)
 			{
-				int x = this.Margin.Left + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.gcb());
+				int x = this.Margin.Left + column * (this.Gap.gcf + this.Cell.gcf + this.Padding.Horizontal());
 				for (int row = 0; row < rows; row++)
 				{
 					int y = this.Margin.Top + row * (this.Gap.gcg + this.Cell.gcg + this.Padding.gcc());
@@ -146,7 +146,7 @@ public class GridLayout : NamedSection
 					{
 						return list;
 					}
-					list.Add(new Rectangle(x, y, this.Cell.gcf + this.Padding.gcb(), this.Cell.gcg + this.Padding.gcc()));
+					list.Add(new Rectangle(x, y, this.Cell.gcf + this.Padding.Horizontal(), this.Cell.gcg + this.Padding.gcc()));
 					placed++;
 				}
 			}
@@ -158,14 +158,14 @@ public class GridLayout : NamedSection
 	{
 		int columns = this.ColumnsFor(count);
 		int rows = this.RowsFor(count);
-		int width = this.Margin.gcb() + Math.Max(0, columns - 1) * this.Gap.gcf + Math.Max(0, columns) * (this.Cell.gcf + this.Padding.gcb());
+		int width = this.Margin.Horizontal() + Math.Max(0, columns - 1) * this.Gap.gcf + Math.Max(0, columns) * (this.Cell.gcf + this.Padding.Horizontal());
 		int height = this.Margin.gcc() + Math.Max(0, rows - 1) * this.Gap.gcg + Math.Max(0, rows) * (this.Cell.gcg + this.Padding.gcc());
 		return new Size(width, height);
 	}
 
 	public Size GetCellSize()
 	{
-		return new Size(this.Cell.gcf + this.Padding.gcb(), this.Cell.gcg + this.Padding.gcc());
+		return new Size(this.Cell.gcf + this.Padding.Horizontal(), this.Cell.gcg + this.Padding.gcc());
 	}
 
 	public static int PickIconSize(double w, double h)

@@ -15,7 +15,7 @@ public class Insets : SerializableSection
 
 	// Sets all four widths.
 
-	public int gcb()
+	public int Horizontal()
 	{
 		return Left + Right;
 	}
@@ -25,7 +25,7 @@ public class Insets : SerializableSection
 		return Top + Bottom;
 	}
 
-	// The names other callers use: x (left) ≡ Uniform, y (top), gcb ≡ gcb, gcc ≡ gcc, SetUniform sets all four.
+	// The names other callers use: x (left) ≡ Uniform, y (top), Horizontal ≡ Horizontal, gcc ≡ gcc, SetUniform sets all four.
 	public int x { get { return Left; } set { Left = value; } }
 
 	public int y { get { return Top; } set { Top = value; } }

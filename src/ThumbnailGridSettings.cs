@@ -102,20 +102,20 @@ public sealed class ThumbnailGridSettings : NamedSection
 					if (count >= n) {
 						return list;
 					}
-					Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.gcb()));
-					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.gcb(), cellSize.h + padding.gcc()));
+					Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.Horizontal()));
+					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.Horizontal(), cellSize.h + padding.gcc()));
 					++count;
 				}
 			}
 		} else {
 			for (Int32 x = 0; x < numX; ++x) {
-				Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.gcb()));
+				Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.Horizontal()));
 				for (Int32 y = 0; y < numY; ++y) {
 					Int32 vert = (margin.y + y * (spacing.h + cellSize.h + padding.gcc()));
 					if (count >= n) {
 						return list;
 					}
-					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.gcb(), cellSize.h + padding.gcc()));
+					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.Horizontal(), cellSize.h + padding.gcc()));
 					++count;
 				}
 			}
@@ -128,14 +128,14 @@ public sealed class ThumbnailGridSettings : NamedSection
 	{
 		Int32 numX = ColumnsFor(N);
 		Int32 numY = RowsFor(N);
-		Int32 w = (margin.gcb()) + Math.Max(0, numX - 1) * spacing.w + Math.Max(0, numX) * (cellSize.w + padding.gcb());
+		Int32 w = (margin.Horizontal()) + Math.Max(0, numX - 1) * spacing.w + Math.Max(0, numX) * (cellSize.w + padding.Horizontal());
 		Int32 h = (margin.gcc()) + Math.Max(0, numY - 1) * spacing.h + Math.Max(0, numY) * (cellSize.h + padding.gcc());
 		return new Size(w, h);
 	}
 
 	public Size GetCellSize()
 	{
-		return new Size(cellSize.w + padding.gcb(), cellSize.h + padding.gcc());
+		return new Size(cellSize.w + padding.Horizontal(), cellSize.h + padding.gcc());
 	}
 
 	public static int ChooseIconSize(double scrW, double scrH)
