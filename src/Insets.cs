@@ -20,12 +20,12 @@ public class Insets : SerializableSection
 		return Left + Right;
 	}
 
-	public int gcc()
+	public int Vertical()
 	{
 		return Top + Bottom;
 	}
 
-	// The names other callers use: x (left) ≡ Uniform, y (top), Horizontal ≡ Horizontal, gcc ≡ gcc, SetUniform sets all four.
+	// The names other callers use: x (left) ≡ Uniform, y (top), Horizontal ≡ Horizontal, Vertical ≡ Vertical, SetUniform sets all four.
 	public int x { get { return Left; } set { Left = value; } }
 
 	public int y { get { return Top; } set { Top = value; } }

@@ -97,13 +97,13 @@ public sealed class ThumbnailGridSettings : NamedSection
 
 		if (flowMode == 0) {
 			for (Int32 y = 0; y < numY; ++y) {
-				Int32 vert = (margin.y + y * (spacing.h + cellSize.h + padding.gcc()));
+				Int32 vert = (margin.y + y * (spacing.h + cellSize.h + padding.Vertical()));
 				for (Int32 x = 0; x < numX; ++x) {
 					if (count >= n) {
 						return list;
 					}
 					Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.Horizontal()));
-					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.Horizontal(), cellSize.h + padding.gcc()));
+					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.Horizontal(), cellSize.h + padding.Vertical()));
 					++count;
 				}
 			}
@@ -111,11 +111,11 @@ public sealed class ThumbnailGridSettings : NamedSection
 			for (Int32 x = 0; x < numX; ++x) {
 				Int32 horiz = (margin.x + x * (spacing.w + cellSize.w + padding.Horizontal()));
 				for (Int32 y = 0; y < numY; ++y) {
-					Int32 vert = (margin.y + y * (spacing.h + cellSize.h + padding.gcc()));
+					Int32 vert = (margin.y + y * (spacing.h + cellSize.h + padding.Vertical()));
 					if (count >= n) {
 						return list;
 					}
-					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.Horizontal(), cellSize.h + padding.gcc()));
+					list.Add(new Rectangle(horiz, vert, cellSize.w + padding.Horizontal(), cellSize.h + padding.Vertical()));
 					++count;
 				}
 			}
@@ -129,13 +129,13 @@ public sealed class ThumbnailGridSettings : NamedSection
 		Int32 numX = ColumnsFor(N);
 		Int32 numY = RowsFor(N);
 		Int32 w = (margin.Horizontal()) + Math.Max(0, numX - 1) * spacing.w + Math.Max(0, numX) * (cellSize.w + padding.Horizontal());
-		Int32 h = (margin.gcc()) + Math.Max(0, numY - 1) * spacing.h + Math.Max(0, numY) * (cellSize.h + padding.gcc());
+		Int32 h = (margin.Vertical()) + Math.Max(0, numY - 1) * spacing.h + Math.Max(0, numY) * (cellSize.h + padding.Vertical());
 		return new Size(w, h);
 	}
 
 	public Size GetCellSize()
 	{
-		return new Size(cellSize.w + padding.Horizontal(), cellSize.h + padding.gcc());
+		return new Size(cellSize.w + padding.Horizontal(), cellSize.h + padding.Vertical());
 	}
 
 	public static int ChooseIconSize(double scrW, double scrH)
