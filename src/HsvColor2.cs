@@ -17,7 +17,7 @@ public struct HsvColor2
 	}
 
 	// To RGB.
-	public RgbColor gsi()
+	public RgbColor ToRgb()
 	{
 		double s = Saturation / 100.0;
 		double v = Value / 100.0;

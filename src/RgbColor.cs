@@ -24,7 +24,7 @@ public struct RgbColor
 
     public static RgbColor FromHsv(HsvColor2 hsv)
     {
-        return hsv.gsi();
+        return hsv.ToRgb();
     }
 
     public Color ToColor()

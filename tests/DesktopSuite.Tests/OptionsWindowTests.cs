@@ -235,9 +235,9 @@ public class OptionsWindowTests
 	{
 		foreach (Color c in new[] { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 128, 255), Color.FromArgb(40, 40, 40), Color.White })
 		{
-			Assert.Equal(c.ToArgb(), new RgbColor(c).ToHsv().gsi().ToColor().ToArgb(), new ColorDiff());
+			Assert.Equal(c.ToArgb(), new RgbColor(c).ToHsv().ToRgb().ToColor().ToArgb(), new ColorDiff());
 		}
-		Assert.Equal(Color.FromArgb(255, 255, 0).ToArgb(), new HsvColor2(60, 100, 100).gsi().ToColor().ToArgb());
+		Assert.Equal(Color.FromArgb(255, 255, 0).ToArgb(), new HsvColor2(60, 100, 100).ToRgb().ToColor().ToArgb());
 	}
 
 	// Hue, saturation and value are whole numbers, so a round trip may drift by a step or two.
