@@ -7,7 +7,7 @@ public sealed class PaintBrushStyle
 	public Color Color = Color.White;
 	public bool Inverted;
 
-	public void xg(Color color, bool inverted)
+	public void Set(Color color, bool inverted)
 	{
 		this.Color = color;
 		this.Inverted = inverted;

@@ -61,7 +61,7 @@ public sealed class SkinLoader : ClockPart
         {
             return;
         }
-        this.brushStyle.xg(color, inverted);
+        this.brushStyle.Set(color, inverted);
         this.document.Draw(graphics, bounds, time, this.brushStyle, this.scale);
     }
 }
