@@ -225,7 +225,7 @@ public sealed class MainForm2 : BaseForm {
 		try {
 			if (sender != null) {
 				if (sender is string) {
-					this.history.bju((string)sender);
+					this.history.AddRecent((string)sender);
 				}
 			}
 		} catch {

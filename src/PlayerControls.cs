@@ -14,7 +14,7 @@ public sealed class RecentList : List<string>
 		this.limit = limit;
 	}
 
-	public void bju(string text)
+	public void AddRecent(string text)
 	{
 		if (string.IsNullOrEmpty(text))
 		{
