@@ -336,7 +336,7 @@ public sealed class MainForm2 : BaseForm {
 		try {
 			this.fileList.SaveColumnWidths();
 			this.directoryTree.SaveSelectedFolder();
-			this.context.Options.filterHistory = this.history.bju('|');
+			this.context.Options.filterHistory = this.history.Join('|');
 			this.context.Options.showList = this.showListMenuItem.Checked;
 			this.context.Options.showBrowser = this.showBrowserMenuItem.Checked;
 			this.context.Options.listSplit = this.mainSplitter.gqh();

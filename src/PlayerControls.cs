@@ -28,7 +28,7 @@ public sealed class RecentList : List<string>
 		}
 	}
 
-	public string bju(char separator)
+	public string Join(char separator)
 	{
 		return string.Join(separator.ToString(), ToArray());
 	}
