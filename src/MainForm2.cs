@@ -347,7 +347,7 @@ public sealed class MainForm2 : BaseForm {
 
 	private void LoadSettings()
 	{
-		this.history.bju(this.context.Options.filterHistory, '|');
+		this.history.Load(this.context.Options.filterHistory, '|');
 		this.RepeatToggled(this.context.Options.Repeat, null);
 		this.ShuffleToggled(this.context.Options.Shuffle, null);
 		this.ShowListToggled(this.context.Options.showList, null);

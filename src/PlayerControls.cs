@@ -33,7 +33,7 @@ public sealed class RecentList : List<string>
 		return string.Join(separator.ToString(), ToArray());
 	}
 
-	public void bju(string joined, char separator)
+	public void Load(string joined, char separator)
 	{
 		Clear();
 		foreach (string text in (joined ?? string.Empty).Split(separator))
