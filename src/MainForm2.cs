@@ -362,10 +362,10 @@ public sealed class MainForm2 : BaseForm {
 	private void ApplyAppearance()
 	{
 		this.mainSplitter.TabStop = false;
-		this.mainSplitter.eid(false);
+		this.mainSplitter.SetPaintBar(false);
 		this.browserSplitter.TabStop = false;
 		this.browserSplitter.eid(SystemColors.ControlDark, SystemColors.ControlDark, Color.Empty, Color.Empty);
-		this.browserSplitter.eid(true);
+		this.browserSplitter.SetPaintBar(true);
 		this.mainToolStrip.GetRenderer().cornerRadius = 3;
 		this.mainToolStrip.GetRenderer().drawBackground = false;
 		this.mainToolStrip.GetRenderer().drawBorder = false;
@@ -627,7 +627,7 @@ public sealed class MainForm2 : BaseForm {
 		this.mainSplitter.Panel1.Controls.Add(this.fileList);
 		this.mainSplitter.Panel1.Controls.Add(this.listToolStrip);
 		this.mainSplitter.Panel2.Controls.Add(this.browserSplitter);
-		this.mainSplitter.eid(true);
+		this.mainSplitter.SetPaintBar(true);
 		this.mainSplitter.Size = new System.Drawing.Size(632, 376);
 		this.mainSplitter.SplitterDistance = 185;
 		this.mainSplitter.TabIndex = 1;
@@ -660,7 +660,7 @@ public sealed class MainForm2 : BaseForm {
 		this.browserSplitter.Name = StringTable.bdq(-300772413);
 		this.browserSplitter.Panel1.Controls.Add(this.directoryTree);
 		this.browserSplitter.Panel2.Controls.Add(this.thumbnailView);
-		this.browserSplitter.eid(true);
+		this.browserSplitter.SetPaintBar(true);
 		this.browserSplitter.Size = new System.Drawing.Size(632, 187);
 		this.browserSplitter.SplitterDistance = 312;
 		this.browserSplitter.TabIndex = 0;

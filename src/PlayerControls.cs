@@ -55,7 +55,7 @@ public sealed class DualPaneSplitter : SplitContainer
 	private Color fillStart = Color.Empty;
 	private Color fillEnd = Color.Empty;
 
-	public void eid(bool paint)
+	public void SetPaintBar(bool paint)
 	{
 		paintBar = paint;
 		Invalidate();
