@@ -364,7 +364,7 @@ public sealed class MainForm2 : BaseForm {
 		this.mainSplitter.TabStop = false;
 		this.mainSplitter.SetPaintBar(false);
 		this.browserSplitter.TabStop = false;
-		this.browserSplitter.eid(SystemColors.ControlDark, SystemColors.ControlDark, Color.Empty, Color.Empty);
+		this.browserSplitter.SetBarColors(SystemColors.ControlDark, SystemColors.ControlDark, Color.Empty, Color.Empty);
 		this.browserSplitter.SetPaintBar(true);
 		this.mainToolStrip.GetRenderer().cornerRadius = 3;
 		this.mainToolStrip.GetRenderer().drawBackground = false;

@@ -61,7 +61,7 @@ public sealed class DualPaneSplitter : SplitContainer
 		Invalidate();
 	}
 
-	public void eid(Color light, Color dark, Color start, Color end)
+	public void SetBarColors(Color light, Color dark, Color start, Color end)
 	{
 		borderLight = light;
 		borderDark = dark;
