@@ -352,8 +352,8 @@ public sealed class MainForm2 : BaseForm {
 		this.ShuffleToggled(this.context.Options.Shuffle, null);
 		this.ShowListToggled(this.context.Options.showList, null);
 		this.ShowBrowserToggled(this.context.Options.showBrowser, null);
-		this.mainSplitter.eid(this.context.Options.listSplit);
-		this.browserSplitter.eid(this.context.Options.browserSplit);
+		this.mainSplitter.SetSplitterDistance(this.context.Options.listSplit);
+		this.browserSplitter.SetSplitterDistance(this.context.Options.browserSplit);
 		this.thumbnailView.SetHost(this.context);
 		this.fileList.SetHost(this.context);
 		this.directoryTree.SetHost(this.context);

@@ -71,7 +71,7 @@ public sealed class DualPaneSplitter : SplitContainer
 	}
 
 	// The splitter position; 0 or less keeps the current one.
-	public void eid(int distance)
+	public void SetSplitterDistance(int distance)
 	{
 		try
 		{
