@@ -339,8 +339,8 @@ public sealed class MainForm2 : BaseForm {
 			this.context.Options.filterHistory = this.history.Join('|');
 			this.context.Options.showList = this.showListMenuItem.Checked;
 			this.context.Options.showBrowser = this.showBrowserMenuItem.Checked;
-			this.context.Options.listSplit = this.mainSplitter.gqh();
-			this.context.Options.browserSplit = this.browserSplitter.gqh();
+			this.context.Options.listSplit = this.mainSplitter.GetSplitterDistance();
+			this.context.Options.browserSplit = this.browserSplitter.GetSplitterDistance();
 		} catch {
 		}
 	}

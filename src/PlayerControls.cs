@@ -85,7 +85,7 @@ public sealed class DualPaneSplitter : SplitContainer
 		}
 	}
 
-	public int gqh()
+	public int GetSplitterDistance()
 	{
 		return SplitterDistance;
 	}
