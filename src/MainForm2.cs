@@ -432,8 +432,8 @@ public sealed class MainForm2 : BaseForm {
 	private void ArrangeToolStrips()
 	{
 		try {
-			LayoutHelper.gbq(this.mainToolStrip, this.filterTextBox, 5, 4);
-			LayoutHelper.gbq(this.playerToolStrip, this.zoomSlider, 0, 4);
+			LayoutHelper.StretchItem(this.mainToolStrip, this.filterTextBox, 5, 4);
+			LayoutHelper.StretchItem(this.playerToolStrip, this.zoomSlider, 0, 4);
 		} catch {
 		}
 	}

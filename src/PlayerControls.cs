@@ -222,7 +222,7 @@ public sealed class ProgressSlider : ToolStripRangeBar
 public static class LayoutHelper
 {
 	// Stretches the item over the width the strip's other items leave free, less a gap, but not below the minimum.
-	public static void gbq(ToolStrip strip, ToolStripItem item, int minimum, int gap)
+	public static void StretchItem(ToolStrip strip, ToolStripItem item, int minimum, int gap)
 	{
 		int used = strip.Padding.Horizontal + gap;
 		foreach (ToolStripItem other in strip.Items)
