@@ -43,7 +43,7 @@ public sealed class FileEntry
 				Metadata.CreationTimeString = info.CreationTime.ToString("g");
 				Metadata.LastWriteTimeString = info.LastWriteTime.ToString("g");
 				Metadata.LastAccessTimeString = info.LastAccessTime.ToString("g");
-				Metadata.FileSizeString = FormatDetector.djt(info.Length, false, true);
+				Metadata.FileSizeString = FormatDetector.FormatSize(info.Length, false, true);
 				Metadata.HiddenString = (info.Attributes & FileAttributes.Hidden) != 0 ? "H" : string.Empty;
 				Metadata.OwnerString = Environment.UserName;
 				Metadata.FileExtension = info.Extension;

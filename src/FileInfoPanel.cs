@@ -212,7 +212,7 @@ public sealed class FileInfoPanel : ContainerUserControl
                 this.Size = new Size(w, h);
                 this.AddInfoLine("os-file-name", info.Name);
                 this.AddInfoLine("os-file-path", info.FullName);
-                this.AddInfoLine("os-file-size", FormatDetector.djt(info.Length, false, true));
+                this.AddInfoLine("os-file-size", FormatDetector.FormatSize(info.Length, false, true));
                 this.AddInfoLine("os-file-last-modified", info.LastWriteTime.ToString("dd.MM.yyyy  HH:mm"));
                 this.AddInfoLine("os-win-files-description", desc);
                 try

@@ -254,7 +254,7 @@ public static class FormatDetector
 	}
 
 	// A file size in bytes, or in KB/MB/GB with one decimal; with or without its unit.
-	public static string djt(long size, bool inBytes, bool withUnit)
+	public static string FormatSize(long size, bool inBytes, bool withUnit)
 	{
 		string[] units = { "bytes", "KB", "MB", "GB", "TB" };
 		double value = size;
