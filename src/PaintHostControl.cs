@@ -14,6 +14,6 @@ public class PaintHostControl : UserControl
 		PaintContent(e.Graphics, new RectangleF(0, 0, this.Size.Width - 1, this.Size.Height - 1));
 	}
 
-	public virtual void PaintContent(System.Drawing.Graphics graphics, RectangleF x)
+	public virtual void PaintContent(System.Drawing.Graphics graphics, RectangleF area)
 	{ }
 }
