@@ -13,9 +13,9 @@ public sealed class ShapeCanvas : PaintHostControl
 		public RectangleF Bounds = new RectangleF();
 		public bool Handled = true;
 
-		public ItemEventArgs(ChartSeries e, Graphics x, RectangleF y, bool handled)
+		public ItemEventArgs(ChartSeries shape, Graphics x, RectangleF y, bool handled)
 		{
-			Shape = e;
+			Shape = shape;
 			Graphics = x;
 			Bounds = y;
 			Handled = handled;
