@@ -13,10 +13,10 @@ public sealed class ShapeCanvas : PaintHostControl
 		public RectangleF Bounds = new RectangleF();
 		public bool Handled = true;
 
-		public ItemEventArgs(ChartSeries shape, Graphics x, RectangleF y, bool handled)
+		public ItemEventArgs(ChartSeries shape, Graphics graphics, RectangleF y, bool handled)
 		{
 			Shape = shape;
-			Graphics = x;
+			Graphics = graphics;
 			Bounds = y;
 			Handled = handled;
 		}
