@@ -13,11 +13,11 @@ public sealed class ShapeCanvas : PaintHostControl
 		public RectangleF Bounds = new RectangleF();
 		public bool Handled = true;
 
-		public ItemEventArgs(ChartSeries shape, Graphics graphics, RectangleF y, bool handled)
+		public ItemEventArgs(ChartSeries shape, Graphics graphics, RectangleF bounds, bool handled)
 		{
 			Shape = shape;
 			Graphics = graphics;
-			Bounds = y;
+			Bounds = bounds;
 			Handled = handled;
 		}
 	}
