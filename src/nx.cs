@@ -35,9 +35,9 @@ public sealed class ShapeCanvas : PaintHostControl
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-	public void AddItemHandler(ItemHandler e)
+	public void AddItemHandler(ItemHandler handler)
 	{
-		itemHandler += e;
+		itemHandler += handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
