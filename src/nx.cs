@@ -41,9 +41,9 @@ public sealed class ShapeCanvas : PaintHostControl
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-	public void RemoveItemHandler(ItemHandler e)
+	public void RemoveItemHandler(ItemHandler handler)
 	{
-		itemHandler -= e;
+		itemHandler -= handler;
 	}
 
 	protected bool DispatchItem(ChartSeries e, System.Drawing.Graphics x, RectangleF y)
