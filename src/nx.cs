@@ -46,12 +46,12 @@ public sealed class ShapeCanvas : PaintHostControl
 		itemHandler -= handler;
 	}
 
-	protected bool DispatchItem(ChartSeries e, System.Drawing.Graphics x, RectangleF y)
+	protected bool DispatchItem(ChartSeries shape, System.Drawing.Graphics x, RectangleF y)
 	{
 		if (itemHandler == null)
 			return false;
 
-		ItemEventArgs args = new ItemEventArgs(e, x, y, true);
+		ItemEventArgs args = new ItemEventArgs(shape, x, y, true);
 		itemHandler(args);
 		return !args.Handled;
 	}
