@@ -46,12 +46,12 @@ public sealed class ShapeCanvas : PaintHostControl
 		itemHandler -= handler;
 	}
 
-	protected bool DispatchItem(ChartSeries shape, System.Drawing.Graphics x, RectangleF y)
+	protected bool DispatchItem(ChartSeries shape, System.Drawing.Graphics graphics, RectangleF y)
 	{
 		if (itemHandler == null)
 			return false;
 
-		ItemEventArgs args = new ItemEventArgs(shape, x, y, true);
+		ItemEventArgs args = new ItemEventArgs(shape, graphics, y, true);
 		itemHandler(args);
 		return !args.Handled;
 	}
