@@ -46,12 +46,12 @@ public sealed class ShapeCanvas : PaintHostControl
 		itemHandler -= handler;
 	}
 
-	protected bool DispatchItem(ChartSeries shape, System.Drawing.Graphics graphics, RectangleF y)
+	protected bool DispatchItem(ChartSeries shape, System.Drawing.Graphics graphics, RectangleF bounds)
 	{
 		if (itemHandler == null)
 			return false;
 
-		ItemEventArgs args = new ItemEventArgs(shape, graphics, y, true);
+		ItemEventArgs args = new ItemEventArgs(shape, graphics, bounds, true);
 		itemHandler(args);
 		return !args.Handled;
 	}
