@@ -61,9 +61,9 @@ public sealed class ShapeCanvas : PaintHostControl
 		return currentShape;
 	}
 
-	public override void PaintContent(System.Drawing.Graphics e, System.Drawing.RectangleF x)
+	public override void PaintContent(System.Drawing.Graphics graphics, System.Drawing.RectangleF x)
 	{
-		base.PaintContent(e, x);
+		base.PaintContent(graphics, x);
 
 		bool trgs;
 		foreach (ChartSeries v in elements)
@@ -72,12 +72,12 @@ public sealed class ShapeCanvas : PaintHostControl
 
 			if (NodeHelper.IsBracketed(v))
 			{
-				trgs = DispatchItem(v, e, x);
+				trgs = DispatchItem(v, graphics, x);
 			}
 
 			if (!trgs)
 			{
-				v.Draw(e, x, 1.0f, brushStyle, false);
+				v.Draw(graphics, x, 1.0f, brushStyle, false);
 			}
 		}
 	}
