@@ -61,9 +61,9 @@ public sealed class ShapeCanvas : PaintHostControl
 		return currentShape;
 	}
 
-	public override void PaintContent(System.Drawing.Graphics graphics, System.Drawing.RectangleF x)
+	public override void PaintContent(System.Drawing.Graphics graphics, System.Drawing.RectangleF area)
 	{
-		base.PaintContent(graphics, x);
+		base.PaintContent(graphics, area);
 
 		bool trgs;
 		foreach (ChartSeries v in elements)
@@ -72,12 +72,12 @@ public sealed class ShapeCanvas : PaintHostControl
 
 			if (NodeHelper.IsBracketed(v))
 			{
-				trgs = DispatchItem(v, graphics, x);
+				trgs = DispatchItem(v, graphics, area);
 			}
 
 			if (!trgs)
 			{
-				v.Draw(graphics, x, 1.0f, brushStyle, false);
+				v.Draw(graphics, area, 1.0f, brushStyle, false);
 			}
 		}
 	}
