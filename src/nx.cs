@@ -65,17 +65,17 @@ public sealed class ShapeCanvas : PaintHostControl
 	{
 		base.PaintContent(graphics, area);
 
-		bool trgs;
+		bool skipDraw;
 		foreach (ChartSeries v in elements)
 		{
-			trgs = false;
+			skipDraw = false;
 
 			if (NodeHelper.IsBracketed(v))
 			{
-				trgs = DispatchItem(v, graphics, area);
+				skipDraw = DispatchItem(v, graphics, area);
 			}
 
-			if (!trgs)
+			if (!skipDraw)
 			{
 				v.Draw(graphics, area, 1.0f, brushStyle, false);
 			}
