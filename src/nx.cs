@@ -66,18 +66,18 @@ public sealed class ShapeCanvas : PaintHostControl
 		base.PaintContent(graphics, area);
 
 		bool skipDraw;
-		foreach (ChartSeries v in elements)
+		foreach (ChartSeries element in elements)
 		{
 			skipDraw = false;
 
-			if (NodeHelper.IsBracketed(v))
+			if (NodeHelper.IsBracketed(element))
 			{
-				skipDraw = DispatchItem(v, graphics, area);
+				skipDraw = DispatchItem(element, graphics, area);
 			}
 
 			if (!skipDraw)
 			{
-				v.Draw(graphics, area, 1.0f, brushStyle, false);
+				element.Draw(graphics, area, 1.0f, brushStyle, false);
 			}
 		}
 	}
