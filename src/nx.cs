@@ -81,13 +81,13 @@ public sealed class ShapeCanvas : PaintHostControl
 			}
 		}
 	}
-	public void SetCurrentShape(ChartSeries e)
+	public void SetCurrentShape(ChartSeries shape)
 	{
-		currentShape = e;
+		currentShape = shape;
 		elements.Clear();
-		if (e != null)
+		if (shape != null)
 		{
-			NodeHelper.CollectVisible(e, elements);
+			NodeHelper.CollectVisible(shape, elements);
 		}
 	}
 }
