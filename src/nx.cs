@@ -161,13 +161,13 @@ public sealed class LengthPrefixedBytes
 		ParseText(str);
 	}
 
-	public void ReadFrom(ref byte[] p, int i)
+	public void ReadFrom(ref byte[] buffer, int i)
 	{
-		int l = p[i];
+		int l = buffer[i];
 		data = new byte[l];
 		for (int n = 0; n < data.Length; n++)
 		{
-			data[n] = p[i + 1 + n];
+			data[n] = buffer[i + 1 + n];
 		}
 	}
 
