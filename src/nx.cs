@@ -161,13 +161,13 @@ public sealed class LengthPrefixedBytes
 		ParseText(str);
 	}
 
-	public void ReadFrom(ref byte[] buffer, int i)
+	public void ReadFrom(ref byte[] buffer, int offset)
 	{
-		int l = buffer[i];
+		int l = buffer[offset];
 		data = new byte[l];
 		for (int n = 0; n < data.Length; n++)
 		{
-			data[n] = buffer[i + 1 + n];
+			data[n] = buffer[offset + 1 + n];
 		}
 	}
 
