@@ -163,8 +163,8 @@ public sealed class LengthPrefixedBytes
 
 	public void ReadFrom(ref byte[] buffer, int offset)
 	{
-		int l = buffer[offset];
-		data = new byte[l];
+		int length = buffer[offset];
+		data = new byte[length];
 		for (int n = 0; n < data.Length; n++)
 		{
 			data[n] = buffer[offset + 1 + n];
