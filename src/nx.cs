@@ -171,16 +171,16 @@ public sealed class LengthPrefixedBytes
 		}
 	}
 
-	public void WriteTo(ref byte[] p, int i)
+	public void WriteTo(ref byte[] buffer, int i)
 	{
 		if (data == null)
 		{
-			p[i] = (byte)0;
+			buffer[i] = (byte)0;
 			return;
 		}
 
-		p[i] = (byte)data.Length;
-		data.CopyTo(p, i + 1);
+		buffer[i] = (byte)data.Length;
+		data.CopyTo(buffer, i + 1);
 	}
 
 	public void ParseText(string str)
