@@ -171,16 +171,16 @@ public sealed class LengthPrefixedBytes
 		}
 	}
 
-	public void WriteTo(ref byte[] buffer, int i)
+	public void WriteTo(ref byte[] buffer, int offset)
 	{
 		if (data == null)
 		{
-			buffer[i] = (byte)0;
+			buffer[offset] = (byte)0;
 			return;
 		}
 
-		buffer[i] = (byte)data.Length;
-		data.CopyTo(buffer, i + 1);
+		buffer[offset] = (byte)data.Length;
+		data.CopyTo(buffer, offset + 1);
 	}
 
 	public void ParseText(string str)
