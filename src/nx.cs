@@ -191,8 +191,8 @@ public sealed class LengthPrefixedBytes
 			return;
 		}
 
-		int l = TextCodec.Convert(str[0]);
-		data = new byte[l];
+		int length = TextCodec.Convert(str[0]);
+		data = new byte[length];
 		for (int i = 0; i < data.Length; i++)
 		{
 			data[i] = (byte)TextCodec.Convert(str[i + 1]);
