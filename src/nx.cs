@@ -225,13 +225,13 @@ public sealed class LengthPrefixedBytes
 		return data.Length;
 	}
 
-	public int DigitAt(int e)
+	public int DigitAt(int index)
 	{
-		if (data == null || e < 0 || e >= data.Length)
+		if (data == null || index < 0 || index >= data.Length)
 		{
 			return 0;
 		}
-		return (int)(data[e] % 10);
+		return (int)(data[index] % 10);
 	}
 }
 
