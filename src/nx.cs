@@ -276,14 +276,14 @@ public sealed class ButtonDialog : BaseForm
 		this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnHelpLinkClicked);
 	}
 
-	protected override void Dispose(bool e)
+	protected override void Dispose(bool disposing)
 	{
-		if (e && components != null)
+		if (disposing && components != null)
 		{
 			components.Dispose();
 		}
 
-		base.Dispose(e);
+		base.Dispose(disposing);
 	}
 
 	private void InitializeComponent()
