@@ -367,9 +367,9 @@ public sealed class ButtonDialog : BaseForm
 		return buttonSet;
 	}
 
-	public void SetButtonSet(ButtonSet e)
+	public void SetButtonSet(ButtonSet newButtonSet)
 	{
-		buttonSet = e;
+		buttonSet = newButtonSet;
 		UpdateButtons();
 	}
 
