@@ -378,9 +378,9 @@ public sealed class ButtonDialog : BaseForm
 		return HelpLink.GetCaption();
 	}
 
-	public void SetHelpText(string e)
+	public void SetHelpText(string text)
 	{
-		HelpLink.SetCaption(e);
+		HelpLink.SetCaption(text);
 		HelpLink.Visible = !string.IsNullOrEmpty(HelpLink.GetCaption());
 	}
 
