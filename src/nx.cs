@@ -384,7 +384,7 @@ public sealed class ButtonDialog : BaseForm
 		HelpLink.Visible = !string.IsNullOrEmpty(HelpLink.GetCaption());
 	}
 
-	private void OnPageSelected(object sender, System.EventArgs x)
+	private void OnPageSelected(object sender, System.EventArgs e)
 	{
 		try
 		{
