@@ -388,30 +388,30 @@ public sealed class ButtonDialog : BaseForm
 	{
 		try
 		{
-			OwnerDrawListBox.ListEntry y = pageList.GetSelectedEntry();
-			if (y == null)
+			OwnerDrawListBox.ListEntry entry = pageList.GetSelectedEntry();
+			if (entry == null)
 			{
 				return;
 			}
 
-			if (y.Value == null)
+			if (entry.Value == null)
 			{
 				for (int i = pageList.SelectedIndex + 1; i < pageList.Items.Count; i++)
 				{
 					if (((OwnerDrawListBox.ListEntry)pageList.Items[i]).Value != null)
 					{
-						y = (OwnerDrawListBox.ListEntry)pageList.Items[i];
+						entry = (OwnerDrawListBox.ListEntry)pageList.Items[i];
 						break;
 					}
 				}
 			}
 
-			if (y.Value == null)
+			if (entry.Value == null)
 			{
 				return;
 			}
 
-			Control c = (Control)y.Value;
+			Control c = (Control)entry.Value;
 			c.Location = new System.Drawing.Point(0, 0);
 			c.Size = ContentPanel.ClientSize;
 			c.Dock = DockStyle.Fill;
