@@ -433,7 +433,7 @@ public sealed class ButtonDialog : BaseForm
 		catch { }
 	}
 
-	private void OnHelpLinkClicked(object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs x)
+	private void OnHelpLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs x)
 	{
 		HandleHelpLink(x);
 	}
