@@ -433,9 +433,9 @@ public sealed class ButtonDialog : BaseForm
 		catch { }
 	}
 
-	private void OnHelpLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs x)
+	private void OnHelpLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		HandleHelpLink(x);
+		HandleHelpLink(e);
 	}
 
 	private void OnButtonClick(object e, System.EventArgs x)
