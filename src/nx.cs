@@ -438,9 +438,9 @@ public sealed class ButtonDialog : BaseForm
 		HandleHelpLink(e);
 	}
 
-	private void OnButtonClick(object e, System.EventArgs x)
+	private void OnButtonClick(object sender, System.EventArgs x)
 	{
-		ApplyButtonSet((ButtonSet)((Button)e).Tag);
+		ApplyButtonSet((ButtonSet)((Button)sender).Tag);
 	}
 
 	protected void UpdateButtons()
