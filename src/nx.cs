@@ -438,7 +438,7 @@ public sealed class ButtonDialog : BaseForm
 		HandleHelpLink(e);
 	}
 
-	private void OnButtonClick(object sender, System.EventArgs x)
+	private void OnButtonClick(object sender, System.EventArgs e)
 	{
 		ApplyButtonSet((ButtonSet)((Button)sender).Tag);
 	}
