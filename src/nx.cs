@@ -498,10 +498,10 @@ public sealed class ButtonDialog : BaseForm
 		}
 	}
 
-	private void SetupButton(Button e, ButtonSet x)
+	private void SetupButton(Button button, ButtonSet x)
 	{
-		e.Tag = x;
-		e.Visible = !(x == ButtonSet.None);
+		button.Tag = x;
+		button.Visible = !(x == ButtonSet.None);
 
 		string v = string.Empty;
 		if (x == ButtonSet.None)
@@ -532,7 +532,7 @@ public sealed class ButtonDialog : BaseForm
 		{
 			v = TranslateText(StringTable.Get(-300768336), StringTable.Get(-300768317));
 		}
-		e.Text = v;
+		button.Text = v;
 	}
 
 	protected void WireOptionList(OwnerDrawListBox e, object x)
