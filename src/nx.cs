@@ -498,37 +498,37 @@ public sealed class ButtonDialog : BaseForm
 		}
 	}
 
-	private void SetupButton(Button button, ButtonSet x)
+	private void SetupButton(Button button, ButtonSet kind)
 	{
-		button.Tag = x;
-		button.Visible = !(x == ButtonSet.None);
+		button.Tag = kind;
+		button.Visible = !(kind == ButtonSet.None);
 
 		string v = string.Empty;
-		if (x == ButtonSet.None)
+		if (kind == ButtonSet.None)
 		{
 			v = TranslateText(StringTable.Get(-300768465), string.Empty);
 		}
-		else if (x == ButtonSet.Apply)
+		else if (kind == ButtonSet.Apply)
 		{
 			v = TranslateText(StringTable.Get(-300768464), StringTable.Get(-300769099));
 		}
-		else if (x == ButtonSet.Close)
+		else if (kind == ButtonSet.Close)
 		{
 			v = TranslateText(StringTable.Get(-300768444), StringTable.Get(-300769057));
 		}
-		else if (x == ButtonSet.Ok)
+		else if (kind == ButtonSet.Ok)
 		{
 			v = TranslateText(StringTable.Get(-300768408), StringTable.Get(-300768389));
 		}
-		else if (x == ButtonSet.Cancel)
+		else if (kind == ButtonSet.Cancel)
 		{
 			v = TranslateText(StringTable.Get(-300768398), StringTable.Get(-300768359));
 		}
-		else if (x == ButtonSet.Yes)
+		else if (kind == ButtonSet.Yes)
 		{
 			v = TranslateText(StringTable.Get(-300768364), StringTable.Get(-300768346));
 		}
-		else if (x == ButtonSet.No)
+		else if (kind == ButtonSet.No)
 		{
 			v = TranslateText(StringTable.Get(-300768336), StringTable.Get(-300768317));
 		}
