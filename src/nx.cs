@@ -503,36 +503,36 @@ public sealed class ButtonDialog : BaseForm
 		button.Tag = kind;
 		button.Visible = !(kind == ButtonSet.None);
 
-		string v = string.Empty;
+		string text = string.Empty;
 		if (kind == ButtonSet.None)
 		{
-			v = TranslateText(StringTable.Get(-300768465), string.Empty);
+			text = TranslateText(StringTable.Get(-300768465), string.Empty);
 		}
 		else if (kind == ButtonSet.Apply)
 		{
-			v = TranslateText(StringTable.Get(-300768464), StringTable.Get(-300769099));
+			text = TranslateText(StringTable.Get(-300768464), StringTable.Get(-300769099));
 		}
 		else if (kind == ButtonSet.Close)
 		{
-			v = TranslateText(StringTable.Get(-300768444), StringTable.Get(-300769057));
+			text = TranslateText(StringTable.Get(-300768444), StringTable.Get(-300769057));
 		}
 		else if (kind == ButtonSet.Ok)
 		{
-			v = TranslateText(StringTable.Get(-300768408), StringTable.Get(-300768389));
+			text = TranslateText(StringTable.Get(-300768408), StringTable.Get(-300768389));
 		}
 		else if (kind == ButtonSet.Cancel)
 		{
-			v = TranslateText(StringTable.Get(-300768398), StringTable.Get(-300768359));
+			text = TranslateText(StringTable.Get(-300768398), StringTable.Get(-300768359));
 		}
 		else if (kind == ButtonSet.Yes)
 		{
-			v = TranslateText(StringTable.Get(-300768364), StringTable.Get(-300768346));
+			text = TranslateText(StringTable.Get(-300768364), StringTable.Get(-300768346));
 		}
 		else if (kind == ButtonSet.No)
 		{
-			v = TranslateText(StringTable.Get(-300768336), StringTable.Get(-300768317));
+			text = TranslateText(StringTable.Get(-300768336), StringTable.Get(-300768317));
 		}
-		button.Text = v;
+		button.Text = text;
 	}
 
 	protected void WireOptionList(OwnerDrawListBox e, object x)
