@@ -535,9 +535,9 @@ public sealed class ButtonDialog : BaseForm
 		button.Text = text;
 	}
 
-	protected void WireOptionList(OwnerDrawListBox e, object x)
+	protected void WireOptionList(OwnerDrawListBox listBox, object x)
 	{
-		e.SelectedIndexChanged += new EventHandler(OnPageSelected);
+		listBox.SelectedIndexChanged += new EventHandler(OnPageSelected);
 	}
 
 	protected void ApplyButtonSet(ButtonSet e)
