@@ -540,7 +540,7 @@ public sealed class ButtonDialog : BaseForm
 		listBox.SelectedIndexChanged += new EventHandler(OnPageSelected);
 	}
 
-	protected void ApplyButtonSet(ButtonSet e)
+	protected void ApplyButtonSet(ButtonSet kind)
 	{ }
 
 	protected void HandleHelpLink(System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
