@@ -13,7 +13,7 @@ public class SettingsHostForm : BaseForm
     protected ClickableToolStrip pathToolStrip;
     protected Panel contentPanel;
 
-    private ControlPanel mPlottable;
+    private ControlPanel mRootPanel;
     private List<ControlPanel> mHistory = new List<ControlPanel>();
 
     /// <summary>
@@ -126,10 +126,10 @@ public class SettingsHostForm : BaseForm
     /// <param name="sample">The root panel</param>
     public void SetRootNode(ControlPanel sample)
     {
-        mPlottable = sample;
-        if (mPlottable != null)
+        mRootPanel = sample;
+        if (mRootPanel != null)
         {
-            mPlottable.AddSampleWindow(this);
+            mRootPanel.AddSampleWindow(this);
         }
 
         ShowNode(sample);
@@ -181,7 +181,7 @@ public class SettingsHostForm : BaseForm
     private List<ControlPanel> BuildUIHistory(ControlPanel sample)
     {
         List<ControlPanel> history = new List<ControlPanel>();
-        BuildUIHistory(mPlottable, sample, history);
+        BuildUIHistory(mRootPanel, sample, history);
         return history;
     }
 
