@@ -124,15 +124,15 @@ public class SettingsHostForm : BaseForm
     /// Set the root panel and show it
     /// </summary>
     /// <param name="sample">The root panel</param>
-    public void SetRootNode(ControlPanel sample)
+    public void SetRootNode(ControlPanel panel)
     {
-        mRootPanel = sample;
+        mRootPanel = panel;
         if (mRootPanel != null)
         {
             mRootPanel.AddSampleWindow(this);
         }
 
-        ShowNode(sample);
+        ShowNode(panel);
     }
 
     /// <summary>
