@@ -140,9 +140,9 @@ public class SettingsHostForm : BaseForm
     /// </summary>
     /// <param name="sample">The panel to show</param>
     /// <returns>True if the panel was found, otherwise False</returns>
-    public bool ShowNode(ControlPanel sample)
+    public bool ShowNode(ControlPanel panel)
     {
-        List<ControlPanel> newHistory = BuildUIHistory(sample);
+        List<ControlPanel> newHistory = BuildUIHistory(panel);
         if (newHistory.Count < 1) // This might happen if a panel was not found
         {
             return false;
