@@ -178,10 +178,10 @@ public class SettingsHostForm : BaseForm
     }
 
     // Builds a list containing the parents of a panel, returning an empty list if the parents are not found
-    private List<ControlPanel> BuildUIHistory(ControlPanel sample)
+    private List<ControlPanel> BuildUIHistory(ControlPanel panel)
     {
         List<ControlPanel> history = new List<ControlPanel>();
-        BuildUIHistory(mRootPanel, sample, history);
+        BuildUIHistory(mRootPanel, panel, history);
         return history;
     }
 
