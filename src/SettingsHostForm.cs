@@ -222,19 +222,19 @@ public class SettingsHostForm : BaseForm
     }
 
     // Show a panel in the content panel
-    private void UpdateSettingsPanel(ControlPanel sample)
+    private void UpdateSettingsPanel(ControlPanel panel)
     {
         // Already loaded
-        if (contentPanel.Controls.Count > 0 && contentPanel.Controls[0] == sample)
+        if (contentPanel.Controls.Count > 0 && contentPanel.Controls[0] == panel)
         {
             return;
         }
 
         // Load the panel
-        sample.Bounds = contentPanel.ClientRectangle;
-        sample.Dock = DockStyle.Fill;
+        panel.Bounds = contentPanel.ClientRectangle;
+        panel.Dock = DockStyle.Fill;
         contentPanel.SuspendLayout();
-        contentPanel.Controls.Add(sample); // Add new then remove others
+        contentPanel.Controls.Add(panel); // Add new then remove others
         while (contentPanel.Controls.Count > 1)
         {
             contentPanel.Controls.RemoveAt(0);
