@@ -186,24 +186,24 @@ public class SettingsHostForm : BaseForm
     }
 
     // Builds a list of panels, returns true if the panel is found, the panel being added last
-    private Boolean BuildUIHistory(ControlPanel backBuffer, ControlPanel findMe, List<ControlPanel> history)
+    private Boolean BuildUIHistory(ControlPanel parent, ControlPanel findMe, List<ControlPanel> history)
     {
-        if (backBuffer == null || findMe == null)
+        if (parent == null || findMe == null)
         {
             return false;
         }
 
-        if (backBuffer == findMe)
+        if (parent == findMe)
         {
             history.Add(findMe);
             return true;
         }
 
-        for (int i = 0; i < backBuffer.GetInputCount(); ++i)
+        for (int i = 0; i < parent.GetInputCount(); ++i)
         {
-            if (BuildUIHistory(backBuffer.GetInput(i), findMe, history))
+            if (BuildUIHistory(parent.GetInput(i), findMe, history))
             {
-                history.Insert(0,backBuffer);
+                history.Insert(0,parent);
                 return true;
             }
         }
