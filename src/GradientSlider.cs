@@ -196,7 +196,7 @@ public sealed class GradientSlider : PressableControl
         double fraction = 0.0;
         if (enabled)
         {
-            fraction = (double)(position - barRect.Top - 1) / (double)(Math.Max(1, barRect.Height - 2));
+            fraction = (double)(position - barRect.Top - 1) / Math.Max(1, barRect.Height - 2);
         }
         double minimum = 0.0;
         double maximum = 1.0;
