@@ -62,7 +62,7 @@ public sealed class TextImageRenderer {
 	}
 
 	private unsafe static void DrawString_To_Alpha_Save(Bitmap _source, Color _color, bool inv) {
-		uint RGB = ((uint)_color.B | ((uint)_color.G<<8) | ((uint)(uint)_color.R<<16));
+		uint RGB = ((uint)_color.B | ((uint)_color.G<<8) | ((uint)_color.R<<16));
 		BitmapData srcData = _source.LockBits( new Rectangle(0, 0,
 		   													 _source.Width, _source.Height ),
 													 ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb );
