@@ -82,7 +82,7 @@ public sealed class HexColorInput : ColoredLabelBase
         }
         this.isUpdating = true;
         string html = ColorTranslator.ToHtml(this.textColor);
-        this.hexTextBox.Text = html;
+        this.hexTextBox.Text = ColorTranslator.ToHtml(this.textColor);
         this.isUpdating = false;
     }
 
