@@ -81,7 +81,6 @@ public sealed class HexColorInput : ColoredLabelBase
             return;
         }
         this.isUpdating = true;
-        string html = ColorTranslator.ToHtml(this.textColor);
         this.hexTextBox.Text = ColorTranslator.ToHtml(this.textColor);
         this.isUpdating = false;
     }
