@@ -17,7 +17,7 @@ public struct RgbColor
 
     public RgbColor(Color color)
     {
-        this.Red = (int)color.R;
+        this.Red = color.R;
         this.Green = (int)color.G;
         this.Blue = (int)color.B;
     }
