@@ -18,7 +18,7 @@ public struct RgbColor
     public RgbColor(Color color)
     {
         this.Red = color.R;
-        this.Green = (int)color.G;
+        this.Green = color.G;
         this.Blue = (int)color.B;
     }
 
