@@ -19,7 +19,7 @@ public struct RgbColor
     {
         this.Red = color.R;
         this.Green = color.G;
-        this.Blue = (int)color.B;
+        this.Blue = color.B;
     }
 
     public static RgbColor FromHsv(HsvColor2 hsv)
