@@ -36,7 +36,7 @@ public struct RgbColor
     {
         double min;
         double max;
-        double red = (double)this.Red / 255.0;
+        double red = this.Red / 255.0;
         double green = (double)this.Green / 255.0;
         double blue = (double)this.Blue / 255.0;
         min = System.Math.Min(System.Math.Min(red, green), blue);
