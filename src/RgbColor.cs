@@ -38,7 +38,7 @@ public struct RgbColor
         double max;
         double red = this.Red / 255.0;
         double green = this.Green / 255.0;
-        double blue = (double)this.Blue / 255.0;
+        double blue = this.Blue / 255.0;
         min = System.Math.Min(System.Math.Min(red, green), blue);
         max = System.Math.Max(System.Math.Max(red, green), blue);
         double hue;
