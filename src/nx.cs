@@ -175,7 +175,7 @@ public sealed class LengthPrefixedBytes
 	{
 		if (data == null)
 		{
-			buffer[offset] = (byte)0;
+			buffer[offset] = 0;
 			return;
 		}
 
