@@ -231,7 +231,7 @@ public sealed class LengthPrefixedBytes
 		{
 			return 0;
 		}
-		return (int)(data[index] % 10);
+		return data[index] % 10;
 	}
 }
 
