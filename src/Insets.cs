@@ -13,8 +13,6 @@ public class Insets : SerializableSection
 		Left = Top = Right = Bottom = all;
 	}
 
-	// Sets all four widths.
-
 	public int Horizontal()
 	{
 		return Left + Right;
@@ -25,7 +23,7 @@ public class Insets : SerializableSection
 		return Top + Bottom;
 	}
 
-	// The names other callers use: x (left) ≡ Uniform, y (top), Horizontal ≡ Horizontal, Vertical ≡ Vertical, SetUniform sets all four.
+	// The names other callers use: x (left) ≡ Uniform, y (top), SetUniform sets all four.
 	public int x { get { return Left; } set { Left = value; } }
 
 	public int y { get { return Top; } set { Top = value; } }
