@@ -123,7 +123,7 @@ public class SettingsHostForm : BaseForm
     /// <summary>
     /// Set the root panel and show it
     /// </summary>
-    /// <param name="sample">The root panel</param>
+    /// <param name="panel">The root panel</param>
     public void SetRootNode(ControlPanel panel)
     {
         mRootPanel = panel;
@@ -138,7 +138,7 @@ public class SettingsHostForm : BaseForm
     /// <summary>
     /// Builds the path to a panel and updates the GUI
     /// </summary>
-    /// <param name="sample">The panel to show</param>
+    /// <param name="panel">The panel to show</param>
     /// <returns>True if the panel was found, otherwise False</returns>
     public bool ShowNode(ControlPanel panel)
     {
