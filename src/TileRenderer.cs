@@ -86,7 +86,7 @@ public sealed partial class TileRenderer
 
 	private void DrawTiles(nint hdc, AppSettings ss, int highlightIndex, ImageCache icoSrv)
 	{
-		if (ss.Options.fck() < 1 || this.tileBounds.Count != ss.Options.fck() || this.slots.Count != ss.Options.fck())
+		if (ss.Options.GetCount() < 1 || this.tileBounds.Count != ss.Options.GetCount() || this.slots.Count != ss.Options.GetCount())
 		{
 			return;
 		}
@@ -122,7 +122,7 @@ public sealed partial class TileRenderer
 
 	private void EnsureLayout(AppSettings ss, int width, int height, Clipboard rcHlp)
 	{
-		if (this.tileBounds.Count != ss.Options.fck())
+		if (this.tileBounds.Count != ss.Options.GetCount())
 		{
 			this.ClearTiles();
 		}
@@ -131,7 +131,7 @@ public sealed partial class TileRenderer
 			return;
 		}
 		this.background = this.CreateBackground(ss, width, height, rcHlp);
-		this.tileBounds = ss.Display.cbh.ggw(ss.Options.fck());
+		this.tileBounds = ss.Display.cbh.ggw(ss.Options.GetCount());
 		if (this.tileBounds.Count < 1)
 		{
 			return;
@@ -144,7 +144,7 @@ public sealed partial class TileRenderer
 
 	private OffscreenBitmap CreateBackground(AppSettings ss, int width, int height, Clipboard rcHlp)
 	{
-		Size size = ss.Display.cbh.ggx(ss.Options.fck());
+		Size size = ss.Display.cbh.ggx(ss.Options.GetCount());
 		OffscreenBitmap bitmap = new OffscreenBitmap(size.Width + 1, size.Height + 1);
 		Graphics graphics = bitmap.apf();
 		graphics.Clear(Color.Transparent);
