@@ -101,11 +101,11 @@ public sealed partial class TileRenderer
 			bool highlighted = highlightIndex == i;
 			if (!highlighted && this.slots[i].BaseCanvas == null)
 			{
-				this.slots[i].BaseCanvas = this.CreateTile(ss, ss.Options.fck(i), size.Width, size.Height, ss.Display.cbi.dpt, rcIcon, iconValue, icoSrv, rcText, format);
+				this.slots[i].BaseCanvas = this.CreateTile(ss, ss.Options.GetItem(i), size.Width, size.Height, ss.Display.cbi.dpt, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			if (highlighted && this.slots[i].OverlayCanvas == null)
 			{
-				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Options.fck(i), size.Width, size.Height, ss.Display.cbi.dpu, rcIcon, iconValue, icoSrv, rcText, format);
+				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Options.GetItem(i), size.Width, size.Height, ss.Display.cbi.dpu, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			OffscreenBitmap tile = highlighted ? this.slots[i].OverlayCanvas : this.slots[i].BaseCanvas;
 			if (tile != null && this.plain != null)

@@ -253,7 +253,7 @@ public sealed class Workspace2 : AppContext2
 				if ( chart.IsEnabled )
 				{
 					int ind	= chart.Options.fcl ( key );
-					if ( ind >= 0 && chart.Options.fck ( ind	).gsq() )
+					if ( ind >= 0 && chart.Options.GetItem ( ind	).gsq() )
 						passToPresenter = true;
 				}
 			if ( passToPresenter ) 
