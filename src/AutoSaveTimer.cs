@@ -35,8 +35,6 @@ public class AutoSaveTimer
 		}
 	}
 
-	public void AddTickHandler(EventHandler handler) { elapsed += handler; }
-
 	public void AddElapsedHandler(EventHandler handler) { elapsed += handler; }
 
 	public void dda(EventHandler handler) { elapsed += handler; }

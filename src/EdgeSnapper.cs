@@ -21,7 +21,7 @@ public sealed class EdgeSnapper
     public EdgeSnapper(Form form)
     {
         this.hideTimer = new AutoSaveTimer();
-        this.hideTimer.AddTickHandler(this.OnHideTimerTick);
+        this.hideTimer.AddElapsedHandler(this.OnHideTimerTick);
         this.hitMonitor = new FormHitMonitor(form);
         this.hitMonitor.AddChangedHandler(this.OnHitStateChanged);
         this.Attach(form);

@@ -339,7 +339,7 @@ public sealed class PreviewOverlayForm : BackdropForm
     fResizer.AddBoundsChangedHandler(new EventHandler(this.BoundsChangedEvent));
     fSettingBubblePositioner = new WindowBounds();
     fNonfocusedDrawing = new AutoSaveTimer(15);
-    fNonfocusedDrawing.AddTickHandler(new EventHandler(this.TimerTickEvent));
+    fNonfocusedDrawing.AddElapsedHandler(new EventHandler(this.TimerTickEvent));
   }
   void InitializeMyStuff()
   {

@@ -162,7 +162,7 @@ public class ShellForm : BackdropForm
         this.dragTracker.AddBoundsChangedHandler(new EventHandler(this.OnResizerBoundsChanged));
         this.boundsMapper = new WindowBounds();
         this.timer = new AutoSaveTimer(15);
-        this.timer.AddTickHandler(new EventHandler(this.OnTimerTick));
+        this.timer.AddElapsedHandler(new EventHandler(this.OnTimerTick));
     }
 
     protected virtual void RunAnimationStep(object sender, int step, object data)
