@@ -37,8 +37,6 @@ public class AutoSaveTimer
 
 	public void AddElapsedHandler(EventHandler handler) { elapsed += handler; }
 
-	public void dda(EventHandler handler) { elapsed += handler; }
-
 	public void dda(object data) { payload = data; }
 
 	public object gna() { return payload; }

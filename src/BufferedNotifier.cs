@@ -13,7 +13,7 @@ public class BufferedNotifier : ContainerUserControl
     public BufferedNotifier(AppContext2 cl)
     {
         host = cl;
-        this.buffer.dda(new EventHandler(this.DispatchEvents));
+        this.buffer.AddElapsedHandler(new EventHandler(this.DispatchEvents));
     }
 
     public BufferedNotifier() : this((AppContext2)null)

@@ -140,7 +140,7 @@ public sealed class MainForm: Form
 		editor.SelectionChanged += OnEditorSelectionChanged;
 		editor.KeyDown += OnEditorKeyDown;
 		LoadWindowSettings();
-		autoSaveTimer.dda(OnAutoSaveTick);
+		autoSaveTimer.AddElapsedHandler(OnAutoSaveTick);
 		Visible = false;
 	}
 	protected override void Dispose(bool disposing)
