@@ -72,7 +72,7 @@ public class BufferedNotifier : ContainerUserControl
     protected void Publish(object sender, int index, object data)
     {
         this.buffer.dda((object)new BufferedEvent(sender, index, data));
-        this.buffer.gnb();
+        this.buffer.Restart();
     }
 
     protected void PublishWithLimit(object sender, int index, object data, int timeout)

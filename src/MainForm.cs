@@ -738,7 +738,7 @@ public sealed class MainForm: Form
 			UpdateTitle();
 			if (settings.AutoSave)
 			{
-				autoSaveTimer.gnb();
+				autoSaveTimer.Restart();
 			}
 		}
 	}
