@@ -52,8 +52,6 @@ public class AutoSaveTimer
 
 	public void Restart() { Restart(interval); }
 
-	public void ddb(int ms) { Restart(ms); }
-
 	public void Restart(int ms)
 	{
 		timer.Stop();

@@ -78,7 +78,7 @@ public class BufferedNotifier : ContainerUserControl
     protected void PublishWithLimit(object sender, int index, object data, int timeout)
     {
         this.buffer.dda((object)new BufferedEvent(sender, index, data));
-        this.buffer.ddb(timeout);
+        this.buffer.Restart(timeout);
     }
 
     private sealed class BufferedEvent
