@@ -23,10 +23,10 @@ public sealed class ProfileSettings : XmlConfigLoader
 		DisplaySection.ReadFrom(e, StringTable.Get(-300789090));
 		AdvancedSection.ReadFrom(e, StringTable.Get(-300789061));
 
-		FirstFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300789051), string.Empty), false);
-		AutoSave = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788995), string.Empty), false);
-		ThirdFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788459), string.Empty), false);
-		FourthFlag = ValueConverter.ParseBool(e.Read(StringTable.Get(-300788430), string.Empty), false);
+		FirstFlag = ValueConverter.ParseBool(e.GetValue(StringTable.Get(-300789051), string.Empty), false);
+		AutoSave = ValueConverter.ParseBool(e.GetValue(StringTable.Get(-300788995), string.Empty), false);
+		ThirdFlag = ValueConverter.ParseBool(e.GetValue(StringTable.Get(-300788459), string.Empty), false);
+		FourthFlag = ValueConverter.ParseBool(e.GetValue(StringTable.Get(-300788430), string.Empty), false);
 
 		RecentItems = e.Read(StringTable.Get(-300788397));
 		FavoriteItems = e.Read(StringTable.Get(-300788363));
