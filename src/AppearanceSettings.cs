@@ -44,20 +44,20 @@ public sealed class AppearanceSettings : SerializableSection
 
     public override bool ReadFrom(ConfigReader obj, string name)
     {
-        WindowState = (System.Windows.Forms.FormWindowState)ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300770168), string.Empty), 0);
-        Monitor = ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300770147), string.Empty), int.MinValue);
-        Left = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770120), string.Empty), double.MinValue);
-        Top = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770112), string.Empty), double.MinValue);
-        Width = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770072), string.Empty), double.MinValue);
-        Height = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770060), string.Empty), double.MinValue);
-        ShowMenuBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788894), string.Empty), true);
-        WordWrap = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788878), string.Empty), false);
-        ShowToolBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788857), string.Empty), true);
-        ShowStatusBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300788823), string.Empty), true);
-        EditorFont = ValueConverter.ParseFont(obj.ReadEntry(name + StringTable.Get(-300788801), string.Empty), DefaultFont);
-        Zoom = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300788799), string.Empty), 1.0);
-        ForegroundColor = ValueConverter.ParseColor(obj.ReadEntry(name + StringTable.Get(-300788777), string.Empty), SystemColors.WindowText);
-        BackgroundColor = ValueConverter.ParseColor(obj.ReadEntry(name + StringTable.Get(-300788740), string.Empty), SystemColors.Window);
+        WindowState = (System.Windows.Forms.FormWindowState)ValueConverter.ParseInt(obj.GetValue(name + StringTable.Get(-300770168), string.Empty), 0);
+        Monitor = ValueConverter.ParseInt(obj.GetValue(name + StringTable.Get(-300770147), string.Empty), int.MinValue);
+        Left = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300770120), string.Empty), double.MinValue);
+        Top = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300770112), string.Empty), double.MinValue);
+        Width = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300770072), string.Empty), double.MinValue);
+        Height = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300770060), string.Empty), double.MinValue);
+        ShowMenuBar = ValueConverter.ParseBool(obj.GetValue(name + StringTable.Get(-300788894), string.Empty), true);
+        WordWrap = ValueConverter.ParseBool(obj.GetValue(name + StringTable.Get(-300788878), string.Empty), false);
+        ShowToolBar = ValueConverter.ParseBool(obj.GetValue(name + StringTable.Get(-300788857), string.Empty), true);
+        ShowStatusBar = ValueConverter.ParseBool(obj.GetValue(name + StringTable.Get(-300788823), string.Empty), true);
+        EditorFont = ValueConverter.ParseFont(obj.GetValue(name + StringTable.Get(-300788801), string.Empty), DefaultFont);
+        Zoom = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300788799), string.Empty), 1.0);
+        ForegroundColor = ValueConverter.ParseColor(obj.GetValue(name + StringTable.Get(-300788777), string.Empty), SystemColors.WindowText);
+        BackgroundColor = ValueConverter.ParseColor(obj.GetValue(name + StringTable.Get(-300788740), string.Empty), SystemColors.Window);
         return base.ReadFrom(obj, name);
     }
 

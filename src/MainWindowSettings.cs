@@ -44,19 +44,19 @@ public sealed class MainWindowSettings : SerializableSection
 
     public override bool ReadFrom(ConfigReader obj, string name)
     {
-        WindowState = (System.Windows.Forms.FormWindowState)ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300770168), string.Empty), 0);
-        Monitor = ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300770147), string.Empty), int.MinValue);
-        Left = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770120), string.Empty), double.MinValue);
-        Top = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770112), string.Empty), double.MinValue);
-        Width = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770072), string.Empty), double.MinValue);
-        Height = ValueConverter.ParseDouble(obj.ReadEntry(name + StringTable.Get(-300770060), string.Empty), double.MinValue);
-        ViewMode = ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300769517), string.Empty), 1);
-        ShowToolbar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300769478), string.Empty), true);
-        SortMode = ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300769469), string.Empty), 1);
-        ItemCount = ValueConverter.ParseInt(obj.ReadEntry(name + StringTable.Get(-300789697), string.Empty), 5);
-        ConfirmDelete = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300789671), string.Empty), true);
-        ShowStatusBar = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300789639), string.Empty), true);
-        Locked = ValueConverter.ParseBool(obj.ReadEntry(name + StringTable.Get(-300789606), string.Empty), false);
+        WindowState = (System.Windows.Forms.FormWindowState)ValueConverter.ParseInt(obj.GetValue(name + StringTable.Get(-300770168), string.Empty), 0);
+        Monitor = ValueConverter.ParseInt(obj.GetValue(name + StringTable.Get(-300770147), string.Empty), int.MinValue);
+        Left = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300770120), string.Empty), double.MinValue);
+        Top = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300770112), string.Empty), double.MinValue);
+        Width = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300770072), string.Empty), double.MinValue);
+        Height = ValueConverter.ParseDouble(obj.GetValue(name + StringTable.Get(-300770060), string.Empty), double.MinValue);
+        ViewMode = ValueConverter.ParseInt(obj.GetValue(name + StringTable.Get(-300769517), string.Empty), 1);
+        ShowToolbar = ValueConverter.ParseBool(obj.GetValue(name + StringTable.Get(-300769478), string.Empty), true);
+        SortMode = ValueConverter.ParseInt(obj.GetValue(name + StringTable.Get(-300769469), string.Empty), 1);
+        ItemCount = ValueConverter.ParseInt(obj.GetValue(name + StringTable.Get(-300789697), string.Empty), 5);
+        ConfirmDelete = ValueConverter.ParseBool(obj.GetValue(name + StringTable.Get(-300789671), string.Empty), true);
+        ShowStatusBar = ValueConverter.ParseBool(obj.GetValue(name + StringTable.Get(-300789639), string.Empty), true);
+        Locked = ValueConverter.ParseBool(obj.GetValue(name + StringTable.Get(-300789606), string.Empty), false);
         bool result = Panels.ReadFrom(obj, name + StringTable.Get(-300769429)) && Layout.ReadFrom(obj, name + StringTable.Get(-300769415));
         if (Panels.Mode == 0)
         {
