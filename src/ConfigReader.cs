@@ -35,8 +35,6 @@ public class ConfigReader
 		return defaultValue;
 	}
 
-	public string bwj(string key, string defaultValue) { return GetValue(key, defaultValue); }
-
 	// Every value stored under the key, in file order (a list written as repeated elements).
 	public List<string> Read(string key)
 	{

@@ -23,8 +23,8 @@ public class Extent : SerializableSection
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)
 	{
-		gcf = ValueConverter.ParseInt(reader.bwj(prefix + "Width", string.Empty), gcf);
-		gcg = ValueConverter.ParseInt(reader.bwj(prefix + "Height", string.Empty), gcg);
+		gcf = ValueConverter.ParseInt(reader.GetValue(prefix + "Width", string.Empty), gcf);
+		gcg = ValueConverter.ParseInt(reader.GetValue(prefix + "Height", string.Empty), gcg);
 		return true;
 	}
 

@@ -35,14 +35,14 @@ public class GridLayout : NamedSection
 
 	public override bool ReadFrom(ConfigReader dictProperty, string basePath)
 	{
-		this.Mode = ValueConverter.ParseInt(dictProperty.bwj(basePath + StringTable.bdq(-300768984), string.Empty), 0);
+		this.Mode = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.bdq(-300768984), string.Empty), 0);
 		this.Margin.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768973));
-		this.Columns = ValueConverter.ParseInt(dictProperty.bwj(basePath + StringTable.bdq(-300768954), string.Empty), 2);
-		this.Rows = ValueConverter.ParseInt(dictProperty.bwj(basePath + StringTable.bdq(-300768918), string.Empty), 2);
+		this.Columns = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.bdq(-300768954), string.Empty), 2);
+		this.Rows = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.bdq(-300768918), string.Empty), 2);
 		this.Gap.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768899));
 		this.Cell.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768892));
-		this.Quality = ValueConverter.ParseInt(dictProperty.bwj(basePath + StringTable.bdq(-300768854), string.Empty), 10);
-		this.Scale = ValueConverter.ParseDouble(dictProperty.bwj(basePath + StringTable.bdq(-300768836), string.Empty), 0.14);
+		this.Quality = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.bdq(-300768854), string.Empty), 10);
+		this.Scale = ValueConverter.ParseDouble(dictProperty.GetValue(basePath + StringTable.bdq(-300768836), string.Empty), 0.14);
 		this.Padding.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768832));
 		return true;
 	}

@@ -37,10 +37,10 @@ public class Insets : SerializableSection
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)
 	{
-		Left = ValueConverter.ParseInt(reader.bwj(prefix + "Left", string.Empty), Left);
-		Top = ValueConverter.ParseInt(reader.bwj(prefix + "Top", string.Empty), Top);
-		Right = ValueConverter.ParseInt(reader.bwj(prefix + "Right", string.Empty), Right);
-		Bottom = ValueConverter.ParseInt(reader.bwj(prefix + "Bottom", string.Empty), Bottom);
+		Left = ValueConverter.ParseInt(reader.GetValue(prefix + "Left", string.Empty), Left);
+		Top = ValueConverter.ParseInt(reader.GetValue(prefix + "Top", string.Empty), Top);
+		Right = ValueConverter.ParseInt(reader.GetValue(prefix + "Right", string.Empty), Right);
+		Bottom = ValueConverter.ParseInt(reader.GetValue(prefix + "Bottom", string.Empty), Bottom);
 		return true;
 	}
 
