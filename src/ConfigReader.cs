@@ -48,6 +48,4 @@ public class ConfigReader
 		}
 		return values;
 	}
-
-	public List<string> ReadStringList(string key) { return Read(key); }
 }

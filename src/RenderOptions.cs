@@ -43,10 +43,10 @@ public sealed class RenderOptions : XmlConfigLoader
     Transparency = ValueConverter.ParseDouble(iInReader.GetValue(StringTable.Get(-300792319), string.Empty), 0.9);
 
     IncludedNames.Clear();
-    IncludedNames.AddRange(iInReader.ReadStringList(StringTable.Get(-300792288)));
+    IncludedNames.AddRange(iInReader.Read(StringTable.Get(-300792288)));
 
     ExcludedNames.Clear();
-    ExcludedNames.AddRange(iInReader.ReadStringList(StringTable.Get(-300792251)));
+    ExcludedNames.AddRange(iInReader.Read(StringTable.Get(-300792251)));
 
     return true;
   }
