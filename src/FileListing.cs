@@ -21,11 +21,6 @@ public static class FileListing
 		return GetFiles(dir, "*" + extension, recursive);
 	}
 
-	public static List<string> cxo(string dir, string extension, bool recursive)
-	{
-		return OpenReadStringListFromFile(dir, extension, recursive);
-	}
-
 	public static List<string> cxo(string dir, IEnumerable<string> extensions, bool recursive)
 	{
 		List<string> files = new List<string>();
