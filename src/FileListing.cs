@@ -30,9 +30,4 @@ public static class FileListing
 		}
 		return files;
 	}
-
-	public static List<string> ListFiles(string dir, string pattern, bool recursive)
-	{
-		return GetFiles(dir, pattern, recursive);
-	}
 }

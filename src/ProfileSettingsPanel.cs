@@ -605,7 +605,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         try
         {
             LayoutSettings profile = new LayoutSettings();
-            System.Collections.Generic.List<string> files = FileListing.ListFiles(GetAppShell().Paths.GetProfileDirectory(), profile.TypeKey(), false);
+            System.Collections.Generic.List<string> files = FileListing.GetFiles(GetAppShell().Paths.GetProfileDirectory(), profile.TypeKey(), false);
             files.Sort();
             foreach (string file in files)
                 profileComboBox.Items.Add(new ProfileItem(file));
