@@ -18,11 +18,6 @@ public sealed class ListEntry
 	public string Text { get { return bxf; } }
 	public int Weekdays { get { return bxj; } }
 
-	public DateTime GetDateTime(bool date, bool time)
-	{
-		return bxo(date, time);
-	}
-
 	// The due day (today for weekday reminders) and/or the due time of today.
 	public DateTime bxo(bool date, bool time)
 	{
