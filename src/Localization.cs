@@ -24,11 +24,6 @@ public class SelectionManager
 				Add(language.Key, language.Value);
 			}
 		}
-
-		public void cmj(Dictionary<string, Dictionary<string, string>> languages)
-		{
-			Assign(languages);
-		}
 	}
 
 	public SectionSet GetSections()

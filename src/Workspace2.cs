@@ -104,7 +104,7 @@ public sealed class Workspace2 : AppContext2
 			Compiler.dor ( aZellenListe, Loader );
 			Tabs.LoadFromText ( Compiler.dot() );
 			View.eyx();
-			Project.GetSections().cmj ( Compiler.dov() );
+			Project.GetSections().Assign ( Compiler.dov() );
 			View.eyx ( Project, "chart" );
 			View.eyw.vn ( Project, "tp_chart" );
 			return true;
