@@ -40,7 +40,6 @@ public sealed class AppSettings : XmlConfigLoader
 		public ViewSettings Layout = new ViewSettings();
 		public int Anchor;
 
-		public ControlTheme cbi { get { return Theme; } }
 		public ViewSettings cbh { get { return Layout; } }
 		// The tile captions' font colours, as Labels.Font.GetPrimaryColor()/GetSecondaryColor().
 		public DisplaySettings Labels { get { return this; } }

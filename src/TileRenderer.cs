@@ -101,11 +101,11 @@ public sealed partial class TileRenderer
 			bool highlighted = highlightIndex == i;
 			if (!highlighted && this.slots[i].BaseCanvas == null)
 			{
-				this.slots[i].BaseCanvas = this.CreateTile(ss, ss.Options.GetItem(i), size.Width, size.Height, ss.Display.cbi.dpt, rcIcon, iconValue, icoSrv, rcText, format);
+				this.slots[i].BaseCanvas = this.CreateTile(ss, ss.Options.GetItem(i), size.Width, size.Height, ss.Display.Theme.dpt, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			if (highlighted && this.slots[i].OverlayCanvas == null)
 			{
-				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Options.GetItem(i), size.Width, size.Height, ss.Display.cbi.dpu, rcIcon, iconValue, icoSrv, rcText, format);
+				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Options.GetItem(i), size.Width, size.Height, ss.Display.Theme.dpu, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			OffscreenBitmap tile = highlighted ? this.slots[i].OverlayCanvas : this.slots[i].BaseCanvas;
 			if (tile != null && this.plain != null)
@@ -148,7 +148,7 @@ public sealed partial class TileRenderer
 		OffscreenBitmap bitmap = new OffscreenBitmap(size.Width + 1, size.Height + 1);
 		Graphics graphics = bitmap.apf();
 		graphics.Clear(Color.Transparent);
-		this.DrawBackground(graphics, new RectangleF(0f, 0f, (float)size.Width, (float)size.Height), ss.Display.cbi.dps, rcHlp);
+		this.DrawBackground(graphics, new RectangleF(0f, 0f, (float)size.Width, (float)size.Height), ss.Display.Theme.dps, rcHlp);
 		bitmap.apg();
 		return bitmap;
 	}
@@ -158,7 +158,7 @@ public sealed partial class TileRenderer
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
 		Graphics graphics = bitmap.apf();
 		graphics.Clear(Color.Transparent);
-		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.cbi.dpt.GetSettings());
+		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.dpt.GetSettings());
 		bitmap.apg();
 		return bitmap;
 	}
@@ -168,7 +168,7 @@ public sealed partial class TileRenderer
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
 		Graphics graphics = bitmap.apf();
 		graphics.Clear(Color.Transparent);
-		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.cbi.dpu.GetSettings());
+		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.dpu.GetSettings());
 		bitmap.apg();
 		return bitmap;
 	}
