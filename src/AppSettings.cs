@@ -40,7 +40,6 @@ public sealed class AppSettings : XmlConfigLoader
 		public ViewSettings Layout = new ViewSettings();
 		public int Anchor;
 
-		public ViewSettings cbh { get { return Layout; } }
 		// The tile captions' font colours, as Labels.Font.GetPrimaryColor()/GetSecondaryColor().
 		public DisplaySettings Labels { get { return this; } }
 		public DisplaySettings Font { get { return this; } }

@@ -90,7 +90,7 @@ public sealed partial class TileRenderer
 		{
 			return;
 		}
-		Size size = ss.Display.cbh.aqs();
+		Size size = ss.Display.Layout.aqs();
 		RectangleF rcIcon = RectangleF.Empty;
 		RectangleF rcText = RectangleF.Empty;
 		int iconValue = 0;
@@ -131,7 +131,7 @@ public sealed partial class TileRenderer
 			return;
 		}
 		this.background = this.CreateBackground(ss, width, height, rcHlp);
-		this.tileBounds = ss.Display.cbh.ggw(ss.Options.GetCount());
+		this.tileBounds = ss.Display.Layout.ggw(ss.Options.GetCount());
 		if (this.tileBounds.Count < 1)
 		{
 			return;
@@ -144,7 +144,7 @@ public sealed partial class TileRenderer
 
 	private OffscreenBitmap CreateBackground(AppSettings ss, int width, int height, Clipboard rcHlp)
 	{
-		Size size = ss.Display.cbh.ggx(ss.Options.GetCount());
+		Size size = ss.Display.Layout.ggx(ss.Options.GetCount());
 		OffscreenBitmap bitmap = new OffscreenBitmap(size.Width + 1, size.Height + 1);
 		Graphics graphics = bitmap.apf();
 		graphics.Clear(Color.Transparent);
