@@ -4,9 +4,8 @@ public sealed class ConfigXmlWriter : XmlConfigLoader
 {
 	public MainWindowSettings Block = new MainWindowSettings();
 
-	// The desktop hosts' names: bgk is the Block (its Layout theme, its Panels grid); ezh: files dropped from the Desktop
+	// The desktop hosts' names: Block is the Block (its Layout theme, its Panels grid); ezh: files dropped from the Desktop
 	// are moved into the project; ezg: the project's files.
-	public MainWindowSettings bgk { get { return this.Block; } }
 
 	public bool ezh = true;
 

@@ -519,7 +519,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 			{
 				return;
 			}
-			GetHostContext().evaluator.bgk.Panels.CopyFrom(settings);
+			GetHostContext().evaluator.Block.Panels.CopyFrom(settings);
 			Publish(this, 2, null);
 		}
 		catch
@@ -544,7 +544,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		{
 			return;
 		}
-		if (!GetHostContext().evaluator.bgk.Panels.HasKey(saveDialog.FileName))
+		if (!GetHostContext().evaluator.Block.Panels.HasKey(saveDialog.FileName))
 		{
 			string caption = vo(StringTable.bdq(-300776452), StringTable.bdq(-300776957));
 			string message = vo(StringTable.bdq(-300776929), StringTable.bdq(-300776899));
@@ -595,7 +595,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 	public override void OnActivated()
 	{
 		isSuspended = true;
-		ViewSettings settings = GetHostContext().evaluator.bgk.Panels;
+		ViewSettings settings = GetHostContext().evaluator.Block.Panels;
 		marginUpDown.Value = (decimal)settings.Margin.Left;
 		modeComboBox.SelectByNumber(settings.Mode, 0);
 		if (settings.Mode == 0)
@@ -711,7 +711,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		{
 			return;
 		}
-		ViewSettings settings = GetHostContext().evaluator.bgk.Panels;
+		ViewSettings settings = GetHostContext().evaluator.Block.Panels;
 		settings.Margin.SetUniform((int)marginUpDown.Value);
 		settings.Mode = modeComboBox.GetSelectedNumber(0);
 		if (settings.Mode == 0)

@@ -1080,7 +1080,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 						ButtonTheme buttonTheme = new ButtonTheme();
 						if (buttonTheme.LoadSection(fileName))
 						{
-							this.GetHost().evaluator.bgk.Layout.CopyFrom(buttonTheme);
+							this.GetHost().evaluator.Block.Layout.CopyFrom(buttonTheme);
 							this.Publish(this, 2, null);
 						}
 					}
@@ -1103,13 +1103,13 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 					{
 						if (this.settingsComboBox.SelectedItem == (object)ProfileSet.GetSecondary())
 						{
-							this.GetHost().evaluator.bgk.Layout.Caption = string.Empty;
+							this.GetHost().evaluator.Block.Layout.Caption = string.Empty;
 						}
 						else
 						{
 							if (this.settingsComboBox.SelectedItem is string)
 							{
-								this.GetHost().evaluator.bgk.Layout.Caption = (string)this.settingsComboBox.SelectedItem;
+								this.GetHost().evaluator.Block.Layout.Caption = (string)this.settingsComboBox.SelectedItem;
 							}
 						}
 						this.Publish(this, 1, null);
@@ -1138,7 +1138,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		{
 			return;
 		}
-		buttonTheme.CopyFrom(this.GetHost().evaluator.bgk.Layout);
+		buttonTheme.CopyFrom(this.GetHost().evaluator.Block.Layout);
 		if (!buttonTheme.HasKey(this.saveDialog.FileName))
 		{
 			string caption = this.vo("Save Settings Error", "Cannot Save Settings");
@@ -1212,7 +1212,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 	public override void OnActivated()
 	{
 		this.isSuspended = true;
-		ButtonTheme theme = this.GetHost().evaluator.bgk.Layout;
+		ButtonTheme theme = this.GetHost().evaluator.Block.Layout;
 		this.LoadSettingsFolders(theme.Caption);
 		this.sessionWidthUpDown.Value = (decimal)(int)theme.Primary.ahg.gpk();
 		this.sessionMarginComboBox.SelectByNumber(theme.Primary.ahg.gpo(), 1);
@@ -1368,7 +1368,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		{
 			return;
 		}
-		ButtonTheme theme = this.GetHost().evaluator.bgk.Layout;
+		ButtonTheme theme = this.GetHost().evaluator.Block.Layout;
 		theme.Primary.ahg.ece((double)this.sessionWidthUpDown.Value);
 		theme.Primary.ahg.ecf(this.sessionMarginComboBox.GetSelectedNumber(1));
 		theme.Primary.ahg.ece(this.sessionOutlineColor1.ean());
