@@ -513,7 +513,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 			{
 				return;
 			}
-			string key = (profileComboBox.SelectedItem as ProfileItem).bmy;
+			string key = (profileComboBox.SelectedItem as ProfileItem).FilePath;
 			ViewSettings settings = new ViewSettings();
 			if (!settings.LoadSection(key))
 			{

@@ -1076,7 +1076,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 				{
 					if (this.profileComboBox.SelectedItem is ProfileItem)
 					{
-						string fileName = (this.profileComboBox.SelectedItem as ProfileItem).bmy;
+						string fileName = (this.profileComboBox.SelectedItem as ProfileItem).FilePath;
 						ButtonTheme buttonTheme = new ButtonTheme();
 						if (buttonTheme.LoadSection(fileName))
 						{
