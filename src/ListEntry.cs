@@ -14,8 +14,6 @@ public sealed class ListEntry
 	public int bxn = 300;						// seconds between the repeats
 	public int CheckState = 1;					// 1 = on, 2 = off
 
-	public int Weekdays { get { return bxj; } }
-
 	// The due day (today for weekday reminders) and/or the due time of today.
 	public DateTime bxo(bool date, bool time)
 	{
