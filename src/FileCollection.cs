@@ -10,8 +10,6 @@ public sealed class FileDescriptor
 	public string fcv = string.Empty;
 	public string Description = string.Empty;
 
-	public string FileName { get { return fcv; } }
-
 	// Takes a file that is to go into the folder: its name there is its own name, made unique with a number.
 	public void fcw(string source, string folder)
 	{
