@@ -70,16 +70,16 @@ public sealed class AppSettings : XmlConfigLoader
 
 	protected override bool WriteSection(ConfigReader reader)
 	{
-		string s = StringTable.Get(-300769674);
-		string root = BlockTag + s;
+		string separator = StringTable.Get(-300769674);
+		string root = BlockTag + separator;
 		IsEnabled = ValueConverter.ParseBool(reader.GetValue(root + "Enabled", null), true);
 		IsVisible = ValueConverter.ParseBool(reader.GetValue(root + "Movable", null), true);
 		Minimum = ValueConverter.ParseDouble(reader.GetValue(root + "X", null), -16001d);
 		Maximum = ValueConverter.ParseDouble(reader.GetValue(root + "Y", null), -16001d);
 		Display.Anchor = ValueConverter.ParseInt(reader.GetValue(root + "Anchor", null), 0);
-		Display.Theme.ReadFrom(reader, root + "Theme" + s);
-		Display.Layout.ReadFrom(reader, root + "Grid" + s);
-		string item = root + "Items" + s + "Item" + s;
+		Display.Theme.ReadFrom(reader, root + "Theme" + separator);
+		Display.Layout.ReadFrom(reader, root + "Grid" + separator);
+		string item = root + "Items" + separator + "Item" + separator;
 		List<string> paths = reader.Read(item + "Path");
 		List<string> captions = reader.Read(item + "Caption");
 		List<string> bold = reader.Read(item + "Bold");
