@@ -79,14 +79,14 @@ public sealed class AppSettings : XmlConfigLoader
 		Display.Anchor = ValueConverter.ParseInt(reader.GetValue(root + "Anchor", null), 0);
 		Display.Theme.ReadFrom(reader, root + "Theme" + separator);
 		Display.Layout.ReadFrom(reader, root + "Grid" + separator);
-		string item = root + "Items" + separator + "Item" + separator;
-		List<string> paths = reader.Read(item + "Path");
-		List<string> captions = reader.Read(item + "Caption");
-		List<string> bold = reader.Read(item + "Bold");
-		List<string> icons = reader.Read(item + "Icon");
-		List<string> captionColors = reader.Read(item + "CaptionColor");
-		List<string> iconColors = reader.Read(item + "IconColor");
-		List<string> keys = reader.Read(item + "Key");
+		string itemPrefix = root + "Items" + separator + "Item" + separator;
+		List<string> paths = reader.Read(itemPrefix + "Path");
+		List<string> captions = reader.Read(itemPrefix + "Caption");
+		List<string> bold = reader.Read(itemPrefix + "Bold");
+		List<string> icons = reader.Read(itemPrefix + "Icon");
+		List<string> captionColors = reader.Read(itemPrefix + "CaptionColor");
+		List<string> iconColors = reader.Read(itemPrefix + "IconColor");
+		List<string> keys = reader.Read(itemPrefix + "Key");
 		Options.Clear();
 		for (int i = 0; i < paths.Count; i++)
 		{
