@@ -25,9 +25,9 @@ public class NamedSection : SerializableSection
         return this.Label;
     }
 
-    public bool HasKey(string key)
+    public bool HasKey(string path)
     {
-        return base.WriteToFile(key, this.sectionName);
+        return base.WriteToFile(path, this.sectionName);
     }
 
     public bool LoadSection(string basePath)
