@@ -30,8 +30,8 @@ public class NamedSection : SerializableSection
         return base.WriteToFile(path, this.sectionName);
     }
 
-    public bool LoadSection(string basePath)
+    public bool LoadSection(string path)
     {
-        return base.ReadFromFile(basePath, this.sectionName + StringTable.bdq(-300769674));
+        return base.ReadFromFile(path, this.sectionName + StringTable.bdq(-300769674));
     }
 }
