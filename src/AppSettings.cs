@@ -10,7 +10,7 @@ using System.Text;
 /// </summary>
 public sealed class AppSettings : XmlConfigLoader
 {
-	public static string DefaultTag = ".tab";
+	public static string FileExtension = ".tab";
 	public static string BlockTag = "Tab";
 
 	public bool IsEnabled = true;

@@ -14,7 +14,7 @@ public sealed class EntryList : List<AppSettings>
 		Clear();
 
 		try {
-			List<String> stringList = FileListing.OpenReadStringListFromFile(path, AppSettings.DefaultTag, false);
+			List<String> stringList = FileListing.OpenReadStringListFromFile(path, AppSettings.FileExtension, false);
 
 			AppSettings installInfo;
 			foreach (String text in stringList) {
@@ -32,10 +32,10 @@ public sealed class EntryList : List<AppSettings>
 	public Boolean UpdateEntries(String path)
 	{
 		Boolean saved = true;
-		FileHelper.DeleteMatchingFiles(path, AppSettings.DefaultTag);
+		FileHelper.DeleteMatchingFiles(path, AppSettings.FileExtension);
 		for (Int32 index = 0; index < Count; ++index) {
 			AppSettings installInfo = this[index];
-			String filePath = path + "_" + AppSettings.BlockTag + index + AppSettings.DefaultTag;
+			String filePath = path + "_" + AppSettings.BlockTag + index + AppSettings.FileExtension;
 			saved &= installInfo.SaveToFile(filePath);
 		}
 		return saved;
