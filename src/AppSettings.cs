@@ -14,7 +14,7 @@ public sealed class AppSettings : XmlConfigLoader
 	public static string BlockTag = "Tab";
 
 	public bool IsEnabled = true;
-	public bool IsVisible { get; set; } = true;
+	public bool IsMovable { get; set; } = true;
 	public double Minimum = -16001d;
 	public double Maximum = -16001d;
 	public TileItems Options = new TileItems();
@@ -73,7 +73,7 @@ public sealed class AppSettings : XmlConfigLoader
 		string separator = StringTable.Get(-300769674);
 		string root = BlockTag + separator;
 		IsEnabled = ValueConverter.ParseBool(reader.GetValue(root + "Enabled", null), true);
-		IsVisible = ValueConverter.ParseBool(reader.GetValue(root + "Movable", null), true);
+		IsMovable = ValueConverter.ParseBool(reader.GetValue(root + "Movable", null), true);
 		Minimum = ValueConverter.ParseDouble(reader.GetValue(root + "X", null), -16001d);
 		Maximum = ValueConverter.ParseDouble(reader.GetValue(root + "Y", null), -16001d);
 		Display.Anchor = ValueConverter.ParseInt(reader.GetValue(root + "Anchor", null), 0);
@@ -107,7 +107,7 @@ public sealed class AppSettings : XmlConfigLoader
 	{
 		builder.AppendLine("<" + BlockTag + ">");
 		builder.AppendLine(XmlHelper.WrapBool("Enabled", IsEnabled));
-		builder.AppendLine(XmlHelper.WrapBool("Movable", IsVisible));
+		builder.AppendLine(XmlHelper.WrapBool("Movable", IsMovable));
 		builder.AppendLine(XmlHelper.WrapDouble("X", Minimum));
 		builder.AppendLine(XmlHelper.WrapDouble("Y", Maximum));
 		builder.AppendLine(XmlHelper.WrapInt("Anchor", Display.Anchor));

@@ -43,7 +43,7 @@ public sealed class PreviewOverlayForm : BackdropForm
 
   private void qmContextMenu_Opening(object sender, CancelEventArgs e)
   {
-    tsmiLockPosition.Checked = !SettingBubble().IsVisible;
+    tsmiLockPosition.Checked = !SettingBubble().IsMovable;
   }
   private void tsmiOpenItem_Click(object sender, EventArgs e)
   {
@@ -87,7 +87,7 @@ public sealed class PreviewOverlayForm : BackdropForm
 
   private void tsmiLockPosition_Click(object sender, EventArgs e)
   {
-    SettingBubble().IsVisible = !tsmiLockPosition.Checked;
+    SettingBubble().IsMovable = !tsmiLockPosition.Checked;
     UpdateTopMost();
     return;
   }
@@ -310,7 +310,7 @@ public sealed class PreviewOverlayForm : BackdropForm
     TopMost = true;
     TopLevel = true;
     this.BringToFront();
-    fResizer.SetIsEnabled(SettingBubble().IsVisible);
+    fResizer.SetIsEnabled(SettingBubble().IsMovable);
     fResizer.SetEdgesEnabled(false);
   }
   void StorePosition()

@@ -245,7 +245,7 @@ public class DesktopTests
 		ws.SettingChanged += (s, name, data) => events.Add(name);
 		ToolStripMenuItem lockItem = Field<ToolStripMenuItem>(bubble, "tsmiLockPosition");
 		lockItem.PerformClick();
-		Assert.False(ws.Tabs[0].IsVisible);
+		Assert.False(ws.Tabs[0].IsMovable);
 		Field<ToolStripMenuItem>(bubble, "tsmiOpenManager").PerformClick();
 		Assert.Equal(new[] { StringTable.Get(-300758097) }, events.ToArray());
 		Field<ToolStripMenuItem>(bubble, "tsmiClose").PerformClick();
