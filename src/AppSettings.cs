@@ -15,7 +15,7 @@ public sealed class AppSettings : XmlConfigLoader
 
 	public bool IsEnabled = true;
 	public bool IsMovable { get; set; } = true;
-	public double Minimum = -16001d;
+	public double RelativeX = -16001d;
 	public double Maximum = -16001d;
 	public TileItems Options = new TileItems();
 	public DisplaySettings Display = new DisplaySettings();
@@ -74,7 +74,7 @@ public sealed class AppSettings : XmlConfigLoader
 		string root = BlockTag + separator;
 		IsEnabled = ValueConverter.ParseBool(reader.GetValue(root + "Enabled", null), true);
 		IsMovable = ValueConverter.ParseBool(reader.GetValue(root + "Movable", null), true);
-		Minimum = ValueConverter.ParseDouble(reader.GetValue(root + "X", null), -16001d);
+		RelativeX = ValueConverter.ParseDouble(reader.GetValue(root + "X", null), -16001d);
 		Maximum = ValueConverter.ParseDouble(reader.GetValue(root + "Y", null), -16001d);
 		Display.Anchor = ValueConverter.ParseInt(reader.GetValue(root + "Anchor", null), 0);
 		Display.Theme.ReadFrom(reader, root + "Theme" + separator);
@@ -108,7 +108,7 @@ public sealed class AppSettings : XmlConfigLoader
 		builder.AppendLine("<" + BlockTag + ">");
 		builder.AppendLine(XmlHelper.WrapBool("Enabled", IsEnabled));
 		builder.AppendLine(XmlHelper.WrapBool("Movable", IsMovable));
-		builder.AppendLine(XmlHelper.WrapDouble("X", Minimum));
+		builder.AppendLine(XmlHelper.WrapDouble("X", RelativeX));
 		builder.AppendLine(XmlHelper.WrapDouble("Y", Maximum));
 		builder.AppendLine(XmlHelper.WrapInt("Anchor", Display.Anchor));
 		builder.AppendLine("<Theme>");

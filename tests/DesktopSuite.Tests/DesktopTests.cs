@@ -93,7 +93,7 @@ public class DesktopTests
 		ws.SelectTab(0, false);
 		Assert.True(ws.TrySave(true));
 		Assert.True(ws.TrySave(false));
-		double x = ws.Tabs[1].Minimum;
+		double x = ws.Tabs[1].RelativeX;
 		ws.HideView();
 
 		Workspace2 again = new Workspace2();
@@ -102,7 +102,7 @@ public class DesktopTests
 		Assert.False(again.Tabs[0].IsEnabled);
 		Assert.Equal(new[] { "true", "sh" }, again.Tabs[1].Options.ConvertAll(i => i.mCaption).ToArray());
 		Assert.Equal(Color.FromArgb(10, 20, 30, 40), again.Tabs[1].Display.Theme.HoverStyle.StartColor);
-		Assert.Equal(x, again.Tabs[1].Minimum);
+		Assert.Equal(x, again.Tabs[1].RelativeX);
 		Assert.Equal(2, again.View.eyv.Count);
 	}
 
@@ -128,7 +128,7 @@ public class DesktopTests
 
 		Call(bubble, "BoundsChangedEvent", new Rectangle(40, 50, bubble.Width, bubble.Height), EventArgs.Empty);
 		Assert.Equal(new Point(40, 50), bubble.Location);
-		Assert.NotEqual(-16001d, ws.Tabs[0].Minimum);
+		Assert.NotEqual(-16001d, ws.Tabs[0].RelativeX);
 
 		DataObject drop = new DataObject(DataFormats.FileDrop, new[] { "/bin/sh", "/bin/SH", "/no/such/file" });
 		Call(bubble, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
