@@ -16,7 +16,7 @@ public sealed class AppSettings : XmlConfigLoader
 	public bool IsEnabled = true;
 	public bool IsMovable { get; set; } = true;
 	public double RelativeX = -16001d;
-	public double Maximum = -16001d;
+	public double RelativeY = -16001d;
 	public TileItems Options = new TileItems();
 	public DisplaySettings Display = new DisplaySettings();
 
@@ -75,7 +75,7 @@ public sealed class AppSettings : XmlConfigLoader
 		IsEnabled = ValueConverter.ParseBool(reader.GetValue(root + "Enabled", null), true);
 		IsMovable = ValueConverter.ParseBool(reader.GetValue(root + "Movable", null), true);
 		RelativeX = ValueConverter.ParseDouble(reader.GetValue(root + "X", null), -16001d);
-		Maximum = ValueConverter.ParseDouble(reader.GetValue(root + "Y", null), -16001d);
+		RelativeY = ValueConverter.ParseDouble(reader.GetValue(root + "Y", null), -16001d);
 		Display.Anchor = ValueConverter.ParseInt(reader.GetValue(root + "Anchor", null), 0);
 		Display.Theme.ReadFrom(reader, root + "Theme" + separator);
 		Display.Layout.ReadFrom(reader, root + "Grid" + separator);
@@ -109,7 +109,7 @@ public sealed class AppSettings : XmlConfigLoader
 		builder.AppendLine(XmlHelper.WrapBool("Enabled", IsEnabled));
 		builder.AppendLine(XmlHelper.WrapBool("Movable", IsMovable));
 		builder.AppendLine(XmlHelper.WrapDouble("X", RelativeX));
-		builder.AppendLine(XmlHelper.WrapDouble("Y", Maximum));
+		builder.AppendLine(XmlHelper.WrapDouble("Y", RelativeY));
 		builder.AppendLine(XmlHelper.WrapInt("Anchor", Display.Anchor));
 		builder.AppendLine("<Theme>");
 		Display.Theme.WriteTo(builder);

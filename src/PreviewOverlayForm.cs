@@ -294,7 +294,7 @@ public sealed class PreviewOverlayForm : BackdropForm
     Size size = SettingBubble().Display.Layout.GetSize(SettingBubble().Options.GetCount());
     width = size.Width;
     height = size.Height;
-    ScreenFromRelative(SettingBubble().RelativeX, SettingBubble().Maximum, width, height, out x, out y);
+    ScreenFromRelative(SettingBubble().RelativeX, SettingBubble().RelativeY, width, height, out x, out y);
     System.Drawing.Rectangle bounds = RectangleFromAnchor(x, y, width, height, SettingBubble().Display.Anchor);
     System.Drawing.Rectangle alignedRect = fSettingBubblePositioner.FitToNearestScreen(bounds);
     bounds.X = alignedRect.X;
@@ -323,7 +323,7 @@ public sealed class PreviewOverlayForm : BackdropForm
     double relX, relY;
     RelativeFromScreen((double)anchor.X, (double)anchor.Y, out relX, out relY);
     SettingBubble().RelativeX = relX;
-    SettingBubble().Maximum = relY;
+    SettingBubble().RelativeY = relY;
   }
 
   void InitializeWindow()
