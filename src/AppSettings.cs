@@ -17,7 +17,7 @@ public sealed class AppSettings : XmlConfigLoader
 	public bool IsMovable { get; set; } = true;
 	public double RelativeX = -16001d;
 	public double RelativeY = -16001d;
-	public TileItems Options = new TileItems();
+	public TileItems Tiles = new TileItems();
 	public DisplaySettings Display = new DisplaySettings();
 
 	public sealed class TileItems : List<FileItem>
@@ -87,7 +87,7 @@ public sealed class AppSettings : XmlConfigLoader
 		List<string> captionColors = reader.Read(itemPrefix + "CaptionColor");
 		List<string> iconColors = reader.Read(itemPrefix + "IconColor");
 		List<string> keys = reader.Read(itemPrefix + "Key");
-		Options.Clear();
+		Tiles.Clear();
 		for (int i = 0; i < paths.Count; i++)
 		{
 			FileItem f = new FileItem();
@@ -98,7 +98,7 @@ public sealed class AppSettings : XmlConfigLoader
 			f.mCaptionColor = ValueConverter.ParseColor(captionColors[i], Color.Empty);
 			f.mIconColor = ValueConverter.ParseColor(iconColors[i], Color.Transparent);
 			f.mKey = keys[i];
-			Options.Add(f);
+			Tiles.Add(f);
 		}
 		return true;
 	}
@@ -118,7 +118,7 @@ public sealed class AppSettings : XmlConfigLoader
 		Display.Layout.WriteTo(builder);
 		builder.AppendLine("</Grid>");
 		builder.AppendLine("<Items>");
-		foreach (FileItem f in Options)
+		foreach (FileItem f in Tiles)
 		{
 			builder.AppendLine("<Item>");
 			builder.AppendLine(XmlHelper.WrapElement("Path", f.mPath));

@@ -47,21 +47,21 @@ public sealed class PreviewOverlayForm : BackdropForm
   }
   private void tsmiOpenItem_Click(object sender, EventArgs e)
   {
-    if (fFocusedItemIdx >= 0 && fFocusedItemIdx < SettingBubble().Options.GetCount())
+    if (fFocusedItemIdx >= 0 && fFocusedItemIdx < SettingBubble().Tiles.GetCount())
     {
-      fQuickMenuLogic.ProcessFileItem(SettingBubble().Options.GetItem(fFocusedItemIdx));
+      fQuickMenuLogic.ProcessFileItem(SettingBubble().Tiles.GetItem(fFocusedItemIdx));
     }
   }
   private void bubbleSettingsTsmi_Click(object sender, EventArgs e)
   {
     try
     {
-      if (fFocusedItemIdx < 0 || fFocusedItemIdx >= SettingBubble().Options.GetCount())
+      if (fFocusedItemIdx < 0 || fFocusedItemIdx >= SettingBubble().Tiles.GetCount())
       {
         return;
       }
 
-      FileItem item = SettingBubble().Options.GetItem(fFocusedItemIdx);
+      FileItem item = SettingBubble().Tiles.GetItem(fFocusedItemIdx);
       EditDialog f = new EditDialog();
       f.StartPosition = FormStartPosition.CenterScreen;
       f.InitializeGui(item);
@@ -291,7 +291,7 @@ public sealed class PreviewOverlayForm : BackdropForm
   bool UpdateLayoutBounds()
   {
     double x, y, width, height;
-    Size size = SettingBubble().Display.Layout.GetSize(SettingBubble().Options.GetCount());
+    Size size = SettingBubble().Display.Layout.GetSize(SettingBubble().Tiles.GetCount());
     width = size.Width;
     height = size.Height;
     ScreenFromRelative(SettingBubble().RelativeX, SettingBubble().RelativeY, width, height, out x, out y);

@@ -86,7 +86,7 @@ public sealed partial class TileRenderer
 
 	private void DrawTiles(nint hdc, AppSettings ss, int highlightIndex, ImageCache icoSrv)
 	{
-		if (ss.Options.GetCount() < 1 || this.tileBounds.Count != ss.Options.GetCount() || this.slots.Count != ss.Options.GetCount())
+		if (ss.Tiles.GetCount() < 1 || this.tileBounds.Count != ss.Tiles.GetCount() || this.slots.Count != ss.Tiles.GetCount())
 		{
 			return;
 		}
@@ -101,11 +101,11 @@ public sealed partial class TileRenderer
 			bool highlighted = highlightIndex == i;
 			if (!highlighted && this.slots[i].BaseCanvas == null)
 			{
-				this.slots[i].BaseCanvas = this.CreateTile(ss, ss.Options.GetItem(i), size.Width, size.Height, ss.Display.Theme.dpt, rcIcon, iconValue, icoSrv, rcText, format);
+				this.slots[i].BaseCanvas = this.CreateTile(ss, ss.Tiles.GetItem(i), size.Width, size.Height, ss.Display.Theme.dpt, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			if (highlighted && this.slots[i].OverlayCanvas == null)
 			{
-				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Options.GetItem(i), size.Width, size.Height, ss.Display.Theme.dpu, rcIcon, iconValue, icoSrv, rcText, format);
+				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Tiles.GetItem(i), size.Width, size.Height, ss.Display.Theme.dpu, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			OffscreenBitmap tile = highlighted ? this.slots[i].OverlayCanvas : this.slots[i].BaseCanvas;
 			if (tile != null && this.plain != null)
@@ -122,7 +122,7 @@ public sealed partial class TileRenderer
 
 	private void EnsureLayout(AppSettings ss, int width, int height, Clipboard rcHlp)
 	{
-		if (this.tileBounds.Count != ss.Options.GetCount())
+		if (this.tileBounds.Count != ss.Tiles.GetCount())
 		{
 			this.ClearTiles();
 		}
@@ -131,7 +131,7 @@ public sealed partial class TileRenderer
 			return;
 		}
 		this.background = this.CreateBackground(ss, width, height, rcHlp);
-		this.tileBounds = ss.Display.Layout.ggw(ss.Options.GetCount());
+		this.tileBounds = ss.Display.Layout.ggw(ss.Tiles.GetCount());
 		if (this.tileBounds.Count < 1)
 		{
 			return;
@@ -144,7 +144,7 @@ public sealed partial class TileRenderer
 
 	private OffscreenBitmap CreateBackground(AppSettings ss, int width, int height, Clipboard rcHlp)
 	{
-		Size size = ss.Display.Layout.ggx(ss.Options.GetCount());
+		Size size = ss.Display.Layout.ggx(ss.Tiles.GetCount());
 		OffscreenBitmap bitmap = new OffscreenBitmap(size.Width + 1, size.Height + 1);
 		Graphics graphics = bitmap.apf();
 		graphics.Clear(Color.Transparent);

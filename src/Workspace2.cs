@@ -152,7 +152,7 @@ public sealed class Workspace2 : AppContext2
 		{
 			c.LoadXml ( aChartToClone.ToXmlString() );
 			if( !insertTab )
-				c.Options.gtd();
+				c.Tiles.gtd();
 		}
 		Tabs.Add ( c );
 		View.eyx ( c );
@@ -189,7 +189,7 @@ public sealed class Workspace2 : AppContext2
 				FileItem item = new FileItem();
 				if ( item.eyh( file, true ) )
 				{
-					Tabs	[ aIndex ].Options.fck( item	);
+					Tabs	[ aIndex ].Tiles.fck( item	);
 					filesAdded++;
 				}
 			}
@@ -252,8 +252,8 @@ public sealed class Workspace2 : AppContext2
 			foreach( AppSettings chart in Tabs )
 				if ( chart.IsEnabled )
 				{
-					int ind	= chart.Options.fcl ( key );
-					if ( ind >= 0 && chart.Options.GetItem ( ind	).gsq() )
+					int ind	= chart.Tiles.fcl ( key );
+					if ( ind >= 0 && chart.Tiles.GetItem ( ind	).gsq() )
 						passToPresenter = true;
 				}
 			if ( passToPresenter ) 

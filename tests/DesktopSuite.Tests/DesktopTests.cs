@@ -100,7 +100,7 @@ public class DesktopTests
 		Assert.True(again.TryOpenFiles(new List<string> { Path.Combine(dir, "set.xml") }));
 		Assert.Equal(2, again.Tabs.Count);
 		Assert.False(again.Tabs[0].IsEnabled);
-		Assert.Equal(new[] { "true", "sh" }, again.Tabs[1].Options.ConvertAll(i => i.mCaption).ToArray());
+		Assert.Equal(new[] { "true", "sh" }, again.Tabs[1].Tiles.ConvertAll(i => i.mCaption).ToArray());
 		Assert.Equal(Color.FromArgb(10, 20, 30, 40), again.Tabs[1].Display.Theme.HoverStyle.StartColor);
 		Assert.Equal(x, again.Tabs[1].RelativeX);
 		Assert.Equal(2, again.View.eyv.Count);
@@ -120,7 +120,7 @@ public class DesktopTests
 		Assert.Equal(0, Field<int>(bubble, "fFocusedItemIdx"));
 		Call(bubble, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, inside.X, inside.Y, 0));
 		Assert.Equal(new[] { "presenter_mode" }, events.ToArray());
-		ws.Tabs[0].Options[0].mKey = "F5";
+		ws.Tabs[0].Tiles[0].mKey = "F5";
 		KeyArgs key = new KeyArgs { cle = "F5", cld = new KeyEventArgs(Keys.F5) };
 		ws.ApplySetting("siy", key);
 		Assert.True(key.cld.SuppressKeyPress);
@@ -132,7 +132,7 @@ public class DesktopTests
 
 		DataObject drop = new DataObject(DataFormats.FileDrop, new[] { "/bin/sh", "/bin/SH", "/no/such/file" });
 		Call(bubble, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-		Assert.Equal(2, ws.Tabs[0].Options.Count);
+		Assert.Equal(2, ws.Tabs[0].Tiles.Count);
 		Assert.Equal(2, Field<TileRenderer>(bubble, "fSettingsDrawer").GetTileBounds().Count);
 		ws.HideView();
 	}
@@ -229,9 +229,9 @@ public class DesktopTests
 		Assert.True(ws.TrySave(false));
 		Workspace2 again = new Workspace2();
 		Assert.True(again.TryOpenFiles(new List<string> { Path.Combine(dir, "set.xml") }));
-		Assert.True(again.Tabs[0].Options[0].mIsBold);
-		Assert.Equal(Color.White.ToArgb(), again.Tabs[0].Options[0].mCaptionColor.ToArgb());
-		Assert.Equal(0, again.Tabs[0].Options[1].mCaptionColor.A);
+		Assert.True(again.Tabs[0].Tiles[0].mIsBold);
+		Assert.Equal(Color.White.ToArgb(), again.Tabs[0].Tiles[0].mCaptionColor.ToArgb());
+		Assert.Equal(0, again.Tabs[0].Tiles[1].mCaptionColor.A);
 		ws.HideView();
 		again.HideView();
 	}
@@ -263,10 +263,10 @@ public class DesktopTests
 		TabPage tabs = Field<TabControl>(panel, "pages").TabPages[0];
 		Button Button(string text) { foreach (Control c in tabs.Controls) if (c.Text == text) return (Button)c; return null; }
 		Button("Add").PerformClick();
-		Assert.Empty(ws.Tabs[1].Options);
+		Assert.Empty(ws.Tabs[1].Tiles);
 		list.SelectedIndex = 0;
 		Button("Clone").PerformClick();
-		Assert.Single(ws.Tabs[2].Options);
+		Assert.Single(ws.Tabs[2].Tiles);
 		Assert.Equal(3, list.Items.Count);
 		Assert.True(ws.View.eyv[2].Visible);
 		list.SetItemChecked(2, false);
@@ -368,7 +368,7 @@ public class DesktopTests
 		b.Checked = b.Selected = true;
 		Assert.Contains("b.txt", Field<TextBox>(Field<FileInfoPanel>(panel, "fileInfo"), "infoBox").Text);
 		Call(panel, "OnAddFiles", null, EventArgs.Empty);
-		Assert.Equal("b", ws.Tabs[0].Options[0].mCaption);
+		Assert.Equal("b", ws.Tabs[0].Tiles[0].mCaption);
 		ws.HideView();
 	}
 
