@@ -28,7 +28,7 @@ public sealed class AppSettings : XmlConfigLoader
 		public void gtd() { Clear(); }
 
 		// The index of the item the key opens, -1 for none.
-		public int fcl(string key)
+		public int IndexOfKey(string key)
 		{
 			return FindIndex(delegate (FileItem item) { return string.Compare(item.mKey, key, true) == 0; });
 		}

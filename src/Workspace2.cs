@@ -252,7 +252,7 @@ public sealed class Workspace2 : AppContext2
 			foreach( AppSettings chart in Tabs )
 				if ( chart.IsEnabled )
 				{
-					int ind	= chart.Tiles.fcl ( key );
+					int ind	= chart.Tiles.IndexOfKey ( key );
 					if ( ind >= 0 && chart.Tiles.GetItem ( ind	).gsq() )
 						passToPresenter = true;
 				}
