@@ -47,7 +47,7 @@ public sealed class AppSettings : XmlConfigLoader
 		public Color GetSecondaryColor() { return Theme.dpu.lineColor; }
 
 		// Where a tile draws its icon and its caption, the icon size and the caption's format.
-		public void cbj(ref RectangleF rcIcon, ref RectangleF rcText, ref int iconSize, ref StringFormat format)
+		public void GetTileLayout(ref RectangleF rcIcon, ref RectangleF rcText, ref int iconSize, ref StringFormat format)
 		{
 			Size cell = Layout.GetCellSize();
 			int pad = Layout.layoutSettings.dsx;

@@ -95,7 +95,7 @@ public sealed partial class TileRenderer
 		RectangleF rcText = RectangleF.Empty;
 		int iconValue = 0;
 		StringFormat format = new StringFormat();
-		ss.Display.cbj(ref rcIcon, ref rcText, ref iconValue, ref format);
+		ss.Display.GetTileLayout(ref rcIcon, ref rcText, ref iconValue, ref format);
 		for (int i = 0; i < this.tileBounds.Count; i++)
 		{
 			bool highlighted = highlightIndex == i;
