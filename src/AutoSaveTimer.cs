@@ -10,7 +10,7 @@ public class AutoSaveTimer
 	private EventHandler elapsed;
 	private object payload;
 
-	public event EventHandler UndoChangedEvent
+	public event EventHandler Elapsed
 	{
 		add { elapsed += value; }
 		remove { elapsed -= value; }
