@@ -37,7 +37,7 @@ public class AutoSaveTimer
 
 	public void AddElapsedHandler(EventHandler handler) { elapsed += handler; }
 
-	public void dda(object data) { payload = data; }
+	public void SetPayload(object data) { payload = data; }
 
 	public object gna() { return payload; }
 

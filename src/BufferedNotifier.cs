@@ -71,13 +71,13 @@ public class BufferedNotifier : ContainerUserControl
 
     protected void Publish(object sender, int index, object data)
     {
-        this.buffer.dda((object)new BufferedEvent(sender, index, data));
+        this.buffer.SetPayload((object)new BufferedEvent(sender, index, data));
         this.buffer.Restart();
     }
 
     protected void PublishWithLimit(object sender, int index, object data, int timeout)
     {
-        this.buffer.dda((object)new BufferedEvent(sender, index, data));
+        this.buffer.SetPayload((object)new BufferedEvent(sender, index, data));
         this.buffer.Restart(timeout);
     }
 
