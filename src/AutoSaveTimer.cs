@@ -39,7 +39,7 @@ public class AutoSaveTimer
 
 	public void SetPayload(object data) { payload = data; }
 
-	public object gna() { return payload; }
+	public object GetPayload() { return payload; }
 
 	public void SetInterval(int ms) { interval = ms; }
 

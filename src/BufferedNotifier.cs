@@ -42,7 +42,7 @@ public class BufferedNotifier : ContainerUserControl
         EventCallback handler = evc;
         if (handler != null)
         {
-            BufferedEvent ed = this.buffer.gna() as BufferedEvent;
+            BufferedEvent ed = this.buffer.GetPayload() as BufferedEvent;
             handler(ed.Sender, ed.Index, ed.Payload);
         }
     }
