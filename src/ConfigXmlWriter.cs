@@ -4,10 +4,10 @@ public sealed class ConfigXmlWriter : XmlConfigLoader
 {
 	public MainWindowSettings Block = new MainWindowSettings();
 
-	// The desktop hosts' names: Block is the Block (its Layout theme, its Panels grid); ezh: files dropped from the Desktop
+	// The desktop hosts' names: Block is the Block (its Layout theme, its Panels grid); MoveDroppedFiles: files dropped from the Desktop
 	// are moved into the project; ezg: the project's files.
 
-	public bool ezh = true;
+	public bool MoveDroppedFiles = true;
 
 	public FileCollection ezg = new FileCollection();
 

@@ -215,7 +215,7 @@ public sealed class Workspace2 : AppContext2
 				if ( string.Compare ( fileList [xr], fileList [xr+1], true ) == 0 )
 					fileList.RemoveAt ( xr + 1 );
 
-			if ( Loader.ezh ) 
+			if ( Loader.MoveDroppedFiles ) 
 			{
 				for( int xr = 0; xr < fileList.Count; xr++ )
 				{
