@@ -5,11 +5,11 @@ public sealed class ConfigXmlWriter : XmlConfigLoader
 	public MainWindowSettings Block = new MainWindowSettings();
 
 	// The desktop hosts' names: Block is the Block (its Layout theme, its Panels grid); MoveDroppedFiles: files dropped from the Desktop
-	// are moved into the project; ezg: the project's files.
+	// are moved into the project; Files: the project's files.
 
 	public bool MoveDroppedFiles = true;
 
-	public FileCollection ezg = new FileCollection();
+	public FileCollection Files = new FileCollection();
 
 	protected override bool WriteSection(ConfigReader dictProperty)
 	{

@@ -28,7 +28,7 @@ public class ScriptCompiler
 			descriptor.fcu = file;
 			descriptor.fcv = Path.GetFileName(file);
 			descriptor.Description = Path.GetFileNameWithoutExtension(file);
-			loader.ezg.fcy(descriptor);
+			loader.Files.fcy(descriptor);
 		}
 	}
 

@@ -227,7 +227,7 @@ public sealed class Workspace2 : AppContext2
 						string	newName		=	Compiler.dos() + System.IO.Path.DirectorySeparatorChar + scd.fcv;
 						if ( FileHelper.MoveFile ( scd.fcu, newName ) )
 						{
-							Loader.ezg.fcy ( scd );
+							Loader.Files.fcy ( scd );
 							fileList [xr] = newName;
 						}
 					}

@@ -144,7 +144,7 @@ public sealed class WorkspacePanel : ControlPanel
 			tabList.SelectedIndex = Math.Min(selected, tabList.Items.Count - 1);
 			tabList.Invalidate();
 			loading = false;
-			fileList.LoadFiles(workspace, workspace.Loader.ezg);
+			fileList.LoadFiles(workspace, workspace.Loader.Files);
 		}
 		foreach (BufferedNotifier page in settingPages)
 		{
