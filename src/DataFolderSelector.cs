@@ -12,7 +12,7 @@ public sealed class DataFolderSelector : XmlConfigLoader
     {
     }
 
-    public bool HasDefaultFile()
+    public bool Load()
     {
         this.defaultPath = this.FindDefaultPath();
         return this.LoadFile(Application.ExecutablePath + StringTable.GetString(-300754740));

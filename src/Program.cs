@@ -14,7 +14,7 @@ public static class Program
 	{
 		Application.EnableVisualStyles();
 		DataFolderSelector selector = new DataFolderSelector();
-		selector.HasDefaultFile();
+		selector.Load();
 		DataFolder = selector.GetPath();
 		List<string> rest = new List<string>(args);
 		string app = rest.Count > 0 ? rest[0].ToLowerInvariant() : string.Empty;

@@ -15,13 +15,13 @@ public class SettingsFileTests
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "suite-data-" + Guid.NewGuid().ToString("N"));
 		DataFolderSelector selector = new DataFolderSelector();
-		selector.HasDefaultFile();
+		selector.Load();
 		try
 		{
 			Assert.Equal(1, selector.SetSelectedPath(dir));
 			Assert.Equal(0, selector.SetSelectedPath(dir));
 			DataFolderSelector again = new DataFolderSelector();
-			Assert.True(again.HasDefaultFile());
+			Assert.True(again.Load());
 			Assert.Equal(dir, again.GetPath());
 		}
 		finally
@@ -29,7 +29,7 @@ public class SettingsFileTests
 			Assert.Equal(1, selector.SetSelectedPath(string.Empty));
 		}
 		DataFolderSelector cleared = new DataFolderSelector();
-		cleared.HasDefaultFile();
+		cleared.Load();
 		Assert.NotEqual(dir, cleared.GetPath());
 	}
 
