@@ -48,7 +48,7 @@ public sealed class DataFolderSelector : XmlConfigLoader
             return 0;
         }
         this.selectedPath = candidate;
-        if (this.ValidateSelected())
+        if (this.Save())
         {
             return 1;
         }
@@ -56,7 +56,7 @@ public sealed class DataFolderSelector : XmlConfigLoader
         return 2;
     }
 
-    protected bool ValidateSelected()
+    protected bool Save()
     {
         return this.SaveToFile(Application.ExecutablePath + StringTable.GetString(-300754740));
     }
