@@ -6,14 +6,14 @@ using System.IO;
 /// </summary>
 public sealed class FileDescriptor
 {
-	public string fcu = string.Empty;
+	public string SourcePath = string.Empty;
 	public string fcv = string.Empty;
 	public string Description = string.Empty;
 
 	// Takes a file that is to go into the folder: its name there is its own name, made unique with a number.
 	public void fcw(string source, string folder)
 	{
-		fcu = source;
+		SourcePath = source;
 		string name = Path.GetFileNameWithoutExtension(source);
 		string ext = Path.GetExtension(source);
 		fcv = name + ext;

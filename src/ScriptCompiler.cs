@@ -25,7 +25,7 @@ public class ScriptCompiler
 		foreach (string file in FileListing.GetFiles(dos(), "*", false))
 		{
 			FileDescriptor descriptor = new FileDescriptor();
-			descriptor.fcu = file;
+			descriptor.SourcePath = file;
 			descriptor.fcv = Path.GetFileName(file);
 			descriptor.Description = Path.GetFileNameWithoutExtension(file);
 			loader.Files.fcy(descriptor);

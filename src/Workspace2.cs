@@ -225,7 +225,7 @@ public sealed class Workspace2 : AppContext2
 						FileDescriptor scd			=	new FileDescriptor();
 						scd.fcw ( fileList [ xr ], Compiler.dos() );
 						string	newName		=	Compiler.dos() + System.IO.Path.DirectorySeparatorChar + scd.fcv;
-						if ( FileHelper.MoveFile ( scd.fcu, newName ) )
+						if ( FileHelper.MoveFile ( scd.SourcePath, newName ) )
 						{
 							Loader.Files.fcy ( scd );
 							fileList [xr] = newName;
