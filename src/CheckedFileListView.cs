@@ -42,7 +42,7 @@ public sealed class CheckedFileListView : ListView
       var item = new ListViewItem();
       item.Tag = files.GetItem(i);
       item.Checked = true;
-      item.Text = files.GetItem(i).fcv;
+      item.Text = files.GetItem(i).Name;
       item.SubItems.Add(files.GetItem(i).Description);
       var thumbnail = LoadThumbnail(files.GetItem(i));
 
@@ -111,10 +111,10 @@ public sealed class CheckedFileListView : ListView
   {
     try
     {
-      if (workspace != null && !string.IsNullOrEmpty(file.fcv))
+      if (workspace != null && !string.IsNullOrEmpty(file.Name))
       {
         var path = string.Concat(workspace.Compiler.GetOutputFolder(), Path.DirectorySeparatorChar,
-          file.fcv);
+          file.Name);
 
         var thumbnail = workspace.Settings.GetThumbnail(path, true, images.ImageSize.Width,
           images.ImageSize.Height);

@@ -7,7 +7,7 @@ using System.IO;
 public sealed class FileDescriptor
 {
 	public string SourcePath = string.Empty;
-	public string fcv = string.Empty;
+	public string Name = string.Empty;
 	public string Description = string.Empty;
 
 	// Takes a file that is to go into the folder: its name there is its own name, made unique with a number.
@@ -16,10 +16,10 @@ public sealed class FileDescriptor
 		SourcePath = source;
 		string name = Path.GetFileNameWithoutExtension(source);
 		string ext = Path.GetExtension(source);
-		fcv = name + ext;
-		for (int i = 2; File.Exists(Path.Combine(folder, fcv)); i++)
+		Name = name + ext;
+		for (int i = 2; File.Exists(Path.Combine(folder, Name)); i++)
 		{
-			fcv = name + " (" + i + ")" + ext;
+			Name = name + " (" + i + ")" + ext;
 		}
 		Description = name;
 	}

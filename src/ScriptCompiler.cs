@@ -26,7 +26,7 @@ public class ScriptCompiler
 		{
 			FileDescriptor descriptor = new FileDescriptor();
 			descriptor.SourcePath = file;
-			descriptor.fcv = Path.GetFileName(file);
+			descriptor.Name = Path.GetFileName(file);
 			descriptor.Description = Path.GetFileNameWithoutExtension(file);
 			loader.Files.fcy(descriptor);
 		}

@@ -224,7 +224,7 @@ public sealed class Workspace2 : AppContext2
 					{
 						FileDescriptor scd			=	new FileDescriptor();
 						scd.fcw ( fileList [ xr ], Compiler.dos() );
-						string	newName		=	Compiler.dos() + System.IO.Path.DirectorySeparatorChar + scd.fcv;
+						string	newName		=	Compiler.dos() + System.IO.Path.DirectorySeparatorChar + scd.Name;
 						if ( FileHelper.MoveFile ( scd.SourcePath, newName ) )
 						{
 							Loader.Files.fcy ( scd );
