@@ -11,7 +11,7 @@ public sealed class FileDescriptor
 	public string Description = string.Empty;
 
 	// Takes a file that is to go into the folder: its name there is its own name, made unique with a number.
-	public void fcw(string source, string folder)
+	public void SetSource(string source, string folder)
 	{
 		SourcePath = source;
 		string name = Path.GetFileNameWithoutExtension(source);

@@ -223,7 +223,7 @@ public sealed class Workspace2 : AppContext2
 					if ( full.EndsWith ( ".ssc" ) && IsOnDesktop ( full ) ) 
 					{
 						FileDescriptor scd			=	new FileDescriptor();
-						scd.fcw ( fileList [ xr ], Compiler.dos() );
+						scd.SetSource ( fileList [ xr ], Compiler.dos() );
 						string	newName		=	Compiler.dos() + System.IO.Path.DirectorySeparatorChar + scd.Name;
 						if ( FileHelper.MoveFile ( scd.SourcePath, newName ) )
 						{
