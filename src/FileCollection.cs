@@ -42,7 +42,7 @@ public sealed class FileCollection
 		return files[index];
 	}
 
-	public void fcy(FileDescriptor file)
+	public void Add(FileDescriptor file)
 	{
 		files.Add(file);
 	}

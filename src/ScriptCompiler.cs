@@ -28,7 +28,7 @@ public class ScriptCompiler
 			descriptor.SourcePath = file;
 			descriptor.Name = Path.GetFileName(file);
 			descriptor.Description = Path.GetFileNameWithoutExtension(file);
-			loader.Files.fcy(descriptor);
+			loader.Files.Add(descriptor);
 		}
 	}
 

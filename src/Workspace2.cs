@@ -227,7 +227,7 @@ public sealed class Workspace2 : AppContext2
 						string	newName		=	Compiler.dos() + System.IO.Path.DirectorySeparatorChar + scd.Name;
 						if ( FileHelper.MoveFile ( scd.SourcePath, newName ) )
 						{
-							Loader.Files.fcy ( scd );
+							Loader.Files.Add ( scd );
 							fileList [xr] = newName;
 						}
 					}
