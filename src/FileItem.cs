@@ -17,7 +17,7 @@ public sealed class FileItem
 	public string mKey = string.Empty;
 
 	// The caption the tile shows.
-	public string eye { get { return mCaption; } }
+	public string Caption { get { return mCaption; } }
 
 	// Takes the file or folder; with check set only one that exists. The caption is its name.
 	public bool eyh(string path, bool check)

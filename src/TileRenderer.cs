@@ -187,12 +187,12 @@ public sealed partial class TileRenderer
 				DrawingHelpers.DrawImageWithMode(graphics, image, new RectangleF(rcIcon.X, rcIcon.Y, rcIcon.Width, rcIcon.Height), 1.0);
 			}
 		}
-		if (!rcText.IsEmpty && !string.IsNullOrEmpty(drive.eye))
+		if (!rcText.IsEmpty && !string.IsNullOrEmpty(drive.Caption))
 		{
 			using (Font font = brushZone.CreateFont())
 			using (Font bold = drive.mIsBold ? new Font(font, font.Style | FontStyle.Bold) : null)
 			{
-				TextImageRenderer.DrawContrastText(graphics, drive.eye, bold ?? font, drive.mCaptionColor.A == 0 ? brushZone.lineColor : drive.mCaptionColor, rcText, strFormat);
+				TextImageRenderer.DrawContrastText(graphics, drive.Caption, bold ?? font, drive.mCaptionColor.A == 0 ? brushZone.lineColor : drive.mCaptionColor, rcText, strFormat);
 			}
 		}
 		bitmap.apg();
