@@ -20,7 +20,7 @@ public sealed class FileItem
 	public string Caption { get { return mCaption; } }
 
 	// Takes the file or folder; with check set only one that exists. The caption is its name.
-	public bool eyh(string path, bool check)
+	public bool SetPath(string path, bool check)
 	{
 		if (string.IsNullOrEmpty(path) || (check && !File.Exists(path) && !Directory.Exists(path)))
 		{

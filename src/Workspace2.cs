@@ -187,7 +187,7 @@ public sealed class Workspace2 : AppContext2
 			foreach( string file in aFileList )
 			{
 				FileItem item = new FileItem();
-				if ( item.eyh( file, true ) )
+				if ( item.SetPath( file, true ) )
 				{
 					Tabs	[ aIndex ].Tiles.fck( item	);
 					filesAdded++;
