@@ -32,7 +32,7 @@ public sealed class FileItem
 	}
 
 	// Opens the item; false when it cannot be opened.
-	public bool gsq()
+	public bool Open()
 	{
 		try
 		{

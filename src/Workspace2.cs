@@ -139,7 +139,7 @@ public sealed class Workspace2 : AppContext2
 
 	public void				ProcessFileItem	( FileItem aChartTab ) 
 	{
-		if( aChartTab.gsq() )
+		if( aChartTab.Open() )
 			RaiseSettingChanged ( "presenter_mode", true );
 	}
 
@@ -253,7 +253,7 @@ public sealed class Workspace2 : AppContext2
 				if ( chart.IsEnabled )
 				{
 					int ind	= chart.Tiles.IndexOfKey ( key );
-					if ( ind >= 0 && chart.Tiles.GetItem ( ind	).gsq() )
+					if ( ind >= 0 && chart.Tiles.GetItem ( ind	).Open() )
 						passToPresenter = true;
 				}
 			if ( passToPresenter ) 
