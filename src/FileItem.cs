@@ -46,7 +46,7 @@ public sealed class FileItem
 	}
 
 	// The file the tile's icon is taken from.
-	public string gsp()
+	public string GetIconFile()
 	{
 		return string.IsNullOrEmpty(mIcon) ? mPath : mIcon;
 	}

@@ -181,7 +181,7 @@ public sealed partial class TileRenderer
 		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), brushZone.GetSettings());
 		if (!rcIcon.IsEmpty && valIco > 0)
 		{
-			Image image = icoSrv.GetImage(drive.gsp(), true, (double)rcIcon.Width, (double)rcIcon.Height);
+			Image image = icoSrv.GetImage(drive.GetIconFile(), true, (double)rcIcon.Width, (double)rcIcon.Height);
 			if (image != null)
 			{
 				DrawingHelpers.DrawImageWithMode(graphics, image, new RectangleF(rcIcon.X, rcIcon.Y, rcIcon.Width, rcIcon.Height), 1.0);
