@@ -14,7 +14,7 @@ public sealed class EntryList : List<AppSettings>
 		Clear();
 
 		try {
-			List<String> stringList = FileListing.OpenReadStringListFromFile(path, AppSettings.FileExtension, false);
+			List<String> stringList = FileListing.GetFilesWithExtension(path, AppSettings.FileExtension, false);
 
 			AppSettings installInfo;
 			foreach (String text in stringList) {

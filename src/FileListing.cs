@@ -16,7 +16,7 @@ public static class FileListing
 	}
 
 	// The files of a folder with the given extension (a preset type key such as ".theme").
-	public static List<string> OpenReadStringListFromFile(string dir, string extension, bool recursive)
+	public static List<string> GetFilesWithExtension(string dir, string extension, bool recursive)
 	{
 		return GetFiles(dir, "*" + extension, recursive);
 	}
@@ -26,7 +26,7 @@ public static class FileListing
 		List<string> files = new List<string>();
 		foreach (string extension in extensions)
 		{
-			files.AddRange(OpenReadStringListFromFile(dir, extension, recursive));
+			files.AddRange(GetFilesWithExtension(dir, extension, recursive));
 		}
 		return files;
 	}

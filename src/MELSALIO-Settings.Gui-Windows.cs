@@ -635,7 +635,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		try
 		{
 			ViewSettings settings = new ViewSettings();
-			List<string> files = FileListing.OpenReadStringListFromFile(GetHostContext().any.bck(), settings.TypeKey(), false);
+			List<string> files = FileListing.GetFilesWithExtension(GetHostContext().any.bck(), settings.TypeKey(), false);
 			files.Sort();
 			foreach (string file in files)
 			{

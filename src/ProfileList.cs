@@ -12,7 +12,7 @@ public sealed class ProfileList : List<ControlTheme>
 	{
 		Clear();
 		files.Clear();
-		List<string> found = FileListing.OpenReadStringListFromFile(folder, new ControlTheme().TypeKey(), false);
+		List<string> found = FileListing.GetFilesWithExtension(folder, new ControlTheme().TypeKey(), false);
 		found.Sort();
 		foreach (string file in found)
 		{
