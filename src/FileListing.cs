@@ -21,7 +21,7 @@ public static class FileListing
 		return GetFiles(dir, "*" + extension, recursive);
 	}
 
-	public static List<string> cxo(string dir, IEnumerable<string> extensions, bool recursive)
+	public static List<string> GetFilesWithExtensions(string dir, IEnumerable<string> extensions, bool recursive)
 	{
 		List<string> files = new List<string>();
 		foreach (string extension in extensions)

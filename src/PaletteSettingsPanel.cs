@@ -1261,7 +1261,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		try
 		{
 			ButtonTheme buttonTheme = new ButtonTheme();
-			System.Collections.Generic.List<string> list = FileListing.cxo(this.GetHost().any.bck(), ((NamedSection)buttonTheme).TypeKeys(), false);
+			System.Collections.Generic.List<string> list = FileListing.GetFilesWithExtensions(this.GetHost().any.bck(), ((NamedSection)buttonTheme).TypeKeys(), false);
 			list.Sort();
 			foreach (string current in list)
 			{
