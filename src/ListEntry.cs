@@ -4,7 +4,7 @@ using System;
 // whether it is ticked on, and the section that runs when it is due.
 public sealed class ListEntry
 {
-	public string bxf = string.Empty;			// message
+	public string Message = string.Empty;			// message
 	public Section bxh = new TextSection();		// what happens when due
 	public int bxi = 1;							// 1 = on a date, 2 = on weekdays
 	public int bxj = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
@@ -27,7 +27,7 @@ public sealed class ListEntry
 
 	public void bxo(ListEntry target)
 	{
-		target.bxf = bxf;
+		target.Message = Message;
 		target.bxi = bxi;
 		target.bxj = bxj;
 		target.bxk = bxk;
@@ -42,7 +42,7 @@ public sealed class ListEntry
 	// The template with the reminder's fields put in: %TEXT% (message), %TIME% and %DATE% (the due time).
 	public string Format(string template, DateTime time)
 	{
-		return template.Replace("%TEXT%", bxf).Replace("%TIME%", time.ToString(StorageKeys.TimeFormat))
+		return template.Replace("%TEXT%", Message).Replace("%TIME%", time.ToString(StorageKeys.TimeFormat))
 			.Replace("%DATE%", time.ToString(StorageKeys.DateFormat));
 	}
 }

@@ -683,7 +683,7 @@ public sealed class ReminderDialog: BaseForm
 
     private void LoadEntry()
     {
-        messageTextBox.Text = entry.bxf;
+        messageTextBox.Text = entry.Message;
         dateModeComboBox.SelectByNumber( entry.bxi, 0 );
         OnDateModeChanged( this, null );
         if( entry.bxi == 1 )
@@ -710,7 +710,7 @@ public sealed class ReminderDialog: BaseForm
 
     private void SaveEntry( ListEntry target )
     {
-        target.bxf = messageTextBox.Text;
+        target.Message = messageTextBox.Text;
         target.bxi = dateModeComboBox.GetSelectedNumber( 1 );
         if( target.bxi == 1 )
         {

@@ -509,7 +509,7 @@ public class ScheduleListBox : ListBox
 		public override string ToString()
 		{
 			string strT = string.Empty;
-			if(entry != null) strT = entry.bxf;
+			if(entry != null) strT = entry.Message;
 			strT = strT.Replace(StringTable.Get(-300769162), StringTable.Get(-300777300));
 			return strT;
 		}

@@ -137,9 +137,9 @@ public class TimerJobTests
 			((ToolStripDropDownButton)bar["mMain"]).DropDownItems["miDuplicate"].PerformClick();
 			Answer("C");
 			Key(list, Keys.Return);
-			Assert.Equal(new[] { "A", "C" }, session.Cache.Select(e => e.bxf));
+			Assert.Equal(new[] { "A", "C" }, session.Cache.Select(e => e.Message));
 			bar["tsbUp"].PerformClick();
-			Assert.Equal(new[] { "C", "A" }, session.Cache.Select(e => e.bxf));
+			Assert.Equal(new[] { "C", "A" }, session.Cache.Select(e => e.Message));
 			Assert.Equal(0, list.SelectedIndex);
 			bar["tsbDown"].PerformClick();
 			Assert.Equal(new[] { "A", "C" }, list.Items.Cast<object>().Select(i => i.ToString()));
@@ -149,7 +149,7 @@ public class TimerJobTests
 			Assert.All(session.Cache, e => Assert.Equal(1, e.CheckState));
 			WhenShown(f => f.GetType().Name == "MessageBoxForm", box => { box.DialogResult = DialogResult.Yes; return true; });
 			bar["tsbDelete"].PerformClick();
-			Assert.Equal(new[] { "A" }, session.Cache.Select(e => e.bxf));
+			Assert.Equal(new[] { "A" }, session.Cache.Select(e => e.Message));
 		}
 	}
 
@@ -263,7 +263,7 @@ public class TimerJobTests
 			Find<Button>(dialog, "btnOK").PerformClick();
 			ListEntry entry = dialog.GetSettings();
 			Assert.Equal(DialogResult.OK, dialog.DialogResult);
-			Assert.Equal("Call home", entry.bxf);
+			Assert.Equal("Call home", entry.Message);
 			Assert.Equal(new[] { 2, 1 | 64, 7, 45, 2, 600 }, new[] { entry.bxi, entry.bxj, entry.bxk, entry.bxl, entry.bxm, entry.bxn });
 			Assert.IsType<ColorSettings>(entry.bxh);
 		}

@@ -49,7 +49,7 @@ public class TimerRuleTests
 	{
 		DateTime now = DateTime.Now;
 		ListEntry entry = Entry(1, now.DayOfYear, now, new TextSection());
-		entry.bxf = "Stretch";
+		entry.Message = "Stretch";
 		entry.bxm = 1;
 		entry.bxn = 1;
 		EntryCollection2 cache = new EntryCollection2();
