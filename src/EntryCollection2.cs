@@ -19,7 +19,7 @@ public sealed class EntryCollection2 : List<ListEntry>
 			}
 			TimestampList times = new TimestampList(since);
 			times.AddSeries(due, entry.bxm, entry.bxn);
-			entry.bxh.Initialize(entry, times, false);
+			entry.DueAction.Initialize(entry, times, false);
 		}
 	}
 }

@@ -5,7 +5,7 @@ using System;
 public sealed class ListEntry
 {
 	public string Message = string.Empty;			// message
-	public Section bxh = new TextSection();		// what happens when due
+	public Section DueAction = new TextSection();		// what happens when due
 	public int bxi = 1;							// 1 = on a date, 2 = on weekdays
 	public int bxj = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
 	public int bxk = DateTime.Now.Hour;
@@ -35,8 +35,8 @@ public sealed class ListEntry
 		target.bxm = bxm;
 		target.bxn = bxn;
 		target.CheckState = CheckState;
-		target.bxh = (Section)Activator.CreateInstance(bxh.GetType());
-		bxh.SerializeInto(target.bxh);
+		target.DueAction = (Section)Activator.CreateInstance(DueAction.GetType());
+		DueAction.SerializeInto(target.DueAction);
 	}
 
 	// The template with the reminder's fields put in: %TEXT% (message), %TIME% and %DATE% (the due time).

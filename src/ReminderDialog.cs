@@ -453,47 +453,47 @@ public sealed class ReminderDialog: BaseForm
     {
         if( kindComboBox.SelectedIndex < 0 ) { return; }
         int kind = kindComboBox.GetSelectedNumber( 0 );
-        if( (entry.bxh == null) || (kind != entry.bxh.GetKind()) )
+        if( (entry.DueAction == null) || (kind != entry.DueAction.GetKind()) )
         {
             if( kind == 1 )
             {
-                entry.bxh = new DailyRule();
+                entry.DueAction = new DailyRule();
             }
             else if( kind == 2 )
             {
-                entry.bxh = new TextSection();
+                entry.DueAction = new TextSection();
             }
             else if( kind == 3 )
             {
-                entry.bxh = new ListRule();
+                entry.DueAction = new ListRule();
             }
             else if( kind == 4 )
             {
-                entry.bxh = new ColorSettings();
+                entry.DueAction = new ColorSettings();
             }
         }
         UserControl panel = null;
         if( kind == 1 )
         {
-            dailyRulePanel.LoadRule( entry.bxh as DailyRule );
+            dailyRulePanel.LoadRule( entry.DueAction as DailyRule );
             dailyRulePanel.SetValueOffset( messageTextBox.Left - kindPanel.Left, false );
             panel = dailyRulePanel;
         }
         else if( kind == 2 )
         {
-            weeklyRulePanel.LoadTexts( entry.bxh as TextSection );
+            weeklyRulePanel.LoadTexts( entry.DueAction as TextSection );
             weeklyRulePanel.SetValueOffset( messageTextBox.Left - kindPanel.Left, false );
             panel = weeklyRulePanel;
         }
         else if( kind == 3 )
         {
-            listRulePanel.LoadRule( entry.bxh as ListRule );
+            listRulePanel.LoadRule( entry.DueAction as ListRule );
             listRulePanel.SetValueOffset( messageTextBox.Left - kindPanel.Left, false );
             panel = listRulePanel;
         }
         else if( kind == 4 )
         {
-            colorPairEditor.LoadColors( entry.bxh as ColorSettings );
+            colorPairEditor.LoadColors( entry.DueAction as ColorSettings );
             colorPairEditor.SetValueOffset( messageTextBox.Left - kindPanel.Left, false );
             panel = colorPairEditor;
         }
@@ -523,28 +523,28 @@ public sealed class ReminderDialog: BaseForm
 
     private void OnPreviewClicked( object sender, EventArgs e )
     {
-        if( entry.bxh == null ) { return; }
+        if( entry.DueAction == null ) { return; }
 
         Section section = null;
-        if( entry.bxh.GetKind() == 1 )
+        if( entry.DueAction.GetKind() == 1 )
         {
             DailyRule dailyRule = new DailyRule();
             dailyRulePanel.ApplyRule( dailyRule );
             section = dailyRule;
         }
-        else if( entry.bxh.GetKind() == 2 )
+        else if( entry.DueAction.GetKind() == 2 )
         {
             TextSection textSection = new TextSection();
             weeklyRulePanel.ApplyTexts( textSection );
             section = textSection;
         }
-        else if( entry.bxh.GetKind() == 3 )
+        else if( entry.DueAction.GetKind() == 3 )
         {
             ListRule listRule = new ListRule();
             listRulePanel.ApplyRule( listRule );
             section = listRule;
         }
-        else if( entry.bxh.GetKind() == 4 )
+        else if( entry.DueAction.GetKind() == 4 )
         {
             ColorSettings colorSettings = new ColorSettings();
             colorPairEditor.ApplyColors( colorSettings );
@@ -704,7 +704,7 @@ public sealed class ReminderDialog: BaseForm
         repeatComboBox.SelectByNumber( entry.bxm, 0 );
         intervalComboBox.SelectByNumber( (int)Math.Ceiling( (double)entry.bxn ), 0 );
         OnRepeatChanged( this, null );
-        kindComboBox.SelectByNumber( entry.bxh.GetKind(), 0 );
+        kindComboBox.SelectByNumber( entry.DueAction.GetKind(), 0 );
         OnKindChanged( this, null );
     }
 
@@ -731,21 +731,21 @@ public sealed class ReminderDialog: BaseForm
         target.bxl = timePicker.Value.Minute;
         target.bxm = repeatComboBox.GetSelectedNumber( 0 );
         target.bxn = intervalComboBox.GetSelectedNumber( 300 );
-        if( target.bxh.GetKind() == 1 )
+        if( target.DueAction.GetKind() == 1 )
         {
-            dailyRulePanel.ApplyRule( target.bxh as DailyRule );
+            dailyRulePanel.ApplyRule( target.DueAction as DailyRule );
         }
-        else if( target.bxh.GetKind() == 2 )
+        else if( target.DueAction.GetKind() == 2 )
         {
-            weeklyRulePanel.ApplyTexts( target.bxh as TextSection );
+            weeklyRulePanel.ApplyTexts( target.DueAction as TextSection );
         }
-        else if( target.bxh.GetKind() == 3 )
+        else if( target.DueAction.GetKind() == 3 )
         {
-            listRulePanel.ApplyRule( target.bxh as ListRule );
+            listRulePanel.ApplyRule( target.DueAction as ListRule );
         }
-        else if( target.bxh.GetKind() == 4 )
+        else if( target.DueAction.GetKind() == 4 )
         {
-            colorPairEditor.ApplyColors( target.bxh as ColorSettings );
+            colorPairEditor.ApplyColors( target.DueAction as ColorSettings );
         }
     }
 

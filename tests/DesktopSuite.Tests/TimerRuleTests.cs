@@ -16,7 +16,7 @@ public class TimerRuleTests
 		entry.bxl = at.Minute;
 		entry.bxm = 2;
 		entry.bxn = 60;
-		entry.bxh = action;
+		entry.DueAction = action;
 		return entry;
 	}
 
@@ -39,7 +39,7 @@ public class TimerRuleTests
 		Assert.Empty(onTuesday.GetTimes());
 		Assert.Empty(off.GetTimes());
 		DailyRule later = new DailyRule();
-		cache[0].bxh = later;
+		cache[0].DueAction = later;
 		cache.Update(now.AddSeconds(1), now.Ticks);	// already fired in the earlier window
 		Assert.Empty(later.GetTimes());
 	}
