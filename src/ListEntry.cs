@@ -6,7 +6,7 @@ public sealed class ListEntry
 {
 	public string Message = string.Empty;			// message
 	public Section DueAction = new TextSection();		// what happens when due
-	public int bxi = 1;							// 1 = on a date, 2 = on weekdays
+	public int DateMode = 1;							// 1 = on a date, 2 = on weekdays
 	public int bxj = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
 	public int bxk = DateTime.Now.Hour;
 	public int bxl = DateTime.Now.Minute;
@@ -18,7 +18,7 @@ public sealed class ListEntry
 	public DateTime bxo(bool date, bool time)
 	{
 		DateTime day = DateTime.Today;
-		if (date && bxi == 1)
+		if (date && DateMode == 1)
 		{
 			day = new DateTime(day.Year, 1, 1).AddDays(Math.Max(0, bxj - 1));
 		}
@@ -28,7 +28,7 @@ public sealed class ListEntry
 	public void bxo(ListEntry target)
 	{
 		target.Message = Message;
-		target.bxi = bxi;
+		target.DateMode = DateMode;
 		target.bxj = bxj;
 		target.bxk = bxk;
 		target.bxl = bxl;

@@ -684,9 +684,9 @@ public sealed class ReminderDialog: BaseForm
     private void LoadEntry()
     {
         messageTextBox.Text = entry.Message;
-        dateModeComboBox.SelectByNumber( entry.bxi, 0 );
+        dateModeComboBox.SelectByNumber( entry.DateMode, 0 );
         OnDateModeChanged( this, null );
-        if( entry.bxi == 1 )
+        if( entry.DateMode == 1 )
         {
             datePicker.Value = entry.bxo( true, false );
         }
@@ -711,8 +711,8 @@ public sealed class ReminderDialog: BaseForm
     private void SaveEntry( ListEntry target )
     {
         target.Message = messageTextBox.Text;
-        target.bxi = dateModeComboBox.GetSelectedNumber( 1 );
-        if( target.bxi == 1 )
+        target.DateMode = dateModeComboBox.GetSelectedNumber( 1 );
+        if( target.DateMode == 1 )
         {
             target.bxj = datePicker.Value.DayOfYear;
         }

@@ -384,7 +384,7 @@ public class ScheduleListBox : ListBox
 		string strR = string.Empty;
 		
 		// Date info
-		if(a_ent.bxi == 1)
+		if(a_ent.DateMode == 1)
 		{
 			DateTime dtt = a_ent.bxo(true, true);
 			strL = dtt.ToString(m_strTimeFormat);

@@ -10,7 +10,7 @@ public class TimerRuleTests
 	private static ListEntry Entry(int kind, int day, DateTime at, Section action)
 	{
 		ListEntry entry = new ListEntry();
-		entry.bxi = kind;
+		entry.DateMode = kind;
 		entry.bxj = day;
 		entry.bxk = at.Hour;
 		entry.bxl = at.Minute;
