@@ -7,7 +7,7 @@ public sealed class ListEntry
 	public string Message = string.Empty;			// message
 	public Section DueAction = new TextSection();		// what happens when due
 	public int DateMode = 1;							// 1 = on a date, 2 = on weekdays
-	public int bxj = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
+	public int Days = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
 	public int bxk = DateTime.Now.Hour;
 	public int bxl = DateTime.Now.Minute;
 	public int bxm;								// repeats after the first time
@@ -20,7 +20,7 @@ public sealed class ListEntry
 		DateTime day = DateTime.Today;
 		if (date && DateMode == 1)
 		{
-			day = new DateTime(day.Year, 1, 1).AddDays(Math.Max(0, bxj - 1));
+			day = new DateTime(day.Year, 1, 1).AddDays(Math.Max(0, Days - 1));
 		}
 		return time ? day.AddHours(bxk).AddMinutes(bxl) : day;
 	}
@@ -29,7 +29,7 @@ public sealed class ListEntry
 	{
 		target.Message = Message;
 		target.DateMode = DateMode;
-		target.bxj = bxj;
+		target.Days = Days;
 		target.bxk = bxk;
 		target.bxl = bxl;
 		target.bxm = bxm;

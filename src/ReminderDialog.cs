@@ -692,13 +692,13 @@ public sealed class ReminderDialog: BaseForm
         }
         else
         {
-            weekdayListBox.SetItemChecked( 0, ((entry.bxj & (1 << 0)) > 0) );
-            weekdayListBox.SetItemChecked( 1, ((entry.bxj & (1 << 1)) > 0) );
-            weekdayListBox.SetItemChecked( 2, ((entry.bxj & (1 << 2)) > 0) );
-            weekdayListBox.SetItemChecked( 3, ((entry.bxj & (1 << 3)) > 0) );
-            weekdayListBox.SetItemChecked( 4, ((entry.bxj & (1 << 4)) > 0) );
-            weekdayListBox.SetItemChecked( 5, ((entry.bxj & (1 << 5)) > 0) );
-            weekdayListBox.SetItemChecked( 6, ((entry.bxj & (1 << 6)) > 0) );
+            weekdayListBox.SetItemChecked( 0, ((entry.Days & (1 << 0)) > 0) );
+            weekdayListBox.SetItemChecked( 1, ((entry.Days & (1 << 1)) > 0) );
+            weekdayListBox.SetItemChecked( 2, ((entry.Days & (1 << 2)) > 0) );
+            weekdayListBox.SetItemChecked( 3, ((entry.Days & (1 << 3)) > 0) );
+            weekdayListBox.SetItemChecked( 4, ((entry.Days & (1 << 4)) > 0) );
+            weekdayListBox.SetItemChecked( 5, ((entry.Days & (1 << 5)) > 0) );
+            weekdayListBox.SetItemChecked( 6, ((entry.Days & (1 << 6)) > 0) );
         }
         timePicker.Value = entry.bxo( false, true );
         repeatComboBox.SelectByNumber( entry.bxm, 0 );
@@ -714,18 +714,18 @@ public sealed class ReminderDialog: BaseForm
         target.DateMode = dateModeComboBox.GetSelectedNumber( 1 );
         if( target.DateMode == 1 )
         {
-            target.bxj = datePicker.Value.DayOfYear;
+            target.Days = datePicker.Value.DayOfYear;
         }
         else
         {
-            target.bxj = 0;
-            if( weekdayListBox.GetItemChecked( 0 ) ) { target.bxj |= (1 << 0); }
-            if( weekdayListBox.GetItemChecked( 1 ) ) { target.bxj |= (1 << 1); }
-            if( weekdayListBox.GetItemChecked( 2 ) ) { target.bxj |= (1 << 2); }
-            if( weekdayListBox.GetItemChecked( 3 ) ) { target.bxj |= (1 << 3); }
-            if( weekdayListBox.GetItemChecked( 4 ) ) { target.bxj |= (1 << 4); }
-            if( weekdayListBox.GetItemChecked( 5 ) ) { target.bxj |= (1 << 5); }
-            if( weekdayListBox.GetItemChecked( 6 ) ) { target.bxj |= (1 << 6); }
+            target.Days = 0;
+            if( weekdayListBox.GetItemChecked( 0 ) ) { target.Days |= (1 << 0); }
+            if( weekdayListBox.GetItemChecked( 1 ) ) { target.Days |= (1 << 1); }
+            if( weekdayListBox.GetItemChecked( 2 ) ) { target.Days |= (1 << 2); }
+            if( weekdayListBox.GetItemChecked( 3 ) ) { target.Days |= (1 << 3); }
+            if( weekdayListBox.GetItemChecked( 4 ) ) { target.Days |= (1 << 4); }
+            if( weekdayListBox.GetItemChecked( 5 ) ) { target.Days |= (1 << 5); }
+            if( weekdayListBox.GetItemChecked( 6 ) ) { target.Days |= (1 << 6); }
         }
         target.bxk = timePicker.Value.Hour;
         target.bxl = timePicker.Value.Minute;

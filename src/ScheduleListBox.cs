@@ -397,13 +397,13 @@ public class ScheduleListBox : ListBox
 			string strDays = string.Empty;
 			
 			// Try to display an order as nice as possible
-			if((a_ent.bxj & 1) > 0) strDays += GetShortDayName(DayOfWeek.Monday) + StringTable.Get(-300769674);
-			if((a_ent.bxj & 2) > 0) strDays += GetShortDayName(DayOfWeek.Tuesday) + StringTable.Get(-300769674);
-			if((a_ent.bxj & 4) > 0) strDays += GetShortDayName(DayOfWeek.Wednesday) + StringTable.Get(-300769674);
-			if((a_ent.bxj & 8) > 0) strDays += GetShortDayName(DayOfWeek.Thursday) + StringTable.Get(-300769674);
-			if((a_ent.bxj & 16) > 0) strDays += GetShortDayName(DayOfWeek.Friday) + StringTable.Get(-300769674);
-			if((a_ent.bxj & 32) > 0) strDays += GetShortDayName(DayOfWeek.Saturday) + StringTable.Get(-300769674);
-			if((a_ent.bxj & 64) > 0) strDays += GetShortDayName(DayOfWeek.Sunday) + StringTable.Get(-300769674);
+			if((a_ent.Days & 1) > 0) strDays += GetShortDayName(DayOfWeek.Monday) + StringTable.Get(-300769674);
+			if((a_ent.Days & 2) > 0) strDays += GetShortDayName(DayOfWeek.Tuesday) + StringTable.Get(-300769674);
+			if((a_ent.Days & 4) > 0) strDays += GetShortDayName(DayOfWeek.Wednesday) + StringTable.Get(-300769674);
+			if((a_ent.Days & 8) > 0) strDays += GetShortDayName(DayOfWeek.Thursday) + StringTable.Get(-300769674);
+			if((a_ent.Days & 16) > 0) strDays += GetShortDayName(DayOfWeek.Friday) + StringTable.Get(-300769674);
+			if((a_ent.Days & 32) > 0) strDays += GetShortDayName(DayOfWeek.Saturday) + StringTable.Get(-300769674);
+			if((a_ent.Days & 64) > 0) strDays += GetShortDayName(DayOfWeek.Sunday) + StringTable.Get(-300769674);
 			if(!string.IsNullOrEmpty(strDays)) strDays = strDays.Substring(0, strDays.Length - 1);
 			strR = strDays;
 		}

@@ -11,7 +11,7 @@ public class TimerRuleTests
 	{
 		ListEntry entry = new ListEntry();
 		entry.DateMode = kind;
-		entry.bxj = day;
+		entry.Days = day;
 		entry.bxk = at.Hour;
 		entry.bxl = at.Minute;
 		entry.bxm = 2;
