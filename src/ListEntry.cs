@@ -8,7 +8,7 @@ public sealed class ListEntry
 	public Section DueAction = new TextSection();		// what happens when due
 	public int DateMode = 1;							// 1 = on a date, 2 = on weekdays
 	public int Days = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
-	public int bxk = DateTime.Now.Hour;
+	public int Hour = DateTime.Now.Hour;
 	public int bxl = DateTime.Now.Minute;
 	public int bxm;								// repeats after the first time
 	public int bxn = 300;						// seconds between the repeats
@@ -22,7 +22,7 @@ public sealed class ListEntry
 		{
 			day = new DateTime(day.Year, 1, 1).AddDays(Math.Max(0, Days - 1));
 		}
-		return time ? day.AddHours(bxk).AddMinutes(bxl) : day;
+		return time ? day.AddHours(Hour).AddMinutes(bxl) : day;
 	}
 
 	public void bxo(ListEntry target)
@@ -30,7 +30,7 @@ public sealed class ListEntry
 		target.Message = Message;
 		target.DateMode = DateMode;
 		target.Days = Days;
-		target.bxk = bxk;
+		target.Hour = Hour;
 		target.bxl = bxl;
 		target.bxm = bxm;
 		target.bxn = bxn;

@@ -727,7 +727,7 @@ public sealed class ReminderDialog: BaseForm
             if( weekdayListBox.GetItemChecked( 5 ) ) { target.Days |= (1 << 5); }
             if( weekdayListBox.GetItemChecked( 6 ) ) { target.Days |= (1 << 6); }
         }
-        target.bxk = timePicker.Value.Hour;
+        target.Hour = timePicker.Value.Hour;
         target.bxl = timePicker.Value.Minute;
         target.bxm = repeatComboBox.GetSelectedNumber( 0 );
         target.bxn = intervalComboBox.GetSelectedNumber( 300 );

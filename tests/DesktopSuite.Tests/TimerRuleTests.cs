@@ -12,7 +12,7 @@ public class TimerRuleTests
 		ListEntry entry = new ListEntry();
 		entry.DateMode = kind;
 		entry.Days = day;
-		entry.bxk = at.Hour;
+		entry.Hour = at.Hour;
 		entry.bxl = at.Minute;
 		entry.bxm = 2;
 		entry.bxn = 60;
