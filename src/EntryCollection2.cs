@@ -12,7 +12,7 @@ public sealed class EntryCollection2 : List<ListEntry>
 		{
 			DateTime day = entry.DateMode == 1 ? new DateTime(now.Year, 1, 1).AddDays(entry.Days - 1) : now.Date;
 			bool onDay = entry.DateMode == 1 || (entry.Days & (1 << (((int)now.DayOfWeek + 6) % 7))) != 0;
-			DateTime due = day.AddHours(entry.Hour).AddMinutes(entry.bxl);
+			DateTime due = day.AddHours(entry.Hour).AddMinutes(entry.Minute);
 			if (entry.CheckState == 2 || !onDay || due.Ticks <= since || due > now)
 			{
 				continue;

@@ -9,7 +9,7 @@ public sealed class ListEntry
 	public int DateMode = 1;							// 1 = on a date, 2 = on weekdays
 	public int Days = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
 	public int Hour = DateTime.Now.Hour;
-	public int bxl = DateTime.Now.Minute;
+	public int Minute = DateTime.Now.Minute;
 	public int bxm;								// repeats after the first time
 	public int bxn = 300;						// seconds between the repeats
 	public int CheckState = 1;					// 1 = on, 2 = off
@@ -22,7 +22,7 @@ public sealed class ListEntry
 		{
 			day = new DateTime(day.Year, 1, 1).AddDays(Math.Max(0, Days - 1));
 		}
-		return time ? day.AddHours(Hour).AddMinutes(bxl) : day;
+		return time ? day.AddHours(Hour).AddMinutes(Minute) : day;
 	}
 
 	public void bxo(ListEntry target)
@@ -31,7 +31,7 @@ public sealed class ListEntry
 		target.DateMode = DateMode;
 		target.Days = Days;
 		target.Hour = Hour;
-		target.bxl = bxl;
+		target.Minute = Minute;
 		target.bxm = bxm;
 		target.bxn = bxn;
 		target.CheckState = CheckState;

@@ -728,7 +728,7 @@ public sealed class ReminderDialog: BaseForm
             if( weekdayListBox.GetItemChecked( 6 ) ) { target.Days |= (1 << 6); }
         }
         target.Hour = timePicker.Value.Hour;
-        target.bxl = timePicker.Value.Minute;
+        target.Minute = timePicker.Value.Minute;
         target.bxm = repeatComboBox.GetSelectedNumber( 0 );
         target.bxn = intervalComboBox.GetSelectedNumber( 300 );
         if( target.DueAction.GetKind() == 1 )

@@ -13,7 +13,7 @@ public class TimerRuleTests
 		entry.DateMode = kind;
 		entry.Days = day;
 		entry.Hour = at.Hour;
-		entry.bxl = at.Minute;
+		entry.Minute = at.Minute;
 		entry.bxm = 2;
 		entry.bxn = 60;
 		entry.DueAction = action;
