@@ -10,7 +10,7 @@ public sealed class ListEntry
 	public int Days = DateTime.Today.DayOfYear;	// the day of the year, or the weekdays (bit 0 = Monday)
 	public int Hour = DateTime.Now.Hour;
 	public int Minute = DateTime.Now.Minute;
-	public int bxm;								// repeats after the first time
+	public int RepeatCount;								// repeats after the first time
 	public int bxn = 300;						// seconds between the repeats
 	public int CheckState = 1;					// 1 = on, 2 = off
 
@@ -32,7 +32,7 @@ public sealed class ListEntry
 		target.Days = Days;
 		target.Hour = Hour;
 		target.Minute = Minute;
-		target.bxm = bxm;
+		target.RepeatCount = RepeatCount;
 		target.bxn = bxn;
 		target.CheckState = CheckState;
 		target.DueAction = (Section)Activator.CreateInstance(DueAction.GetType());

@@ -701,7 +701,7 @@ public sealed class ReminderDialog: BaseForm
             weekdayListBox.SetItemChecked( 6, ((entry.Days & (1 << 6)) > 0) );
         }
         timePicker.Value = entry.bxo( false, true );
-        repeatComboBox.SelectByNumber( entry.bxm, 0 );
+        repeatComboBox.SelectByNumber( entry.RepeatCount, 0 );
         intervalComboBox.SelectByNumber( (int)Math.Ceiling( (double)entry.bxn ), 0 );
         OnRepeatChanged( this, null );
         kindComboBox.SelectByNumber( entry.DueAction.GetKind(), 0 );
@@ -729,7 +729,7 @@ public sealed class ReminderDialog: BaseForm
         }
         target.Hour = timePicker.Value.Hour;
         target.Minute = timePicker.Value.Minute;
-        target.bxm = repeatComboBox.GetSelectedNumber( 0 );
+        target.RepeatCount = repeatComboBox.GetSelectedNumber( 0 );
         target.bxn = intervalComboBox.GetSelectedNumber( 300 );
         if( target.DueAction.GetKind() == 1 )
         {

@@ -14,7 +14,7 @@ public class TimerRuleTests
 		entry.Days = day;
 		entry.Hour = at.Hour;
 		entry.Minute = at.Minute;
-		entry.bxm = 2;
+		entry.RepeatCount = 2;
 		entry.bxn = 60;
 		entry.DueAction = action;
 		return entry;
@@ -50,7 +50,7 @@ public class TimerRuleTests
 		DateTime now = DateTime.Now;
 		ListEntry entry = Entry(1, now.DayOfYear, now, new TextSection());
 		entry.Message = "Stretch";
-		entry.bxm = 1;
+		entry.RepeatCount = 1;
 		entry.bxn = 1;
 		EntryCollection2 cache = new EntryCollection2();
 		cache.Add(entry);
