@@ -18,7 +18,7 @@ public sealed class EntryCollection2 : List<ListEntry>
 				continue;
 			}
 			TimestampList times = new TimestampList(since);
-			times.AddSeries(due, entry.RepeatCount, entry.bxn);
+			times.AddSeries(due, entry.RepeatCount, entry.RepeatInterval);
 			entry.DueAction.Initialize(entry, times, false);
 		}
 	}

@@ -11,7 +11,7 @@ public sealed class ListEntry
 	public int Hour = DateTime.Now.Hour;
 	public int Minute = DateTime.Now.Minute;
 	public int RepeatCount;								// repeats after the first time
-	public int bxn = 300;						// seconds between the repeats
+	public int RepeatInterval = 300;						// seconds between the repeats
 	public int CheckState = 1;					// 1 = on, 2 = off
 
 	// The due day (today for weekday reminders) and/or the due time of today.
@@ -33,7 +33,7 @@ public sealed class ListEntry
 		target.Hour = Hour;
 		target.Minute = Minute;
 		target.RepeatCount = RepeatCount;
-		target.bxn = bxn;
+		target.RepeatInterval = RepeatInterval;
 		target.CheckState = CheckState;
 		target.DueAction = (Section)Activator.CreateInstance(DueAction.GetType());
 		DueAction.SerializeInto(target.DueAction);

@@ -702,7 +702,7 @@ public sealed class ReminderDialog: BaseForm
         }
         timePicker.Value = entry.bxo( false, true );
         repeatComboBox.SelectByNumber( entry.RepeatCount, 0 );
-        intervalComboBox.SelectByNumber( (int)Math.Ceiling( (double)entry.bxn ), 0 );
+        intervalComboBox.SelectByNumber( (int)Math.Ceiling( (double)entry.RepeatInterval ), 0 );
         OnRepeatChanged( this, null );
         kindComboBox.SelectByNumber( entry.DueAction.GetKind(), 0 );
         OnKindChanged( this, null );
@@ -730,7 +730,7 @@ public sealed class ReminderDialog: BaseForm
         target.Hour = timePicker.Value.Hour;
         target.Minute = timePicker.Value.Minute;
         target.RepeatCount = repeatComboBox.GetSelectedNumber( 0 );
-        target.bxn = intervalComboBox.GetSelectedNumber( 300 );
+        target.RepeatInterval = intervalComboBox.GetSelectedNumber( 300 );
         if( target.DueAction.GetKind() == 1 )
         {
             dailyRulePanel.ApplyRule( target.DueAction as DailyRule );

@@ -264,7 +264,7 @@ public class TimerJobTests
 			ListEntry entry = dialog.GetSettings();
 			Assert.Equal(DialogResult.OK, dialog.DialogResult);
 			Assert.Equal("Call home", entry.Message);
-			Assert.Equal(new[] { 2, 1 | 64, 7, 45, 2, 600 }, new[] { entry.DateMode, entry.Days, entry.Hour, entry.Minute, entry.RepeatCount, entry.bxn });
+			Assert.Equal(new[] { 2, 1 | 64, 7, 45, 2, 600 }, new[] { entry.DateMode, entry.Days, entry.Hour, entry.Minute, entry.RepeatCount, entry.RepeatInterval });
 			Assert.IsType<ColorSettings>(entry.DueAction);
 		}
 	}

@@ -15,7 +15,7 @@ public class TimerRuleTests
 		entry.Hour = at.Hour;
 		entry.Minute = at.Minute;
 		entry.RepeatCount = 2;
-		entry.bxn = 60;
+		entry.RepeatInterval = 60;
 		entry.DueAction = action;
 		return entry;
 	}
@@ -51,7 +51,7 @@ public class TimerRuleTests
 		ListEntry entry = Entry(1, now.DayOfYear, now, new TextSection());
 		entry.Message = "Stretch";
 		entry.RepeatCount = 1;
-		entry.bxn = 1;
+		entry.RepeatInterval = 1;
 		EntryCollection2 cache = new EntryCollection2();
 		cache.Add(entry);
 		cache.Update(now, now.Date.AddHours(now.Hour).AddMinutes(now.Minute).Ticks - 1);
