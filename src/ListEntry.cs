@@ -15,7 +15,7 @@ public sealed class ListEntry
 	public int CheckState = 1;					// 1 = on, 2 = off
 
 	// The due day (today for weekday reminders) and/or the due time of today.
-	public DateTime bxo(bool date, bool time)
+	public DateTime GetDateTime(bool date, bool time)
 	{
 		DateTime day = DateTime.Today;
 		if (date && DateMode == 1)

@@ -688,7 +688,7 @@ public sealed class ReminderDialog: BaseForm
         OnDateModeChanged( this, null );
         if( entry.DateMode == 1 )
         {
-            datePicker.Value = entry.bxo( true, false );
+            datePicker.Value = entry.GetDateTime( true, false );
         }
         else
         {
@@ -700,7 +700,7 @@ public sealed class ReminderDialog: BaseForm
             weekdayListBox.SetItemChecked( 5, ((entry.Days & (1 << 5)) > 0) );
             weekdayListBox.SetItemChecked( 6, ((entry.Days & (1 << 6)) > 0) );
         }
-        timePicker.Value = entry.bxo( false, true );
+        timePicker.Value = entry.GetDateTime( false, true );
         repeatComboBox.SelectByNumber( entry.RepeatCount, 0 );
         intervalComboBox.SelectByNumber( (int)Math.Ceiling( (double)entry.RepeatInterval ), 0 );
         OnRepeatChanged( this, null );

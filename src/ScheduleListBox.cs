@@ -386,13 +386,13 @@ public class ScheduleListBox : ListBox
 		// Date info
 		if(a_ent.DateMode == 1)
 		{
-			DateTime dtt = a_ent.bxo(true, true);
+			DateTime dtt = a_ent.GetDateTime(true, true);
 			strL = dtt.ToString(m_strTimeFormat);
 			strR = dtt.ToString(m_strDateFormat);
 		}
 		else
 		{
-			DateTime dtt = a_ent.bxo(false, true);
+			DateTime dtt = a_ent.GetDateTime(false, true);
 			strL = dtt.ToString(m_strTimeFormat);
 			string strDays = string.Empty;
 			
