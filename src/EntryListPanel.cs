@@ -173,13 +173,13 @@ public sealed class EntryListPanel : DocumentViewBase
     {
       if (sender is ListEntry)
       {
-        ((ListEntry)sender).bxo(entry);
+        ((ListEntry)sender).CopyTo(entry);
       }
     }
     this.entryDialog.SetSettings(entry);
     if (this.entryDialog.ShowDialog() != DialogResult.OK)
       return;
-    this.entryDialog.GetSettings().bxo(entry);
+    this.entryDialog.GetSettings().CopyTo(entry);
     this.Session.Options.DailyDates = this.entryDialog.GetDailyDates();
     this.Session.Options.ListItems = this.entryDialog.GetListItems();
     Session.Cache.Add(entry);
@@ -205,7 +205,7 @@ public sealed class EntryListPanel : DocumentViewBase
     this.entryDialog.SetSettings(entry);
     if (this.entryDialog.ShowDialog() != DialogResult.OK)
       return;
-    this.entryDialog.GetSettings().bxo(entry);
+    this.entryDialog.GetSettings().CopyTo(entry);
     this.Session.Options.DailyDates = this.entryDialog.GetDailyDates();
     this.Session.Options.ListItems = this.entryDialog.GetListItems();
     this.listBox.Invalidate();

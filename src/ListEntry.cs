@@ -25,7 +25,7 @@ public sealed class ListEntry
 		return time ? day.AddHours(Hour).AddMinutes(Minute) : day;
 	}
 
-	public void bxo(ListEntry target)
+	public void CopyTo(ListEntry target)
 	{
 		target.Message = Message;
 		target.DateMode = DateMode;

@@ -361,7 +361,7 @@ public sealed class ReminderDialog: BaseForm
     ///
     public void SetSettings( ListEntry source )
     {
-        source.bxo( entry );
+        source.CopyTo( entry );
         LoadEntry();
     }
 
