@@ -544,7 +544,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		{
 			return;
 		}
-		if (!GetHostContext().evaluator.Block.Panels.HasKey(saveDialog.FileName))
+		if (!GetHostContext().evaluator.Block.Panels.SaveSection(saveDialog.FileName))
 		{
 			string caption = vo(StringTable.bdq(-300776452), StringTable.bdq(-300776957));
 			string message = vo(StringTable.bdq(-300776929), StringTable.bdq(-300776899));

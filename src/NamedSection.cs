@@ -25,7 +25,7 @@ public class NamedSection : SerializableSection
         return this.Label;
     }
 
-    public bool HasKey(string path)
+    public bool SaveSection(string path)
     {
         return base.WriteToFile(path, this.sectionName);
     }

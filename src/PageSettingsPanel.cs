@@ -259,7 +259,7 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
 		// Update scheme from form
 		file.ReadFrom(AppState.Options);
 
-        if (!file.HasKey(saveFileDialog.FileName))
+        if (!file.SaveSection(saveFileDialog.FileName))
         {
             string Caption = localize(StringTable.Get(-300776452), StringTable.Get(-300776957));
             string text = localize(StringTable.Get(-300776929), StringTable.Get(-300776899));

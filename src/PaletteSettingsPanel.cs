@@ -1139,7 +1139,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 			return;
 		}
 		buttonTheme.CopyFrom(this.GetHost().evaluator.Block.Layout);
-		if (!buttonTheme.HasKey(this.saveDialog.FileName))
+		if (!buttonTheme.SaveSection(this.saveDialog.FileName))
 		{
 			string caption = this.vo("Save Settings Error", "Cannot Save Settings");
 			string text = this.vo("A problem occurred trying to save:\r\n", "\r\nPlease ensure that you have the proper permissions to save to this directory.");

@@ -523,7 +523,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
         if (DialogResult.OK != saveProfileDialog.ShowDialog())
             return;
 
-        if (!GetAppShell().Settings.View.Layout.HasKey(saveProfileDialog.FileName))
+        if (!GetAppShell().Settings.View.Layout.SaveSection(saveProfileDialog.FileName))
         {
             string caption = GetText(StringTable.Get(-300776452), StringTable.Get(-300776957));
             string message = GetText(StringTable.Get(-300776929), StringTable.Get(-300776899));

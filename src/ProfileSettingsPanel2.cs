@@ -1233,7 +1233,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 
 		if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 		{
-			if (!settings.Display.Theme.HasKey(saveFileDialog1.FileName))
+			if (!settings.Display.Theme.SaveSection(saveFileDialog1.FileName))
 			{
 				String sTitle = LV(StringTable.Get(-300776452), StringTable.Get(-300776957));
 				String sMessage = LV(StringTable.Get(-300776929), StringTable.Get(-300776899));

@@ -1205,7 +1205,7 @@ public sealed class SettingsPanel : BufferedNotifier
             return;
         }
 
-        if (!GetHost().Workspace.Layout.Titles.HasKey(saveConfigDialog.FileName))
+        if (!GetHost().Workspace.Layout.Titles.SaveSection(saveConfigDialog.FileName))
         {
             string caption = GetMessage("FCTB_ConfDiag", "FCTB_SaveErrTitle");
             string message = GetMessage("FCTB_SaveErrMsg", "FCTB_SaveErrInfo");

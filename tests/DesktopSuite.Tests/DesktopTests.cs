@@ -339,7 +339,7 @@ public class DesktopTests
 		ButtonTheme preset = new ButtonTheme();
 		preset.NormalStyle.CornerRadius = 3;
 		Directory.CreateDirectory(ws.Compiler.GetSettingsFolder());
-		Assert.True(preset.HasKey(Path.Combine(ws.Compiler.GetSettingsFolder(), "round" + preset.TypeKey())));
+		Assert.True(preset.SaveSection(Path.Combine(ws.Compiler.GetSettingsFolder(), "round" + preset.TypeKey())));
 		page.OnDeactivated();
 		ComboBox presets = Field<ComboBox>(page, "cmbPreset");
 		Assert.Equal("round", presets.Items[1].ToString());

@@ -399,7 +399,7 @@ public class PlayerTests
 		Assert.Equal(7d, context.Options.profiles.primarySection.details.primaryStyle.GetWeight());
 		ProfileFile scheme = new ProfileFile();
 		scheme.ReadFrom(context.Options);
-		Assert.True(scheme.HasKey(Path.Combine(context.Folders.GetSettingsPath(), "Seven" + scheme.TypeKey())));
+		Assert.True(scheme.SaveSection(Path.Combine(context.Folders.GetSettingsPath(), "Seven" + scheme.TypeKey())));
 		weight.Value = 3;
 		panel.ResetToDefaults();
 		ComboBox schemes = Find<ComboBox>(panel, "schemeComboBox");

@@ -55,7 +55,7 @@ public class SettingsFileTests
 		GridLayout layout = new GridLayout();
 		layout.Columns = 5;
 		string path = TempFile(string.Empty);
-		Assert.True(layout.HasKey(path));
+		Assert.True(layout.SaveSection(path));
 		File.WriteAllText(path, Declaration + File.ReadAllText(path));
 		GridLayout loadedLayout = new GridLayout();
 		Assert.True(loadedLayout.LoadSection(path));
