@@ -69,7 +69,7 @@ public static class MciInterop
 	}
 
 	[StructLayout(LayoutKind.Sequential)]
-	public struct MixerControlArgs
+	public struct MIXERLINECONTROLS
 	{
 		public int cbStruct;
 		public int dwLineID;
@@ -132,7 +132,7 @@ public static class MciInterop
 	public static extern int mixerGetLineInfo(int handle, ref MixerDetailsArgs line, int flags);
 
 	[DllImport("winmm.dll")]
-	public static extern int mixerGetLineControls(int handle, ref MixerControlArgs controls, int flags);
+	public static extern int mixerGetLineControls(int handle, ref MIXERLINECONTROLS controls, int flags);
 
 	[DllImport("winmm.dll")]
 	public static extern int mixerGetControlDetails(int handle, ref MIXERCONTROLDETAILS details, int flags);

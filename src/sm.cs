@@ -459,8 +459,8 @@ public sealed class MixerVolume
    private static bool
    GetControl(int h, int lctype, int ctype, out MciInterop.MIXERCONTROL control, out int value)
    {
-      MciInterop.MixerControlArgs mcs;
-      mcs = new MciInterop.MixerControlArgs();
+      MciInterop.MIXERLINECONTROLS mcs;
+      mcs = new MciInterop.MIXERLINECONTROLS();
       MciInterop.MixerDetailsArgs ml;
       ml = new MciInterop.MixerDetailsArgs();
       MciInterop.MIXERCONTROLDETAILS mcd;
