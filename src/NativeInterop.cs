@@ -80,7 +80,7 @@ public static class MciInterop
 	}
 
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
-	public struct MixerDetailsArgs
+	public struct MIXERLINE
 	{
 		public int cbStruct;
 		public int dwDestination;
@@ -129,7 +129,7 @@ public static class MciInterop
 	public static extern int mixerClose(int handle);
 
 	[DllImport("winmm.dll")]
-	public static extern int mixerGetLineInfo(int handle, ref MixerDetailsArgs line, int flags);
+	public static extern int mixerGetLineInfo(int handle, ref MIXERLINE line, int flags);
 
 	[DllImport("winmm.dll")]
 	public static extern int mixerGetLineControls(int handle, ref MIXERLINECONTROLS controls, int flags);

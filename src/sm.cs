@@ -461,8 +461,8 @@ public sealed class MixerVolume
    {
       MciInterop.MIXERLINECONTROLS mcs;
       mcs = new MciInterop.MIXERLINECONTROLS();
-      MciInterop.MixerDetailsArgs ml;
-      ml = new MciInterop.MixerDetailsArgs();
+      MciInterop.MIXERLINE ml;
+      ml = new MciInterop.MIXERLINE();
       MciInterop.MIXERCONTROLDETAILS mcd;
       mcd = new MciInterop.MIXERCONTROLDETAILS();
       MciInterop.MIXERCONTROLDETAILS_UNSIGNED mcdus;
