@@ -152,7 +152,7 @@ public sealed class Workspace2 : AppContext2
 		{
 			c.LoadXml ( aChartToClone.ToXmlString() );
 			if( !insertTab )
-				c.Tiles.gtd();
+				c.Tiles.Clear();
 		}
 		Tabs.Add ( c );
 		View.eyx ( c );
