@@ -189,7 +189,7 @@ public sealed class Workspace2 : AppContext2
 				FileItem item = new FileItem();
 				if ( item.SetPath( file, true ) )
 				{
-					Tabs	[ aIndex ].Tiles.fck( item	);
+					Tabs	[ aIndex ].Tiles.Add( item	);
 					filesAdded++;
 				}
 			}
