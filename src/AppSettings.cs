@@ -24,7 +24,6 @@ public sealed class AppSettings : XmlConfigLoader
 	{
 		public int GetCount() { return Count; }
 		public FileItem GetItem(int index) { return this[index]; }
-		public void gtd() { Clear(); }
 
 		// The index of the item the key opens, -1 for none.
 		public int IndexOfKey(string key)
