@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Text;
 
 /// <summary>
-/// One desktop tab: its tiles (Options), their look and grid (Display), whether it is shown (IsEnabled), whether its
+/// One desktop tab: its tiles (Tiles), their look and grid (Display), whether it is shown (IsEnabled), whether its
 /// bubble can be moved (IsVisible) and where it stands (Minimum, Maximum: the anchor point as a share of the screen's
 /// working area; below -16000 means centred). Each tab is kept in its own file.
 /// </summary>
