@@ -5,7 +5,7 @@ using System.Text;
 
 /// <summary>
 /// One desktop tab: its tiles (Tiles), their look and grid (Display), whether it is shown (IsEnabled), whether its
-/// bubble can be moved (IsVisible) and where it stands (Minimum, Maximum: the anchor point as a share of the screen's
+/// bubble can be moved (IsMovable) and where it stands (RelativeX, RelativeY: the anchor point as a share of the screen's
 /// working area; below -16000 means centred). Each tab is kept in its own file.
 /// </summary>
 public sealed class AppSettings : XmlConfigLoader
