@@ -4,7 +4,7 @@ public sealed class ConfigXmlWriter : XmlConfigLoader
 {
 	public MainWindowSettings Block = new MainWindowSettings();
 
-	// The desktop hosts' names: Block is the Block (its Layout theme, its Panels grid); MoveDroppedFiles: files dropped from the Desktop
+	// Block: the window block (its Layout theme, its Panels grid); MoveDroppedFiles: files dropped from the Desktop
 	// are moved into the project; Files: the project's files.
 
 	public bool MoveDroppedFiles = true;

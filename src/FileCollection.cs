@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 
 /// <summary>
-/// One project file: where it came from (SourcePath), its name (Name ≡ FileName) in the project folder, and a description.
+/// One project file: where it came from (SourcePath), its name (Name) in the project folder, and a description.
 /// </summary>
 public sealed class FileDescriptor
 {

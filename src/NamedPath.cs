@@ -6,7 +6,7 @@ public sealed class NamedPath
 {
     public string DisplayName = string.Empty;
     public string FilePath = string.Empty;
-    // The preset panels know it as ProfileItem, its path as FilePath.
+    // The preset panels know it as ProfileItem.
     public NamedPath()
     {
     }
