@@ -91,20 +91,20 @@ public sealed class ColorPickerDialog : BaseForm
         // 
         this.btnCancel.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
         this.btnCancel.Location = new System.Drawing.Point(231, 182);
-        this.btnCancel.Name = StringTable.GetString(-300768294);
+        this.btnCancel.Name = StringTable.Get(-300768294);
         this.btnCancel.Size = new System.Drawing.Size(75, 23);
         this.btnCancel.TabIndex = 0;
-        this.btnCancel.Text = StringTable.GetString(-300768359);
+        this.btnCancel.Text = StringTable.Get(-300768359);
         this.btnCancel.UseVisualStyleBackColor = true;
         // 
         // btnOK
         // 
         this.btnOK.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
         this.btnOK.Location = new System.Drawing.Point(150, 182);
-        this.btnOK.Name = StringTable.GetString(-300768273);
+        this.btnOK.Name = StringTable.Get(-300768273);
         this.btnOK.Size = new System.Drawing.Size(75, 23);
         this.btnOK.TabIndex = 1;
-        this.btnOK.Text = StringTable.GetString(-300768389);
+        this.btnOK.Text = StringTable.Get(-300768389);
         this.btnOK.UseVisualStyleBackColor = true;
         // 
         // lblRed
@@ -112,10 +112,10 @@ public sealed class ColorPickerDialog : BaseForm
         this.lblRed.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
         this.lblRed.AutoSize = true;
         this.lblRed.Location = new System.Drawing.Point(235, 71);
-        this.lblRed.Name = StringTable.GetString(-300768260);
+        this.lblRed.Name = StringTable.Get(-300768260);
         this.lblRed.Size = new System.Drawing.Size(15, 13);
         this.lblRed.TabIndex = 2;
-        this.lblRed.Text = StringTable.GetString(-300768757);
+        this.lblRed.Text = StringTable.Get(-300768757);
         // 
         // nudRed
         // 
@@ -126,7 +126,7 @@ public sealed class ColorPickerDialog : BaseForm
         0,
         0,
         0});
-        this.nudRed.Name = StringTable.GetString(-300768765);
+        this.nudRed.Name = StringTable.Get(-300768765);
         this.nudRed.Size = new System.Drawing.Size(50, 20);
         this.nudRed.TabIndex = 4;
         this.nudRed.TextAlign = HorizontalAlignment.Right;
@@ -145,7 +145,7 @@ public sealed class ColorPickerDialog : BaseForm
         0,
         0,
         0});
-        this.nudGreen.Name = StringTable.GetString(-300768752);
+        this.nudGreen.Name = StringTable.Get(-300768752);
         this.nudGreen.Size = new System.Drawing.Size(50, 20);
         this.nudGreen.TabIndex = 6;
         this.nudGreen.TextAlign = HorizontalAlignment.Right;
@@ -160,10 +160,10 @@ public sealed class ColorPickerDialog : BaseForm
         this.lblGreen.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
         this.lblGreen.AutoSize = true;
         this.lblGreen.Location = new System.Drawing.Point(235, 95);
-        this.lblGreen.Name = StringTable.GetString(-300768735);
+        this.lblGreen.Name = StringTable.Get(-300768735);
         this.lblGreen.Size = new System.Drawing.Size(15, 13);
         this.lblGreen.TabIndex = 5;
-        this.lblGreen.Text = StringTable.GetString(-300768708);
+        this.lblGreen.Text = StringTable.Get(-300768708);
         // 
         // nudBlue
         // 
@@ -174,7 +174,7 @@ public sealed class ColorPickerDialog : BaseForm
         0,
         0,
         0});
-        this.nudBlue.Name = StringTable.GetString(-300768716);
+        this.nudBlue.Name = StringTable.Get(-300768716);
         this.nudBlue.Size = new System.Drawing.Size(50, 20);
         this.nudBlue.TabIndex = 8;
         this.nudBlue.TextAlign = HorizontalAlignment.Right;
@@ -189,10 +189,10 @@ public sealed class ColorPickerDialog : BaseForm
         this.lblBlue.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
         this.lblBlue.AutoSize = true;
         this.lblBlue.Location = new System.Drawing.Point(235, 119);
-        this.lblBlue.Name = StringTable.GetString(-300768699);
+        this.lblBlue.Name = StringTable.Get(-300768699);
         this.lblBlue.Size = new System.Drawing.Size(14, 13);
         this.lblBlue.TabIndex = 7;
-        this.lblBlue.Text = StringTable.GetString(-300768688);
+        this.lblBlue.Text = StringTable.Get(-300768688);
         // 
         // nudAlpha
         // 
@@ -203,7 +203,7 @@ public sealed class ColorPickerDialog : BaseForm
         0,
         0,
         0});
-        this.nudAlpha.Name = StringTable.GetString(-300768664);
+        this.nudAlpha.Name = StringTable.Get(-300768664);
         this.nudAlpha.Size = new System.Drawing.Size(50, 20);
         this.nudAlpha.TabIndex = 10;
         this.nudAlpha.TextAlign = HorizontalAlignment.Right;
@@ -218,17 +218,17 @@ public sealed class ColorPickerDialog : BaseForm
         this.lblAlpha.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
         this.lblAlpha.AutoSize = true;
         this.lblAlpha.Location = new System.Drawing.Point(235, 143);
-        this.lblAlpha.Name = StringTable.GetString(-300768647);
+        this.lblAlpha.Name = StringTable.Get(-300768647);
         this.lblAlpha.Size = new System.Drawing.Size(14, 13);
         this.lblAlpha.TabIndex = 9;
-        this.lblAlpha.Text = StringTable.GetString(-300768652);
+        this.lblAlpha.Text = StringTable.Get(-300768652);
         // 
         // lblSeparator
         // 
         this.lblSeparator.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right));
         this.lblSeparator.BorderStyle = BorderStyle.Fixed3D;
         this.lblSeparator.Location = new System.Drawing.Point(8, 171);
-        this.lblSeparator.Name = StringTable.GetString(-300768628);
+        this.lblSeparator.Name = StringTable.Get(-300768628);
         this.lblSeparator.Size = new System.Drawing.Size(298, 2);
         this.lblSeparator.TabIndex = 11;
         // 
@@ -237,7 +237,7 @@ public sealed class ColorPickerDialog : BaseForm
         this.oPreview.Anchor = ((AnchorStyles.Top | AnchorStyles.Right));
         this.oPreview.SetBorderStyle(Border3DStyle.SunkenOuter);
         this.oPreview.Location = new System.Drawing.Point(238, 8);
-        this.oPreview.Name = StringTable.GetString(-300768621);
+        this.oPreview.Name = StringTable.Get(-300768621);
         this.oPreview.SetFillColor(Color.Black);
         this.oPreview.Size = new System.Drawing.Size(68, 50);
         this.oPreview.TabIndex = 13;
@@ -251,7 +251,7 @@ public sealed class ColorPickerDialog : BaseForm
         this.tsTabs.Items.AddRange(new ToolStripItem[] {
         this.tsbSettings});
         this.tsTabs.Location = new System.Drawing.Point(8, 10);
-        this.tsTabs.Name = StringTable.GetString(-300768604);
+        this.tsTabs.Name = StringTable.Get(-300768604);
         this.tsTabs.Padding = new System.Windows.Forms.Padding(5, 1, 1, 1);
         this.tsTabs.RenderMode = ToolStripRenderMode.System;
         this.tsTabs.Size = new System.Drawing.Size(221, 27);
@@ -259,11 +259,11 @@ public sealed class ColorPickerDialog : BaseForm
         // 
         // tsbSettings
         // 
-        this.tsbSettings.Image = ((Image)(res.GetObject(StringTable.GetString(-300768592))));
+        this.tsbSettings.Image = ((Image)(res.GetObject(StringTable.Get(-300768592))));
         this.tsbSettings.ImageTransparentColor = Color.Magenta;
-        this.tsbSettings.Name = StringTable.GetString(-300768549);
+        this.tsbSettings.Name = StringTable.Get(-300768549);
         this.tsbSettings.Size = new System.Drawing.Size(75, 22);
-        this.tsbSettings.Text = StringTable.GetString(-300768532);
+        this.tsbSettings.Text = StringTable.Get(-300768532);
         // 
         // paContent
         // 
@@ -271,7 +271,7 @@ public sealed class ColorPickerDialog : BaseForm
         | AnchorStyles.Left)
         | AnchorStyles.Right));
         this.paContent.Location = new System.Drawing.Point(13, 46);
-        this.paContent.Name = StringTable.GetString(-300768515);
+        this.paContent.Name = StringTable.Get(-300768515);
         this.paContent.Size = new System.Drawing.Size(212, 115);
         this.paContent.TabIndex = 15;
         // 
@@ -297,11 +297,11 @@ public sealed class ColorPickerDialog : BaseForm
         this.FormBorderStyle = FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = StringTable.GetString(-300767999);
+        this.Name = StringTable.Get(-300767999);
         this.ShowIcon = false;
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterParent;
-        this.Text = StringTable.GetString(-300767984);
+        this.Text = StringTable.Get(-300767984);
         ((System.ComponentModel.ISupportInitialize)(this.nudRed)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.nudGreen)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.nudBlue)).EndInit();
@@ -352,24 +352,24 @@ public sealed class ColorPickerDialog : BaseForm
     {
         base.TranslateResource(xrm, p);
 
-        rgbPage.TranslateResource(xrm, p + StringTable.GetString(-300767963));
-        hslPage.TranslateResource(xrm, p + StringTable.GetString(-300767948));
-        hexPage.TranslateResource(xrm, p + StringTable.GetString(-300767907));
-        cmykPage.TranslateResource(xrm, p + StringTable.GetString(-300767893));
-        systemPage.TranslateResource(xrm, p + StringTable.GetString(-300767876));
-        listPage.TranslateResource(xrm, p + StringTable.GetString(-300767872));
+        rgbPage.TranslateResource(xrm, p + StringTable.Get(-300767963));
+        hslPage.TranslateResource(xrm, p + StringTable.Get(-300767948));
+        hexPage.TranslateResource(xrm, p + StringTable.Get(-300767907));
+        cmykPage.TranslateResource(xrm, p + StringTable.Get(-300767893));
+        systemPage.TranslateResource(xrm, p + StringTable.Get(-300767876));
+        listPage.TranslateResource(xrm, p + StringTable.Get(-300767872));
     }
     public override void Initialize()
     {
-        this.Text = TranslateText(StringTable.GetString(-300767855) , StringTable.GetString(-300767984));
-        this.tsbSettings.Text = TranslateText(StringTable.GetString(-300767827) , StringTable.GetString(-300768532));
-        this.tsbSettings.ToolTipText = TranslateText(StringTable.GetString(-300767818) , StringTable.GetString(-300767791));
-        this.btnOK.Text = TranslateText(StringTable.GetString(-300768245) , StringTable.GetString(-300768389));
-        this.btnCancel.Text = TranslateText(StringTable.GetString(-300768232) , StringTable.GetString(-300768359));
-        this.lblRed.Text = TranslateText(StringTable.GetString(-300768211) , StringTable.GetString(-300768757));
-        this.lblGreen.Text = TranslateText(StringTable.GetString(-300768198) , StringTable.GetString(-300768708));
-        this.lblBlue.Text = TranslateText(StringTable.GetString(-300768181) , StringTable.GetString(-300768688));
-        this.lblAlpha.Text = TranslateText(StringTable.GetString(-300768168) , StringTable.GetString(-300768652));
+        this.Text = TranslateText(StringTable.Get(-300767855) , StringTable.Get(-300767984));
+        this.tsbSettings.Text = TranslateText(StringTable.Get(-300767827) , StringTable.Get(-300768532));
+        this.tsbSettings.ToolTipText = TranslateText(StringTable.Get(-300767818) , StringTable.Get(-300767791));
+        this.btnOK.Text = TranslateText(StringTable.Get(-300768245) , StringTable.Get(-300768389));
+        this.btnCancel.Text = TranslateText(StringTable.Get(-300768232) , StringTable.Get(-300768359));
+        this.lblRed.Text = TranslateText(StringTable.Get(-300768211) , StringTable.Get(-300768757));
+        this.lblGreen.Text = TranslateText(StringTable.Get(-300768198) , StringTable.Get(-300768708));
+        this.lblBlue.Text = TranslateText(StringTable.Get(-300768181) , StringTable.Get(-300768688));
+        this.lblAlpha.Text = TranslateText(StringTable.Get(-300768168) , StringTable.Get(-300768652));
 
         foreach (ToolStripItem oItem in tsbSettings.DropDownItems)
         {

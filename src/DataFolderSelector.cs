@@ -15,7 +15,7 @@ public sealed class DataFolderSelector : XmlConfigLoader
     public bool Load()
     {
         this.defaultPath = this.FindDefaultPath();
-        return this.LoadFile(Application.ExecutablePath + StringTable.GetString(-300754740));
+        return this.LoadFile(Application.ExecutablePath + StringTable.Get(-300754740));
     }
 
     public string GetPath()
@@ -58,20 +58,20 @@ public sealed class DataFolderSelector : XmlConfigLoader
 
     protected bool Save()
     {
-        return this.SaveToFile(Application.ExecutablePath + StringTable.GetString(-300754740));
+        return this.SaveToFile(Application.ExecutablePath + StringTable.Get(-300754740));
     }
 
     protected override bool WriteSection(ConfigReader reader)
     {
-        this.selectedPath = reader.GetValue(StringTable.GetString(-300754723), string.Empty);
+        this.selectedPath = reader.GetValue(StringTable.Get(-300754723), string.Empty);
         return true;
     }
 
     protected override bool WriteText(StringBuilder builder)
     {
-        builder.AppendLine(StringTable.GetString(-300769621));
-        builder.AppendLine(XmlHelper.WrapElement(StringTable.GetString(-300754718), this.selectedPath));
-        builder.AppendLine(StringTable.GetString(-300769582));
+        builder.AppendLine(StringTable.Get(-300769621));
+        builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300754718), this.selectedPath));
+        builder.AppendLine(StringTable.Get(-300769582));
         return true;
     }
 
@@ -86,15 +86,15 @@ public sealed class DataFolderSelector : XmlConfigLoader
         {
             candidates = new List<string>();
             candidates.Add(Application.StartupPath);
-            candidates.Add(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringTable.GetString(-300754701));
-            candidates.Add(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + StringTable.GetString(-300754701));
+            candidates.Add(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringTable.Get(-300754701));
+            candidates.Add(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + StringTable.Get(-300754701));
             largestPath = string.Empty;
             lastFoundPath = string.Empty;
             largestLength = 0L;
             foreach (string candidate in candidates)
             {
-                folder = candidate + StringTable.GetString(-300754151);
-                file = folder + StringTable.GetString(-300754134);
+                folder = candidate + StringTable.Get(-300754151);
+                file = folder + StringTable.Get(-300754134);
                 try
                 {
                     length = 0L;

@@ -164,55 +164,55 @@ public class DisplayOptions : SerializableSection
 
     public override bool ReadFrom(ConfigReader reader, string prefix)
     {
-        this.SetIndex(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.GetString(-300797825), string.Empty), 1));
-        this.SetWeight(ValueConverter.ParseDouble(reader.GetValue(prefix + StringTable.GetString(-300797810), string.Empty), 0.1));
-        this.showLabels = ValueConverter.ParseBool(reader.GetValue(prefix + StringTable.GetString(-300797808), string.Empty), false);
-        this.caption = reader.GetValue(prefix + StringTable.GetString(-300797788), string.Empty);
-        this.scale = ValueConverter.ParseDouble(reader.GetValue(prefix + StringTable.GetString(-300797769), string.Empty), 1d);
-        this.SetStyle(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.GetString(-300797735), string.Empty), 11));
-        this.SetBackColor(ValueConverter.ParseColor(reader.GetValue(prefix + StringTable.GetString(-300797719), string.Empty), Color.FromArgb(128, 0, 0, 0)));
-        this.SetForeColor(ValueConverter.ParseColor(reader.GetValue(prefix + StringTable.GetString(-300797701), string.Empty), Color.FromArgb(225, 0, 0, 0)));
-        this.SetAngle(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.GetString(-300797171), string.Empty), 0));
-        this.SetOpacity(ValueConverter.ParseDouble(reader.GetValue(prefix + StringTable.GetString(-300797153), string.Empty), 1d));
-        this.SetHighlightColor(ValueConverter.ParseColor(reader.GetValue(prefix + StringTable.GetString(-300797151), string.Empty), Color.FromArgb(0, 0, 0)));
-        this.SetFontName(reader.GetValue(prefix + StringTable.GetString(-300797134), StringTable.GetString(-300756009)));
-        this.SetFontSize(ValueConverter.ParseDouble(reader.GetValue(prefix + StringTable.GetString(-300797118), string.Empty), 8d));
-        this.SetFontStyle(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.GetString(-300797102), string.Empty), 0));
-        this.SetLineWidth(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.GetString(-300797083), string.Empty), 32));
-        this.lineColor = ValueConverter.ParseColor(reader.GetValue(prefix + StringTable.GetString(-300797068), string.Empty), Color.Black);
+        this.SetIndex(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.Get(-300797825), string.Empty), 1));
+        this.SetWeight(ValueConverter.ParseDouble(reader.GetValue(prefix + StringTable.Get(-300797810), string.Empty), 0.1));
+        this.showLabels = ValueConverter.ParseBool(reader.GetValue(prefix + StringTable.Get(-300797808), string.Empty), false);
+        this.caption = reader.GetValue(prefix + StringTable.Get(-300797788), string.Empty);
+        this.scale = ValueConverter.ParseDouble(reader.GetValue(prefix + StringTable.Get(-300797769), string.Empty), 1d);
+        this.SetStyle(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.Get(-300797735), string.Empty), 11));
+        this.SetBackColor(ValueConverter.ParseColor(reader.GetValue(prefix + StringTable.Get(-300797719), string.Empty), Color.FromArgb(128, 0, 0, 0)));
+        this.SetForeColor(ValueConverter.ParseColor(reader.GetValue(prefix + StringTable.Get(-300797701), string.Empty), Color.FromArgb(225, 0, 0, 0)));
+        this.SetAngle(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.Get(-300797171), string.Empty), 0));
+        this.SetOpacity(ValueConverter.ParseDouble(reader.GetValue(prefix + StringTable.Get(-300797153), string.Empty), 1d));
+        this.SetHighlightColor(ValueConverter.ParseColor(reader.GetValue(prefix + StringTable.Get(-300797151), string.Empty), Color.FromArgb(0, 0, 0)));
+        this.SetFontName(reader.GetValue(prefix + StringTable.Get(-300797134), StringTable.Get(-300756009)));
+        this.SetFontSize(ValueConverter.ParseDouble(reader.GetValue(prefix + StringTable.Get(-300797118), string.Empty), 8d));
+        this.SetFontStyle(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.Get(-300797102), string.Empty), 0));
+        this.SetLineWidth(ValueConverter.ParseInt(reader.GetValue(prefix + StringTable.Get(-300797083), string.Empty), 32));
+        this.lineColor = ValueConverter.ParseColor(reader.GetValue(prefix + StringTable.Get(-300797068), string.Empty), Color.Black);
         return true;
     }
 
     public override bool WriteTo(StringBuilder builder)
     {
-        builder.AppendLine(StringTable.GetString(-300756064));
-        builder.AppendLine(XmlHelper.WrapInt(StringTable.GetString(-300751844), this.GetIndex()));
-        builder.AppendLine(XmlHelper.WrapDouble(StringTable.GetString(-300748965), this.GetWeight()));
-        builder.AppendLine(StringTable.GetString(-300756034));
-        builder.AppendLine(StringTable.GetString(-300802306));
-        builder.AppendLine(XmlHelper.WrapBool(StringTable.GetString(-300765872), this.showLabels));
-        builder.AppendLine(XmlHelper.WrapElement(StringTable.GetString(-300764163), this.caption));
-        builder.AppendLine(XmlHelper.WrapDouble(StringTable.GetString(-300797049), this.scale));
-        builder.AppendLine(StringTable.GetString(-300801780));
-        builder.AppendLine(StringTable.GetString(-300802399));
-        builder.AppendLine(XmlHelper.WrapBool(StringTable.GetString(-300765872), this.IsVisible()));
-        builder.AppendLine(XmlHelper.WrapInt(StringTable.GetString(-300751844), this.GetStyle()));
-        builder.AppendLine(XmlHelper.WrapColor(StringTable.GetString(-300797037), this.GetBackColor()));
-        builder.AppendLine(XmlHelper.WrapColor(StringTable.GetString(-300797010), this.GetForeColor()));
-        builder.AppendLine(StringTable.GetString(-300802336));
-        builder.AppendLine(StringTable.GetString(-300796995));
-        builder.AppendLine(XmlHelper.WrapBool(StringTable.GetString(-300765872), this.HasLimit()));
-        builder.AppendLine(XmlHelper.WrapInt(StringTable.GetString(-300751844), this.GetAngle()));
-        builder.AppendLine(XmlHelper.WrapDouble(StringTable.GetString(-300776260), this.GetOpacity()));
-        builder.AppendLine(XmlHelper.WrapColor(StringTable.GetString(-300765210), this.GetHighlightColor()));
-        builder.AppendLine(StringTable.GetString(-300796982));
-        builder.AppendLine(StringTable.GetString(-300796966));
-        builder.AppendLine(XmlHelper.WrapElement(StringTable.GetString(-300767295), this.GetFontName()));
-        builder.AppendLine(XmlHelper.WrapDouble(StringTable.GetString(-300776260), this.GetFontSize()));
-        builder.AppendLine(XmlHelper.WrapInt(StringTable.GetString(-300796951), this.GetFontStyle()));
-        builder.AppendLine(XmlHelper.WrapInt(StringTable.GetString(-300796955), this.GetLineWidth()));
-        builder.AppendLine(XmlHelper.WrapColor(StringTable.GetString(-300765210), this.lineColor));
-        builder.AppendLine(StringTable.GetString(-300796943));
+        builder.AppendLine(StringTable.Get(-300756064));
+        builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), this.GetIndex()));
+        builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300748965), this.GetWeight()));
+        builder.AppendLine(StringTable.Get(-300756034));
+        builder.AppendLine(StringTable.Get(-300802306));
+        builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), this.showLabels));
+        builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300764163), this.caption));
+        builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300797049), this.scale));
+        builder.AppendLine(StringTable.Get(-300801780));
+        builder.AppendLine(StringTable.Get(-300802399));
+        builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), this.IsVisible()));
+        builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), this.GetStyle()));
+        builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300797037), this.GetBackColor()));
+        builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300797010), this.GetForeColor()));
+        builder.AppendLine(StringTable.Get(-300802336));
+        builder.AppendLine(StringTable.Get(-300796995));
+        builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), this.HasLimit()));
+        builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), this.GetAngle()));
+        builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776260), this.GetOpacity()));
+        builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300765210), this.GetHighlightColor()));
+        builder.AppendLine(StringTable.Get(-300796982));
+        builder.AppendLine(StringTable.Get(-300796966));
+        builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300767295), this.GetFontName()));
+        builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776260), this.GetFontSize()));
+        builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300796951), this.GetFontStyle()));
+        builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300796955), this.GetLineWidth()));
+        builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300765210), this.lineColor));
+        builder.AppendLine(StringTable.Get(-300796943));
         return true;
     }
 

@@ -13,7 +13,7 @@ public sealed class HexColorInput : ColoredLabelBase
 
     public HexColorInput()
     {
-        this.labelText = StringTable.GetString(-300765528);
+        this.labelText = StringTable.Get(-300765528);
         this.isActive = false;
         this.InitializeComponent();
         this.hexTextBox.TextChanged += this.OnHexTextChanged;
@@ -31,26 +31,26 @@ public sealed class HexColorInput : ColoredLabelBase
         this.captionLabel.AutoSize = true;
         this.captionLabel.Location = new Point(0, 3);
         this.captionLabel.Margin = new Padding(0, 0, 13, 0);
-        this.captionLabel.Name = StringTable.GetString(-300765207);
+        this.captionLabel.Name = StringTable.Get(-300765207);
         this.captionLabel.Size = new Size(31, 13);
         this.captionLabel.TabIndex = 0;
-        this.captionLabel.Text = StringTable.GetString(-300765210);
+        this.captionLabel.Text = StringTable.Get(-300765210);
         this.hexTextBox.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
         this.hexTextBox.Location = new Point(47, 0);
         this.hexTextBox.Margin = new Padding(3, 0, 0, 0);
-        this.hexTextBox.Name = StringTable.GetString(-300765198);
+        this.hexTextBox.Name = StringTable.Get(-300765198);
         this.hexTextBox.Size = new Size(221, 20);
         this.hexTextBox.TabIndex = 1;
-        this.hexTextBox.Text = StringTable.GetString(-300765691);
+        this.hexTextBox.Text = StringTable.Get(-300765691);
         this.hintLabel.Dock = DockStyle.Fill;
-        this.hintLabel.Font = new Font(StringTable.GetString(-300777138), 7.5f, FontStyle.Regular, GraphicsUnit.Point, 204);
+        this.hintLabel.Font = new Font(StringTable.Get(-300777138), 7.5f, FontStyle.Regular, GraphicsUnit.Point, 204);
         this.hintLabel.ForeColor = SystemColors.GrayText;
         this.hintLabel.Location = new Point(44, 23);
         this.hintLabel.Margin = new Padding(0, 3, 0, 0);
-        this.hintLabel.Name = StringTable.GetString(-300765680);
+        this.hintLabel.Name = StringTable.Get(-300765680);
         this.hintLabel.Size = new Size(224, 127);
         this.hintLabel.TabIndex = 2;
-        this.hintLabel.Text = StringTable.GetString(-300765663);
+        this.hintLabel.Text = StringTable.Get(-300765663);
         this.layoutPanel.ColumnCount = 2;
         this.layoutPanel.ColumnStyles.Add(new ColumnStyle());
         this.layoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
@@ -59,14 +59,14 @@ public sealed class HexColorInput : ColoredLabelBase
         this.layoutPanel.Controls.Add(this.hexTextBox, 1, 0);
         this.layoutPanel.Dock = DockStyle.Fill;
         this.layoutPanel.Location = new Point(0, 0);
-        this.layoutPanel.Name = StringTable.GetString(-300776680);
+        this.layoutPanel.Name = StringTable.Get(-300776680);
         this.layoutPanel.RowCount = 2;
         this.layoutPanel.RowStyles.Add(new RowStyle());
         this.layoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
         this.layoutPanel.Size = new Size(268, 150);
         this.layoutPanel.TabIndex = 3;
         base.Controls.Add(this.layoutPanel);
-        this.Name = StringTable.GetString(-300765543);
+        this.Name = StringTable.Get(-300765543);
         this.Size = new Size(268, 150);
         this.layoutPanel.ResumeLayout(false);
         this.layoutPanel.PerformLayout();
@@ -88,9 +88,9 @@ public sealed class HexColorInput : ColoredLabelBase
     public override void ApplyLocalization()
     {
         base.ApplyLocalization();
-        this.labelText = base.Localize(StringTable.GetString(-300767855), StringTable.GetString(-300765528));
-        this.captionLabel.Text = base.Localize(StringTable.GetString(-300765210), StringTable.GetString(-300765210));
-        this.hintLabel.Text = base.Localize(StringTable.GetString(-300765530), StringTable.GetString(-300765520));
+        this.labelText = base.Localize(StringTable.Get(-300767855), StringTable.Get(-300765528));
+        this.captionLabel.Text = base.Localize(StringTable.Get(-300765210), StringTable.Get(-300765210));
+        this.hintLabel.Text = base.Localize(StringTable.Get(-300765530), StringTable.Get(-300765520));
     }
 
     private void OnHexTextChanged(object sender, EventArgs args)
@@ -114,9 +114,9 @@ public sealed class HexColorInput : ColoredLabelBase
             }
             if (color.IsEmpty)
             {
-                if (!text.StartsWith(StringTable.GetString(-300764904)))
+                if (!text.StartsWith(StringTable.Get(-300764904)))
                 {
-                    text = StringTable.GetString(-300764904) + text;
+                    text = StringTable.Get(-300764904) + text;
                 }
                 try
                 {

@@ -104,15 +104,15 @@ public sealed class PageRenderer
 				string name = string.Empty;
 				if (string.IsNullOrEmpty(filePath))
 				{
-					name = StringTable.GetString(-300784065);
+					name = StringTable.Get(-300784065);
 				}
 				else
 				{
 					name = Path.GetFileNameWithoutExtension(filePath);
 				}
 				ApplyAlignment(format, entry);
-				text = text.Replace(StringTable.GetString(-300784051), name);
-				text = text.Replace(StringTable.GetString(-300784037), FormatDetector.FormatScale(scale));
+				text = text.Replace(StringTable.Get(-300784051), name);
+				text = text.Replace(StringTable.Get(-300784037), FormatDetector.FormatScale(scale));
 				TextImageRenderer.DrawContrastText(graphics, text, style.CreateFont(), style.lineColor, textArea, format);
 			}
 		}
@@ -127,7 +127,7 @@ public sealed class PageRenderer
 		format.LineAlignment = StringAlignment.Center;
 		format.Trimming = StringTrimming.EllipsisCharacter;
 		format.FormatFlags = StringFormatFlags.NoWrap;
-		string marker = StringTable.GetString(-300784022);
+		string marker = StringTable.Get(-300784022);
 		int gap = 2;
 		int index = value.IndexOf('\n');
 		if (index >= 0)
