@@ -111,31 +111,31 @@ public sealed class ChartSeries
 
 	public bool ekd(XmlNode node)
 	{
-		if (node == null || string.Compare(node.Name, StringTable.bdq(-300756076), true) != 0)
+		if (node == null || string.Compare(node.Name, StringTable.Get(-300756076), true) != 0)
 		{
 			return false;
 		}
-		ekr = XmlHelper.GetNodeText(node, StringTable.bdq(-300784875), string.Empty);
-		eks = XmlHelper.GetNodeText(node, StringTable.bdq(-300784859), string.Empty);
-		ekt = XmlHelper.GetBool(node, StringTable.bdq(-300784663), true);
-		ejp = XmlHelper.GetInt(node, StringTable.bdq(-300784647), 1);
-		ejq = XmlHelper.GetDouble(node, StringTable.bdq(-300785143), 0.0);
-		ejr = XmlHelper.GetInt(node, StringTable.bdq(-300784844), 2);
-		ejs = XmlHelper.GetInt(node, StringTable.bdq(-300784827), 0);
-		ejt = XmlHelper.GetColor(node, StringTable.bdq(-300784812), Color.Empty);
-		eju = XmlHelper.GetColor(node, StringTable.bdq(-300784793), Color.Empty);
-		ejv = XmlHelper.GetInt(node, StringTable.bdq(-300784778), -1);
-		ejw = XmlHelper.GetDouble(node, StringTable.bdq(-300784743), 1.0);
-		ejx = XmlHelper.GetColor(node, StringTable.bdq(-300784725), Color.Empty);
-		Definition = XmlHelper.GetNodeText(node, StringTable.bdq(-300784712), string.Empty);
-		Index = XmlHelper.GetInt(node, StringTable.bdq(-300784695), 0);
-		Font = XmlHelper.GetNodeText(node, StringTable.bdq(-300784679), "Arial");
-		eku = XmlHelper.GetDouble(node, StringTable.bdq(-300785126), 0.0);
-		ekv = XmlHelper.GetDouble(node, StringTable.bdq(-300785131), 0.0);
-		ekw = XmlHelper.GetDouble(node, StringTable.bdq(-300793268), 1.0);
-		ekx = XmlHelper.GetDouble(node, StringTable.bdq(-300785108), 1.0);
+		ekr = XmlHelper.GetNodeText(node, StringTable.Get(-300784875), string.Empty);
+		eks = XmlHelper.GetNodeText(node, StringTable.Get(-300784859), string.Empty);
+		ekt = XmlHelper.GetBool(node, StringTable.Get(-300784663), true);
+		ejp = XmlHelper.GetInt(node, StringTable.Get(-300784647), 1);
+		ejq = XmlHelper.GetDouble(node, StringTable.Get(-300785143), 0.0);
+		ejr = XmlHelper.GetInt(node, StringTable.Get(-300784844), 2);
+		ejs = XmlHelper.GetInt(node, StringTable.Get(-300784827), 0);
+		ejt = XmlHelper.GetColor(node, StringTable.Get(-300784812), Color.Empty);
+		eju = XmlHelper.GetColor(node, StringTable.Get(-300784793), Color.Empty);
+		ejv = XmlHelper.GetInt(node, StringTable.Get(-300784778), -1);
+		ejw = XmlHelper.GetDouble(node, StringTable.Get(-300784743), 1.0);
+		ejx = XmlHelper.GetColor(node, StringTable.Get(-300784725), Color.Empty);
+		Definition = XmlHelper.GetNodeText(node, StringTable.Get(-300784712), string.Empty);
+		Index = XmlHelper.GetInt(node, StringTable.Get(-300784695), 0);
+		Font = XmlHelper.GetNodeText(node, StringTable.Get(-300784679), "Arial");
+		eku = XmlHelper.GetDouble(node, StringTable.Get(-300785126), 0.0);
+		ekv = XmlHelper.GetDouble(node, StringTable.Get(-300785131), 0.0);
+		ekw = XmlHelper.GetDouble(node, StringTable.Get(-300793268), 1.0);
+		ekx = XmlHelper.GetDouble(node, StringTable.Get(-300785108), 1.0);
 		eky.Clear();
-		foreach (XmlNode childNode in XmlHelper.SelectNodes(node, StringTable.bdq(-300756076)))
+		foreach (XmlNode childNode in XmlHelper.SelectNodes(node, StringTable.Get(-300756076)))
 		{
 			ChartSeries child = new ChartSeries();
 			if (child.ekd(childNode))
@@ -148,30 +148,30 @@ public sealed class ChartSeries
 
 	public void ekd(StringBuilder builder)
 	{
-		builder.AppendLine("<" + StringTable.bdq(-300756076) + ">");
-		builder.AppendLine(XmlHelper.WrapElement(StringTable.bdq(-300784875), ekr));
-		builder.AppendLine(XmlHelper.WrapElement(StringTable.bdq(-300784859), eks));
-		builder.AppendLine(XmlHelper.WrapBool(StringTable.bdq(-300784663), ekt));
-		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784647), ejp));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300785143), ejq));
-		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784844), ejr));
-		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784827), ejs));
-		builder.AppendLine(XmlHelper.WrapColor(StringTable.bdq(-300784812), ejt));
-		builder.AppendLine(XmlHelper.WrapColor(StringTable.bdq(-300784793), eju));
-		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784778), ejv));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300784743), ejw));
-		builder.AppendLine(XmlHelper.WrapColor(StringTable.bdq(-300784725), ejx));
-		builder.AppendLine(XmlHelper.WrapElement(StringTable.bdq(-300784712), Definition));
-		builder.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300784695), Index));
-		builder.AppendLine(XmlHelper.WrapElement(StringTable.bdq(-300784679), Font));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300785126), eku));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300785131), ekv));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300793268), ekw));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300785108), ekx));
+		builder.AppendLine("<" + StringTable.Get(-300756076) + ">");
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784875), ekr));
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784859), eks));
+		builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300784663), ekt));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784647), ejp));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785143), ejq));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784844), ejr));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784827), ejs));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784812), ejt));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784793), eju));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784778), ejv));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300784743), ejw));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784725), ejx));
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784712), Definition));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784695), Index));
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784679), Font));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785126), eku));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785131), ekv));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300793268), ekw));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785108), ekx));
 		foreach (ChartSeries child in eky)
 		{
 			child.ekd(builder);
 		}
-		builder.AppendLine("</" + StringTable.bdq(-300756076) + ">");
+		builder.AppendLine("</" + StringTable.Get(-300756076) + ">");
 	}
 }

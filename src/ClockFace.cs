@@ -10,7 +10,7 @@ public sealed class ClockFace : IClockDocument
 	public void Load(XmlNode node)
 	{
 		dial = new ChartSeries();
-		foreach (XmlNode child in XmlHelper.SelectNodes(node, StringTable.bdq(-300756076)))
+		foreach (XmlNode child in XmlHelper.SelectNodes(node, StringTable.Get(-300756076)))
 		{
 			ChartSeries shape = new ChartSeries();
 			if (shape.ekd(child))

@@ -11,7 +11,7 @@ public sealed class ConfigLocation
 		if (ConfigLocation.instance == null)
 		{
 			ConfigLocation.instance = new ConfigLocation();
-			ConfigLocation.instance.SetLocation(StringTable.bdq(-300774709));
+			ConfigLocation.instance.SetLocation(StringTable.Get(-300774709));
 		}
 		return ConfigLocation.instance;
 	}

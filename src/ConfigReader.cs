@@ -8,7 +8,7 @@ public class ConfigEntry2
 
 	public ConfigEntry2(string basePath, string name, string value)
 	{
-		Key = string.IsNullOrEmpty(basePath) ? name : basePath + StringTable.bdq(-300769674) + name;
+		Key = string.IsNullOrEmpty(basePath) ? name : basePath + StringTable.Get(-300769674) + name;
 		Value = value;
 	}
 }

@@ -13,17 +13,17 @@ public sealed class ConfigXmlWriter : XmlConfigLoader
 
 	protected override bool WriteSection(ConfigReader dictProperty)
 	{
-		this.Block.ReadFrom(dictProperty, StringTable.bdq(-300769650));
+		this.Block.ReadFrom(dictProperty, StringTable.Get(-300769650));
 		return true;
 	}
 
 	protected override bool WriteText(System.Text.StringBuilder strSettingData)
 	{
-		strSettingData.AppendLine(StringTable.bdq(-300769621));
-		strSettingData.AppendLine(StringTable.bdq(-300769605));
+		strSettingData.AppendLine(StringTable.Get(-300769621));
+		strSettingData.AppendLine(StringTable.Get(-300769605));
 		this.Block.WriteTo(strSettingData);
-		strSettingData.AppendLine(StringTable.bdq(-300769585));
-		strSettingData.AppendLine(StringTable.bdq(-300769582));
+		strSettingData.AppendLine(StringTable.Get(-300769585));
+		strSettingData.AppendLine(StringTable.Get(-300769582));
 		return true;
 	}
 }

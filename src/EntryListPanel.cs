@@ -68,7 +68,7 @@ public sealed class EntryListPanel : DocumentViewBase
     this.tsbDown,
     this.tsbUp});
     this.toolStrip.Location = new Point(0, 0);
-    this.toolStrip.Name = StringTable.bdq(-300768604);
+    this.toolStrip.Name = StringTable.Get(-300768604);
     this.toolStrip.Padding = new Padding(0);
     this.toolStrip.Size = new Size(355, 25);
     this.toolStrip.TabIndex = 0;
@@ -79,65 +79,65 @@ public sealed class EntryListPanel : DocumentViewBase
     this.miDuplicate});
     this.mMain.Image = (Image)AppResources.GetBitmap01();
     this.mMain.ImageTransparentColor = Color.Magenta;
-    this.mMain.Name = StringTable.bdq(-300808989);
+    this.mMain.Name = StringTable.Get(-300808989);
     this.mMain.Size = new Size(55, 22);
-    this.mMain.Text = StringTable.bdq(-300808975);
-    this.mMain.ToolTipText = StringTable.bdq(-300795934);
+    this.mMain.Text = StringTable.Get(-300808975);
+    this.mMain.ToolTipText = StringTable.Get(-300795934);
     //miNew
-    this.miNew.Name = StringTable.bdq(-300796401);
+    this.miNew.Name = StringTable.Get(-300796401);
     this.miNew.Size = new Size(210, 22);
-    this.miNew.Text = StringTable.bdq(-300796386);
+    this.miNew.Text = StringTable.Get(-300796386);
     //ToolStripSeparator1
-    this.separator1.Name = StringTable.bdq(-300796356);
+    this.separator1.Name = StringTable.Get(-300796356);
     this.separator1.Size = new Size(207, 6);
     //miDuplicate
-    this.miDuplicate.Name = StringTable.bdq(-300796338);
+    this.miDuplicate.Name = StringTable.Get(-300796338);
     this.miDuplicate.Size = new Size(210, 22);
-    this.miDuplicate.Text = StringTable.bdq(-300796336);
+    this.miDuplicate.Text = StringTable.Get(-300796336);
     //tsbEdit
     this.tsbEdit.Image = (Image)AppResources.GetBitmap58();
     this.tsbEdit.ImageTransparentColor = Color.Magenta;
-    this.tsbEdit.Name = StringTable.bdq(-300808270);
+    this.tsbEdit.Name = StringTable.Get(-300808270);
     this.tsbEdit.Size = new Size(45, 22);
-    this.tsbEdit.Text = StringTable.bdq(-300761771);
-    this.tsbEdit.ToolTipText = StringTable.bdq(-300796300);
+    this.tsbEdit.Text = StringTable.Get(-300761771);
+    this.tsbEdit.ToolTipText = StringTable.Get(-300796300);
     //tsbDivided
-    this.tsbDivider.Name = StringTable.bdq(-300760998);
+    this.tsbDivider.Name = StringTable.Get(-300760998);
     this.tsbDivider.Size = new Size(6, 25);
     //tsbDelete
     this.tsbDelete.Image = (Image)AppResources.GetBitmap14();
     this.tsbDelete.ImageTransparentColor = Color.Magenta;
-    this.tsbDelete.Name = StringTable.bdq(-300796265);
+    this.tsbDelete.Name = StringTable.Get(-300796265);
     this.tsbDelete.Size = new Size(58, 22);
-    this.tsbDelete.Text = StringTable.bdq(-300808695);
-    this.tsbDelete.ToolTipText = StringTable.bdq(-300796250);
+    this.tsbDelete.Text = StringTable.Get(-300808695);
+    this.tsbDelete.ToolTipText = StringTable.Get(-300796250);
     //tsbDown
     this.tsbDown.Alignment = ToolStripItemAlignment.Right;
     this.tsbDown.Image = (Image)AppResources.GetBitmap44();
     this.tsbDown.ImageTransparentColor = Color.Magenta;
-    this.tsbDown.Name = StringTable.bdq(-300808631);
+    this.tsbDown.Name = StringTable.Get(-300808631);
     this.tsbDown.Size = new Size(23, 22);
-    this.tsbDown.ToolTipText = StringTable.bdq(-300796197);
+    this.tsbDown.ToolTipText = StringTable.Get(-300796197);
     //tsbUp
     this.tsbUp.Alignment = ToolStripItemAlignment.Right;
     this.tsbUp.Image = (Image)AppResources.GetBitmap45();
     this.tsbUp.ImageTransparentColor = Color.Magenta;
-    this.tsbUp.Name = StringTable.bdq(-300808588);
+    this.tsbUp.Name = StringTable.Get(-300808588);
     this.tsbUp.Size = new Size(23, 22);
-    this.tsbUp.ToolTipText = StringTable.bdq(-300796175);
+    this.tsbUp.ToolTipText = StringTable.Get(-300796175);
     //IconListBox
     this.listBox.Anchor = ((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right));
     this.listBox.SetAllowSingleClick(true);
     this.listBox.SetAllowDoubleClick(true);
     this.listBox.DrawMode = DrawMode.OwnerDrawFixed;
-    this.listBox.SetDateFormat(StringTable.bdq(-300751861));
-    this.listBox.SetTimeFormat(StringTable.bdq(-300751361));
+    this.listBox.SetDateFormat(StringTable.Get(-300751861));
+    this.listBox.SetTimeFormat(StringTable.Get(-300751361));
     this.listBox.FormattingEnabled = true;
     this.listBox.IntegralHeight = false;
     this.listBox.ItemHeight = 36;
     this.listBox.Location = new Point(0, 25);
     this.listBox.Margin = new Padding(0);
-    this.listBox.Name = StringTable.bdq(-300795627);
+    this.listBox.Name = StringTable.Get(-300795627);
     this.listBox.Size = new Size(355, 336);
     this.listBox.TabIndex = 1;
     //TableLayoutPanel0
@@ -147,7 +147,7 @@ public sealed class EntryListPanel : DocumentViewBase
     this.tableLayoutPanel.Controls.Add(this.listBox, 0, 1);
     this.tableLayoutPanel.Dock = DockStyle.Fill;
     this.tableLayoutPanel.Location = new Point(10, 10);
-    this.tableLayoutPanel.Name = StringTable.bdq(-300776680);
+    this.tableLayoutPanel.Name = StringTable.Get(-300776680);
     this.tableLayoutPanel.RowCount = 2;
     this.tableLayoutPanel.RowStyles.Add(new RowStyle());
     this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100.0F));
@@ -156,7 +156,7 @@ public sealed class EntryListPanel : DocumentViewBase
     //Me
     this.BackColor = SystemColors.Window;
     this.Controls.Add(this.tableLayoutPanel);
-    this.Name = StringTable.bdq(-300795612);
+    this.Name = StringTable.Get(-300795612);
     this.Padding = new Padding(10);
     this.Size = new Size(375, 381);
     this.toolStrip.ResumeLayout(false);
@@ -215,8 +215,8 @@ public sealed class EntryListPanel : DocumentViewBase
     int index = this.listBox.SelectedIndex;
     if (index < 0 | index >= this.listBox.Items.Count)
       return;
-    string message = StringTable.bdq(-300795583);
-    string caption = StringTable.bdq(-300774576);
+    string message = StringTable.Get(-300795583);
+    string caption = StringTable.Get(-300774576);
     if (MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
       return;
     Session.Cache.RemoveAt(index);
@@ -298,23 +298,23 @@ public sealed class EntryListPanel : DocumentViewBase
   public override void BindContext(SelectionManager selection, string resourceName)
   {
     base.BindContext(selection, resourceName);
-    this.entryDialog.TranslateResource(selection, StringTable.bdq(-300795508));
+    this.entryDialog.TranslateResource(selection, StringTable.Get(-300795508));
   }
   public override void ApplyLocalizedText()
   {
     this.toolStrip.SuspendLayout();
-    this.mMain.Text = this.TranslateText(StringTable.bdq(-300795501), StringTable.bdq(-300808975));
-    this.mMain.ToolTipText = this.TranslateText(StringTable.bdq(-300795463), StringTable.bdq(-300795934));
-    this.miNew.Text = this.TranslateText(StringTable.bdq(-300795443), StringTable.bdq(-300796386));
-    this.miDuplicate.Text = this.TranslateText(StringTable.bdq(-300795439), StringTable.bdq(-300796336));
-    this.tsbEdit.Text = this.TranslateText(StringTable.bdq(-300795420), StringTable.bdq(-300761771));
-    this.tsbEdit.ToolTipText = this.TranslateText(StringTable.bdq(-300795891), StringTable.bdq(-300796300));
-    this.tsbDelete.Text = this.TranslateText(StringTable.bdq(-300795888), StringTable.bdq(-300808695));
-    this.tsbDelete.ToolTipText = this.TranslateText(StringTable.bdq(-300795845), StringTable.bdq(-300796250));
-    this.tsbUp.Text = this.TranslateText(StringTable.bdq(-300795840), string.Empty);
-    this.tsbUp.ToolTipText = this.TranslateText(StringTable.bdq(-300795797), StringTable.bdq(-300796175));
-    this.tsbDown.Text = this.TranslateText(StringTable.bdq(-300795792), string.Empty);
-    this.tsbDown.ToolTipText = this.TranslateText(StringTable.bdq(-300795747), StringTable.bdq(-300796197));
+    this.mMain.Text = this.TranslateText(StringTable.Get(-300795501), StringTable.Get(-300808975));
+    this.mMain.ToolTipText = this.TranslateText(StringTable.Get(-300795463), StringTable.Get(-300795934));
+    this.miNew.Text = this.TranslateText(StringTable.Get(-300795443), StringTable.Get(-300796386));
+    this.miDuplicate.Text = this.TranslateText(StringTable.Get(-300795439), StringTable.Get(-300796336));
+    this.tsbEdit.Text = this.TranslateText(StringTable.Get(-300795420), StringTable.Get(-300761771));
+    this.tsbEdit.ToolTipText = this.TranslateText(StringTable.Get(-300795891), StringTable.Get(-300796300));
+    this.tsbDelete.Text = this.TranslateText(StringTable.Get(-300795888), StringTable.Get(-300808695));
+    this.tsbDelete.ToolTipText = this.TranslateText(StringTable.Get(-300795845), StringTable.Get(-300796250));
+    this.tsbUp.Text = this.TranslateText(StringTable.Get(-300795840), string.Empty);
+    this.tsbUp.ToolTipText = this.TranslateText(StringTable.Get(-300795797), StringTable.Get(-300796175));
+    this.tsbDown.Text = this.TranslateText(StringTable.Get(-300795792), string.Empty);
+    this.tsbDown.ToolTipText = this.TranslateText(StringTable.Get(-300795747), StringTable.Get(-300796197));
     this.toolStrip.ResumeLayout();
     this.entryDialog.Initialize();
   }

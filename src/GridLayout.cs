@@ -25,53 +25,53 @@ public class GridLayout : NamedSection
 
 	public GridLayout()
 	{
-		this.sectionName = StringTable.bdq(-300776328);
+		this.sectionName = StringTable.Get(-300776328);
 	}
 
 	public override string TypeKey()
 	{
-		return StringTable.bdq(-300769010);
+		return StringTable.Get(-300769010);
 	}
 
 	public override bool ReadFrom(ConfigReader dictProperty, string basePath)
 	{
-		this.Mode = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.bdq(-300768984), string.Empty), 0);
-		this.Margin.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768973));
-		this.Columns = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.bdq(-300768954), string.Empty), 2);
-		this.Rows = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.bdq(-300768918), string.Empty), 2);
-		this.Gap.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768899));
-		this.Cell.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768892));
-		this.Quality = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.bdq(-300768854), string.Empty), 10);
-		this.Scale = ValueConverter.ParseDouble(dictProperty.GetValue(basePath + StringTable.bdq(-300768836), string.Empty), 0.14);
-		this.Padding.ReadFrom(dictProperty, basePath + StringTable.bdq(-300768832));
+		this.Mode = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.Get(-300768984), string.Empty), 0);
+		this.Margin.ReadFrom(dictProperty, basePath + StringTable.Get(-300768973));
+		this.Columns = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.Get(-300768954), string.Empty), 2);
+		this.Rows = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.Get(-300768918), string.Empty), 2);
+		this.Gap.ReadFrom(dictProperty, basePath + StringTable.Get(-300768899));
+		this.Cell.ReadFrom(dictProperty, basePath + StringTable.Get(-300768892));
+		this.Quality = ValueConverter.ParseInt(dictProperty.GetValue(basePath + StringTable.Get(-300768854), string.Empty), 10);
+		this.Scale = ValueConverter.ParseDouble(dictProperty.GetValue(basePath + StringTable.Get(-300768836), string.Empty), 0.14);
+		this.Padding.ReadFrom(dictProperty, basePath + StringTable.Get(-300768832));
 		return true;
 	}
 
 	public override bool WriteTo(System.Text.StringBuilder strSettingData)
 	{
-		strSettingData.AppendLine(StringTable.bdq(-300769397));
-		strSettingData.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300775626), this.Mode));
-		strSettingData.AppendLine(StringTable.bdq(-300768811));
+		strSettingData.AppendLine(StringTable.Get(-300769397));
+		strSettingData.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300775626), this.Mode));
+		strSettingData.AppendLine(StringTable.Get(-300768811));
 		this.Margin.WriteTo(strSettingData);
-		strSettingData.AppendLine(StringTable.bdq(-300768798));
-		strSettingData.AppendLine(StringTable.bdq(-300769760));
-		strSettingData.AppendLine(StringTable.bdq(-300768782));
-		strSettingData.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300775651), this.Columns));
-		strSettingData.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300774555), this.Rows));
-		strSettingData.AppendLine(StringTable.bdq(-300769280));
+		strSettingData.AppendLine(StringTable.Get(-300768798));
+		strSettingData.AppendLine(StringTable.Get(-300769760));
+		strSettingData.AppendLine(StringTable.Get(-300768782));
+		strSettingData.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300775651), this.Columns));
+		strSettingData.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300774555), this.Rows));
+		strSettingData.AppendLine(StringTable.Get(-300769280));
 		this.Gap.WriteTo(strSettingData);
-		strSettingData.AppendLine(StringTable.bdq(-300769260));
-		strSettingData.AppendLine(StringTable.bdq(-300769221));
+		strSettingData.AppendLine(StringTable.Get(-300769260));
+		strSettingData.AppendLine(StringTable.Get(-300769221));
 		this.Cell.WriteTo(strSettingData);
-		strSettingData.AppendLine(StringTable.bdq(-300769206));
-		strSettingData.AppendLine(StringTable.bdq(-300769188));
-		strSettingData.AppendLine(StringTable.bdq(-300769171));
-		strSettingData.AppendLine(XmlHelper.WrapInt(StringTable.bdq(-300776328), this.Quality));
-		strSettingData.AppendLine(XmlHelper.WrapDouble(StringTable.bdq(-300776379), this.Scale));
-		strSettingData.AppendLine(StringTable.bdq(-300768811));
+		strSettingData.AppendLine(StringTable.Get(-300769206));
+		strSettingData.AppendLine(StringTable.Get(-300769188));
+		strSettingData.AppendLine(StringTable.Get(-300769171));
+		strSettingData.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300776328), this.Quality));
+		strSettingData.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776379), this.Scale));
+		strSettingData.AppendLine(StringTable.Get(-300768811));
 		this.Padding.WriteTo(strSettingData);
-		strSettingData.AppendLine(StringTable.bdq(-300768798));
-		strSettingData.AppendLine(StringTable.bdq(-300769160));
+		strSettingData.AppendLine(StringTable.Get(-300768798));
+		strSettingData.AppendLine(StringTable.Get(-300769160));
 		return true;
 	}
 

@@ -6,11 +6,11 @@ public class NamedSection : SerializableSection
 
     public string Description = string.Empty;
 
-    protected string sectionName = StringTable.bdq(-300769549);
+    protected string sectionName = StringTable.Get(-300769549);
 
     public virtual string TypeKey()
     {
-        return StringTable.bdq(-300769563);
+        return StringTable.Get(-300769563);
     }
 
     public virtual List<string> TypeKeys()
@@ -32,6 +32,6 @@ public class NamedSection : SerializableSection
 
     public bool LoadSection(string path)
     {
-        return base.ReadFromFile(path, this.sectionName + StringTable.bdq(-300769674));
+        return base.ReadFromFile(path, this.sectionName + StringTable.Get(-300769674));
     }
 }

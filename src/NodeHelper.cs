@@ -9,7 +9,7 @@ public sealed class NodeHelper
     public static ChartSeries CreateElement(Color color, double value, int unit)
     {
         ChartSeries series = new ChartSeries();
-        series.ekr = StringTable.bdq(-300796757);
+        series.ekr = StringTable.Get(-300796757);
         series.ekt = true;
         series.ejp = 1;
         series.ejq = value;
@@ -104,7 +104,7 @@ public sealed class NodeHelper
 
     public static bool IsBracketed(ChartSeries node)
     {
-        return node.ekr.StartsWith(StringTable.bdq(-300764904)) && node.ekr.EndsWith(StringTable.bdq(-300764904));
+        return node.ekr.StartsWith(StringTable.Get(-300764904)) && node.ekr.EndsWith(StringTable.Get(-300764904));
     }
 
     public static bool IsKnownKey(string key)
@@ -114,26 +114,26 @@ public sealed class NodeHelper
         {
             byte marker = 1;
             NodeHelper.knownKeys = new HybridDictionary();
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300756076).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784875).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784859).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784663).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784647).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300785143).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784844).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784827).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784812).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784793).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784778).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784743).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784725).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784712).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784695).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300784679).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300785126).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300785131).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300793268).GetHashCode(), marker);
-            NodeHelper.knownKeys.Add(StringTable.bdq(-300785108).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300756076).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784875).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784859).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784663).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784647).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300785143).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784844).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784827).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784812).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784793).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784778).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784743).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784725).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784712).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784695).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300784679).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300785126).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300785131).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300793268).GetHashCode(), marker);
+            NodeHelper.knownKeys.Add(StringTable.Get(-300785108).GetHashCode(), marker);
         }
         result = NodeHelper.knownKeys.Contains(key.GetHashCode());
         return result;
@@ -180,14 +180,14 @@ public sealed class NodeHelper
                 return result;
             }
             unitText = unitText.ToLower();
-            if (unitText == StringTable.bdq(-300775280))
+            if (unitText == StringTable.Get(-300775280))
             {
                 value = parsed;
                 unit = 3;
                 result = true;
                 return result;
             }
-            if (unitText == StringTable.bdq(-300775692))
+            if (unitText == StringTable.Get(-300775692))
             {
                 value = parsed;
                 unit = 2;
@@ -207,11 +207,11 @@ public sealed class NodeHelper
         string text = value.ToString(NumberFormatInfo.InvariantInfo);
         if (unit == 2)
         {
-            return text + StringTable.bdq(-300775692);
+            return text + StringTable.Get(-300775692);
         }
         if (unit == 3)
         {
-            return text + StringTable.bdq(-300775280);
+            return text + StringTable.Get(-300775280);
         }
         return text;
     }

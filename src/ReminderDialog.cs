@@ -92,10 +92,10 @@ public sealed class ReminderDialog: BaseForm
         // 
         this.messageLabel.AutoSize = true;
         this.messageLabel.Location = new System.Drawing.Point( 8, 15 );
-        this.messageLabel.Name = StringTable.bdq( -300809436 );
+        this.messageLabel.Name = StringTable.Get( -300809436 );
         this.messageLabel.Size = new System.Drawing.Size( 60, 13 );
         this.messageLabel.TabIndex = 0;
-        this.messageLabel.Text = StringTable.bdq( -300809395 );
+        this.messageLabel.Text = StringTable.Get( -300809395 );
         // 
         // messageTextBox
         // 
@@ -103,49 +103,49 @@ public sealed class ReminderDialog: BaseForm
         | System.Windows.Forms.AnchorStyles.Right)));
         this.messageTextBox.Location = new System.Drawing.Point( 91, 12 );
         this.messageTextBox.Multiline = true;
-        this.messageTextBox.Name = StringTable.bdq( -300809377 );
+        this.messageTextBox.Name = StringTable.Get( -300809377 );
         this.messageTextBox.Size = new System.Drawing.Size( 243, 60 );
         this.messageTextBox.TabIndex = 1;
-        this.messageTextBox.Text = StringTable.bdq( -300809371 );
+        this.messageTextBox.Text = StringTable.Get( -300809371 );
         // 
         // cancelButton
         // 
         this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
         this.cancelButton.Location = new System.Drawing.Point( 259, 335 );
-        this.cancelButton.Name = StringTable.bdq( -300768294 );
+        this.cancelButton.Name = StringTable.Get( -300768294 );
         this.cancelButton.Size = new System.Drawing.Size( 75, 23 );
         this.cancelButton.TabIndex = 11;
-        this.cancelButton.Text = StringTable.bdq( -300768359 );
+        this.cancelButton.Text = StringTable.Get( -300768359 );
         this.cancelButton.UseVisualStyleBackColor = true;
         // 
         // okButton
         // 
         this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
         this.okButton.Location = new System.Drawing.Point( 178, 335 );
-        this.okButton.Name = StringTable.bdq( -300768273 );
+        this.okButton.Name = StringTable.Get( -300768273 );
         this.okButton.Size = new System.Drawing.Size( 75, 23 );
         this.okButton.TabIndex = 10;
-        this.okButton.Text = StringTable.bdq( -300768389 );
+        this.okButton.Text = StringTable.Get( -300768389 );
         this.okButton.UseVisualStyleBackColor = true;
         // 
         // dateModeLabel
         // 
         this.dateModeLabel.AutoSize = true;
         this.dateModeLabel.Location = new System.Drawing.Point( 8, 81 );
-        this.dateModeLabel.Name = StringTable.bdq( -300809356 );
+        this.dateModeLabel.Name = StringTable.Get( -300809356 );
         this.dateModeLabel.Size = new System.Drawing.Size( 52, 13 );
         this.dateModeLabel.TabIndex = 2;
-        this.dateModeLabel.Text = StringTable.bdq( -300809320 );
+        this.dateModeLabel.Text = StringTable.Get( -300809320 );
         // 
         // datePicker
         // 
         this.datePicker.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.datePicker.ContextMenuStrip = this.nowContextMenu;
-        this.datePicker.CustomFormat = StringTable.bdq( -300751861 );
+        this.datePicker.CustomFormat = StringTable.Get( -300751861 );
         this.datePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
         this.datePicker.Location = new System.Drawing.Point( 91, 105 );
-        this.datePicker.Name = StringTable.bdq( -300809303 );
+        this.datePicker.Name = StringTable.Get( -300809303 );
         this.datePicker.Size = new System.Drawing.Size( 162, 20 );
         this.datePicker.TabIndex = 5;
         // 
@@ -153,14 +153,14 @@ public sealed class ReminderDialog: BaseForm
         // 
         this.nowContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.setNowMenuItem});
-        this.nowContextMenu.Name = StringTable.bdq( -300809306 );
+        this.nowContextMenu.Name = StringTable.Get( -300809306 );
         this.nowContextMenu.Size = new System.Drawing.Size( 165, 26 );
         // 
         // setNowMenuItem
         // 
-        this.setNowMenuItem.Name = StringTable.bdq( -300809289 );
+        this.setNowMenuItem.Name = StringTable.Get( -300809289 );
         this.setNowMenuItem.Size = new System.Drawing.Size( 164, 22 );
-        this.setNowMenuItem.Text = StringTable.bdq( -300809251 );
+        this.setNowMenuItem.Text = StringTable.Get( -300809251 );
         // 
         // weekdayListBox
         // 
@@ -170,7 +170,7 @@ public sealed class ReminderDialog: BaseForm
         this.weekdayListBox.FormattingEnabled = true;
         this.weekdayListBox.IntegralHeight = false;
         this.weekdayListBox.Location = new System.Drawing.Point( 91, 105 );
-        this.weekdayListBox.Name = StringTable.bdq( -300809241 );
+        this.weekdayListBox.Name = StringTable.Get( -300809241 );
         this.weekdayListBox.Size = new System.Drawing.Size( 130, 79 );
         this.weekdayListBox.TabIndex = 6;
         // 
@@ -178,19 +178,19 @@ public sealed class ReminderDialog: BaseForm
         // 
         this.dateLabel.AutoSize = true;
         this.dateLabel.Location = new System.Drawing.Point( 8, 109 );
-        this.dateLabel.Name = StringTable.bdq( -300764791 );
+        this.dateLabel.Name = StringTable.Get( -300764791 );
         this.dateLabel.Size = new System.Drawing.Size( 30, 13 );
         this.dateLabel.TabIndex = 4;
-        this.dateLabel.Text = StringTable.bdq( -300764775 );
+        this.dateLabel.Text = StringTable.Get( -300764775 );
         // 
         // timePicker
         // 
         this.timePicker.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.timePicker.ContextMenuStrip = this.nowContextMenu;
-        this.timePicker.CustomFormat = StringTable.bdq( -300751361 );
+        this.timePicker.CustomFormat = StringTable.Get( -300751361 );
         this.timePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
         this.timePicker.Location = new System.Drawing.Point( 259, 105 );
-        this.timePicker.Name = StringTable.bdq( -300809228 );
+        this.timePicker.Name = StringTable.Get( -300809228 );
         this.timePicker.ShowUpDown = true;
         this.timePicker.Size = new System.Drawing.Size( 75, 20 );
         this.timePicker.TabIndex = 7;
@@ -199,28 +199,28 @@ public sealed class ReminderDialog: BaseForm
         // 
         this.kindLabel.AutoSize = true;
         this.kindLabel.Location = new System.Drawing.Point( 8, 30 );
-        this.kindLabel.Name = StringTable.bdq( -300809723 );
+        this.kindLabel.Name = StringTable.Get( -300809723 );
         this.kindLabel.Size = new System.Drawing.Size( 33, 13 );
         this.kindLabel.TabIndex = 4;
-        this.kindLabel.Text = StringTable.bdq( -300809708 );
+        this.kindLabel.Text = StringTable.Get( -300809708 );
         // 
         // repeatLabel
         // 
         this.repeatLabel.AutoSize = true;
         this.repeatLabel.Location = new System.Drawing.Point( 8, 3 );
-        this.repeatLabel.Name = StringTable.bdq( -300809696 );
+        this.repeatLabel.Name = StringTable.Get( -300809696 );
         this.repeatLabel.Size = new System.Drawing.Size( 42, 13 );
         this.repeatLabel.TabIndex = 0;
-        this.repeatLabel.Text = StringTable.bdq( -300765731 );
+        this.repeatLabel.Text = StringTable.Get( -300765731 );
         // 
         // intervalLabel
         // 
         this.intervalLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.intervalLabel.Location = new System.Drawing.Point( 206, 3 );
-        this.intervalLabel.Name = StringTable.bdq( -300809678 );
+        this.intervalLabel.Name = StringTable.Get( -300809678 );
         this.intervalLabel.Size = new System.Drawing.Size( 47, 18 );
         this.intervalLabel.TabIndex = 2;
-        this.intervalLabel.Text = StringTable.bdq( -300809637 );
+        this.intervalLabel.Text = StringTable.Get( -300809637 );
         this.intervalLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
         // 
         // settingsPanel
@@ -236,7 +236,7 @@ public sealed class ReminderDialog: BaseForm
         this.settingsPanel.Controls.Add(this.repeatLabel);
         this.settingsPanel.Controls.Add(this.intervalLabel);
         this.settingsPanel.Location = new System.Drawing.Point( 0, 190 );
-        this.settingsPanel.Name = StringTable.bdq( -300753638 );
+        this.settingsPanel.Name = StringTable.Get( -300753638 );
         this.settingsPanel.Size = new System.Drawing.Size( 343, 135 );
         this.settingsPanel.TabIndex = 8;
         // 
@@ -246,7 +246,7 @@ public sealed class ReminderDialog: BaseForm
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.kindPanel.Location = new System.Drawing.Point( 8, 54 );
-        this.kindPanel.Name = StringTable.bdq( -300809641 );
+        this.kindPanel.Name = StringTable.Get( -300809641 );
         this.kindPanel.Size = new System.Drawing.Size( 326, 81 );
         this.kindPanel.TabIndex = 6;
         // 
@@ -256,7 +256,7 @@ public sealed class ReminderDialog: BaseForm
         this.intervalComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.intervalComboBox.FormattingEnabled = true;
         this.intervalComboBox.Location = new System.Drawing.Point( 259, 0 );
-        this.intervalComboBox.Name = StringTable.bdq( -300809606 );
+        this.intervalComboBox.Name = StringTable.Get( -300809606 );
         this.intervalComboBox.Size = new System.Drawing.Size( 75, 21 );
         this.intervalComboBox.TabIndex = 3;
         // 
@@ -267,7 +267,7 @@ public sealed class ReminderDialog: BaseForm
         this.repeatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.repeatComboBox.FormattingEnabled = true;
         this.repeatComboBox.Location = new System.Drawing.Point( 91, 0 );
-        this.repeatComboBox.Name = StringTable.bdq( -300809597 );
+        this.repeatComboBox.Name = StringTable.Get( -300809597 );
         this.repeatComboBox.Size = new System.Drawing.Size( 109, 21 );
         this.repeatComboBox.TabIndex = 1;
         // 
@@ -277,7 +277,7 @@ public sealed class ReminderDialog: BaseForm
         | System.Windows.Forms.AnchorStyles.Right)));
         this.kindComboBox.FormattingEnabled = true;
         this.kindComboBox.Location = new System.Drawing.Point( 91, 27 );
-        this.kindComboBox.Name = StringTable.bdq( -300809560 );
+        this.kindComboBox.Name = StringTable.Get( -300809560 );
         this.kindComboBox.Size = new System.Drawing.Size( 243, 21 );
         this.kindComboBox.TabIndex = 5;
         // 
@@ -285,10 +285,10 @@ public sealed class ReminderDialog: BaseForm
         // 
         this.previewButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
         this.previewButton.Location = new System.Drawing.Point( 8, 335 );
-        this.previewButton.Name = StringTable.bdq( -300809541 );
+        this.previewButton.Name = StringTable.Get( -300809541 );
         this.previewButton.Size = new System.Drawing.Size( 75, 23 );
         this.previewButton.TabIndex = 9;
-        this.previewButton.Text = StringTable.bdq( -300809521 );
+        this.previewButton.Text = StringTable.Get( -300809521 );
         this.previewButton.UseVisualStyleBackColor = true;
         // 
         // separatorLabel
@@ -297,7 +297,7 @@ public sealed class ReminderDialog: BaseForm
         | System.Windows.Forms.AnchorStyles.Right)));
         this.separatorLabel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         this.separatorLabel.Location = new System.Drawing.Point( 8, 326 );
-        this.separatorLabel.Name = StringTable.bdq( -300768628 );
+        this.separatorLabel.Name = StringTable.Get( -300768628 );
         this.separatorLabel.Size = new System.Drawing.Size( 326, 2 );
         this.separatorLabel.TabIndex = 12;
         // 
@@ -308,7 +308,7 @@ public sealed class ReminderDialog: BaseForm
         this.dateModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.dateModeComboBox.FormattingEnabled = true;
         this.dateModeComboBox.Location = new System.Drawing.Point( 91, 78 );
-        this.dateModeComboBox.Name = StringTable.bdq( -300809507 );
+        this.dateModeComboBox.Name = StringTable.Get( -300809507 );
         this.dateModeComboBox.Size = new System.Drawing.Size( 243, 21 );
         this.dateModeComboBox.TabIndex = 3;
         // 
@@ -333,12 +333,12 @@ public sealed class ReminderDialog: BaseForm
         this.MaximizeBox = false;
         this.MinimizeBox = false;
         this.MinimumSize = new System.Drawing.Size( 350, 400 );
-        this.Name = StringTable.bdq( -300809503 );
+        this.Name = StringTable.Get( -300809503 );
         this.ShowIcon = false;
         this.ShowInTaskbar = false;
         this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        this.Text = StringTable.bdq( -300764710 );
+        this.Text = StringTable.Get( -300764710 );
         this.nowContextMenu.ResumeLayout( false );
         this.settingsPanel.ResumeLayout( false );
         this.settingsPanel.PerformLayout();
@@ -517,7 +517,7 @@ public sealed class ReminderDialog: BaseForm
         {
             timePicker.Select();
             timePicker.Focus();
-            SendKeys.Send( StringTable.bdq( -300809487 ) );
+            SendKeys.Send( StringTable.Get( -300809487 ) );
         }
     }
 
@@ -584,13 +584,13 @@ public sealed class ReminderDialog: BaseForm
 
         weekdayListBox.BeginUpdate();
         weekdayListBox.Items.Clear();
-        weekdayListBox.Items.Add( StringTable.bdq( -300808959 ) );
-        weekdayListBox.Items.Add( StringTable.bdq( -300808932 ) );
-        weekdayListBox.Items.Add( StringTable.bdq( -300808918 ) );
-        weekdayListBox.Items.Add( StringTable.bdq( -300808902 ) );
-        weekdayListBox.Items.Add( StringTable.bdq( -300808885 ) );
-        weekdayListBox.Items.Add( StringTable.bdq( -300808890 ) );
-        weekdayListBox.Items.Add( StringTable.bdq( -300808873 ) );
+        weekdayListBox.Items.Add( StringTable.Get( -300808959 ) );
+        weekdayListBox.Items.Add( StringTable.Get( -300808932 ) );
+        weekdayListBox.Items.Add( StringTable.Get( -300808918 ) );
+        weekdayListBox.Items.Add( StringTable.Get( -300808902 ) );
+        weekdayListBox.Items.Add( StringTable.Get( -300808885 ) );
+        weekdayListBox.Items.Add( StringTable.Get( -300808890 ) );
+        weekdayListBox.Items.Add( StringTable.Get( -300808873 ) );
         for( int i = 0; i < checkedStates.Length; ++i )
         {
             weekdayListBox.SetItemChecked( i, checkedStates[i] );
@@ -604,8 +604,8 @@ public sealed class ReminderDialog: BaseForm
         dateModeComboBox.BeginUpdate();
         dateModeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         dateModeComboBox.Items.Clear();
-        dateModeComboBox.AddItem( StringTable.bdq( -300808862 ), 1 );
-        dateModeComboBox.AddItem( StringTable.bdq( -300808821 ), 2 );
+        dateModeComboBox.AddItem( StringTable.Get( -300808862 ), 1 );
+        dateModeComboBox.AddItem( StringTable.Get( -300808821 ), 2 );
         if( (selectedIndex >= 0) && (selectedIndex < dateModeComboBox.Items.Count) )
         {
             dateModeComboBox.SelectedIndex = selectedIndex;
@@ -619,11 +619,11 @@ public sealed class ReminderDialog: BaseForm
         repeatComboBox.BeginUpdate();
         repeatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         repeatComboBox.Items.Clear();
-        repeatComboBox.AddItem( StringTable.bdq( -300808812 ), 0 );
-        repeatComboBox.AddItem( StringTable.bdq( -300808799 ), 1 );
-        repeatComboBox.AddItem( StringTable.bdq( -300808769 ), 2 );
-        repeatComboBox.AddItem( StringTable.bdq( -300808755 ), 3 );
-        repeatComboBox.AddItem( StringTable.bdq( -300808741 ), 4 );
+        repeatComboBox.AddItem( StringTable.Get( -300808812 ), 0 );
+        repeatComboBox.AddItem( StringTable.Get( -300808799 ), 1 );
+        repeatComboBox.AddItem( StringTable.Get( -300808769 ), 2 );
+        repeatComboBox.AddItem( StringTable.Get( -300808755 ), 3 );
+        repeatComboBox.AddItem( StringTable.Get( -300808741 ), 4 );
         if( (selectedIndex >= 0) && (selectedIndex < repeatComboBox.Items.Count) )
         {
             repeatComboBox.SelectedIndex = selectedIndex;
@@ -634,14 +634,14 @@ public sealed class ReminderDialog: BaseForm
         intervalComboBox.BeginUpdate();
         intervalComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         intervalComboBox.Items.Clear();
-        intervalComboBox.AddItem( StringTable.bdq( -300808727 ), 60 );
-        intervalComboBox.AddItem( StringTable.bdq( -300808731 ), 120 );
-        intervalComboBox.AddItem( StringTable.bdq( -300808719 ), 180 );
-        intervalComboBox.AddItem( StringTable.bdq( -300809203 ), 300 );
-        intervalComboBox.AddItem( StringTable.bdq( -300809191 ), 600 );
-        intervalComboBox.AddItem( StringTable.bdq( -300809196 ), 900 );
-        intervalComboBox.AddItem( StringTable.bdq( -300809181 ), 1800 );
-        intervalComboBox.AddItem( StringTable.bdq( -300809154 ), 3600 );
+        intervalComboBox.AddItem( StringTable.Get( -300808727 ), 60 );
+        intervalComboBox.AddItem( StringTable.Get( -300808731 ), 120 );
+        intervalComboBox.AddItem( StringTable.Get( -300808719 ), 180 );
+        intervalComboBox.AddItem( StringTable.Get( -300809203 ), 300 );
+        intervalComboBox.AddItem( StringTable.Get( -300809191 ), 600 );
+        intervalComboBox.AddItem( StringTable.Get( -300809196 ), 900 );
+        intervalComboBox.AddItem( StringTable.Get( -300809181 ), 1800 );
+        intervalComboBox.AddItem( StringTable.Get( -300809154 ), 3600 );
         if( (selectedIndex >= 0) && (selectedIndex < intervalComboBox.Items.Count) )
         {
             intervalComboBox.SelectedIndex = selectedIndex;
@@ -655,10 +655,10 @@ public sealed class ReminderDialog: BaseForm
         kindComboBox.BeginUpdate();
         kindComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         kindComboBox.Items.Clear();
-        kindComboBox.AddItem( StringTable.bdq( -300809139 ), 1 );
-        kindComboBox.AddItem( StringTable.bdq( -300809117 ), 2 );
-        kindComboBox.AddItem( StringTable.bdq( -300809075 ), 3 );
-        kindComboBox.AddItem( StringTable.bdq( -300809031 ), 4 );
+        kindComboBox.AddItem( StringTable.Get( -300809139 ), 1 );
+        kindComboBox.AddItem( StringTable.Get( -300809117 ), 2 );
+        kindComboBox.AddItem( StringTable.Get( -300809075 ), 3 );
+        kindComboBox.AddItem( StringTable.Get( -300809031 ), 4 );
         if( (selectedIndex >= 0) && (selectedIndex < kindComboBox.Items.Count) )
         {
             kindComboBox.SelectedIndex = selectedIndex;

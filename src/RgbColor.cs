@@ -76,6 +76,6 @@ public struct RgbColor
 
     public override string ToString()
     {
-        return string.Format(StringTable.bdq(-300756082), this.Red, this.Green, this.Blue);
+        return string.Format(StringTable.Get(-300756082), this.Red, this.Green, this.Blue);
     }
 }

@@ -24,8 +24,8 @@ public sealed class SkinLoader : ClockPart
                 result = false;
                 return result;
             }
-            string type = XmlHelper.GetAttribute(root, StringTable.bdq(-300751844), string.Empty);
-            if (string.Compare(type, StringTable.bdq(-300809988), true) == 0 || string.Compare(root.Name, StringTable.bdq(-300756076), true) == 0)
+            string type = XmlHelper.GetAttribute(root, StringTable.Get(-300751844), string.Empty);
+            if (string.Compare(type, StringTable.Get(-300809988), true) == 0 || string.Compare(root.Name, StringTable.Get(-300756076), true) == 0)
             {
                 ClockDocument clockDocument = new ClockDocument();
                 clockDocument.Load(root);
@@ -33,11 +33,11 @@ public sealed class SkinLoader : ClockPart
             }
             else
             {
-                if (string.Compare(root.Name, StringTable.bdq(-300750941), true) == 0)
+                if (string.Compare(root.Name, StringTable.Get(-300750941), true) == 0)
                 {
                     ClockFace clockFace = new ClockFace();
                     clockFace.Load(root);
-                    XmlNode styleNode = root.SelectSingleNode(StringTable.bdq(-300809471));
+                    XmlNode styleNode = root.SelectSingleNode(StringTable.Get(-300809471));
                     if (styleNode != null)
                     {
                         this.scale.ReadXml(styleNode);

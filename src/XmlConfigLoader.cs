@@ -147,7 +147,7 @@ public class XmlConfigLoader
 			{
 				if (!string.IsNullOrEmpty(basePath))
 				{
-					basePath += StringTable.bdq(-300769674);
+					basePath += StringTable.Get(-300769674);
 				}
 				basePath += node.Name;
 				foreach (System.Xml.XmlNode node2 in node.ChildNodes)
