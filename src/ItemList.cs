@@ -40,7 +40,7 @@ public sealed class ItemList : SectionList<ListItem2>
 
         ListItem2 primary = new ListItem2();
         primary.CopyFrom((SerializableSection)profiles.primarySection.properties);
-        primary.Caption = StringTable.Lookup(-300766038);
+        primary.Caption = StringTable.Get(-300766038);
         Add(primary);
 
         for (int i = 0; i < profiles.sections.Count; i++)
@@ -61,7 +61,7 @@ public sealed class ItemList : SectionList<ListItem2>
             String caption = item.Caption;
             if (!String.IsNullOrEmpty(caption))
             {
-                if (String.Compare(caption, StringTable.Lookup(-300766038), true) == 0)
+                if (String.Compare(caption, StringTable.Get(-300766038), true) == 0)
                 {
                     profiles.primarySection.properties.CopyFrom((SerializableSection)item);
                 }

@@ -227,7 +227,7 @@ public class ShellForm : BackdropForm
 
     protected void NotifyClosing()
     {
-        this.context.SendCommand(StringTable.Lookup(-300763503), null);
+        this.context.SendCommand(StringTable.Get(-300763503), null);
     }
 
     protected bool ApplyBounds(int left, int top, int width, int height)

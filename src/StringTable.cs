@@ -22,8 +22,6 @@ public static class StringTable
 		return "[" + id + "]";
 	}
 
-	public static string Lookup(int id) { return Get(id); }
-
 	private static Dictionary<int, string> Load()
 	{
 		Dictionary<int, string> result = new Dictionary<int, string>();
