@@ -270,7 +270,7 @@ public sealed partial class TileRenderer
 		PixelOffsetMode pixelOffsetMode = g.PixelOffsetMode;
 		SmoothingMode smoothingMode = g.SmoothingMode;
 		System.Drawing.Brush brush = this.CreateBrush(r, sd.fillMode, sd.fillColor, sd.fillColor2);
-		Pen pen = DrawingHelpers.CreateStrokePen(sd.strokeMode, sd.strokeColor, sd.ejw);
+		Pen pen = DrawingHelpers.CreateStrokePen(sd.strokeMode, sd.strokeColor, sd.strokeWidth);
 		if (pen != null)
 		{
 			int penWidth = (int)pen.Width;
