@@ -274,7 +274,7 @@ public sealed partial class TileRenderer
 		if (pen != null)
 		{
 			int penWidth = (int)pen.Width;
-			if (pen.Width - (float)penWidth < 0.01 && sd.ejq < 0.1)
+			if (pen.Width - (float)penWidth < 0.01 && sd.cornerRadius < 0.1)
 			{
 				g.PixelOffsetMode = PixelOffsetMode.None;
 				g.SmoothingMode = SmoothingMode.None;
