@@ -40,7 +40,6 @@ public sealed class ChartConfig
 	public double cornerRadius { get { return weight; } }
 
 	// TileRenderer's names.
-	public GraphicsPath ekd(RectangleF area) { return CreatePath(area); }
 
 	public GraphicsPath CreatePath(RectangleF area)
 	{

@@ -262,7 +262,7 @@ public sealed partial class TileRenderer
 
 	private void DrawChartShape(Graphics g, RectangleF r, ChartConfig sd)
 	{
-		GraphicsPath graphicsPath = sd.ekd(r);
+		GraphicsPath graphicsPath = sd.CreatePath(r);
 		if (graphicsPath == null)
 		{
 			return;
@@ -286,7 +286,7 @@ public sealed partial class TileRenderer
 				{
 					int halfWidth = penWidth / 2;
 					graphicsPath.Dispose();
-					graphicsPath = sd.ekd(new RectangleF((float)(r.X + (float)halfWidth), (float)(r.Y + (float)halfWidth), r.Width - (float)penWidth, r.Height - (float)penWidth));
+					graphicsPath = sd.CreatePath(new RectangleF((float)(r.X + (float)halfWidth), (float)(r.Y + (float)halfWidth), r.Width - (float)penWidth, r.Height - (float)penWidth));
 					pen.Alignment = PenAlignment.Center;
 				}
 			}
@@ -294,7 +294,7 @@ public sealed partial class TileRenderer
 			{
 				float halfOffset = (float)penWidth * 0.5f;
 				graphicsPath.Dispose();
-				graphicsPath = sd.ekd(new RectangleF(r.X + halfOffset, r.Y + halfOffset, r.Width - (float)penWidth, r.Height - (float)penWidth));
+				graphicsPath = sd.CreatePath(new RectangleF(r.X + halfOffset, r.Y + halfOffset, r.Width - (float)penWidth, r.Height - (float)penWidth));
 				g.PixelOffsetMode = PixelOffsetMode.Half;
 				g.SmoothingMode = SmoothingMode.AntiAlias;
 				pen.Alignment = PenAlignment.Center;
