@@ -805,7 +805,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInFontButton.Location = new System.Drawing.Point(109, 527);
 		this.loggedInFontButton.Margin = new System.Windows.Forms.Padding(3);
 		this.loggedInFontButton.Name = "textBox25";
-		this.loggedInFontButton.bkg(new System.Drawing.Font("Verdana", 8.25f));
+		this.loggedInFontButton.SetSelectedFont(new System.Drawing.Font("Verdana", 8.25f));
 		this.loggedInFontButton.bkg(false);
 		this.loggedInFontButton.Size = new System.Drawing.Size(227, 21);
 		this.loggedInFontButton.TabIndex = 42;
@@ -925,7 +925,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutFontButton.Location = new System.Drawing.Point(109, 788);
 		this.loggedOutFontButton.Margin = new System.Windows.Forms.Padding(3);
 		this.loggedOutFontButton.Name = "textBox14";
-		this.loggedOutFontButton.bkg(new System.Drawing.Font("Verdana", 8.25f));
+		this.loggedOutFontButton.SetSelectedFont(new System.Drawing.Font("Verdana", 8.25f));
 		this.loggedOutFontButton.bkg(false);
 		this.loggedOutFontButton.Size = new System.Drawing.Size(227, 21);
 		this.loggedOutFontButton.TabIndex = 64;
@@ -1228,7 +1228,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.ecg(), 1);
 		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.gpq();
 		this.loggedInImageColor.ean(theme.Secondary.ahg.gpr());
-		this.loggedInFontButton.bkg(theme.Secondary.ahg.gpm());
+		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
 		this.loggedInPreviewColor.ean(theme.Secondary.ahg.eca);
 		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpk();
 		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.gpo(), 1);
@@ -1237,7 +1237,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.ecg(), 1);
 		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpq();
 		this.loggedOutImageColor.ean(theme.Secondary.ahh.gpr());
-		this.loggedOutFontButton.bkg(theme.Secondary.ahh.gpm());
+		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.gpm());
 		this.loggedOutPreviewColor.ean(theme.Secondary.ahh.eca);
 		this.associationOutlineColor1.ean(theme.Highlight.gpl());
 		this.associationOutlineColor2.ean(theme.Highlight.gpp());
