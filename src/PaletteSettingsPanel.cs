@@ -806,7 +806,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInFontButton.Margin = new System.Windows.Forms.Padding(3);
 		this.loggedInFontButton.Name = "textBox25";
 		this.loggedInFontButton.SetSelectedFont(new System.Drawing.Font("Verdana", 8.25f));
-		this.loggedInFontButton.bkg(false);
+		this.loggedInFontButton.SetShowPreview(false);
 		this.loggedInFontButton.Size = new System.Drawing.Size(227, 21);
 		this.loggedInFontButton.TabIndex = 42;
 		this.loggedInFontButton.Text = "-4125# 999px";
@@ -926,7 +926,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutFontButton.Margin = new System.Windows.Forms.Padding(3);
 		this.loggedOutFontButton.Name = "textBox14";
 		this.loggedOutFontButton.SetSelectedFont(new System.Drawing.Font("Verdana", 8.25f));
-		this.loggedOutFontButton.bkg(false);
+		this.loggedOutFontButton.SetShowPreview(false);
 		this.loggedOutFontButton.Size = new System.Drawing.Size(227, 21);
 		this.loggedOutFontButton.TabIndex = 64;
 		this.loggedOutFontButton.Text = "-4125# 999px";
