@@ -118,7 +118,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInImageColor.ego(new System.EventHandler(this.OnValueChanged));
 		this.loggedInImageColor.egq(new System.EventHandler(this.OnValueChanged));
 		this.loggedInSwapLabel.Click += new System.EventHandler(this.OnSwapLoggedInOutlines);
-		this.loggedInFontButton.bkg(new System.EventHandler(this.OnValueChanged));
+		this.loggedInFontButton.AddFontChangedHandler(new System.EventHandler(this.OnValueChanged));
 		this.loggedInPreviewColor.ego(new System.EventHandler(this.OnValueChanged));
 		this.loggedInPreviewColor.egq(new System.EventHandler(this.OnValueChanged));
 		this.loggedOutWidthUpDown.ValueChanged += new System.EventHandler(this.OnValueChanged);
@@ -132,7 +132,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutImageColor.ego(new System.EventHandler(this.OnValueChanged));
 		this.loggedOutImageColor.egq(new System.EventHandler(this.OnValueChanged));
 		this.loggedOutSwapLabel.Click += new System.EventHandler(this.OnSwapLoggedOutOutlines);
-		this.loggedOutFontButton.bkg(new System.EventHandler(this.OnValueChanged));
+		this.loggedOutFontButton.AddFontChangedHandler(new System.EventHandler(this.OnValueChanged));
 		this.loggedOutPreviewColor.ego(new System.EventHandler(this.OnValueChanged));
 		this.loggedOutPreviewColor.egq(new System.EventHandler(this.OnValueChanged));
 		this.associationOutlineColor1.ego(new System.EventHandler(this.OnValueChanged));
