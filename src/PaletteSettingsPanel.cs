@@ -1383,7 +1383,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.ahg.ecg(this.loggedInBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.ahg.ecf((double)this.loggedInHorizontalUpDown.Value);
 		theme.Secondary.ahg.ecg(this.loggedInImageColor.ean());
-		theme.Secondary.ahg.ece(this.loggedInFontButton.gir());
+		theme.Secondary.ahg.ece(this.loggedInFontButton.GetSelectedFont());
 		theme.Secondary.ahg.eca = this.loggedInPreviewColor.ean();
 		theme.Secondary.ahh.ece((double)this.loggedOutWidthUpDown.Value);
 		theme.Secondary.ahh.ecf(this.loggedOutMarginComboBox.GetSelectedNumber(1));
@@ -1392,7 +1392,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.ahh.ecg(this.loggedOutBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.ahh.ecf((double)this.loggedOutHorizontalUpDown.Value);
 		theme.Secondary.ahh.ecg(this.loggedOutImageColor.ean());
-		theme.Secondary.ahh.ece(this.loggedOutFontButton.gir());
+		theme.Secondary.ahh.ece(this.loggedOutFontButton.GetSelectedFont());
 		theme.Secondary.ahh.eca = this.loggedOutPreviewColor.ean();
 		theme.Highlight.ece(this.associationOutlineColor1.ean());
 		theme.Highlight.ecf(this.associationOutlineColor2.ean());

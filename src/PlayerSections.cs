@@ -364,7 +364,6 @@ public sealed class FontButton : Label
 	public Font SelectedFont { get { return GetSelectedFont(); } set { SetSelectedFont(value); } }
 	public bool ShowPreview { get { return showPreview; } set { SetShowPreview(value); } }
 	public event EventHandler SelectedFontChanged { add { fontChanged += value; } remove { fontChanged -= value; } }
-	public Font gir() { return GetSelectedFont(); }
 
 	public void AddFontChangedHandler(EventHandler handler)
 	{
