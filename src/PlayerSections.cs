@@ -370,11 +370,6 @@ public sealed class FontButton : Label
 		fontChanged += handler;
 	}
 
-	public void AddChangedHandler(EventHandler handler)
-	{
-		AddFontChangedHandler(handler);
-	}
-
 	public void SetShowFontName(bool show)
 	{
 		SetShowPreview(show);

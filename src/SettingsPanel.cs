@@ -116,7 +116,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetColorNormalText.AddChangedHandler(OnValueChanged);
         widgetColorNormalText.AddDroppedHandler(OnValueChanged);
         widgetLabelNormalSwap.Click += OnSwapNormalColors;
-        widgetFontNormal.AddChangedHandler(OnValueChanged);
+        widgetFontNormal.AddFontChangedHandler(OnValueChanged);
         widgetColorNormalAccent.AddChangedHandler(OnValueChanged);
         widgetColorNormalAccent.AddDroppedHandler(OnValueChanged);
 
@@ -131,7 +131,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetColorSelectedText.AddChangedHandler(OnValueChanged);
         widgetColorSelectedText.AddDroppedHandler(OnValueChanged);
         widgetLabelSelectedSwap.Click += OnSwapSelectedColors;
-        widgetFontSelected.AddChangedHandler(OnValueChanged);
+        widgetFontSelected.AddFontChangedHandler(OnValueChanged);
         widgetColorSelectedAccent.AddChangedHandler(OnValueChanged);
         widgetColorSelectedAccent.AddDroppedHandler(OnValueChanged);
     }
