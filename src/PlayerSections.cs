@@ -370,11 +370,6 @@ public sealed class FontButton : Label
 		fontChanged += handler;
 	}
 
-	public void SetShowFontName(bool show)
-	{
-		SetShowPreview(show);
-	}
-
 	public Font GetSelectedFont()
 	{
 		return selectedFont;

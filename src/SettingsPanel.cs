@@ -925,7 +925,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetFontNormal.Margin = new Padding(3);
         widgetFontNormal.Name = "widgetColorWordHighlightFore";
         widgetFontNormal.SetSelectedFont(new Font("Microsoft Sans Serif", 8.25F));
-        widgetFontNormal.SetShowFontName(false);
+        widgetFontNormal.SetShowPreview(false);
         widgetFontNormal.Size = new Size(201, 21);
         widgetFontNormal.TabIndex = 42;
         widgetFontNormal.Text = "FCTB_RectTest";
@@ -1084,7 +1084,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetFontSelected.Margin = new Padding(3);
         widgetFontSelected.Name = "widgetColorSelectionFore";
         widgetFontSelected.SetSelectedFont(new Font("Microsoft Sans Serif", 8.25F));
-        widgetFontSelected.SetShowFontName(false);
+        widgetFontSelected.SetShowPreview(false);
         widgetFontSelected.Size = new Size(201, 21);
         widgetFontSelected.TabIndex = 64;
         widgetFontSelected.Text = "FCTB_RectTest";
