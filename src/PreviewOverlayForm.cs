@@ -291,7 +291,7 @@ public sealed class PreviewOverlayForm : BackdropForm
   bool UpdateLayoutBounds()
   {
     double x, y, width, height;
-    Size size = SettingBubble().Display.Layout.GetSize(SettingBubble().Tiles.GetCount());
+    Size size = SettingBubble().Display.Layout.GetGridSize(SettingBubble().Tiles.GetCount());
     width = size.Width;
     height = size.Height;
     ScreenFromRelative(SettingBubble().RelativeX, SettingBubble().RelativeY, width, height, out x, out y);

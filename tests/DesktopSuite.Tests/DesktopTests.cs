@@ -488,7 +488,7 @@ public class DesktopTests
 		grid.Cell = new Extent(10, 10);
 		grid.Padding = new Insets(0);
 		Assert.Equal(new[] { new Rectangle(4, 4, 10, 10), new Rectangle(16, 4, 10, 10), new Rectangle(4, 16, 10, 10) }, grid.ggw(3).ToArray());
-		Assert.Equal(new Size(30, 30), grid.GetSize(3));
+		Assert.Equal(new Size(30, 30), grid.GetGridSize(3));
 		grid.Mode = 1;
 		grid.Rows = 2;
 		Assert.Equal(new Rectangle(4, 16, 10, 10), grid.ggw(3)[1]);
