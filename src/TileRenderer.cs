@@ -144,7 +144,7 @@ public sealed partial class TileRenderer
 
 	private OffscreenBitmap CreateBackground(AppSettings ss, int width, int height, Clipboard rcHlp)
 	{
-		Size size = ss.Display.Layout.ggx(ss.Tiles.GetCount());
+		Size size = ss.Display.Layout.GetGridSize(ss.Tiles.GetCount());
 		OffscreenBitmap bitmap = new OffscreenBitmap(size.Width + 1, size.Height + 1);
 		Graphics graphics = bitmap.apf();
 		graphics.Clear(Color.Transparent);
