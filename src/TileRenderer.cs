@@ -131,7 +131,7 @@ public sealed partial class TileRenderer
 			return;
 		}
 		this.background = this.CreateBackground(ss, width, height, rcHlp);
-		this.tileBounds = ss.Display.Layout.ggw(ss.Tiles.GetCount());
+		this.tileBounds = ss.Display.Layout.GetCellRects(ss.Tiles.GetCount());
 		if (this.tileBounds.Count < 1)
 		{
 			return;

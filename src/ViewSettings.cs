@@ -27,7 +27,6 @@ public class ViewSettings : GridLayout
 		Cell = new Extent(200, 35);
 	}
 
-	public List<Rectangle> ggw(int count) { return GetCellRects(count); }
 	public Size aqs() { return GetCellSize(); }
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)

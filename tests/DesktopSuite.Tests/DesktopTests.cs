@@ -487,10 +487,10 @@ public class DesktopTests
 		grid.Gap = new Extent(2, 2);
 		grid.Cell = new Extent(10, 10);
 		grid.Padding = new Insets(0);
-		Assert.Equal(new[] { new Rectangle(4, 4, 10, 10), new Rectangle(16, 4, 10, 10), new Rectangle(4, 16, 10, 10) }, grid.ggw(3).ToArray());
+		Assert.Equal(new[] { new Rectangle(4, 4, 10, 10), new Rectangle(16, 4, 10, 10), new Rectangle(4, 16, 10, 10) }, grid.GetCellRects(3).ToArray());
 		Assert.Equal(new Size(30, 30), grid.GetGridSize(3));
 		grid.Mode = 1;
 		grid.Rows = 2;
-		Assert.Equal(new Rectangle(4, 16, 10, 10), grid.ggw(3)[1]);
+		Assert.Equal(new Rectangle(4, 16, 10, 10), grid.GetCellRects(3)[1]);
 	}
 }
