@@ -90,7 +90,7 @@ public sealed partial class TileRenderer
 		{
 			return;
 		}
-		Size size = ss.Display.Layout.aqs();
+		Size size = ss.Display.Layout.GetCellSize();
 		RectangleF rcIcon = RectangleF.Empty;
 		RectangleF rcText = RectangleF.Empty;
 		int iconValue = 0;

@@ -27,8 +27,6 @@ public class ViewSettings : GridLayout
 		Cell = new Extent(200, 35);
 	}
 
-	public Size aqs() { return GetCellSize(); }
-
 	public override bool ReadFrom(ConfigReader reader, string prefix)
 	{
 		base.ReadFrom(reader, prefix);
