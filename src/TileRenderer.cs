@@ -146,7 +146,7 @@ public sealed partial class TileRenderer
 	{
 		Size size = ss.Display.Layout.GetGridSize(ss.Tiles.GetCount());
 		OffscreenBitmap bitmap = new OffscreenBitmap(size.Width + 1, size.Height + 1);
-		Graphics graphics = bitmap.apf();
+		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
 		this.DrawBackground(graphics, new RectangleF(0f, 0f, (float)size.Width, (float)size.Height), ss.Display.Theme.dps, rcHlp);
 		bitmap.apg();
@@ -156,7 +156,7 @@ public sealed partial class TileRenderer
 	private OffscreenBitmap CreateNormalCanvas(AppSettings ss, int width, int height)
 	{
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
-		Graphics graphics = bitmap.apf();
+		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
 		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.dpt.GetSettings());
 		bitmap.apg();
@@ -166,7 +166,7 @@ public sealed partial class TileRenderer
 	private OffscreenBitmap CreateHighlightCanvas(AppSettings ss, int width, int height)
 	{
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
-		Graphics graphics = bitmap.apf();
+		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
 		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.dpu.GetSettings());
 		bitmap.apg();
@@ -176,7 +176,7 @@ public sealed partial class TileRenderer
 	private OffscreenBitmap CreateTile(AppSettings ss, FileItem drive, int width, int height, DefaultPanel brushZone, RectangleF rcIcon, int valIco, ImageCache icoSrv, RectangleF rcText, StringFormat strFormat)
 	{
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
-		Graphics graphics = bitmap.apf();
+		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
 		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), brushZone.GetSettings());
 		if (!rcIcon.IsEmpty && valIco > 0)

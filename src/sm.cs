@@ -738,12 +738,6 @@ public sealed class OffscreenBitmap : ImageBase
       }
    }
 
-   public Graphics
-   apf()
-   {
-      return GetGraphics();
-   }
-
    public void
    apg()
    {
