@@ -149,7 +149,7 @@ public sealed partial class TileRenderer
 		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
 		this.DrawBackground(graphics, new RectangleF(0f, 0f, (float)size.Width, (float)size.Height), ss.Display.Theme.dps, rcHlp);
-		bitmap.apg();
+		bitmap.Release();
 		return bitmap;
 	}
 
@@ -159,7 +159,7 @@ public sealed partial class TileRenderer
 		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
 		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.dpt.GetSettings());
-		bitmap.apg();
+		bitmap.Release();
 		return bitmap;
 	}
 
@@ -169,7 +169,7 @@ public sealed partial class TileRenderer
 		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
 		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.dpu.GetSettings());
-		bitmap.apg();
+		bitmap.Release();
 		return bitmap;
 	}
 
@@ -195,7 +195,7 @@ public sealed partial class TileRenderer
 				TextImageRenderer.DrawContrastText(graphics, drive.Caption, bold ?? font, drive.mCaptionColor.A == 0 ? brushZone.lineColor : drive.mCaptionColor, rcText, strFormat);
 			}
 		}
-		bitmap.apg();
+		bitmap.Release();
 		return bitmap;
 	}
 

@@ -738,12 +738,6 @@ public sealed class OffscreenBitmap : ImageBase
       }
    }
 
-   public void
-   apg()
-   {
-      Release();
-   }
-
    public Graphics
    GetGraphics()
    {
