@@ -411,7 +411,7 @@ public sealed class TrayMenuForm : CompositePageControl
 
 		// set up resizing
 		resizer = new ControlResizer(this, DefaultCursor);
-		resizer.GetCursors().Default = DefaultCursor;
+		resizer.GetCursors().DefaultCursor = DefaultCursor;
 		resizer.AddBoundsChangedHandler(Resizer_BoundsChanged);
 
 		// set up data connecting to timer.

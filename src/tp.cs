@@ -734,12 +734,6 @@ public sealed partial class ControlResizer
         ///the move process within the <see cref="System.Windows.Forms.Control"/>.
         ///</summary>
         public Cursor moveCursor = Cursors.SizeAll;
-        ///<summary>Same as <see cref="defaultCursor"/>.</summary>
-        public Cursor Default
-        {
-            get { return defaultCursor; }
-            set { defaultCursor = value; }
-        }
         ///<summary>Same as <see cref="defaultCursor"/> (PreviewOverlayForm's and ShellForm's names).</summary>
         public Cursor DefaultCursor
         {
