@@ -158,7 +158,7 @@ public class ShellForm : BackdropForm
         this.WindowState = FormWindowState.Normal;
         this.AllowDrop = true;
         this.dragTracker = new ControlResizer(this, this.DefaultCursor);
-        this.dragTracker.GetCursors().Normal = this.DefaultCursor;
+        this.dragTracker.GetCursors().DefaultCursor = this.DefaultCursor;
         this.dragTracker.AddBoundsChangedHandler(new EventHandler(this.OnResizerBoundsChanged));
         this.boundsMapper = new WindowBounds();
         this.timer = new AutoSaveTimer(15);

@@ -740,10 +740,5 @@ public sealed partial class ControlResizer
             get { return defaultCursor; }
             set { defaultCursor = value; }
         }
-        public Cursor Normal
-        {
-            get { return defaultCursor; }
-            set { defaultCursor = value; }
-        }
     }
 }
