@@ -55,10 +55,10 @@ public class ProfileSet : NamedSection
 	}
 
 	/// <summary>Decodes a segment object from an XML node tree.</summary>
-	public override bool ReadFrom(ConfigReader Node, string BasePath)
+	public override bool ReadFrom(ConfigReader reader, string BasePath)
 	{
-		this.primarySection.ReadFrom(Node, BasePath + "Name.");
-		this.sections.LoadEntries(Node, BasePath + "Timers.");
+		this.primarySection.ReadFrom(reader, BasePath + "Name.");
+		this.sections.LoadEntries(reader, BasePath + "Timers.");
 		return true;
 	}//end doRead
 
