@@ -55,10 +55,10 @@ public class ProfileSet : NamedSection
 	}
 
 	/// <summary>Decodes a segment object from an XML node tree.</summary>
-	public override bool ReadFrom(ConfigReader reader, string BasePath)
+	public override bool ReadFrom(ConfigReader reader, string basePath)
 	{
-		this.primarySection.ReadFrom(reader, BasePath + "Name.");
-		this.sections.LoadEntries(reader, BasePath + "Timers.");
+		this.primarySection.ReadFrom(reader, basePath + "Name.");
+		this.sections.LoadEntries(reader, basePath + "Timers.");
 		return true;
 	}//end doRead
 
