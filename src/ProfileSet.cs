@@ -101,13 +101,13 @@ public class ProfileSet : NamedSection
 	/// <summary>
 	/// Applies the color scheme to the segment.
 	/// </summary>
-	public void ApplyUpdate(string uniqueId, ImageSet.ImageSetSource colorTable)
+	public void ApplyUpdate(string uniqueId, ImageSet.ImageSetSource source)
 	{
-		this.primarySection.options.SetPathsFromSource(uniqueId, this.primarySection.GetName(), colorTable);
+		this.primarySection.options.SetPathsFromSource(uniqueId, this.primarySection.GetName(), source);
 
 		for (int ii = 0; ii < this.sections.Count; ii++)
 		{
-			this.sections[ii].options.SetPathsFromSource(uniqueId, this.sections[ii].GetName(), colorTable);
+			this.sections[ii].options.SetPathsFromSource(uniqueId, this.sections[ii].GetName(), source);
 		}
 	}
 	#endregion
