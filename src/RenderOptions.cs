@@ -13,40 +13,40 @@ public sealed class RenderOptions : XmlConfigLoader
   }
 
 
-  protected override bool WriteSection(ConfigReader iInReader)
+  protected override bool WriteSection(ConfigReader reader)
   {
-    MinimumX = ValueConverter.ParseDouble(iInReader.GetValue(StringTable.Get(-300793172), string.Empty), double.MinValue);
-    MinimumY = ValueConverter.ParseDouble(iInReader.GetValue(StringTable.Get(-300793140), string.Empty), double.MinValue);
-    MinimumColumn = ValueConverter.ParseInt(iInReader.GetValue(StringTable.Get(-300793108), string.Empty), int.MinValue);
-    MinimumRow = ValueConverter.ParseInt(iInReader.GetValue(StringTable.Get(-300792576), string.Empty), int.MinValue);
-    LineWidth = ValueConverter.ParseInt(iInReader.GetValue(StringTable.Get(-300792537), string.Empty), 1);
-    Tolerance = ValueConverter.ParseDouble(iInReader.GetValue(StringTable.Get(-300792505), string.Empty), 0.1);
-    IsEnabled = ValueConverter.ParseBool(iInReader.GetValue(StringTable.Get(-300792474), string.Empty), false);
-    ShowLabels = ValueConverter.ParseBool(iInReader.GetValue(StringTable.Get(-300792423), string.Empty), true);
-    ShowTitles = ValueConverter.ParseBool(iInReader.GetValue(StringTable.Get(-300792390), string.Empty), true);
-    ShowBorder = ValueConverter.ParseBool(iInReader.GetValue(StringTable.Get(-300792355), string.Empty), false);
-    TitleText = iInReader.GetValue(StringTable.Get(-300792334), string.Empty);
-    Scale = ValueConverter.ParseDouble(iInReader.GetValue(StringTable.Get(-300792810), string.Empty), 1.0);
-    ShowShadow = ValueConverter.ParseBool(iInReader.GetValue(StringTable.Get(-300792755), string.Empty), true);
-    FontSize = ValueConverter.ParseInt(iInReader.GetValue(StringTable.Get(-300792733), string.Empty), 11);
-    ShadowColor = ValueConverter.ParseColor(iInReader.GetValue(StringTable.Get(-300792700), string.Empty), Color.FromArgb(128, 0, 0, 0));
-    OutlineColor = ValueConverter.ParseColor(iInReader.GetValue(StringTable.Get(-300792645), string.Empty), Color.FromArgb(225, 0, 0, 0));
-    ShowGrid = ValueConverter.ParseBool(iInReader.GetValue(StringTable.Get(-300792610), string.Empty), true);
-    Offset = ValueConverter.ParseInt(iInReader.GetValue(StringTable.Get(-300792586), string.Empty), 0);
-    Thickness = ValueConverter.ParseDouble(iInReader.GetValue(StringTable.Get(-300792019), string.Empty), 1.0);
-    GridColor = ValueConverter.ParseColor(iInReader.GetValue(StringTable.Get(-300792000), string.Empty), Color.FromArgb(0, 0, 0));
-    Prefix = iInReader.GetValue(StringTable.Get(-300791962), string.Empty);
-    Padding = ValueConverter.ParseInt(iInReader.GetValue(StringTable.Get(-300791932), string.Empty), 0);
-    Suffix = iInReader.GetValue(StringTable.Get(-300791899), string.Empty);
-    BackgroundColor = ValueConverter.ParseColor(iInReader.GetValue(StringTable.Get(-300791867), string.Empty), Color.White);
-    IsLocked = ValueConverter.ParseBool(iInReader.GetValue(StringTable.Get(-300791826), string.Empty), false);
-    Transparency = ValueConverter.ParseDouble(iInReader.GetValue(StringTable.Get(-300792319), string.Empty), 0.9);
+    MinimumX = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300793172), string.Empty), double.MinValue);
+    MinimumY = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300793140), string.Empty), double.MinValue);
+    MinimumColumn = ValueConverter.ParseInt(reader.GetValue(StringTable.Get(-300793108), string.Empty), int.MinValue);
+    MinimumRow = ValueConverter.ParseInt(reader.GetValue(StringTable.Get(-300792576), string.Empty), int.MinValue);
+    LineWidth = ValueConverter.ParseInt(reader.GetValue(StringTable.Get(-300792537), string.Empty), 1);
+    Tolerance = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300792505), string.Empty), 0.1);
+    IsEnabled = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300792474), string.Empty), false);
+    ShowLabels = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300792423), string.Empty), true);
+    ShowTitles = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300792390), string.Empty), true);
+    ShowBorder = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300792355), string.Empty), false);
+    TitleText = reader.GetValue(StringTable.Get(-300792334), string.Empty);
+    Scale = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300792810), string.Empty), 1.0);
+    ShowShadow = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300792755), string.Empty), true);
+    FontSize = ValueConverter.ParseInt(reader.GetValue(StringTable.Get(-300792733), string.Empty), 11);
+    ShadowColor = ValueConverter.ParseColor(reader.GetValue(StringTable.Get(-300792700), string.Empty), Color.FromArgb(128, 0, 0, 0));
+    OutlineColor = ValueConverter.ParseColor(reader.GetValue(StringTable.Get(-300792645), string.Empty), Color.FromArgb(225, 0, 0, 0));
+    ShowGrid = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300792610), string.Empty), true);
+    Offset = ValueConverter.ParseInt(reader.GetValue(StringTable.Get(-300792586), string.Empty), 0);
+    Thickness = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300792019), string.Empty), 1.0);
+    GridColor = ValueConverter.ParseColor(reader.GetValue(StringTable.Get(-300792000), string.Empty), Color.FromArgb(0, 0, 0));
+    Prefix = reader.GetValue(StringTable.Get(-300791962), string.Empty);
+    Padding = ValueConverter.ParseInt(reader.GetValue(StringTable.Get(-300791932), string.Empty), 0);
+    Suffix = reader.GetValue(StringTable.Get(-300791899), string.Empty);
+    BackgroundColor = ValueConverter.ParseColor(reader.GetValue(StringTable.Get(-300791867), string.Empty), Color.White);
+    IsLocked = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300791826), string.Empty), false);
+    Transparency = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300792319), string.Empty), 0.9);
 
     IncludedNames.Clear();
-    IncludedNames.AddRange(iInReader.Read(StringTable.Get(-300792288)));
+    IncludedNames.AddRange(reader.Read(StringTable.Get(-300792288)));
 
     ExcludedNames.Clear();
-    ExcludedNames.AddRange(iInReader.Read(StringTable.Get(-300792251)));
+    ExcludedNames.AddRange(reader.Read(StringTable.Get(-300792251)));
 
     return true;
   }
