@@ -51,72 +51,72 @@ public sealed class RenderOptions : XmlConfigLoader
     return true;
   }
 
-  protected override bool WriteText(System.Text.StringBuilder iStringBuilder)
+  protected override bool WriteText(System.Text.StringBuilder builder)
   {
-    iStringBuilder.AppendLine(StringTable.Get(-300769621));
-    iStringBuilder.AppendLine(StringTable.Get(-300769397));
+    builder.AppendLine(StringTable.Get(-300769621));
+    builder.AppendLine(StringTable.Get(-300769397));
 
-    iStringBuilder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300792200), IsEnabled));
-    iStringBuilder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300792182), ShowLabels));
-    iStringBuilder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300792162), ShowTitles));
-    iStringBuilder.AppendLine(StringTable.Get(-300769388));
-    iStringBuilder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300769358), MinimumX));
-    iStringBuilder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300769334), MinimumY));
-    iStringBuilder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300769342), MinimumColumn));
-    iStringBuilder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300769314), MinimumRow));
-    iStringBuilder.AppendLine(StringTable.Get(-300769299));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300792200), IsEnabled));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300792182), ShowLabels));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300792162), ShowTitles));
+    builder.AppendLine(StringTable.Get(-300769388));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300769358), MinimumX));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300769334), MinimumY));
+    builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300769342), MinimumColumn));
+    builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300769314), MinimumRow));
+    builder.AppendLine(StringTable.Get(-300769299));
 
-    iStringBuilder.AppendLine(StringTable.Get(-300756064));
-    iStringBuilder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), LineWidth));
-    iStringBuilder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300748965), Tolerance));
-    iStringBuilder.AppendLine(StringTable.Get(-300756034));
+    builder.AppendLine(StringTable.Get(-300756064));
+    builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), LineWidth));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300748965), Tolerance));
+    builder.AppendLine(StringTable.Get(-300756034));
 
-    iStringBuilder.AppendLine(StringTable.Get(-300769760));
-    iStringBuilder.AppendLine(StringTable.Get(-300792160));
-    iStringBuilder.AppendLine(StringTable.Get(-300802306));
-    iStringBuilder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), ShowBorder));
-    iStringBuilder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300764163), TitleText));
-    iStringBuilder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300797049), Scale));
-    iStringBuilder.AppendLine(StringTable.Get(-300801780));
+    builder.AppendLine(StringTable.Get(-300769760));
+    builder.AppendLine(StringTable.Get(-300792160));
+    builder.AppendLine(StringTable.Get(-300802306));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), ShowBorder));
+    builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300764163), TitleText));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300797049), Scale));
+    builder.AppendLine(StringTable.Get(-300801780));
 
-    iStringBuilder.AppendLine(StringTable.Get(-300802399));
-    iStringBuilder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), ShowShadow));
-    iStringBuilder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), FontSize));
-    iStringBuilder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300797037), ShadowColor));
-    iStringBuilder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300797010), OutlineColor));
-    iStringBuilder.AppendLine(StringTable.Get(-300802336));
+    builder.AppendLine(StringTable.Get(-300802399));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), ShowShadow));
+    builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), FontSize));
+    builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300797037), ShadowColor));
+    builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300797010), OutlineColor));
+    builder.AppendLine(StringTable.Get(-300802336));
 
-    iStringBuilder.AppendLine(StringTable.Get(-300796995));
-    iStringBuilder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), ShowGrid));
-    iStringBuilder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), Offset));
-    iStringBuilder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776260), Thickness));
-    iStringBuilder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300765210), GridColor));
-    iStringBuilder.AppendLine(StringTable.Get(-300796982));
-    iStringBuilder.AppendLine(StringTable.Get(-300792139));
+    builder.AppendLine(StringTable.Get(-300796995));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300765872), ShowGrid));
+    builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300751844), Offset));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300776260), Thickness));
+    builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300765210), GridColor));
+    builder.AppendLine(StringTable.Get(-300796982));
+    builder.AppendLine(StringTable.Get(-300792139));
 
-    iStringBuilder.AppendLine(StringTable.Get(-300792103));
-    iStringBuilder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300792106), Prefix));
-    iStringBuilder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300792089), Padding));
-    iStringBuilder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300792073), Suffix));
-    iStringBuilder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300765210), BackgroundColor));
-    iStringBuilder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300791546), IsLocked));
-    iStringBuilder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300791512), Transparency));
-    iStringBuilder.AppendLine(StringTable.Get(-300791494));
+    builder.AppendLine(StringTable.Get(-300792103));
+    builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300792106), Prefix));
+    builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300792089), Padding));
+    builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300792073), Suffix));
+    builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300765210), BackgroundColor));
+    builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300791546), IsLocked));
+    builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300791512), Transparency));
+    builder.AppendLine(StringTable.Get(-300791494));
 
-    iStringBuilder.AppendLine(StringTable.Get(-300791478));
-    iStringBuilder.AppendLine(StringTable.Get(-300791461));
+    builder.AppendLine(StringTable.Get(-300791478));
+    builder.AppendLine(StringTable.Get(-300791461));
     foreach (string name in IncludedNames)
     {
-      iStringBuilder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300791445), name));
+      builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300791445), name));
     }
     foreach (string name in ExcludedNames)
     {
-      iStringBuilder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300791449), name));
+      builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300791449), name));
     }
-    iStringBuilder.AppendLine(StringTable.Get(-300791435));
-    iStringBuilder.AppendLine(StringTable.Get(-300791420));
+    builder.AppendLine(StringTable.Get(-300791435));
+    builder.AppendLine(StringTable.Get(-300791420));
 
-    iStringBuilder.AppendLine(StringTable.Get(-300769582));
+    builder.AppendLine(StringTable.Get(-300769582));
     return true;
   }
 
