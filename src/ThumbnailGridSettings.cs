@@ -27,16 +27,16 @@ public sealed class ThumbnailGridSettings : NamedSection
 		return "WindowGrid";
 	}
 
-	public override Boolean ReadFrom(ConfigReader file, String seg)
+	public override Boolean ReadFrom(ConfigReader reader, String seg)
 	{
-		flowMode = ValueConverter.ParseInt(file.GetValue(seg + "Dimension", string.Empty), 0);
-		margin.ReadFrom(file, seg + "GridOnFrame");
-		itemsPerLine = ValueConverter.ParseInt(file.GetValue(seg + "LayoutGap", string.Empty), 2);
-		spacing.ReadFrom(file, seg + "GridOffFrame");
-		cellSize.ReadFrom(file, seg + "GridResolution");
-		zoom = ValueConverter.ParseInt(file.GetValue(seg + "GridHysteresis", string.Empty), 10);
-		scale = ValueConverter.ParseDouble(file.GetValue(seg + "GridMinDensity", string.Empty), 0.14);
-		padding.ReadFrom(file, seg + "GridOffset");
+		flowMode = ValueConverter.ParseInt(reader.GetValue(seg + "Dimension", string.Empty), 0);
+		margin.ReadFrom(reader, seg + "GridOnFrame");
+		itemsPerLine = ValueConverter.ParseInt(reader.GetValue(seg + "LayoutGap", string.Empty), 2);
+		spacing.ReadFrom(reader, seg + "GridOffFrame");
+		cellSize.ReadFrom(reader, seg + "GridResolution");
+		zoom = ValueConverter.ParseInt(reader.GetValue(seg + "GridHysteresis", string.Empty), 10);
+		scale = ValueConverter.ParseDouble(reader.GetValue(seg + "GridMinDensity", string.Empty), 0.14);
+		padding.ReadFrom(reader, seg + "GridOffset");
 		return true;
 	}
 
