@@ -27,16 +27,16 @@ public sealed class ThumbnailGridSettings : NamedSection
 		return "WindowGrid";
 	}
 
-	public override Boolean ReadFrom(ConfigReader reader, String seg)
+	public override Boolean ReadFrom(ConfigReader reader, String prefix)
 	{
-		flowMode = ValueConverter.ParseInt(reader.GetValue(seg + "Dimension", string.Empty), 0);
-		margin.ReadFrom(reader, seg + "GridOnFrame");
-		itemsPerLine = ValueConverter.ParseInt(reader.GetValue(seg + "LayoutGap", string.Empty), 2);
-		spacing.ReadFrom(reader, seg + "GridOffFrame");
-		cellSize.ReadFrom(reader, seg + "GridResolution");
-		zoom = ValueConverter.ParseInt(reader.GetValue(seg + "GridHysteresis", string.Empty), 10);
-		scale = ValueConverter.ParseDouble(reader.GetValue(seg + "GridMinDensity", string.Empty), 0.14);
-		padding.ReadFrom(reader, seg + "GridOffset");
+		flowMode = ValueConverter.ParseInt(reader.GetValue(prefix + "Dimension", string.Empty), 0);
+		margin.ReadFrom(reader, prefix + "GridOnFrame");
+		itemsPerLine = ValueConverter.ParseInt(reader.GetValue(prefix + "LayoutGap", string.Empty), 2);
+		spacing.ReadFrom(reader, prefix + "GridOffFrame");
+		cellSize.ReadFrom(reader, prefix + "GridResolution");
+		zoom = ValueConverter.ParseInt(reader.GetValue(prefix + "GridHysteresis", string.Empty), 10);
+		scale = ValueConverter.ParseDouble(reader.GetValue(prefix + "GridMinDensity", string.Empty), 0.14);
+		padding.ReadFrom(reader, prefix + "GridOffset");
 		return true;
 	}
 
