@@ -124,10 +124,10 @@ public sealed class ThumbnailGridSettings : NamedSection
 		return list;
 	}
 
-	public Size GetGridSize(Int32 N)
+	public Size GetGridSize(Int32 count)
 	{
-		Int32 numX = ColumnsFor(N);
-		Int32 numY = RowsFor(N);
+		Int32 numX = ColumnsFor(count);
+		Int32 numY = RowsFor(count);
 		Int32 w = (margin.Horizontal()) + Math.Max(0, numX - 1) * spacing.w + Math.Max(0, numX) * (cellSize.w + padding.Horizontal());
 		Int32 h = (margin.Vertical()) + Math.Max(0, numY - 1) * spacing.h + Math.Max(0, numY) * (cellSize.h + padding.Vertical());
 		return new Size(w, h);
