@@ -71,17 +71,17 @@ public class XmlConfigLoader
 		return string.Empty;
 	}
 
-	public static ConfigReader ParseXml(string cfg)
+	public static ConfigReader ParseXml(string xml)
 	{
 		try
 		{
-			if (string.IsNullOrEmpty(cfg))
+			if (string.IsNullOrEmpty(xml))
 			{
 				return null;
 			}
 			System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
 			xmlDocument.XmlResolver = (System.Xml.XmlResolver)null;
-			xmlDocument.LoadXml(cfg);
+			xmlDocument.LoadXml(xml);
 			ConfigReader reader = new ConfigReader();
 			XmlConfigLoader.FlattenNode(string.Empty, xmlDocument.DocumentElement, reader);
 			return reader;
