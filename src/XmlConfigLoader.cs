@@ -139,7 +139,7 @@ public class XmlConfigLoader
 		return false;
 	}
 
-	protected static void FlattenNode(string basePath, System.Xml.XmlNode node, ConfigReader dictMapSetting)
+	protected static void FlattenNode(string basePath, System.Xml.XmlNode node, ConfigReader reader)
 	{
 		try
 		{
@@ -152,7 +152,7 @@ public class XmlConfigLoader
 				basePath += node.Name;
 				foreach (System.Xml.XmlNode node2 in node.ChildNodes)
 				{
-					XmlConfigLoader.FlattenNode(basePath, node2, dictMapSetting);
+					XmlConfigLoader.FlattenNode(basePath, node2, reader);
 				}
 			}
 			else
@@ -160,7 +160,7 @@ public class XmlConfigLoader
 				string innerText = node.InnerText;
 				if (innerText != null && !string.IsNullOrEmpty(node.Name))
 				{
-					dictMapSetting.Add(new ConfigEntry2(basePath, node.Name, innerText));
+					reader.Add(new ConfigEntry2(basePath, node.Name, innerText));
 				}
 			}
 		}
