@@ -150,9 +150,9 @@ public class XmlConfigLoader
 					basePath += StringTable.Get(-300769674);
 				}
 				basePath += node.Name;
-				foreach (System.Xml.XmlNode node2 in node.ChildNodes)
+				foreach (System.Xml.XmlNode child in node.ChildNodes)
 				{
-					XmlConfigLoader.FlattenNode(basePath, node2, reader);
+					XmlConfigLoader.FlattenNode(basePath, child, reader);
 				}
 			}
 			else
