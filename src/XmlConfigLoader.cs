@@ -169,7 +169,7 @@ public class XmlConfigLoader
 		}
 	}
 
-	protected virtual bool WriteSection(ConfigReader dictProperty)
+	protected virtual bool WriteSection(ConfigReader reader)
 	{
 		return false;
 	}
