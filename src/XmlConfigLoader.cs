@@ -174,7 +174,7 @@ public class XmlConfigLoader
 		return false;
 	}
 
-	protected virtual bool WriteText(System.Text.StringBuilder strSettingData)
+	protected virtual bool WriteText(System.Text.StringBuilder builder)
 	{
 		return false;
 	}
