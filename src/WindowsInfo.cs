@@ -89,24 +89,24 @@ public sealed class ShellFileOperations
         {
             return false;
         }
-        NativeShell.FileOperationInfo tagSHFILEOPSTRUCT = default(NativeShell.FileOperationInfo);
-        tagSHFILEOPSTRUCT.wFunc = 3;
+        NativeShell.FileOperationInfo operation = default(NativeShell.FileOperationInfo);
+        operation.wFunc = 3;
         for (int i = 0; i < files.Count; i++)
         {
-            tagSHFILEOPSTRUCT.pFrom += files[i];
-            tagSHFILEOPSTRUCT.pFrom += '\0';
+            operation.pFrom += files[i];
+            operation.pFrom += '\0';
         }
-        tagSHFILEOPSTRUCT.pFrom += '\0';
+        operation.pFrom += '\0';
         if (deleteToRecycleBin)
         {
-            tagSHFILEOPSTRUCT.fFlags = 64;
+            operation.fFlags = 64;
         }
         else
         {
-            tagSHFILEOPSTRUCT.fFlags = 20;
+            operation.fFlags = 20;
         }
-        NativeShell.Execute(ref tagSHFILEOPSTRUCT);
-        return !tagSHFILEOPSTRUCT.fAnyOperationsAborted;
+        NativeShell.Execute(ref operation);
+        return !operation.fAnyOperationsAborted;
     }
 
     public bool CopyFile(string file, string dirTo)
