@@ -122,17 +122,17 @@ public sealed class ShellFileOperations
         {
             return false;
         }
-        NativeShell.FileOperationInfo tagSHFILEOPSTRUCT = default(NativeShell.FileOperationInfo);
-        tagSHFILEOPSTRUCT.wFunc = 2;
+        NativeShell.FileOperationInfo operation = default(NativeShell.FileOperationInfo);
+        operation.wFunc = 2;
         for (int i = 0; i < files.Count; i++)
         {
-            tagSHFILEOPSTRUCT.pFrom += files[i];
-            tagSHFILEOPSTRUCT.pFrom += '\0';
+            operation.pFrom += files[i];
+            operation.pFrom += '\0';
         }
-        tagSHFILEOPSTRUCT.pFrom += '\0';
-        tagSHFILEOPSTRUCT.pTo = dirTo + '\0' + '\0';
-        NativeShell.Execute(ref tagSHFILEOPSTRUCT);
-        return !tagSHFILEOPSTRUCT.fAnyOperationsAborted;
+        operation.pFrom += '\0';
+        operation.pTo = dirTo + '\0' + '\0';
+        NativeShell.Execute(ref operation);
+        return !operation.fAnyOperationsAborted;
     }
 
     public bool MoveFile(string file, string dirTo)
