@@ -148,17 +148,17 @@ public sealed class ShellFileOperations
         {
             return false;
         }
-        NativeShell.FileOperationInfo tagSHFILEOPSTRUCT = default(NativeShell.FileOperationInfo);
-        tagSHFILEOPSTRUCT.wFunc = 1;
+        NativeShell.FileOperationInfo operation = default(NativeShell.FileOperationInfo);
+        operation.wFunc = 1;
         for (int i = 0; i < files.Count; i++)
         {
-            tagSHFILEOPSTRUCT.pFrom += files[i];
-            tagSHFILEOPSTRUCT.pFrom += '\0';
+            operation.pFrom += files[i];
+            operation.pFrom += '\0';
         }
-        tagSHFILEOPSTRUCT.pFrom += '\0';
-        tagSHFILEOPSTRUCT.pTo = dirTo + '\0' + '\0';
-        NativeShell.Execute(ref tagSHFILEOPSTRUCT);
-        return !tagSHFILEOPSTRUCT.fAnyOperationsAborted;
+        operation.pFrom += '\0';
+        operation.pTo = dirTo + '\0' + '\0';
+        NativeShell.Execute(ref operation);
+        return !operation.fAnyOperationsAborted;
     }
 
     public static bool ExecuteFile(string file)
