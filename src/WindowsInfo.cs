@@ -172,13 +172,13 @@ public sealed class ShellFileOperations
             }
             else
             {
-                NativeShell.ShellExecuteInfo tagSHELLEXECUTEINFO = default(NativeShell.ShellExecuteInfo);
-                tagSHELLEXECUTEINFO.cbSize = Marshal.SizeOf(tagSHELLEXECUTEINFO);
-                tagSHELLEXECUTEINFO.fMask = 12u;
-                tagSHELLEXECUTEINFO.lpVerb = StringTable.Get(-300746846);
-                tagSHELLEXECUTEINFO.lpFile = file;
-                tagSHELLEXECUTEINFO.nShow = 1u;
-                NativeShell.Execute(ref tagSHELLEXECUTEINFO);
+                NativeShell.ShellExecuteInfo info = default(NativeShell.ShellExecuteInfo);
+                info.cbSize = Marshal.SizeOf(info);
+                info.fMask = 12u;
+                info.lpVerb = StringTable.Get(-300746846);
+                info.lpFile = file;
+                info.nShow = 1u;
+                NativeShell.Execute(ref info);
                 result = true;
             }
         }
