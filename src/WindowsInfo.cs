@@ -194,12 +194,12 @@ public sealed class ShellFileOperations
         bool result;
         try
         {
-            NativeShell.ShellExecuteInfo tagSHELLEXECUTEINFO = default(NativeShell.ShellExecuteInfo);
-            tagSHELLEXECUTEINFO.cbSize = Marshal.SizeOf(tagSHELLEXECUTEINFO);
-            tagSHELLEXECUTEINFO.lpVerb = StringTable.Get(-300746827);
-            tagSHELLEXECUTEINFO.lpFile = file;
-            tagSHELLEXECUTEINFO.nShow = 1u;
-            NativeShell.Execute(ref tagSHELLEXECUTEINFO);
+            NativeShell.ShellExecuteInfo info = default(NativeShell.ShellExecuteInfo);
+            info.cbSize = Marshal.SizeOf(info);
+            info.lpVerb = StringTable.Get(-300746827);
+            info.lpFile = file;
+            info.nShow = 1u;
+            NativeShell.Execute(ref info);
             result = true;
         }
         catch
