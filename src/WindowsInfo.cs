@@ -241,8 +241,8 @@ public sealed class FileCopier
     {
         bytesTransferred = 0L;
         totalBytes = 0L;
-        bool result = false;
-        return NativeMethods.CopyFileEx(src, dst, new NativeMethods.CopyProgressRoutine(OnProgress), IntPtr.Zero, ref result, 10u);
+        bool cancel = false;
+        return NativeMethods.CopyFileEx(src, dst, new NativeMethods.CopyProgressRoutine(OnProgress), IntPtr.Zero, ref cancel, 10u);
     }
 
     protected sealed class NativeMethods
