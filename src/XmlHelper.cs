@@ -35,10 +35,10 @@ public sealed class XmlHelper
     {
         try
         {
-            XmlNode attr = XmlHelper.FindNode(node, name);
-            if (null != attr)
+            XmlNode child = XmlHelper.FindNode(node, name);
+            if (null != child)
             {
-                string val = attr.InnerText;
+                string val = child.InnerText;
                 if (null == val)
                 {
                     return string.Empty;
