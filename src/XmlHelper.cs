@@ -240,8 +240,8 @@ public sealed class XmlHelper
 
     public static bool GetBool(XmlNode parent, string node, bool def)
     {
-        string stateOld = XmlHelper.GetNodeText(parent, node, def ? "true" : "false");
-        return ("true" == stateOld.ToLower()) || ("1" == stateOld);
+        string text = XmlHelper.GetNodeText(parent, node, def ? "true" : "false");
+        return ("true" == text.ToLower()) || ("1" == text);
     }
 
     public static Color GetColor(XmlNode parent, string node, Color def)
