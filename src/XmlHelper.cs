@@ -331,16 +331,16 @@ public sealed class XmlHelper
     {
         try
         {
-            XmlNode name = parent.SelectSingleNode(node);
-            if (null == name)
+            XmlNode element = parent.SelectSingleNode(node);
+            if (null == element)
             {
                 return def;
             }
 
-            string font = name.Attributes["font"].Value;
-            string size = name.Attributes["size"].Value;
-            string style = name.Attributes["style"].Value;
-            string unit = name.Attributes["unit"].Value;
+            string font = element.Attributes["font"].Value;
+            string size = element.Attributes["size"].Value;
+            string style = element.Attributes["style"].Value;
+            string unit = element.Attributes["unit"].Value;
 
             double salue = 0;
             if (false == double.TryParse(size, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out salue))
