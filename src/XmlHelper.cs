@@ -342,8 +342,8 @@ public sealed class XmlHelper
             string style = element.Attributes["style"].Value;
             string unit = element.Attributes["unit"].Value;
 
-            double salue = 0;
-            if (false == double.TryParse(size, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out salue))
+            double sizeValue = 0;
+            if (false == double.TryParse(size, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out sizeValue))
             {
                 return def;
             }
@@ -360,7 +360,7 @@ public sealed class XmlHelper
                 return def;
             }
 
-            return new Font(font, (float)salue, (System.Drawing.FontStyle)svaluee, (System.Drawing.GraphicsUnit)uvalue);
+            return new Font(font, (float)sizeValue, (System.Drawing.FontStyle)svaluee, (System.Drawing.GraphicsUnit)uvalue);
         }
         catch
         {
