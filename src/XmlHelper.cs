@@ -348,8 +348,8 @@ public sealed class XmlHelper
                 return def;
             }
 
-            int svaluee = 0;
-            if (false == int.TryParse(style, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out svaluee))
+            int styleValue = 0;
+            if (false == int.TryParse(style, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out styleValue))
             {
                 return def;
             }
@@ -360,7 +360,7 @@ public sealed class XmlHelper
                 return def;
             }
 
-            return new Font(font, (float)sizeValue, (System.Drawing.FontStyle)svaluee, (System.Drawing.GraphicsUnit)uvalue);
+            return new Font(font, (float)sizeValue, (System.Drawing.FontStyle)styleValue, (System.Drawing.GraphicsUnit)uvalue);
         }
         catch
         {
