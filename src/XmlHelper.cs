@@ -354,13 +354,13 @@ public sealed class XmlHelper
                 return def;
             }
 
-            int uvalue = 0;
-            if (false == int.TryParse(unit, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out uvalue))
+            int unitValue = 0;
+            if (false == int.TryParse(unit, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out unitValue))
             {
                 return def;
             }
 
-            return new Font(font, (float)sizeValue, (System.Drawing.FontStyle)styleValue, (System.Drawing.GraphicsUnit)uvalue);
+            return new Font(font, (float)sizeValue, (System.Drawing.FontStyle)styleValue, (System.Drawing.GraphicsUnit)unitValue);
         }
         catch
         {
