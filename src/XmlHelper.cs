@@ -163,18 +163,18 @@ public sealed class XmlHelper
         return xml;
     }
 
-    public static string GetNodeText(XmlNode parent, string node, string def)
+    public static string GetNodeText(XmlNode parent, string name, string def)
     {
         try
         {
-            XmlNode item = parent.SelectSingleNode(node);
+            XmlNode item = parent.SelectSingleNode(name);
             if (null != item)
             {
                 return XmlHelper.UnescapeValue(item.InnerXml);
             }
             else
             {
-                XmlAttribute attribute = parent.Attributes[node];
+                XmlAttribute attribute = parent.Attributes[name];
                 if (null != attribute)
                 {
                     return XmlHelper.UnescapeValue(attribute.Value);
