@@ -187,9 +187,9 @@ public sealed class XmlHelper
         return def;
     }
 
-    public static int GetInt(XmlNode parent, string node, int def)
+    public static int GetInt(XmlNode parent, string name, int def)
     {
-        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        string val = XmlHelper.GetNodeText(parent, name, string.Empty);
         if (val.Length < 1)
         {
             return def;
