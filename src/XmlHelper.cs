@@ -204,9 +204,9 @@ public sealed class XmlHelper
         return intVal;
     }
 
-    public static long GetLong(XmlNode parent, string node, long def)
+    public static long GetLong(XmlNode parent, string name, long def)
     {
-        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        string val = XmlHelper.GetNodeText(parent, name, string.Empty);
         if (val.Length < 1)
         {
             return def;
