@@ -221,9 +221,9 @@ public sealed class XmlHelper
         return longVal;
     }
 
-    public static double GetDouble(XmlNode parent, string node, double def)
+    public static double GetDouble(XmlNode parent, string name, double def)
     {
-        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        string val = XmlHelper.GetNodeText(parent, name, string.Empty);
         if (val.Length < 1)
         {
             return def;
