@@ -238,9 +238,9 @@ public sealed class XmlHelper
         return dblVal;
     }
 
-    public static bool GetBool(XmlNode parent, string node, bool def)
+    public static bool GetBool(XmlNode parent, string name, bool def)
     {
-        string text = XmlHelper.GetNodeText(parent, node, def ? "true" : "false");
+        string text = XmlHelper.GetNodeText(parent, name, def ? "true" : "false");
         return ("true" == text.ToLower()) || ("1" == text);
     }
 
