@@ -244,9 +244,9 @@ public sealed class XmlHelper
         return ("true" == text.ToLower()) || ("1" == text);
     }
 
-    public static Color GetColor(XmlNode parent, string node, Color def)
+    public static Color GetColor(XmlNode parent, string name, Color def)
     {
-        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        string val = XmlHelper.GetNodeText(parent, name, string.Empty);
         if (string.IsNullOrEmpty(val))
         {
             return def;
