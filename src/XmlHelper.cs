@@ -269,9 +269,9 @@ public sealed class XmlHelper
         return def;
     }
 
-    public static PointF GetPointF(XmlNode parent, string node, PointF def)
+    public static PointF GetPointF(XmlNode parent, string name, PointF def)
     {
-        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        string val = XmlHelper.GetNodeText(parent, name, string.Empty);
         if (val.Length < 1)
         {
             return def;
