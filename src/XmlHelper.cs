@@ -298,9 +298,9 @@ public sealed class XmlHelper
         return new PointF((float)x, (float)y);
     }
 
-    public static Size GetSize(XmlNode parent, string node, Size def)
+    public static Size GetSize(XmlNode parent, string name, Size def)
     {
-        string val = XmlHelper.GetNodeText(parent, node, string.Empty);
+        string val = XmlHelper.GetNodeText(parent, name, string.Empty);
         if (val.Length < 1)
         {
             return def;
