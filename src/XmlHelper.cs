@@ -327,11 +327,11 @@ public sealed class XmlHelper
         return new Size(w, h);
     }
 
-    public static Font GetFont(XmlNode parent, string node, Font def)
+    public static Font GetFont(XmlNode parent, string name, Font def)
     {
         try
         {
-            XmlNode element = parent.SelectSingleNode(node);
+            XmlNode element = parent.SelectSingleNode(name);
             if (null == element)
             {
                 return def;
