@@ -369,14 +369,14 @@ public sealed class XmlHelper
         return def;
     }
 
-    public static List<string> SelectTextList(XmlNode parent, string node, bool eN)
+    public static List<string> SelectTextList(XmlNode parent, string name, bool eN)
     {
         List<string> vals = new List<string>();
 
         XmlNode enode = parent;
-        if (false == string.IsNullOrEmpty(node))
+        if (false == string.IsNullOrEmpty(name))
         {
-            enode = XmlHelper.FindNode(parent, node);
+            enode = XmlHelper.FindNode(parent, name);
         }
 
         if ((null != enode) && (enode.ChildNodes.Count > 0))
