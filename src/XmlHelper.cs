@@ -369,7 +369,7 @@ public sealed class XmlHelper
         return def;
     }
 
-    public static List<string> SelectTextList(XmlNode parent, string name, bool eN)
+    public static List<string> SelectTextList(XmlNode parent, string name, bool keepEmpty)
     {
         List<string> vals = new List<string>();
 
@@ -390,7 +390,7 @@ public sealed class XmlHelper
                     {
                        vals.Add(val);
                     }
-                    else if (eN)
+                    else if (keepEmpty)
                     {
                         vals.Add(string.Empty);
                     }
