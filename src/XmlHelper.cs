@@ -458,10 +458,10 @@ public sealed class XmlHelper
         return font;
     }
 
-    public static string ListToXml(string name, List<string> vals, bool eN)
+    public static string ListToXml(string name, List<string> vals, bool keepEmpty)
     {
         StringBuilder builder = new StringBuilder();
-        XmlHelper.AppendList(builder, name, vals, eN);
+        XmlHelper.AppendList(builder, name, vals, keepEmpty);
         return builder.ToString();
     }
 
