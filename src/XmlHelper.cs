@@ -465,7 +465,7 @@ public sealed class XmlHelper
         return builder.ToString();
     }
 
-    public static void AppendList(StringBuilder builder, string name, List<string> vals, bool eN)
+    public static void AppendList(StringBuilder builder, string name, List<string> vals, bool keepEmpty)
     {
         bool haseN = false == string.IsNullOrEmpty(name);
         if (haseN)
@@ -479,7 +479,7 @@ public sealed class XmlHelper
             {
                 builder.AppendLine("<n>" + XmlHelper.EscapeValue(vals[vi]) + "</n>");
             }
-            else if (eN)
+            else if (keepEmpty)
             {
                 builder.AppendLine("<n />");
             }
