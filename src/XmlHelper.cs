@@ -467,8 +467,8 @@ public sealed class XmlHelper
 
     public static void AppendList(StringBuilder builder, string name, List<string> vals, bool keepEmpty)
     {
-        bool haseN = false == string.IsNullOrEmpty(name);
-        if (haseN)
+        bool hasName = false == string.IsNullOrEmpty(name);
+        if (hasName)
         {
             builder.AppendLine("<" + name + ">");
         }
@@ -485,7 +485,7 @@ public sealed class XmlHelper
             }
         }
 
-        if (haseN)
+        if (hasName)
         {
             builder.AppendLine("</" + name + ">");
         }
