@@ -22,9 +22,9 @@ public sealed class ConfigEntry : SerializableSection
    }
 
    public
-   ConfigEntry(string e)
+   ConfigEntry(string name)
    {
-      SetName(e);
+      SetName(name);
    }
 
    public
