@@ -28,9 +28,9 @@ public sealed class ConfigEntry : SerializableSection
    }
 
    public
-   ConfigEntry(string e, string x)
+   ConfigEntry(string name, string x)
    {
-      SetName(e);
+      SetName(name);
       SetValue(x);
    }
 
