@@ -28,10 +28,10 @@ public sealed class ConfigEntry : SerializableSection
    }
 
    public
-   ConfigEntry(string name, string x)
+   ConfigEntry(string name, string value)
    {
       SetName(name);
-      SetValue(x);
+      SetValue(value);
    }
 
    public string
