@@ -41,9 +41,9 @@ public sealed class ConfigEntry : SerializableSection
    }
 
    public void
-   SetName(string e)
+   SetName(string name)
    {
-      properties.name = e;
+      properties.name = name;
    }
 
    public string
