@@ -53,9 +53,9 @@ public sealed class ConfigEntry : SerializableSection
    }
 
    public void
-   SetValue(string e)
+   SetValue(string value)
    {
-      properties.value = e;
+      properties.value = value;
    }
 
    public bool
