@@ -83,11 +83,11 @@ public sealed class ConfigEntry : SerializableSection
    }
 
    public override bool
-   ReadFrom(ConfigReader e, string x)
+   ReadFrom(ConfigReader reader, string x)
    {
-      details.ReadFrom(e, x + "Playlist.");
-      properties.ReadFrom(e, x + "Settings.");
-      options.ReadFrom(e, x + "AppSettings.");
+      details.ReadFrom(reader, x + "Playlist.");
+      properties.ReadFrom(reader, x + "Settings.");
+      options.ReadFrom(reader, x + "AppSettings.");
       return true;
    }
 
