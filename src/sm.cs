@@ -83,11 +83,11 @@ public sealed class ConfigEntry : SerializableSection
    }
 
    public override bool
-   ReadFrom(ConfigReader reader, string x)
+   ReadFrom(ConfigReader reader, string prefix)
    {
-      details.ReadFrom(reader, x + "Playlist.");
-      properties.ReadFrom(reader, x + "Settings.");
-      options.ReadFrom(reader, x + "AppSettings.");
+      details.ReadFrom(reader, prefix + "Playlist.");
+      properties.ReadFrom(reader, prefix + "Settings.");
+      options.ReadFrom(reader, prefix + "AppSettings.");
       return true;
    }
 
