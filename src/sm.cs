@@ -92,17 +92,17 @@ public sealed class ConfigEntry : SerializableSection
    }
 
    public override bool
-   WriteTo(StringBuilder e)
+   WriteTo(StringBuilder builder)
    {
-      e.AppendLine("<Playlist>");
-      details.WriteTo(e);
-      e.AppendLine("</Playlist>");
-      e.AppendLine("<Settings>");
-      properties.WriteTo(e);
-      e.AppendLine("</Settings>");
-      e.AppendLine("<AppSettings>");
-      options.WriteTo(e);
-      e.AppendLine("</AppSettings>");
+      builder.AppendLine("<Playlist>");
+      details.WriteTo(builder);
+      builder.AppendLine("</Playlist>");
+      builder.AppendLine("<Settings>");
+      properties.WriteTo(builder);
+      builder.AppendLine("</Settings>");
+      builder.AppendLine("<AppSettings>");
+      options.WriteTo(builder);
+      builder.AppendLine("</AppSettings>");
       return true;
    }
 }
