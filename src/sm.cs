@@ -136,9 +136,9 @@ public sealed class ReorderableListView : ListView
    }
 
    public void
-   AddItemDropped(EventHandler e)
+   AddItemDropped(EventHandler handler)
    {
-      itemDropped += e;
+      itemDropped += handler;
    }
 
    public void
