@@ -142,9 +142,9 @@ public sealed class ReorderableListView : ListView
    }
 
    public void
-   RemoveItemDropped(EventHandler e)
+   RemoveItemDropped(EventHandler handler)
    {
-      itemDropped -= e;
+      itemDropped -= handler;
    }
 
    public void
