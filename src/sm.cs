@@ -148,9 +148,9 @@ public sealed class ReorderableListView : ListView
    }
 
    public void
-   AddActiveItemChanged(EventHandler e)
+   AddActiveItemChanged(EventHandler handler)
    {
-      activeItemChanged += e;
+      activeItemChanged += handler;
    }
 
    public void
