@@ -154,9 +154,9 @@ public sealed class ReorderableListView : ListView
    }
 
    public void
-   RemoveActiveItemChanged(EventHandler e)
+   RemoveActiveItemChanged(EventHandler handler)
    {
-      activeItemChanged -= e;
+      activeItemChanged -= handler;
    }
 
    public int
