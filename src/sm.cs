@@ -166,9 +166,9 @@ public sealed class ReorderableListView : ListView
    }
 
    public void
-   SetActiveIndex(int e)
+   SetActiveIndex(int index)
    {
-      activeIndex = e;
+      activeIndex = index;
    }
 
    public ImageList
