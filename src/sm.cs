@@ -222,17 +222,17 @@ public sealed class ReorderableListView : ListView
    /// Activate an item by index. The active item is shown in bold, optionally selected and
    /// made visible in the control.
    /// </summary>
-   /// <param name="e">Index of the item to activate</param>
+   /// <param name="index">Index of the item to activate</param>
    /// <param name="x">Also select the item</param>
    public void
-   ActivateItem(int e, bool x)
+   ActivateItem(int index, bool x)
    {
       try {
-         if(e >= Items.Count) {
+         if(index >= Items.Count) {
             return;
          }
          BeginUpdate();
-         activeIndex = e;
+         activeIndex = index;
          if(activeIndex >= 0) {
             for(int i = 0; i < Items.Count; i++) {
                if(activeIndex != i) {
@@ -246,9 +246,9 @@ public sealed class ReorderableListView : ListView
             }
             if(x) {
                SelectedItems.Clear();
-               Items[e].Selected = true;
+               Items[index].Selected = true;
             }
-            Items[e].EnsureVisible();
+            Items[index].EnsureVisible();
          }
          EndUpdate();
          if(activeItemChanged != null) {
