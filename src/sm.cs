@@ -223,9 +223,9 @@ public sealed class ReorderableListView : ListView
    /// made visible in the control.
    /// </summary>
    /// <param name="index">Index of the item to activate</param>
-   /// <param name="x">Also select the item</param>
+   /// <param name="selectItem">Also select the item</param>
    public void
-   ActivateItem(int index, bool x)
+   ActivateItem(int index, bool selectItem)
    {
       try {
          if(index >= Items.Count) {
@@ -244,7 +244,7 @@ public sealed class ReorderableListView : ListView
                   Items[i].Font = new Font(Font, FontStyle.Bold);
                }
             }
-            if(x) {
+            if(selectItem) {
                SelectedItems.Clear();
                Items[index].Selected = true;
             }
