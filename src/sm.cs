@@ -403,10 +403,10 @@ public sealed class ColorSwatch : PressableControl
    }
 
    public void
-   SetStyle2(int e, Color x, Color y)
+   SetStyle2(int borderWidth, Color x, Color y)
    {
       try {
-         chart.borderWidth = e;
+         chart.borderWidth = borderWidth;
          chart.borderColor = x;
          chart.backColor = y;
       }
