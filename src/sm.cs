@@ -403,11 +403,11 @@ public sealed class ColorSwatch : PressableControl
    }
 
    public void
-   SetStyle2(int borderWidth, Color x, Color y)
+   SetStyle2(int borderWidth, Color borderColor, Color y)
    {
       try {
          chart.borderWidth = borderWidth;
-         chart.borderColor = x;
+         chart.borderColor = borderColor;
          chart.backColor = y;
       }
       catch {
