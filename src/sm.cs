@@ -403,12 +403,12 @@ public sealed class ColorSwatch : PressableControl
    }
 
    public void
-   SetStyle2(int borderWidth, Color borderColor, Color y)
+   SetStyle2(int borderWidth, Color borderColor, Color backColor)
    {
       try {
          chart.borderWidth = borderWidth;
          chart.borderColor = borderColor;
-         chart.backColor = y;
+         chart.backColor = backColor;
       }
       catch {
       }
