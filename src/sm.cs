@@ -416,11 +416,11 @@ public sealed class ColorSwatch : PressableControl
    }
 
    private void
-   DrawBackground(Graphics e, Rectangle x)
+   DrawBackground(Graphics graphics, Rectangle x)
    {
       HatchBrush y = new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.White);
-      e.RenderingOrigin = new Point(x.X, x.Y);
-      e.FillRectangle(y, x);
+      graphics.RenderingOrigin = new Point(x.X, x.Y);
+      graphics.FillRectangle(y, x);
    }
 
    private void
