@@ -416,11 +416,11 @@ public sealed class ColorSwatch : PressableControl
    }
 
    private void
-   DrawBackground(Graphics graphics, Rectangle x)
+   DrawBackground(Graphics graphics, Rectangle area)
    {
       HatchBrush y = new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.White);
-      graphics.RenderingOrigin = new Point(x.X, x.Y);
-      graphics.FillRectangle(y, x);
+      graphics.RenderingOrigin = new Point(area.X, area.Y);
+      graphics.FillRectangle(y, area);
    }
 
    private void
