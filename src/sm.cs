@@ -418,9 +418,9 @@ public sealed class ColorSwatch : PressableControl
    private void
    DrawBackground(Graphics graphics, Rectangle area)
    {
-      HatchBrush y = new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.White);
+      HatchBrush brush = new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.White);
       graphics.RenderingOrigin = new Point(area.X, area.Y);
-      graphics.FillRectangle(y, area);
+      graphics.FillRectangle(brush, area);
    }
 
    private void
