@@ -424,9 +424,9 @@ public sealed class ColorSwatch : PressableControl
    }
 
    private void
-   DrawChart(Graphics e, Rectangle x)
+   DrawChart(Graphics graphics, Rectangle x)
    {
-      chart.Draw(e, x, 1, null);
+      chart.Draw(graphics, x, 1, null);
    }
 
    private void
