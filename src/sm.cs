@@ -424,9 +424,9 @@ public sealed class ColorSwatch : PressableControl
    }
 
    private void
-   DrawChart(Graphics graphics, Rectangle x)
+   DrawChart(Graphics graphics, Rectangle area)
    {
-      chart.Draw(graphics, x, 1, null);
+      chart.Draw(graphics, area, 1, null);
    }
 
    private void
