@@ -430,9 +430,9 @@ public sealed class ColorSwatch : PressableControl
    }
 
    private void
-   DrawBorder(Graphics e)
+   DrawBorder(Graphics graphics)
    {
-      ControlPaint.DrawBorder3D(e, ClientRectangle, GetBorderStyle());
+      ControlPaint.DrawBorder3D(graphics, ClientRectangle, GetBorderStyle());
    }
 }
 
