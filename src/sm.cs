@@ -483,13 +483,13 @@ public sealed class MixerVolume
       mcs.cbmxctrl = 152;
       control.cbStruct = 152;
       r = MciInterop.mixerGetLineControls(h, ref mcs, MciInterop.MIXER_GETLINECONTROLSF_ONEBYTYPE);
-      bool sn;
+      bool success;
       if(r == MciInterop.MMSYSERR_NOERROR) {
-         sn = true;
+         success = true;
          control = (MciInterop.MIXERCONTROL)Marshal.PtrToStructure(mcs.pamxctrl, typeof(MciInterop.MIXERCONTROL));
       }
       else {
-         sn = false;
+         success = false;
       }
       int ss = Marshal.SizeOf(typeof(MciInterop.MIXERCONTROLDETAILS));
       int tk = Marshal.SizeOf(typeof(MciInterop.MIXERCONTROLDETAILS_UNSIGNED));
@@ -502,7 +502,7 @@ public sealed class MixerVolume
       r = MciInterop.mixerGetControlDetails(h, ref mcd, MciInterop.MIXER_GETCONTROLDETAILSF_VALUE);
       mcdus = (MciInterop.MIXERCONTROLDETAILS_UNSIGNED)Marshal.PtrToStructure(mcd.paDetails, typeof(MciInterop.MIXERCONTROLDETAILS_UNSIGNED));
       value = mcdus.dwValue;
-      return sn;
+      return success;
    }
 
    /// <summary>
