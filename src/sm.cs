@@ -491,9 +491,9 @@ public sealed class MixerVolume
       else {
          success = false;
       }
-      int ss = Marshal.SizeOf(typeof(MciInterop.MIXERCONTROLDETAILS));
+      int detailsSize = Marshal.SizeOf(typeof(MciInterop.MIXERCONTROLDETAILS));
       int tk = Marshal.SizeOf(typeof(MciInterop.MIXERCONTROLDETAILS_UNSIGNED));
-      mcd.cbStruct = ss;
+      mcd.cbStruct = detailsSize;
       mcd.dwControlID = control.dwControlID;
       mcd.paDetails = Marshal.AllocCoTaskMem(tk);
       mcd.cChannels = 1;
