@@ -492,13 +492,13 @@ public sealed class MixerVolume
          success = false;
       }
       int detailsSize = Marshal.SizeOf(typeof(MciInterop.MIXERCONTROLDETAILS));
-      int tk = Marshal.SizeOf(typeof(MciInterop.MIXERCONTROLDETAILS_UNSIGNED));
+      int valueSize = Marshal.SizeOf(typeof(MciInterop.MIXERCONTROLDETAILS_UNSIGNED));
       mcd.cbStruct = detailsSize;
       mcd.dwControlID = control.dwControlID;
-      mcd.paDetails = Marshal.AllocCoTaskMem(tk);
+      mcd.paDetails = Marshal.AllocCoTaskMem(valueSize);
       mcd.cChannels = 1;
       mcd.item = 0;
-      mcd.cbDetails = tk;
+      mcd.cbDetails = valueSize;
       r = MciInterop.mixerGetControlDetails(h, ref mcd, MciInterop.MIXER_GETCONTROLDETAILSF_VALUE);
       mcdus = (MciInterop.MIXERCONTROLDETAILS_UNSIGNED)Marshal.PtrToStructure(mcd.paDetails, typeof(MciInterop.MIXERCONTROLDETAILS_UNSIGNED));
       value = mcdus.dwValue;
