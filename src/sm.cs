@@ -557,9 +557,9 @@ public sealed class MixerVolume
    /// <summary>
    /// Sets the volume of the system destination.
    /// </summary>
-   /// <param name="f">Volume percent (0->1)</param>
+   /// <param name="volume">Volume percent (0->1)</param>
    public static void
-   SetVolume(float f)
+   SetVolume(float volume)
    {
       try {
          int h;
@@ -570,7 +570,7 @@ public sealed class MixerVolume
          int ct = MciInterop.MIXERLINE_COMPONENTTYPE_DST_SPEAKERS;
          int lt = MciInterop.MIXERCONTROL_CONTROLTYPE_VOLUME;
          GetControl(h, ct, lt, out mc, out v);
-         int a = (int)(f * 65535);
+         int a = (int)(volume * 65535);
          if(a > mc.lMaximum) {
             a = mc.lMaximum;
          }
