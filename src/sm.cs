@@ -567,9 +567,9 @@ public sealed class MixerVolume
          mc = new MciInterop.MIXERCONTROL();
          MciInterop.mixerOpen(out h, 0, 0, 0, 0);
          int v;
-         int ct = MciInterop.MIXERLINE_COMPONENTTYPE_DST_SPEAKERS;
+         int componentType = MciInterop.MIXERLINE_COMPONENTTYPE_DST_SPEAKERS;
          int lt = MciInterop.MIXERCONTROL_CONTROLTYPE_VOLUME;
-         GetControl(h, ct, lt, out mc, out v);
+         GetControl(h, componentType, lt, out mc, out v);
          int a = (int)(volume * 65535);
          if(a > mc.lMaximum) {
             a = mc.lMaximum;
