@@ -568,8 +568,8 @@ public sealed class MixerVolume
          MciInterop.mixerOpen(out h, 0, 0, 0, 0);
          int v;
          int componentType = MciInterop.MIXERLINE_COMPONENTTYPE_DST_SPEAKERS;
-         int lt = MciInterop.MIXERCONTROL_CONTROLTYPE_VOLUME;
-         GetControl(h, componentType, lt, out mc, out v);
+         int controlType = MciInterop.MIXERCONTROL_CONTROLTYPE_VOLUME;
+         GetControl(h, componentType, controlType, out mc, out v);
          int a = (int)(volume * 65535);
          if(a > mc.lMaximum) {
             a = mc.lMaximum;
