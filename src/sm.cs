@@ -570,14 +570,14 @@ public sealed class MixerVolume
          int componentType = MciInterop.MIXERLINE_COMPONENTTYPE_DST_SPEAKERS;
          int controlType = MciInterop.MIXERCONTROL_CONTROLTYPE_VOLUME;
          GetControl(h, componentType, controlType, out mc, out v);
-         int a = (int)(volume * 65535);
-         if(a > mc.lMaximum) {
-            a = mc.lMaximum;
+         int level = (int)(volume * 65535);
+         if(level > mc.lMaximum) {
+            level = mc.lMaximum;
          }
-         if(a < mc.lMinimum) {
-            a = mc.lMinimum;
+         if(level < mc.lMinimum) {
+            level = mc.lMinimum;
          }
-         SetControlValue(h, mc, a);
+         SetControlValue(h, mc, level);
          MciInterop.mixerClose(h);
       }
       catch {
