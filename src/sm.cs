@@ -619,18 +619,18 @@ public sealed class ConfigEntryList : List<ConfigEntry>
    /// <summary>
    /// Read the list of stations from the given INI stream.
    /// </summary>
-   /// <param name="stream">Input file stream</param>
+   /// <param name="reader">Input file stream</param>
    /// <param name="prefix">ID prefix</param>
    /// <returns>Success</returns>
    public bool
-   LoadEntries(ConfigReader stream, string prefix)
+   LoadEntries(ConfigReader reader, string prefix)
    {
-      int n = ValueConverter.ParseInt(stream.GetValue(prefix + "StationCount", string.Empty), 0);
+      int n = ValueConverter.ParseInt(reader.GetValue(prefix + "StationCount", string.Empty), 0);
       Clear();
       for(int i = 0; i < n; i++) {
          string key = prefix + "Station" + (1 + i) + ".";
          ConfigEntry entry = new ConfigEntry();
-         if(entry.ReadFrom(stream, key)) {
+         if(entry.ReadFrom(reader, key)) {
             Add(entry);
          }
       }
