@@ -640,17 +640,17 @@ public sealed class ConfigEntryList : List<ConfigEntry>
    /// <summary>
    /// Write out the list of current stations to the output string builder.
    /// </summary>
-   /// <param name="b">String builder to append to</param>
+   /// <param name="builder">String builder to append to</param>
    /// <returns>Success</returns>
    public bool
-   SaveEntries(StringBuilder b)
+   SaveEntries(StringBuilder builder)
    {
-      b.AppendLine(XmlHelper.WrapInt("StationCount", Count));
+      builder.AppendLine(XmlHelper.WrapInt("StationCount", Count));
       for(int n = 0; n < Count; n++) {
          string tag = "Station" + (1 + n);
-         b.AppendLine("<" + tag + ">");
-         this[n].WriteTo(b);
-         b.AppendLine("</" + tag + ">");
+         builder.AppendLine("<" + tag + ">");
+         this[n].WriteTo(builder);
+         builder.AppendLine("</" + tag + ">");
       }
       return true;
    }
