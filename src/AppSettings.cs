@@ -48,7 +48,7 @@ public sealed class AppSettings : XmlConfigLoader
 		public void GetTileLayout(ref RectangleF rcIcon, ref RectangleF rcText, ref int iconSize, ref StringFormat format)
 		{
 			Size cell = Layout.GetCellSize();
-			int pad = Layout.layoutSettings.dsx;
+			int pad = Layout.tileFrame.dsx;
 			int side = cell.Height - 2 * pad;
 			rcText = new RectangleF(pad, 0, cell.Width - 2 * pad, cell.Height);
 			iconSize = 0;
@@ -60,7 +60,7 @@ public sealed class AppSettings : XmlConfigLoader
 				rcText = new RectangleF(2 * pad + side, 0, Math.Max(1, cell.Width - 3 * pad - side), cell.Height);
 			}
 			format.LineAlignment = StringAlignment.Center;
-			format.Alignment = Layout.layoutSettings.dst == 0 ? StringAlignment.Near : Layout.layoutSettings.dst == 2 ? StringAlignment.Far : StringAlignment.Center;
+			format.Alignment = Layout.tileFrame.dst == 0 ? StringAlignment.Near : Layout.tileFrame.dst == 2 ? StringAlignment.Far : StringAlignment.Center;
 			format.Trimming = StringTrimming.EllipsisCharacter;
 			format.FormatFlags |= StringFormatFlags.NoWrap;
 		}

@@ -610,10 +610,10 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		cellWidthUpDown.Value = (decimal)settings.Cell.gcf;
 		cellHeightUpDown.Value = (decimal)settings.Cell.gcg;
 		paddingUpDown.Value = (decimal)settings.Padding.Left;
-		fillOrderComboBox.SelectByNumber(settings.layoutSettings.dss, 0);
-		alignmentComboBox.SelectByNumber(settings.layoutSettings.dst, 1);
-		frameComboBox.SelectByNumber(settings.layoutSettings.dsu, 2);
-		frameWidthUpDown.Value = (decimal)settings.layoutSettings.dsw;
+		fillOrderComboBox.SelectByNumber(settings.tileFrame.dss, 0);
+		alignmentComboBox.SelectByNumber(settings.tileFrame.dst, 1);
+		frameComboBox.SelectByNumber(settings.tileFrame.dsu, 2);
+		frameWidthUpDown.Value = (decimal)settings.tileFrame.dsw;
 		isSuspended = false;
 	}
 
@@ -728,11 +728,11 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		settings.Cell.gcf = (int)cellWidthUpDown.Value;
 		settings.Cell.gcg = (int)cellHeightUpDown.Value;
 		settings.Padding.SetUniform((int)paddingUpDown.Value);
-		settings.layoutSettings.dss = fillOrderComboBox.GetSelectedNumber(0);
-		settings.layoutSettings.dst = alignmentComboBox.GetSelectedNumber(1);
-		settings.layoutSettings.dsu = frameComboBox.GetSelectedNumber(2);
-		settings.layoutSettings.dsw = (int)frameWidthUpDown.Value;
-		settings.layoutSettings.dsx = (int)paddingUpDown.Value;
+		settings.tileFrame.dss = fillOrderComboBox.GetSelectedNumber(0);
+		settings.tileFrame.dst = alignmentComboBox.GetSelectedNumber(1);
+		settings.tileFrame.dsu = frameComboBox.GetSelectedNumber(2);
+		settings.tileFrame.dsw = (int)frameWidthUpDown.Value;
+		settings.tileFrame.dsx = (int)paddingUpDown.Value;
 		Publish(this, 1, null);
 	}
 }

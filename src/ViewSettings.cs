@@ -17,7 +17,7 @@ public class ViewSettings : GridLayout
 		public int dsx = 4;
 	}
 
-	public TileFrame layoutSettings = new TileFrame();
+	public TileFrame tileFrame = new TileFrame();
 
 	public ViewSettings()
 	{
@@ -31,11 +31,11 @@ public class ViewSettings : GridLayout
 	{
 		base.ReadFrom(reader, prefix);
 		string frame = prefix + "Frame" + StringTable.Get(-300769674);
-		layoutSettings.dss = ValueConverter.ParseInt(reader.GetValue(frame + "FillOrder", null), 0);
-		layoutSettings.dst = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
-		layoutSettings.dsu = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
-		layoutSettings.dsw = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
-		layoutSettings.dsx = ValueConverter.ParseInt(reader.GetValue(frame + "Padding", null), 4);
+		tileFrame.dss = ValueConverter.ParseInt(reader.GetValue(frame + "FillOrder", null), 0);
+		tileFrame.dst = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
+		tileFrame.dsu = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
+		tileFrame.dsw = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
+		tileFrame.dsx = ValueConverter.ParseInt(reader.GetValue(frame + "Padding", null), 4);
 		return true;
 	}
 
@@ -43,11 +43,11 @@ public class ViewSettings : GridLayout
 	{
 		base.WriteTo(builder);
 		builder.AppendLine("<Frame>");
-		builder.AppendLine(XmlHelper.WrapInt("FillOrder", layoutSettings.dss));
-		builder.AppendLine(XmlHelper.WrapInt("Alignment", layoutSettings.dst));
-		builder.AppendLine(XmlHelper.WrapInt("Kind", layoutSettings.dsu));
-		builder.AppendLine(XmlHelper.WrapInt("Width", layoutSettings.dsw));
-		builder.AppendLine(XmlHelper.WrapInt("Padding", layoutSettings.dsx));
+		builder.AppendLine(XmlHelper.WrapInt("FillOrder", tileFrame.dss));
+		builder.AppendLine(XmlHelper.WrapInt("Alignment", tileFrame.dst));
+		builder.AppendLine(XmlHelper.WrapInt("Kind", tileFrame.dsu));
+		builder.AppendLine(XmlHelper.WrapInt("Width", tileFrame.dsw));
+		builder.AppendLine(XmlHelper.WrapInt("Padding", tileFrame.dsx));
 		builder.AppendLine("</Frame>");
 		return true;
 	}
