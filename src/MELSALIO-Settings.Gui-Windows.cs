@@ -610,7 +610,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		cellWidthUpDown.Value = (decimal)settings.Cell.gcf;
 		cellHeightUpDown.Value = (decimal)settings.Cell.gcg;
 		paddingUpDown.Value = (decimal)settings.Padding.Left;
-		fillOrderComboBox.SelectByNumber(settings.tileFrame.dss, 0);
+		fillOrderComboBox.SelectByNumber(settings.tileFrame.fillOrder, 0);
 		alignmentComboBox.SelectByNumber(settings.tileFrame.dst, 1);
 		frameComboBox.SelectByNumber(settings.tileFrame.dsu, 2);
 		frameWidthUpDown.Value = (decimal)settings.tileFrame.dsw;
@@ -728,7 +728,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		settings.Cell.gcf = (int)cellWidthUpDown.Value;
 		settings.Cell.gcg = (int)cellHeightUpDown.Value;
 		settings.Padding.SetUniform((int)paddingUpDown.Value);
-		settings.tileFrame.dss = fillOrderComboBox.GetSelectedNumber(0);
+		settings.tileFrame.fillOrder = fillOrderComboBox.GetSelectedNumber(0);
 		settings.tileFrame.dst = alignmentComboBox.GetSelectedNumber(1);
 		settings.tileFrame.dsu = frameComboBox.GetSelectedNumber(2);
 		settings.tileFrame.dsw = (int)frameWidthUpDown.Value;

@@ -10,7 +10,7 @@ public class ViewSettings : GridLayout
 {
 	public sealed class TileFrame
 	{
-		public int dss;
+		public int fillOrder;
 		public int dst = 1;
 		public int dsu = 2;
 		public int dsw = 1;
@@ -31,7 +31,7 @@ public class ViewSettings : GridLayout
 	{
 		base.ReadFrom(reader, prefix);
 		string frame = prefix + "Frame" + StringTable.Get(-300769674);
-		tileFrame.dss = ValueConverter.ParseInt(reader.GetValue(frame + "FillOrder", null), 0);
+		tileFrame.fillOrder = ValueConverter.ParseInt(reader.GetValue(frame + "FillOrder", null), 0);
 		tileFrame.dst = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
 		tileFrame.dsu = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
 		tileFrame.dsw = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
@@ -43,7 +43,7 @@ public class ViewSettings : GridLayout
 	{
 		base.WriteTo(builder);
 		builder.AppendLine("<Frame>");
-		builder.AppendLine(XmlHelper.WrapInt("FillOrder", tileFrame.dss));
+		builder.AppendLine(XmlHelper.WrapInt("FillOrder", tileFrame.fillOrder));
 		builder.AppendLine(XmlHelper.WrapInt("Alignment", tileFrame.dst));
 		builder.AppendLine(XmlHelper.WrapInt("Kind", tileFrame.dsu));
 		builder.AppendLine(XmlHelper.WrapInt("Width", tileFrame.dsw));
