@@ -60,7 +60,7 @@ public sealed class AppSettings : XmlConfigLoader
 				rcText = new RectangleF(2 * pad + side, 0, Math.Max(1, cell.Width - 3 * pad - side), cell.Height);
 			}
 			format.LineAlignment = StringAlignment.Center;
-			format.Alignment = Layout.tileFrame.dst == 0 ? StringAlignment.Near : Layout.tileFrame.dst == 2 ? StringAlignment.Far : StringAlignment.Center;
+			format.Alignment = Layout.tileFrame.alignment == 0 ? StringAlignment.Near : Layout.tileFrame.alignment == 2 ? StringAlignment.Far : StringAlignment.Center;
 			format.Trimming = StringTrimming.EllipsisCharacter;
 			format.FormatFlags |= StringFormatFlags.NoWrap;
 		}

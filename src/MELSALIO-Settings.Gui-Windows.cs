@@ -611,7 +611,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		cellHeightUpDown.Value = (decimal)settings.Cell.gcg;
 		paddingUpDown.Value = (decimal)settings.Padding.Left;
 		fillOrderComboBox.SelectByNumber(settings.tileFrame.fillOrder, 0);
-		alignmentComboBox.SelectByNumber(settings.tileFrame.dst, 1);
+		alignmentComboBox.SelectByNumber(settings.tileFrame.alignment, 1);
 		frameComboBox.SelectByNumber(settings.tileFrame.dsu, 2);
 		frameWidthUpDown.Value = (decimal)settings.tileFrame.dsw;
 		isSuspended = false;
@@ -729,7 +729,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		settings.Cell.gcg = (int)cellHeightUpDown.Value;
 		settings.Padding.SetUniform((int)paddingUpDown.Value);
 		settings.tileFrame.fillOrder = fillOrderComboBox.GetSelectedNumber(0);
-		settings.tileFrame.dst = alignmentComboBox.GetSelectedNumber(1);
+		settings.tileFrame.alignment = alignmentComboBox.GetSelectedNumber(1);
 		settings.tileFrame.dsu = frameComboBox.GetSelectedNumber(2);
 		settings.tileFrame.dsw = (int)frameWidthUpDown.Value;
 		settings.tileFrame.dsx = (int)paddingUpDown.Value;

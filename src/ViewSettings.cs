@@ -11,7 +11,7 @@ public class ViewSettings : GridLayout
 	public sealed class TileFrame
 	{
 		public int fillOrder;
-		public int dst = 1;
+		public int alignment = 1;
 		public int dsu = 2;
 		public int dsw = 1;
 		public int dsx = 4;
@@ -32,7 +32,7 @@ public class ViewSettings : GridLayout
 		base.ReadFrom(reader, prefix);
 		string frame = prefix + "Frame" + StringTable.Get(-300769674);
 		tileFrame.fillOrder = ValueConverter.ParseInt(reader.GetValue(frame + "FillOrder", null), 0);
-		tileFrame.dst = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
+		tileFrame.alignment = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
 		tileFrame.dsu = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
 		tileFrame.dsw = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
 		tileFrame.dsx = ValueConverter.ParseInt(reader.GetValue(frame + "Padding", null), 4);
@@ -44,7 +44,7 @@ public class ViewSettings : GridLayout
 		base.WriteTo(builder);
 		builder.AppendLine("<Frame>");
 		builder.AppendLine(XmlHelper.WrapInt("FillOrder", tileFrame.fillOrder));
-		builder.AppendLine(XmlHelper.WrapInt("Alignment", tileFrame.dst));
+		builder.AppendLine(XmlHelper.WrapInt("Alignment", tileFrame.alignment));
 		builder.AppendLine(XmlHelper.WrapInt("Kind", tileFrame.dsu));
 		builder.AppendLine(XmlHelper.WrapInt("Width", tileFrame.dsw));
 		builder.AppendLine(XmlHelper.WrapInt("Padding", tileFrame.dsx));
