@@ -612,7 +612,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		paddingUpDown.Value = (decimal)settings.Padding.Left;
 		fillOrderComboBox.SelectByNumber(settings.tileFrame.fillOrder, 0);
 		alignmentComboBox.SelectByNumber(settings.tileFrame.alignment, 1);
-		frameComboBox.SelectByNumber(settings.tileFrame.dsu, 2);
+		frameComboBox.SelectByNumber(settings.tileFrame.frameKind, 2);
 		frameWidthUpDown.Value = (decimal)settings.tileFrame.dsw;
 		isSuspended = false;
 	}
@@ -730,7 +730,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		settings.Padding.SetUniform((int)paddingUpDown.Value);
 		settings.tileFrame.fillOrder = fillOrderComboBox.GetSelectedNumber(0);
 		settings.tileFrame.alignment = alignmentComboBox.GetSelectedNumber(1);
-		settings.tileFrame.dsu = frameComboBox.GetSelectedNumber(2);
+		settings.tileFrame.frameKind = frameComboBox.GetSelectedNumber(2);
 		settings.tileFrame.dsw = (int)frameWidthUpDown.Value;
 		settings.tileFrame.dsx = (int)paddingUpDown.Value;
 		Publish(this, 1, null);

@@ -12,7 +12,7 @@ public class ViewSettings : GridLayout
 	{
 		public int fillOrder;
 		public int alignment = 1;
-		public int dsu = 2;
+		public int frameKind = 2;
 		public int dsw = 1;
 		public int dsx = 4;
 	}
@@ -33,7 +33,7 @@ public class ViewSettings : GridLayout
 		string frame = prefix + "Frame" + StringTable.Get(-300769674);
 		tileFrame.fillOrder = ValueConverter.ParseInt(reader.GetValue(frame + "FillOrder", null), 0);
 		tileFrame.alignment = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
-		tileFrame.dsu = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
+		tileFrame.frameKind = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
 		tileFrame.dsw = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
 		tileFrame.dsx = ValueConverter.ParseInt(reader.GetValue(frame + "Padding", null), 4);
 		return true;
@@ -45,7 +45,7 @@ public class ViewSettings : GridLayout
 		builder.AppendLine("<Frame>");
 		builder.AppendLine(XmlHelper.WrapInt("FillOrder", tileFrame.fillOrder));
 		builder.AppendLine(XmlHelper.WrapInt("Alignment", tileFrame.alignment));
-		builder.AppendLine(XmlHelper.WrapInt("Kind", tileFrame.dsu));
+		builder.AppendLine(XmlHelper.WrapInt("Kind", tileFrame.frameKind));
 		builder.AppendLine(XmlHelper.WrapInt("Width", tileFrame.dsw));
 		builder.AppendLine(XmlHelper.WrapInt("Padding", tileFrame.dsx));
 		builder.AppendLine("</Frame>");
