@@ -613,7 +613,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		fillOrderComboBox.SelectByNumber(settings.tileFrame.fillOrder, 0);
 		alignmentComboBox.SelectByNumber(settings.tileFrame.alignment, 1);
 		frameComboBox.SelectByNumber(settings.tileFrame.frameKind, 2);
-		frameWidthUpDown.Value = (decimal)settings.tileFrame.dsw;
+		frameWidthUpDown.Value = (decimal)settings.tileFrame.frameWidth;
 		isSuspended = false;
 	}
 
@@ -731,7 +731,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		settings.tileFrame.fillOrder = fillOrderComboBox.GetSelectedNumber(0);
 		settings.tileFrame.alignment = alignmentComboBox.GetSelectedNumber(1);
 		settings.tileFrame.frameKind = frameComboBox.GetSelectedNumber(2);
-		settings.tileFrame.dsw = (int)frameWidthUpDown.Value;
+		settings.tileFrame.frameWidth = (int)frameWidthUpDown.Value;
 		settings.tileFrame.dsx = (int)paddingUpDown.Value;
 		Publish(this, 1, null);
 	}

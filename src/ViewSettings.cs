@@ -13,7 +13,7 @@ public class ViewSettings : GridLayout
 		public int fillOrder;
 		public int alignment = 1;
 		public int frameKind = 2;
-		public int dsw = 1;
+		public int frameWidth = 1;
 		public int dsx = 4;
 	}
 
@@ -34,7 +34,7 @@ public class ViewSettings : GridLayout
 		tileFrame.fillOrder = ValueConverter.ParseInt(reader.GetValue(frame + "FillOrder", null), 0);
 		tileFrame.alignment = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
 		tileFrame.frameKind = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
-		tileFrame.dsw = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
+		tileFrame.frameWidth = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
 		tileFrame.dsx = ValueConverter.ParseInt(reader.GetValue(frame + "Padding", null), 4);
 		return true;
 	}
@@ -46,7 +46,7 @@ public class ViewSettings : GridLayout
 		builder.AppendLine(XmlHelper.WrapInt("FillOrder", tileFrame.fillOrder));
 		builder.AppendLine(XmlHelper.WrapInt("Alignment", tileFrame.alignment));
 		builder.AppendLine(XmlHelper.WrapInt("Kind", tileFrame.frameKind));
-		builder.AppendLine(XmlHelper.WrapInt("Width", tileFrame.dsw));
+		builder.AppendLine(XmlHelper.WrapInt("Width", tileFrame.frameWidth));
 		builder.AppendLine(XmlHelper.WrapInt("Padding", tileFrame.dsx));
 		builder.AppendLine("</Frame>");
 		return true;
