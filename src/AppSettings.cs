@@ -48,7 +48,7 @@ public sealed class AppSettings : XmlConfigLoader
 		public void GetTileLayout(ref RectangleF rcIcon, ref RectangleF rcText, ref int iconSize, ref StringFormat format)
 		{
 			Size cell = Layout.GetCellSize();
-			int pad = Layout.tileFrame.dsx;
+			int pad = Layout.tileFrame.padding;
 			int side = cell.Height - 2 * pad;
 			rcText = new RectangleF(pad, 0, cell.Width - 2 * pad, cell.Height);
 			iconSize = 0;

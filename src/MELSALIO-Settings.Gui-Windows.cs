@@ -732,7 +732,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		settings.tileFrame.alignment = alignmentComboBox.GetSelectedNumber(1);
 		settings.tileFrame.frameKind = frameComboBox.GetSelectedNumber(2);
 		settings.tileFrame.frameWidth = (int)frameWidthUpDown.Value;
-		settings.tileFrame.dsx = (int)paddingUpDown.Value;
+		settings.tileFrame.padding = (int)paddingUpDown.Value;
 		Publish(this, 1, null);
 	}
 }

@@ -14,7 +14,7 @@ public class ViewSettings : GridLayout
 		public int alignment = 1;
 		public int frameKind = 2;
 		public int frameWidth = 1;
-		public int dsx = 4;
+		public int padding = 4;
 	}
 
 	public TileFrame tileFrame = new TileFrame();
@@ -35,7 +35,7 @@ public class ViewSettings : GridLayout
 		tileFrame.alignment = ValueConverter.ParseInt(reader.GetValue(frame + "Alignment", null), 1);
 		tileFrame.frameKind = ValueConverter.ParseInt(reader.GetValue(frame + "Kind", null), 2);
 		tileFrame.frameWidth = ValueConverter.ParseInt(reader.GetValue(frame + "Width", null), 1);
-		tileFrame.dsx = ValueConverter.ParseInt(reader.GetValue(frame + "Padding", null), 4);
+		tileFrame.padding = ValueConverter.ParseInt(reader.GetValue(frame + "Padding", null), 4);
 		return true;
 	}
 
@@ -47,7 +47,7 @@ public class ViewSettings : GridLayout
 		builder.AppendLine(XmlHelper.WrapInt("Alignment", tileFrame.alignment));
 		builder.AppendLine(XmlHelper.WrapInt("Kind", tileFrame.frameKind));
 		builder.AppendLine(XmlHelper.WrapInt("Width", tileFrame.frameWidth));
-		builder.AppendLine(XmlHelper.WrapInt("Padding", tileFrame.dsx));
+		builder.AppendLine(XmlHelper.WrapInt("Padding", tileFrame.padding));
 		builder.AppendLine("</Frame>");
 		return true;
 	}
