@@ -17,7 +17,7 @@ public sealed class AdvancedSettings : XmlConfigLoader
 
   public AdvancedSettings() { }
 
-  protected override bool WriteSection(ConfigReader reader)
+  protected override bool ReadSection(ConfigReader reader)
   {
     proxyHost = reader.GetValue(StringTable.Get(-300767251), string.Empty);
     proxyUser = reader.GetValue(StringTable.Get(-300767734), string.Empty);

@@ -255,7 +255,7 @@ public sealed class PlayerOptions : XmlConfigLoader
 		set { autoStart_Is_RepeatRand = value; }
 	}
 
-	protected override bool WriteSection(ConfigReader reader)
+	protected override bool ReadSection(ConfigReader reader)
 	{
 		string root = StringTable.Get(-300769621).Trim('<', '>') + StringTable.Get(-300769674);
 		bPause = ValueConverter.ParseBool(reader.GetValue(root + "Pause", null), bPause);

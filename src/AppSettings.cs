@@ -66,7 +66,7 @@ public sealed class AppSettings : XmlConfigLoader
 		}
 	}
 
-	protected override bool WriteSection(ConfigReader reader)
+	protected override bool ReadSection(ConfigReader reader)
 	{
 		string separator = StringTable.Get(-300769674);
 		string root = BlockTag + separator;

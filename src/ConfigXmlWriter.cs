@@ -11,7 +11,7 @@ public sealed class ConfigXmlWriter : XmlConfigLoader
 
 	public FileCollection Files = new FileCollection();
 
-	protected override bool WriteSection(ConfigReader dictProperty)
+	protected override bool ReadSection(ConfigReader dictProperty)
 	{
 		this.Block.ReadFrom(dictProperty, StringTable.Get(-300769650));
 		return true;

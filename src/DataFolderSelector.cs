@@ -61,7 +61,7 @@ public sealed class DataFolderSelector : XmlConfigLoader
         return this.SaveToFile(Application.ExecutablePath + StringTable.Get(-300754740));
     }
 
-    protected override bool WriteSection(ConfigReader reader)
+    protected override bool ReadSection(ConfigReader reader)
     {
         this.selectedPath = reader.GetValue(StringTable.Get(-300754723), string.Empty);
         return true;

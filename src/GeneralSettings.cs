@@ -26,7 +26,7 @@ public sealed class GeneralSettings : XmlConfigLoader
 
   public GeneralSettings() { }
 
-  protected override bool WriteSection(ConfigReader reader)
+  protected override bool ReadSection(ConfigReader reader)
   {
     generalVisible = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766388), string.Empty), true);
     generalEnabled = ValueConverter.ParseBool(reader.GetValue(StringTable.Get(-300766358), string.Empty), true);

@@ -17,7 +17,7 @@ public sealed class ProfileSettings : XmlConfigLoader
 	{
 	}
 
-	protected override bool WriteSection(ConfigReader e)
+	protected override bool ReadSection(ConfigReader e)
 	{
 		WindowSection.ReadFrom(e, StringTable.Get(-300769650));
 		DisplaySection.ReadFrom(e, StringTable.Get(-300789090));

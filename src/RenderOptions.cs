@@ -13,7 +13,7 @@ public sealed class RenderOptions : XmlConfigLoader
   }
 
 
-  protected override bool WriteSection(ConfigReader reader)
+  protected override bool ReadSection(ConfigReader reader)
   {
     MinimumX = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300793172), string.Empty), double.MinValue);
     MinimumY = ValueConverter.ParseDouble(reader.GetValue(StringTable.Get(-300793140), string.Empty), double.MinValue);

@@ -58,7 +58,7 @@ public sealed class WorkspaceOptions : XmlConfigLoader
 	public Color PrimaryColor = Color.White;
 	public Color SecondaryColor = Color.LightGray;
 
-	protected override bool WriteSection(ConfigReader reader)
+	protected override bool ReadSection(ConfigReader reader)
 	{
 		string root = StringTable.Get(-300769621).Trim('<', '>') + StringTable.Get(-300769674);
 		Enabled = ValueConverter.ParseBool(reader.GetValue(root + "Enabled", null), Enabled);

@@ -6,7 +6,7 @@ public class XmlConfigLoader
 		{
 			ConfigReader reader = new ConfigReader();
 			FlattenNode(string.Empty, node, reader);
-			return this.WriteSection(reader);
+			return this.ReadSection(reader);
 		}
 		catch
 		{
@@ -169,7 +169,7 @@ public class XmlConfigLoader
 		}
 	}
 
-	protected virtual bool WriteSection(ConfigReader reader)
+	protected virtual bool ReadSection(ConfigReader reader)
 	{
 		return false;
 	}
