@@ -734,7 +734,7 @@ public sealed partial class ControlResizer
         ///the move process within the <see cref="System.Windows.Forms.Control"/>.
         ///</summary>
         public Cursor moveCursor = Cursors.SizeAll;
-        ///<summary>Same as <see cref="defaultCursor"/> (PreviewOverlayForm's and ShellForm's names).</summary>
+        ///<summary>Same as <see cref="defaultCursor"/>.</summary>
         public Cursor DefaultCursor
         {
             get { return defaultCursor; }
