@@ -32,7 +32,7 @@ public sealed class NodeHelper
         ChartSeries result;
         foreach (ChartSeries current in root.eky)
         {
-            if ((object)child == (object)current)
+            if (child == current)
             {
                 result = root;
                 return result;
