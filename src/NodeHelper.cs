@@ -147,7 +147,7 @@ public sealed class NodeHelper
             string digits = string.Empty;
             string unitText = string.Empty;
             string source = text;
-            for (int i = 0; i < source.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
                 char c = source[i];
                 if (unitText.Length > 0)
