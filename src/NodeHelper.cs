@@ -149,7 +149,7 @@ public sealed class NodeHelper
             string source = text;
             for (int i = 0; i < text.Length; i++)
             {
-                char c = source[i];
+                char c = text[i];
                 if (unitText.Length > 0)
                 {
                     unitText += c;
