@@ -146,7 +146,6 @@ public sealed class NodeHelper
         {
             string digits = string.Empty;
             string unitText = string.Empty;
-            string source = text;
             for (int i = 0; i < text.Length; i++)
             {
                 char c = text[i];
