@@ -4,7 +4,7 @@ using System.Text;
 
 /// <summary>
 /// The grid the tiles of a bubble are laid out in (the grid layout of LayoutSettings), with the tile frame settings:
-/// fill order (dss), text alignment (dst), frame (dsu), frame width (dsw) and padding (dsx).
+/// fill order (fillOrder), text alignment (alignment), frame (frameKind), frame width (frameWidth) and padding (padding).
 /// </summary>
 public class ViewSettings : GridLayout
 {
