@@ -10,9 +10,9 @@ public class BufferedNotifier : ContainerUserControl
     protected bool isSuspended;
     protected AutoSaveTimer buffer = new AutoSaveTimer(50);
 
-    public BufferedNotifier(AppContext2 cl)
+    public BufferedNotifier(AppContext2 context)
     {
-        host = cl;
+        host = context;
         this.buffer.AddElapsedHandler(new EventHandler(this.DispatchEvents));
     }
 
