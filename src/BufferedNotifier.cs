@@ -21,9 +21,9 @@ public class BufferedNotifier : ContainerUserControl
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void Subscribe(EventCallback e)
+    public void Subscribe(EventCallback callback)
     {
-        evc = (EventCallback)Delegate.Combine(evc, e);
+        evc = (EventCallback)Delegate.Combine(evc, callback);
     }
 
     public void AddSelectionListener(EventCallback e)
