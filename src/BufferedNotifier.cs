@@ -32,9 +32,9 @@ public class BufferedNotifier : ContainerUserControl
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void Unsubscribe(EventCallback e)
+    public void Unsubscribe(EventCallback callback)
     {
-        evc = (EventCallback)Delegate.Remove(evc, e);
+        evc = (EventCallback)Delegate.Remove(evc, callback);
     }
 
     private void DispatchEvents(object sender, EventArgs e)
