@@ -42,8 +42,8 @@ public class BufferedNotifier : ContainerUserControl
         EventCallback handler = evc;
         if (handler != null)
         {
-            BufferedEvent ed = this.buffer.GetPayload() as BufferedEvent;
-            handler(ed.Sender, ed.Index, ed.Payload);
+            BufferedEvent bufferedEvent = this.buffer.GetPayload() as BufferedEvent;
+            handler(bufferedEvent.Sender, bufferedEvent.Index, bufferedEvent.Payload);
         }
     }
 
