@@ -87,11 +87,11 @@ public class BufferedNotifier : ContainerUserControl
         public int Index;
         public object Payload;
 
-        public BufferedEvent(object sender, int index, object set)
+        public BufferedEvent(object sender, int index, object payload)
         {
             Sender = sender;
             Index = index;
-            Payload = set;
+            Payload = payload;
         }
     }
 }
