@@ -525,8 +525,8 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
 
         if (!GetAppShell().Settings.View.Layout.SaveSection(saveProfileDialog.FileName))
         {
-            string caption = GetText(StringTable.Get(-300776452), StringTable.Get(-300776957));
-            string message = GetText(StringTable.Get(-300776929), StringTable.Get(-300776899));
+            string caption = TranslateText(StringTable.Get(-300776452), StringTable.Get(-300776957));
+            string message = TranslateText(StringTable.Get(-300776929), StringTable.Get(-300776899));
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
