@@ -1207,8 +1207,8 @@ public sealed class SettingsPanel : BufferedNotifier
 
         if (!GetHost().Workspace.Layout.Titles.SaveSection(saveConfigDialog.FileName))
         {
-            string caption = GetMessage("FCTB_ConfDiag", "FCTB_SaveErrTitle");
-            string message = GetMessage("FCTB_SaveErrMsg", "FCTB_SaveErrInfo");
+            string caption = TranslateText("FCTB_ConfDiag", "FCTB_SaveErrTitle");
+            string message = TranslateText("FCTB_SaveErrMsg", "FCTB_SaveErrInfo");
 
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
@@ -1358,14 +1358,14 @@ public sealed class SettingsPanel : BufferedNotifier
         source.BeginUpdate();
         int restore = source.GetSelectedNumber(1);
         source.Items.Clear();
-        source.AddItem(GetMessage("FCTB_Go", "go"), 0);
-        source.AddItem(GetMessage("FCTB_Down", "down"), 1);
-        source.AddItem(GetMessage("FCTB_Up", "up"), 10);
-        source.AddItem(GetMessage("FCTB_Right", "right"), 11);
-        source.AddItem(GetMessage("FCTB_End", "end"), 14);
-        source.AddItem(GetMessage("FCTB_Ins", "ins"), 16);
-        source.AddItem(GetMessage("FCTB_PageUp", "pageup"), 21);
-        source.AddItem(GetMessage("FCTB_PageDown", "pagedown"), 23);
+        source.AddItem(TranslateText("FCTB_Go", "go"), 0);
+        source.AddItem(TranslateText("FCTB_Down", "down"), 1);
+        source.AddItem(TranslateText("FCTB_Up", "up"), 10);
+        source.AddItem(TranslateText("FCTB_Right", "right"), 11);
+        source.AddItem(TranslateText("FCTB_End", "end"), 14);
+        source.AddItem(TranslateText("FCTB_Ins", "ins"), 16);
+        source.AddItem(TranslateText("FCTB_PageUp", "pageup"), 21);
+        source.AddItem(TranslateText("FCTB_PageDown", "pagedown"), 23);
         source.SelectByNumber(restore, 1);
         source.EndUpdate();
     }
@@ -1375,12 +1375,12 @@ public sealed class SettingsPanel : BufferedNotifier
         target.BeginUpdate();
         int restore = target.GetSelectedNumber(0);
         target.Items.Clear();
-        target.AddItem(GetMessage("FCTB_None", "none"), -1);
-        target.AddItem(GetMessage("FCTB_Bottom", "bottom"), 0);
-        target.AddItem(GetMessage("FCTB_Underline", "underline"), 1);
-        target.AddItem(GetMessage("FCTB_Vertical", "vertical"), 2);
-        target.AddItem(GetMessage("FCTB_Missed", "missed"), 3);
-        target.AddItem(GetMessage("FCTB_Highlight", "highlight"), 4);
+        target.AddItem(TranslateText("FCTB_None", "none"), -1);
+        target.AddItem(TranslateText("FCTB_Bottom", "bottom"), 0);
+        target.AddItem(TranslateText("FCTB_Underline", "underline"), 1);
+        target.AddItem(TranslateText("FCTB_Vertical", "vertical"), 2);
+        target.AddItem(TranslateText("FCTB_Missed", "missed"), 3);
+        target.AddItem(TranslateText("FCTB_Highlight", "highlight"), 4);
         target.SelectByNumber(restore, 1);
         target.EndUpdate();
     }
