@@ -68,7 +68,7 @@ public abstract class ChannelColorPage : ColoredLabelBase
 
 	public override void RefreshContent()
 	{
-		labelText = Localize("Page.Text", defaultCaption);
+		labelText = TranslateText("Page.Text", defaultCaption);
 	}
 
 	protected override void ApplyTextColor(Color color)

@@ -36,11 +36,6 @@ public class ContainerUserControl : System.Windows.Forms.UserControl, ILocalizab
         return language.GetItemString(itemName, defaultValue);
     }
 
-    protected string Localize(string itemName, string defaultValue)
-    {
-        return TranslateText(itemName, defaultValue);
-    }
-
     protected string vo(string itemName, string defaultValue)
     {
         return TranslateText(itemName, defaultValue);

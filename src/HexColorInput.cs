@@ -88,9 +88,9 @@ public sealed class HexColorInput : ColoredLabelBase
     public override void ApplyLocalization()
     {
         base.ApplyLocalization();
-        this.labelText = base.Localize(StringTable.Get(-300767855), StringTable.Get(-300765528));
-        this.captionLabel.Text = base.Localize(StringTable.Get(-300765210), StringTable.Get(-300765210));
-        this.hintLabel.Text = base.Localize(StringTable.Get(-300765530), StringTable.Get(-300765520));
+        this.labelText = base.TranslateText(StringTable.Get(-300767855), StringTable.Get(-300765528));
+        this.captionLabel.Text = base.TranslateText(StringTable.Get(-300765210), StringTable.Get(-300765210));
+        this.hintLabel.Text = base.TranslateText(StringTable.Get(-300765530), StringTable.Get(-300765520));
     }
 
     private void OnHexTextChanged(object sender, EventArgs args)

@@ -154,7 +154,7 @@ public sealed class OptionsPanel : ControlPanel
   public override void RefreshPages()
   {
     base.RefreshPages();
-    foreach (OwnerDrawListBox.ListEntry entry in PageList.Items) entry.DisplayText = Localize(entry.SearchText, entry.RawText);
+    foreach (OwnerDrawListBox.ListEntry entry in PageList.Items) entry.DisplayText = TranslateText(entry.SearchText, entry.RawText);
     generalPage.UpdateTexts();
     displayOptionsPanel.ApplyLocalizedText();
     slideshowSettingsPanel.UpdateTexts();

@@ -141,7 +141,7 @@ public sealed class OptionsView : ControlPanel {
         base.RefreshPages();
         bool flag = this.IsAlternateMode();
         foreach (OwnerDrawListBox.ListEntry entry in this.itemList.Items) {
-            entry.DisplayText = base.Localize(entry.SearchText, entry.RawText);
+            entry.DisplayText = base.TranslateText(entry.SearchText, entry.RawText);
         }
         this.itemList.Invalidate();
     }

@@ -101,7 +101,7 @@ public sealed class WorkspacePanel : ControlPanel
 		base.RefreshPages();
 		foreach (Control control in labelled)
 		{
-			control.Text = Localize(StringTable.Get(-300769674) + control.Name, control.Name);
+			control.Text = TranslateText(StringTable.Get(-300769674) + control.Name, control.Name);
 		}
 		foreach (BufferedNotifier page in settingPages)
 		{
