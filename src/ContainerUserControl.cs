@@ -36,9 +36,4 @@ public class ContainerUserControl : System.Windows.Forms.UserControl, ILocalizab
         return language.GetItemString(itemName, defaultValue);
     }
 
-    protected string vo(string itemName, string defaultValue)
-    {
-        return TranslateText(itemName, defaultValue);
-    }
-
 }

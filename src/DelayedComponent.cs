@@ -15,7 +15,7 @@ public class DelayedComponent : BufferedNotifier
 
 	public bool isBusy { get { return isSuspended; } set { isSuspended = value; } }
 
-	protected string LV(string key, string defaultValue) { return vo(key, defaultValue); }
+	protected string LV(string key, string defaultValue) { return TranslateText(key, defaultValue); }
 
 	public override void LoadState(SelectionManager selection, string prefix) { Bind(selection, prefix); }
 

@@ -289,17 +289,17 @@ public sealed class FileInfoPanel : ContainerUserControl
 
         try
         {
-            e = e.Replace("<name/>", this.vo("[T:os-file-name]", "os-file-name"));
-            e = e.Replace("<dir/>", this.vo("[T:os-file-path]", "os-file-path"));
-            e = e.Replace("<size/>", this.vo("[T:os-file-size]", "os-file-size"));
-            e = e.Replace("<date/>", this.vo("[T:os-file-last-modified]", "os-file-last-modified"));
-            e = e.Replace("<desc/>", this.vo("[T:os-win-files-description]", "os-win-files-description"));
-            e = e.Replace("<hash1/>", this.vo("[T:os-win-files-api-hdv]", "os-win-files-api-hdv"));
-            e = e.Replace("<hash7/>", this.vo("[T:os-win-files-v7-hdv]", "os-win-files-v7-hdv"));
-            e = e.Replace("<hash6/>", this.vo("[T:os-win-files-v6-hdv]", "os-win-files-v6-hdv"));
-            e = e.Replace("<hash3x64/>", this.vo("[T:os-win-files-ctsa-rex64-hdv]", "os-win-files-ctsa-rex64-hdv"));
-            e = e.Replace("<hash3x86/>", this.vo("[T:os-win-files-ctsa-rex86-hdv]", "os-win-files-ctsa-rex86-hdv"));
-            e = e.Replace("<hash3arm/>", this.vo("[T:os-win-files-ctsa-rearm-hdv]", "os-win-files-ctsa-rearm-hdv"));
+            e = e.Replace("<name/>", this.TranslateText("[T:os-file-name]", "os-file-name"));
+            e = e.Replace("<dir/>", this.TranslateText("[T:os-file-path]", "os-file-path"));
+            e = e.Replace("<size/>", this.TranslateText("[T:os-file-size]", "os-file-size"));
+            e = e.Replace("<date/>", this.TranslateText("[T:os-file-last-modified]", "os-file-last-modified"));
+            e = e.Replace("<desc/>", this.TranslateText("[T:os-win-files-description]", "os-win-files-description"));
+            e = e.Replace("<hash1/>", this.TranslateText("[T:os-win-files-api-hdv]", "os-win-files-api-hdv"));
+            e = e.Replace("<hash7/>", this.TranslateText("[T:os-win-files-v7-hdv]", "os-win-files-v7-hdv"));
+            e = e.Replace("<hash6/>", this.TranslateText("[T:os-win-files-v6-hdv]", "os-win-files-v6-hdv"));
+            e = e.Replace("<hash3x64/>", this.TranslateText("[T:os-win-files-ctsa-rex64-hdv]", "os-win-files-ctsa-rex64-hdv"));
+            e = e.Replace("<hash3x86/>", this.TranslateText("[T:os-win-files-ctsa-rex86-hdv]", "os-win-files-ctsa-rex86-hdv"));
+            e = e.Replace("<hash3arm/>", this.TranslateText("[T:os-win-files-ctsa-rearm-hdv]", "os-win-files-ctsa-rearm-hdv"));
         }
         catch
         {

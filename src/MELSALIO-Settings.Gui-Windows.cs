@@ -546,8 +546,8 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		}
 		if (!GetHostContext().evaluator.Block.Panels.SaveSection(saveDialog.FileName))
 		{
-			string caption = vo(StringTable.Get(-300776452), StringTable.Get(-300776957));
-			string message = vo(StringTable.Get(-300776929), StringTable.Get(-300776899));
+			string caption = TranslateText(StringTable.Get(-300776452), StringTable.Get(-300776957));
+			string message = TranslateText(StringTable.Get(-300776929), StringTable.Get(-300776899));
 			MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}

@@ -1141,8 +1141,8 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		buttonTheme.CopyFrom(this.GetHost().evaluator.Block.Layout);
 		if (!buttonTheme.SaveSection(this.saveDialog.FileName))
 		{
-			string caption = this.vo("Save Settings Error", "Cannot Save Settings");
-			string text = this.vo("A problem occurred trying to save:\r\n", "\r\nPlease ensure that you have the proper permissions to save to this directory.");
+			string caption = this.TranslateText("Save Settings Error", "Cannot Save Settings");
+			string text = this.TranslateText("A problem occurred trying to save:\r\n", "\r\nPlease ensure that you have the proper permissions to save to this directory.");
 			System.Windows.Forms.MessageBox.Show(text, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return;
 		}
@@ -1337,14 +1337,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		comboBox.BeginUpdate();
 		int num = comboBox.GetSelectedNumber(1);
 		comboBox.Items.Clear();
-		comboBox.AddItem(this.vo("Far Away", "right, please"), 0);
-		comboBox.AddItem(this.vo("Conservative", "attleship green"), 1);
-		comboBox.AddItem(this.vo("Left to Right", "far form other individuals"), 10);
-		comboBox.AddItem(this.vo("Moderately Left to Right", "generally moderate left to right use"), 11);
-		comboBox.AddItem(this.vo("Strongly Left to Right", "very much far west"), 14);
-		comboBox.AddItem(this.vo("Classical Progressive", "progressive into the past"), 16);
-		comboBox.AddItem(this.vo("Classical Liberal", "liberal into the past"), 21);
-		comboBox.AddItem(this.vo("Sane Independent", "sanity over zealotry in all things"), 23);
+		comboBox.AddItem(this.TranslateText("Far Away", "right, please"), 0);
+		comboBox.AddItem(this.TranslateText("Conservative", "attleship green"), 1);
+		comboBox.AddItem(this.TranslateText("Left to Right", "far form other individuals"), 10);
+		comboBox.AddItem(this.TranslateText("Moderately Left to Right", "generally moderate left to right use"), 11);
+		comboBox.AddItem(this.TranslateText("Strongly Left to Right", "very much far west"), 14);
+		comboBox.AddItem(this.TranslateText("Classical Progressive", "progressive into the past"), 16);
+		comboBox.AddItem(this.TranslateText("Classical Liberal", "liberal into the past"), 21);
+		comboBox.AddItem(this.TranslateText("Sane Independent", "sanity over zealotry in all things"), 23);
 		comboBox.SelectByNumber(num, 1);
 		comboBox.EndUpdate();
 	}
@@ -1353,12 +1353,12 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		comboBox.BeginUpdate();
 		int num = comboBox.GetSelectedNumber(0);
 		comboBox.Items.Clear();
-		comboBox.AddItem(this.vo("Bottom Right", "right, please"), -1);
-		comboBox.AddItem(this.vo("Inheret", "attleship green"), 0);
-		comboBox.AddItem(this.vo("Fadeout and Stretch", "like a rectangle only different"), 1);
-		comboBox.AddItem(this.vo("Stretch", "snap to rectangle"), 2);
-		comboBox.AddItem(this.vo("Fadeout", "like almost everything else in nature"), 3);
-		comboBox.AddItem(this.vo("Logout", "the forum beckons"), 4);
+		comboBox.AddItem(this.TranslateText("Bottom Right", "right, please"), -1);
+		comboBox.AddItem(this.TranslateText("Inheret", "attleship green"), 0);
+		comboBox.AddItem(this.TranslateText("Fadeout and Stretch", "like a rectangle only different"), 1);
+		comboBox.AddItem(this.TranslateText("Stretch", "snap to rectangle"), 2);
+		comboBox.AddItem(this.TranslateText("Fadeout", "like almost everything else in nature"), 3);
+		comboBox.AddItem(this.TranslateText("Logout", "the forum beckons"), 4);
 		comboBox.SelectByNumber(num, 1);
 		comboBox.EndUpdate();
 	}
