@@ -59,6 +59,6 @@ public sealed class SystemColorPanel : ComboBase
     {
         base.RefreshCaption();
 
-        this.caption = Translate(StringTable.Get(-300767855), StringTable.Get(-300793342));
+        this.caption = TranslateText(StringTable.Get(-300767855), StringTable.Get(-300793342));
     }
 }
