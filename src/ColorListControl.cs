@@ -37,7 +37,7 @@ public sealed class ColorListControl : ComboBase
 	public override	void	ReloadColor()
 	{
 		base.ReloadColor();
-		eaa		=	vo ( "LinieFarbe", "Black" );
+		eaa		=	TranslateText ( "LinieFarbe", "Black" );
 	}
 	#endregion
 }

@@ -39,8 +39,6 @@ public class ComboBase : ColoredLabelBase
 		ReloadColor();
 	}
 
-	protected string vo(string key, string defaultValue) { return TranslateText(key, defaultValue); }
-
 	protected override void ApplyTextColor(Color color)
 	{
 		base.ApplyTextColor(color);
