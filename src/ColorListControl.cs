@@ -6,7 +6,7 @@ public sealed class ColorListControl : ComboBase
 
 	public ColorListControl()
 	{
-		eaa		=	"Black";
+		caption		=	"Black";
 		eab		=	false;
 
 		ehq.BeginUpdate();
@@ -37,7 +37,7 @@ public sealed class ColorListControl : ComboBase
 	public override	void	ReloadColor()
 	{
 		base.ReloadColor();
-		eaa		=	TranslateText ( "LinieFarbe", "Black" );
+		caption		=	TranslateText ( "LinieFarbe", "Black" );
 	}
 	#endregion
 }

@@ -19,7 +19,6 @@ public class ComboBase : ColoredLabelBase
 	}
 
 	protected string caption { get { return labelText; } set { labelText = value; } }
-	protected string eaa { get { return labelText; } set { labelText = value; } }
 	protected bool modified { get { return isActive; } set { isActive = value; } }
 	protected bool eab { get { return isActive; } set { isActive = value; } }
 	protected ComboBox ehq { get { return comboBox; } }
