@@ -7,7 +7,7 @@ public sealed class ColorListControl : ComboBase
 	public ColorListControl()
 	{
 		caption		=	"Black";
-		eab		=	false;
+		modified		=	false;
 
 		ehq.BeginUpdate();
 		ehq.Items.Clear();
