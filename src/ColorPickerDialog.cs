@@ -352,12 +352,12 @@ public sealed class ColorPickerDialog : BaseForm
     {
         base.TranslateResource(xrm, p);
 
-        rgbPage.TranslateResource(xrm, p + StringTable.Get(-300767963));
-        hslPage.TranslateResource(xrm, p + StringTable.Get(-300767948));
-        hexPage.TranslateResource(xrm, p + StringTable.Get(-300767907));
-        cmykPage.TranslateResource(xrm, p + StringTable.Get(-300767893));
-        systemPage.TranslateResource(xrm, p + StringTable.Get(-300767876));
-        listPage.TranslateResource(xrm, p + StringTable.Get(-300767872));
+        rgbPage.ApplyContext(xrm, p + StringTable.Get(-300767963));
+        hslPage.ApplyContext(xrm, p + StringTable.Get(-300767948));
+        hexPage.ApplyContext(xrm, p + StringTable.Get(-300767907));
+        cmykPage.ApplyContext(xrm, p + StringTable.Get(-300767893));
+        systemPage.ApplyContext(xrm, p + StringTable.Get(-300767876));
+        listPage.ApplyContext(xrm, p + StringTable.Get(-300767872));
     }
     public override void Initialize()
     {

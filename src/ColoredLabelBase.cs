@@ -40,10 +40,6 @@ public class ColoredLabelBase : ContainerUserControl {
 		return this.textColor;
 	}
 
-	public void TranslateResource(SelectionManager _selection, string _prefix) {
-		this.ApplyContext(_selection, _prefix);
-	}
-
 	public void SetTextColor(Color _color) {
 		this.ApplyTextColor(_color);
 	}
