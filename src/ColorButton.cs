@@ -44,8 +44,6 @@ public class ColorButton : PressableControl
 
 	public event EventHandler ColorBChanged { add { clicked += value; } remove { clicked -= value; } }
 
-	public Color ean() { return GetColor(); }
-
 	public void ean(Color value) { SetColor(value); }
 
 	public void ego(EventHandler handler) { changed += handler; }

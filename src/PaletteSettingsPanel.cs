@@ -1150,32 +1150,32 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 	}
 	private void OnSwapSessionOutlines(object sender, System.EventArgs e)
 	{
-		System.Drawing.Color color = this.sessionOutlineColor1.ean();
-		System.Drawing.Color color2 = this.sessionOutlineColor2.ean();
+		System.Drawing.Color color = this.sessionOutlineColor1.GetColor();
+		System.Drawing.Color color2 = this.sessionOutlineColor2.GetColor();
 		this.sessionOutlineColor2.ean(color);
 		this.sessionOutlineColor1.ean(color2);
 		this.ApplyChanges();
 	}
 	private void OnSwapLoggedInOutlines(object sender, System.EventArgs e)
 	{
-		System.Drawing.Color color = this.loggedInOutlineColor1.ean();
-		System.Drawing.Color color2 = this.loggedInOutlineColor2.ean();
+		System.Drawing.Color color = this.loggedInOutlineColor1.GetColor();
+		System.Drawing.Color color2 = this.loggedInOutlineColor2.GetColor();
 		this.loggedInOutlineColor2.ean(color);
 		this.loggedInOutlineColor1.ean(color2);
 		this.ApplyChanges();
 	}
 	private void OnSwapLoggedOutOutlines(object sender, System.EventArgs e)
 	{
-		System.Drawing.Color color = this.loggedOutOutlineColor1.ean();
-		System.Drawing.Color color2 = this.loggedOutOutlineColor2.ean();
+		System.Drawing.Color color = this.loggedOutOutlineColor1.GetColor();
+		System.Drawing.Color color2 = this.loggedOutOutlineColor2.GetColor();
 		this.loggedOutOutlineColor2.ean(color);
 		this.loggedOutOutlineColor1.ean(color2);
 		this.ApplyChanges();
 	}
 	private void OnSwapAssociationOutlines(object sender, System.EventArgs e)
 	{
-		System.Drawing.Color color = this.associationOutlineColor1.ean();
-		System.Drawing.Color color2 = this.associationOutlineColor2.ean();
+		System.Drawing.Color color = this.associationOutlineColor1.GetColor();
+		System.Drawing.Color color2 = this.associationOutlineColor2.GetColor();
 		this.associationOutlineColor2.ean(color);
 		this.associationOutlineColor1.ean(color2);
 		this.ApplyChanges();
@@ -1371,32 +1371,32 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		ButtonTheme theme = this.GetHost().evaluator.Block.Layout;
 		theme.Primary.ahg.ece((double)this.sessionWidthUpDown.Value);
 		theme.Primary.ahg.ecf(this.sessionMarginComboBox.GetSelectedNumber(1));
-		theme.Primary.ahg.ece(this.sessionOutlineColor1.ean());
-		theme.Primary.ahg.ecf(this.sessionOutlineColor2.ean());
+		theme.Primary.ahg.ece(this.sessionOutlineColor1.GetColor());
+		theme.Primary.ahg.ecf(this.sessionOutlineColor2.GetColor());
 		theme.Primary.ahg.ecg(this.sessionBackgroundComboBox.GetSelectedNumber(0));
 		theme.Primary.ahg.ecf((double)this.sessionHorizontalUpDown.Value);
-		theme.Primary.ahg.ecg(this.sessionImageColor.ean());
+		theme.Primary.ahg.ecg(this.sessionImageColor.GetColor());
 		theme.Secondary.ahg.ece((double)this.loggedInWidthUpDown.Value);
 		theme.Secondary.ahg.ecf(this.loggedInMarginComboBox.GetSelectedNumber(1));
-		theme.Secondary.ahg.ece(this.loggedInOutlineColor1.ean());
-		theme.Secondary.ahg.ecf(this.loggedInOutlineColor2.ean());
+		theme.Secondary.ahg.ece(this.loggedInOutlineColor1.GetColor());
+		theme.Secondary.ahg.ecf(this.loggedInOutlineColor2.GetColor());
 		theme.Secondary.ahg.ecg(this.loggedInBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.ahg.ecf((double)this.loggedInHorizontalUpDown.Value);
-		theme.Secondary.ahg.ecg(this.loggedInImageColor.ean());
+		theme.Secondary.ahg.ecg(this.loggedInImageColor.GetColor());
 		theme.Secondary.ahg.ece(this.loggedInFontButton.GetSelectedFont());
-		theme.Secondary.ahg.eca = this.loggedInPreviewColor.ean();
+		theme.Secondary.ahg.eca = this.loggedInPreviewColor.GetColor();
 		theme.Secondary.ahh.ece((double)this.loggedOutWidthUpDown.Value);
 		theme.Secondary.ahh.ecf(this.loggedOutMarginComboBox.GetSelectedNumber(1));
-		theme.Secondary.ahh.ece(this.loggedOutOutlineColor1.ean());
-		theme.Secondary.ahh.ecf(this.loggedOutOutlineColor2.ean());
+		theme.Secondary.ahh.ece(this.loggedOutOutlineColor1.GetColor());
+		theme.Secondary.ahh.ecf(this.loggedOutOutlineColor2.GetColor());
 		theme.Secondary.ahh.ecg(this.loggedOutBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.ahh.ecf((double)this.loggedOutHorizontalUpDown.Value);
-		theme.Secondary.ahh.ecg(this.loggedOutImageColor.ean());
+		theme.Secondary.ahh.ecg(this.loggedOutImageColor.GetColor());
 		theme.Secondary.ahh.ece(this.loggedOutFontButton.GetSelectedFont());
-		theme.Secondary.ahh.eca = this.loggedOutPreviewColor.ean();
-		theme.Highlight.ece(this.associationOutlineColor1.ean());
-		theme.Highlight.ecf(this.associationOutlineColor2.ean());
-		theme.Highlight.ecg(this.associationImageColor.ean());
+		theme.Secondary.ahh.eca = this.loggedOutPreviewColor.GetColor();
+		theme.Highlight.ece(this.associationOutlineColor1.GetColor());
+		theme.Highlight.ecf(this.associationOutlineColor2.GetColor());
+		theme.Highlight.ecg(this.associationImageColor.GetColor());
 		this.Publish(this, 1, null);
 	}
 }
