@@ -662,7 +662,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionOutlineColor1.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.sessionOutlineColor1.Location = new System.Drawing.Point(109, 213);
 		this.sessionOutlineColor1.Name = "pictureBox4";
-		this.sessionOutlineColor1.ean(System.Drawing.Color.Black);
+		this.sessionOutlineColor1.SetColor(System.Drawing.Color.Black);
 		this.sessionOutlineColor1.Size = new System.Drawing.Size(60, 21);
 		this.sessionOutlineColor1.TabIndex = 13;
 		this.sessionOutlineColor1.TabStop = false;
@@ -680,7 +680,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionOutlineColor2.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.sessionOutlineColor2.Location = new System.Drawing.Point(199, 213);
 		this.sessionOutlineColor2.Name = "pictureBox14";
-		this.sessionOutlineColor2.ean(System.Drawing.Color.Black);
+		this.sessionOutlineColor2.SetColor(System.Drawing.Color.Black);
 		this.sessionOutlineColor2.Size = new System.Drawing.Size(60, 21);
 		this.sessionOutlineColor2.TabIndex = 15;
 		this.sessionOutlineColor2.TabStop = false;
@@ -715,7 +715,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionImageColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.sessionImageColor.Location = new System.Drawing.Point(109, 293);
 		this.sessionImageColor.Name = "pictureBox4";
-		this.sessionImageColor.ean(System.Drawing.Color.Black);
+		this.sessionImageColor.SetColor(System.Drawing.Color.Black);
 		this.sessionImageColor.Size = new System.Drawing.Size(60, 21);
 		this.sessionImageColor.TabIndex = 22;
 		this.sessionImageColor.TabStop = false;
@@ -739,7 +739,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInOutlineColor1.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedInOutlineColor1.Location = new System.Drawing.Point(109, 420);
 		this.loggedInOutlineColor1.Name = "pictureBox1";
-		this.loggedInOutlineColor1.ean(System.Drawing.Color.Black);
+		this.loggedInOutlineColor1.SetColor(System.Drawing.Color.Black);
 		this.loggedInOutlineColor1.Size = new System.Drawing.Size(60, 21);
 		this.loggedInOutlineColor1.TabIndex = 31;
 		this.loggedInOutlineColor1.TabStop = false;
@@ -757,7 +757,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInOutlineColor2.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedInOutlineColor2.Location = new System.Drawing.Point(199, 420);
 		this.loggedInOutlineColor2.Name = "pictureBox3";
-		this.loggedInOutlineColor2.ean(System.Drawing.Color.Black);
+		this.loggedInOutlineColor2.SetColor(System.Drawing.Color.Black);
 		this.loggedInOutlineColor2.Size = new System.Drawing.Size(60, 21);
 		this.loggedInOutlineColor2.TabIndex = 33;
 		this.loggedInOutlineColor2.TabStop = false;
@@ -792,7 +792,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInImageColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedInImageColor.Location = new System.Drawing.Point(109, 500);
 		this.loggedInImageColor.Name = "pictureBox3";
-		this.loggedInImageColor.ean(System.Drawing.Color.Black);
+		this.loggedInImageColor.SetColor(System.Drawing.Color.Black);
 		this.loggedInImageColor.Size = new System.Drawing.Size(60, 21);
 		this.loggedInImageColor.TabIndex = 40;
 		this.loggedInImageColor.TabStop = false;
@@ -817,7 +817,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInPreviewColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedInPreviewColor.Location = new System.Drawing.Point(109, 554);
 		this.loggedInPreviewColor.Name = "pictureBox2";
-		this.loggedInPreviewColor.ean(System.Drawing.Color.Black);
+		this.loggedInPreviewColor.SetColor(System.Drawing.Color.Black);
 		this.loggedInPreviewColor.Size = new System.Drawing.Size(60, 21);
 		this.loggedInPreviewColor.TabIndex = 44;
 		this.loggedInPreviewColor.TabStop = false;
@@ -850,7 +850,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutOutlineColor1.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedOutOutlineColor1.Location = new System.Drawing.Point(109, 681);
 		this.loggedOutOutlineColor1.Name = "pictureBox4";
-		this.loggedOutOutlineColor1.ean(System.Drawing.Color.Black);
+		this.loggedOutOutlineColor1.SetColor(System.Drawing.Color.Black);
 		this.loggedOutOutlineColor1.Size = new System.Drawing.Size(60, 21);
 		this.loggedOutOutlineColor1.TabIndex = 53;
 		this.loggedOutOutlineColor1.TabStop = false;
@@ -868,7 +868,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutOutlineColor2.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedOutOutlineColor2.Location = new System.Drawing.Point(199, 681);
 		this.loggedOutOutlineColor2.Name = "pictureBox12";
-		this.loggedOutOutlineColor2.ean(System.Drawing.Color.Black);
+		this.loggedOutOutlineColor2.SetColor(System.Drawing.Color.Black);
 		this.loggedOutOutlineColor2.Size = new System.Drawing.Size(60, 21);
 		this.loggedOutOutlineColor2.TabIndex = 55;
 		this.loggedOutOutlineColor2.TabStop = false;
@@ -888,7 +888,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutImageColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedOutImageColor.Location = new System.Drawing.Point(109, 761);
 		this.loggedOutImageColor.Name = "pictureBox2";
-		this.loggedOutImageColor.ean(System.Drawing.Color.Black);
+		this.loggedOutImageColor.SetColor(System.Drawing.Color.Black);
 		this.loggedOutImageColor.Size = new System.Drawing.Size(60, 21);
 		this.loggedOutImageColor.TabIndex = 62;
 		this.loggedOutImageColor.TabStop = false;
@@ -937,7 +937,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutPreviewColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedOutPreviewColor.Location = new System.Drawing.Point(109, 815);
 		this.loggedOutPreviewColor.Name = "pictureBox8";
-		this.loggedOutPreviewColor.ean(System.Drawing.Color.Black);
+		this.loggedOutPreviewColor.SetColor(System.Drawing.Color.Black);
 		this.loggedOutPreviewColor.Size = new System.Drawing.Size(60, 21);
 		this.loggedOutPreviewColor.TabIndex = 66;
 		this.loggedOutPreviewColor.TabStop = false;
@@ -1000,7 +1000,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.associationOutlineColor1.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.associationOutlineColor1.Location = new System.Drawing.Point(109, 889);
 		this.associationOutlineColor1.Name = "pictureBox2";
-		this.associationOutlineColor1.ean(System.Drawing.Color.Black);
+		this.associationOutlineColor1.SetColor(System.Drawing.Color.Black);
 		this.associationOutlineColor1.Size = new System.Drawing.Size(60, 21);
 		this.associationOutlineColor1.TabIndex = 70;
 		this.associationOutlineColor1.TabStop = false;
@@ -1018,7 +1018,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.associationOutlineColor2.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.associationOutlineColor2.Location = new System.Drawing.Point(199, 889);
 		this.associationOutlineColor2.Name = "pictureBox1";
-		this.associationOutlineColor2.ean(System.Drawing.Color.Black);
+		this.associationOutlineColor2.SetColor(System.Drawing.Color.Black);
 		this.associationOutlineColor2.Size = new System.Drawing.Size(60, 21);
 		this.associationOutlineColor2.TabIndex = 72;
 		this.associationOutlineColor2.TabStop = false;
@@ -1038,7 +1038,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.associationImageColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.associationImageColor.Location = new System.Drawing.Point(109, 916);
 		this.associationImageColor.Name = "pictureBox5";
-		this.associationImageColor.ean(System.Drawing.Color.Black);
+		this.associationImageColor.SetColor(System.Drawing.Color.Black);
 		this.associationImageColor.Size = new System.Drawing.Size(60, 21);
 		this.associationImageColor.TabIndex = 74;
 		this.associationImageColor.TabStop = false;
@@ -1152,32 +1152,32 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 	{
 		System.Drawing.Color color = this.sessionOutlineColor1.GetColor();
 		System.Drawing.Color color2 = this.sessionOutlineColor2.GetColor();
-		this.sessionOutlineColor2.ean(color);
-		this.sessionOutlineColor1.ean(color2);
+		this.sessionOutlineColor2.SetColor(color);
+		this.sessionOutlineColor1.SetColor(color2);
 		this.ApplyChanges();
 	}
 	private void OnSwapLoggedInOutlines(object sender, System.EventArgs e)
 	{
 		System.Drawing.Color color = this.loggedInOutlineColor1.GetColor();
 		System.Drawing.Color color2 = this.loggedInOutlineColor2.GetColor();
-		this.loggedInOutlineColor2.ean(color);
-		this.loggedInOutlineColor1.ean(color2);
+		this.loggedInOutlineColor2.SetColor(color);
+		this.loggedInOutlineColor1.SetColor(color2);
 		this.ApplyChanges();
 	}
 	private void OnSwapLoggedOutOutlines(object sender, System.EventArgs e)
 	{
 		System.Drawing.Color color = this.loggedOutOutlineColor1.GetColor();
 		System.Drawing.Color color2 = this.loggedOutOutlineColor2.GetColor();
-		this.loggedOutOutlineColor2.ean(color);
-		this.loggedOutOutlineColor1.ean(color2);
+		this.loggedOutOutlineColor2.SetColor(color);
+		this.loggedOutOutlineColor1.SetColor(color2);
 		this.ApplyChanges();
 	}
 	private void OnSwapAssociationOutlines(object sender, System.EventArgs e)
 	{
 		System.Drawing.Color color = this.associationOutlineColor1.GetColor();
 		System.Drawing.Color color2 = this.associationOutlineColor2.GetColor();
-		this.associationOutlineColor2.ean(color);
-		this.associationOutlineColor1.ean(color2);
+		this.associationOutlineColor2.SetColor(color);
+		this.associationOutlineColor1.SetColor(color2);
 		this.ApplyChanges();
 	}
 	private void OnValueChanged(object sender, System.EventArgs e)
@@ -1216,32 +1216,32 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.LoadSettingsFolders(theme.Caption);
 		this.sessionWidthUpDown.Value = (decimal)(int)theme.Primary.ahg.gpk();
 		this.sessionMarginComboBox.SelectByNumber(theme.Primary.ahg.gpo(), 1);
-		this.sessionOutlineColor1.ean(theme.Primary.ahg.gpl());
-		this.sessionOutlineColor2.ean(theme.Primary.ahg.gpp());
+		this.sessionOutlineColor1.SetColor(theme.Primary.ahg.gpl());
+		this.sessionOutlineColor2.SetColor(theme.Primary.ahg.gpp());
 		this.sessionBackgroundComboBox.SelectByNumber(theme.Primary.ahg.ecg(), 1);
 		this.sessionHorizontalUpDown.Value = (decimal)(int)theme.Primary.ahg.gpq();
-		this.sessionImageColor.ean(theme.Primary.ahg.gpr());
+		this.sessionImageColor.SetColor(theme.Primary.ahg.gpr());
 		this.loggedInWidthUpDown.Value = (decimal)(int)theme.Secondary.ahg.gpk();
 		this.loggedInMarginComboBox.SelectByNumber(theme.Secondary.ahg.gpo(), 1);
-		this.loggedInOutlineColor1.ean(theme.Secondary.ahg.gpl());
-		this.loggedInOutlineColor2.ean(theme.Secondary.ahg.gpp());
+		this.loggedInOutlineColor1.SetColor(theme.Secondary.ahg.gpl());
+		this.loggedInOutlineColor2.SetColor(theme.Secondary.ahg.gpp());
 		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.ecg(), 1);
 		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.gpq();
-		this.loggedInImageColor.ean(theme.Secondary.ahg.gpr());
+		this.loggedInImageColor.SetColor(theme.Secondary.ahg.gpr());
 		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
-		this.loggedInPreviewColor.ean(theme.Secondary.ahg.eca);
+		this.loggedInPreviewColor.SetColor(theme.Secondary.ahg.eca);
 		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpk();
 		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.gpo(), 1);
-		this.loggedOutOutlineColor1.ean(theme.Secondary.ahh.gpl());
-		this.loggedOutOutlineColor2.ean(theme.Secondary.ahh.gpp());
+		this.loggedOutOutlineColor1.SetColor(theme.Secondary.ahh.gpl());
+		this.loggedOutOutlineColor2.SetColor(theme.Secondary.ahh.gpp());
 		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.ecg(), 1);
 		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpq();
-		this.loggedOutImageColor.ean(theme.Secondary.ahh.gpr());
+		this.loggedOutImageColor.SetColor(theme.Secondary.ahh.gpr());
 		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.gpm());
-		this.loggedOutPreviewColor.ean(theme.Secondary.ahh.eca);
-		this.associationOutlineColor1.ean(theme.Highlight.gpl());
-		this.associationOutlineColor2.ean(theme.Highlight.gpp());
-		this.associationImageColor.ean(theme.Highlight.gpr());
+		this.loggedOutPreviewColor.SetColor(theme.Secondary.ahh.eca);
+		this.associationOutlineColor1.SetColor(theme.Highlight.gpl());
+		this.associationOutlineColor2.SetColor(theme.Highlight.gpp());
+		this.associationImageColor.SetColor(theme.Highlight.gpr());
 		this.isSuspended = false;
 	}
 	public void SelectDefaultProfile()
