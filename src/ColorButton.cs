@@ -24,8 +24,6 @@ public class ColorButton : PressableControl
 		Invalidate();
 	}
 
-	public void AddChangeHandler(EventHandler handler) { changed += handler; }
-
 	public void AddColorChangedHandler(EventHandler handler) { changed += handler; }
 
 	public void AddClickHandler(EventHandler handler) { clicked += handler; }

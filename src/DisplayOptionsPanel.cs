@@ -30,9 +30,9 @@ public sealed class DisplayOptionsPanel : SettingsPage2
 		// Init event handlers
 		m_chkEnabled.CheckedChanged += new EventHandler(OnEnabledChanged);
 		m_comRemembered.SelectedIndexChanged += new EventHandler(OnValueChanged);
-		m_labKeepColor.AddChangeHandler(new EventHandler(OnValueChanged));
+		m_labKeepColor.AddChangedHandler(new EventHandler(OnValueChanged));
 		m_labKeepColor.AddClickHandler(new EventHandler(OnValueChanged));
-		m_labTimeColor.AddChangeHandler(new EventHandler(OnValueChanged));
+		m_labTimeColor.AddChangedHandler(new EventHandler(OnValueChanged));
 		m_labTimeColor.AddClickHandler(new EventHandler(OnValueChanged));
 		m_labColTime.Click += new EventHandler(OnSwapColorsClick);
 	}

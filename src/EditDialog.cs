@@ -33,7 +33,7 @@ public sealed class EditDialog : Form
 		AddRow("Icon:", iconBox, 66);
 		AddRow("Caption colour:", captionColor, 94);
 		// A caption colour picked from the unset (transparent) one is opaque.
-		captionColor.AddChangeHandler(delegate { captionColor.SetColor(Color.FromArgb(255, captionColor.GetColor())); });
+		captionColor.AddChangedHandler(delegate { captionColor.SetColor(Color.FromArgb(255, captionColor.GetColor())); });
 		AddRow("Icon colour:", iconColor, 122);
 		okButton.Text = "OK";
 		okButton.DialogResult = DialogResult.OK;
