@@ -24,8 +24,6 @@ public class ColorButton : PressableControl
 		Invalidate();
 	}
 
-	public void AddColorChangedHandler(EventHandler handler) { changed += handler; }
-
 	public void AddClickHandler(EventHandler handler) { clicked += handler; }
 
 	public void AddColorSelectedHandler(EventHandler handler) { clicked += handler; }

@@ -20,8 +20,8 @@ public sealed class ColorPairEditor : ContainerUserControl
 	public ColorPairEditor()
 	{
 		InitializeComponent();
-		backgroundButton.AddColorChangedHandler(new EventHandler(Background_Changed));
-		foregroundButton.AddColorChangedHandler(new EventHandler(Foreground_Changed));
+		backgroundButton.AddChangedHandler(new EventHandler(Background_Changed));
+		foregroundButton.AddChangedHandler(new EventHandler(Foreground_Changed));
 	}
 	#endregion
 

@@ -50,9 +50,9 @@ public sealed class ColorSizeDialog : BaseForm
 		AdjustComboWidth();
 
 		gradientComboBox.SelectedIndexChanged += user_Changed;
-		foregroundButton.AddColorChangedHandler(user_Changed);
+		foregroundButton.AddChangedHandler(user_Changed);
 		foregroundButton.AddColorSelectedHandler(user_Changed);
-		backgroundButton.AddColorChangedHandler(user_Changed);
+		backgroundButton.AddChangedHandler(user_Changed);
 		backgroundButton.AddColorSelectedHandler(user_Changed);
 		swapLabel.Click += swap_Clicked;
 		okButton.Click += ok_Clicked;

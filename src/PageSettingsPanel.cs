@@ -112,16 +112,16 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
         mainWeightUpDown.ValueChanged += new EventHandler(settingChanged);
         mainStyleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         
-        mainBackColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        mainBackColourButton.AddChangedHandler(new EventHandler(settingChanged));
         mainBackColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
         
-        mainForeColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        mainForeColourButton.AddChangedHandler(new EventHandler(settingChanged));
         mainForeColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
 
         mainAngleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         mainOpacityUpDown.ValueChanged += new EventHandler(settingChanged);
         
-        mainHighlightColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        mainHighlightColourButton.AddChangedHandler(new EventHandler(settingChanged));
         mainHighlightColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
 
         mainSwapLabel.Click += new EventHandler(mainSwapLabel_Click);
@@ -129,45 +129,45 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
         entryWeightUpDown.ValueChanged += new EventHandler(settingChanged);
         entryStyleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         
-        entryBackColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        entryBackColourButton.AddChangedHandler(new EventHandler(settingChanged));
         entryBackColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
         
-        entryForeColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        entryForeColourButton.AddChangedHandler(new EventHandler(settingChanged));
         entryForeColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
         
         entryAngleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         entryOpacityUpDown.ValueChanged += new EventHandler(settingChanged);
         
-        entryHighlightColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        entryHighlightColourButton.AddChangedHandler(new EventHandler(settingChanged));
         entryHighlightColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
 
         entrySwapLabel.Click += new EventHandler(entrySwapLabel_Click);
 
         entryFontButton.AddFontChangedHandler(new EventHandler(settingChanged));
         
-        entryLineColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        entryLineColourButton.AddChangedHandler(new EventHandler(settingChanged));
         entryLineColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
         
         entryAltWeightUpDown.ValueChanged += new EventHandler(settingChanged);
         entryAltStyleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         
-        entryAltBackColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        entryAltBackColourButton.AddChangedHandler(new EventHandler(settingChanged));
         entryAltBackColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
         
-        entryAltForeColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        entryAltForeColourButton.AddChangedHandler(new EventHandler(settingChanged));
         entryAltForeColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
         
         entryAltAngleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         entryAltOpacityUpDown.ValueChanged += new EventHandler(settingChanged);
         
-        entryAltHighlightColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        entryAltHighlightColourButton.AddChangedHandler(new EventHandler(settingChanged));
         entryAltHighlightColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
 
         entryAltSwapLabel.Click += new EventHandler(entryAltSwapLabel_Click);
 
         entryAltFontButton.AddFontChangedHandler(new EventHandler(settingChanged));
         
-        entryAltLineColourButton.AddColorChangedHandler(new EventHandler(settingChanged));
+        entryAltLineColourButton.AddChangedHandler(new EventHandler(settingChanged));
         entryAltLineColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
     }
     
