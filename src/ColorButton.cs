@@ -32,15 +32,13 @@ public class ColorButton : PressableControl
 
 	public void AddDroppedHandler(EventHandler handler) { clicked += handler; }
 
-	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ ego (changed), ColorBChanged ≡ egq (clicked),
+	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ AddChangedHandler (changed), ColorBChanged ≡ egq (clicked),
 	// dqi ≡ SetBorderStyle.
 	public Color ColorA { get { return GetColor(); } set { SetColor(value); } }
 
 	public event EventHandler ColorAChanged { add { changed += value; } remove { changed -= value; } }
 
 	public event EventHandler ColorBChanged { add { clicked += value; } remove { clicked -= value; } }
-
-	public void ego(EventHandler handler) { changed += handler; }
 
 	public void egq(EventHandler handler) { clicked += handler; }
 
