@@ -26,8 +26,6 @@ public class ColorButton : PressableControl
 
 	public void AddClickHandler(EventHandler handler) { clicked += handler; }
 
-	public void AddColorSelectedHandler(EventHandler handler) { clicked += handler; }
-
 	public void AddChangedHandler(EventHandler handler) { changed += handler; }
 
 	public void AddDroppedHandler(EventHandler handler) { clicked += handler; }

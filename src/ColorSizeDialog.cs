@@ -51,9 +51,9 @@ public sealed class ColorSizeDialog : BaseForm
 
 		gradientComboBox.SelectedIndexChanged += user_Changed;
 		foregroundButton.AddChangedHandler(user_Changed);
-		foregroundButton.AddColorSelectedHandler(user_Changed);
+		foregroundButton.AddClickHandler(user_Changed);
 		backgroundButton.AddChangedHandler(user_Changed);
-		backgroundButton.AddColorSelectedHandler(user_Changed);
+		backgroundButton.AddClickHandler(user_Changed);
 		swapLabel.Click += swap_Clicked;
 		okButton.Click += ok_Clicked;
 	}

@@ -42,7 +42,7 @@ public sealed class LineStyleDialog : BaseForm
     
   combo_Preset  .SelectedIndexChanged += new EventHandler(On_SelectedChanged_PresetCombo_nIndex);
   panel_BG      .AddChangedHandler (new EventHandler(On_SelectedChanged_PresetCombo_nIndex));
-  panel_BG      .AddColorSelectedHandler(new EventHandler(On_SelectedChanged_PresetCombo_nIndex));
+  panel_BG      .AddClickHandler(new EventHandler(On_SelectedChanged_PresetCombo_nIndex));
   
   this.numeric_W.ValueChanged += new System.EventHandler(this.On_SelectedChanged_PresetCombo_nIndex);
   this.button_Close.Click     += new System.EventHandler(this.On_Click_Button_Close);

@@ -113,16 +113,16 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
         mainStyleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         
         mainBackColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        mainBackColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        mainBackColourButton.AddClickHandler(new EventHandler(settingChanged));
         
         mainForeColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        mainForeColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        mainForeColourButton.AddClickHandler(new EventHandler(settingChanged));
 
         mainAngleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         mainOpacityUpDown.ValueChanged += new EventHandler(settingChanged);
         
         mainHighlightColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        mainHighlightColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        mainHighlightColourButton.AddClickHandler(new EventHandler(settingChanged));
 
         mainSwapLabel.Click += new EventHandler(mainSwapLabel_Click);
         
@@ -130,45 +130,45 @@ public sealed class PageSettingsPanel : BaseOptionsPanel
         entryStyleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         
         entryBackColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        entryBackColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        entryBackColourButton.AddClickHandler(new EventHandler(settingChanged));
         
         entryForeColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        entryForeColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        entryForeColourButton.AddClickHandler(new EventHandler(settingChanged));
         
         entryAngleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         entryOpacityUpDown.ValueChanged += new EventHandler(settingChanged);
         
         entryHighlightColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        entryHighlightColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        entryHighlightColourButton.AddClickHandler(new EventHandler(settingChanged));
 
         entrySwapLabel.Click += new EventHandler(entrySwapLabel_Click);
 
         entryFontButton.AddFontChangedHandler(new EventHandler(settingChanged));
         
         entryLineColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        entryLineColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        entryLineColourButton.AddClickHandler(new EventHandler(settingChanged));
         
         entryAltWeightUpDown.ValueChanged += new EventHandler(settingChanged);
         entryAltStyleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         
         entryAltBackColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        entryAltBackColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        entryAltBackColourButton.AddClickHandler(new EventHandler(settingChanged));
         
         entryAltForeColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        entryAltForeColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        entryAltForeColourButton.AddClickHandler(new EventHandler(settingChanged));
         
         entryAltAngleComboBox.SelectedIndexChanged += new EventHandler(settingChanged);
         entryAltOpacityUpDown.ValueChanged += new EventHandler(settingChanged);
         
         entryAltHighlightColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        entryAltHighlightColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        entryAltHighlightColourButton.AddClickHandler(new EventHandler(settingChanged));
 
         entryAltSwapLabel.Click += new EventHandler(entryAltSwapLabel_Click);
 
         entryAltFontButton.AddFontChangedHandler(new EventHandler(settingChanged));
         
         entryAltLineColourButton.AddChangedHandler(new EventHandler(settingChanged));
-        entryAltLineColourButton.AddColorSelectedHandler(new EventHandler(settingChanged));
+        entryAltLineColourButton.AddClickHandler(new EventHandler(settingChanged));
     }
     
     ////////////////////////////////////////////////////////////////////
