@@ -28,8 +28,6 @@ public class ColorButton : PressableControl
 
 	public void AddChangedHandler(EventHandler handler) { changed += handler; }
 
-	public void AddDroppedHandler(EventHandler handler) { clicked += handler; }
-
 	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ AddChangedHandler (changed), ColorBChanged ≡ egq (clicked),
 	// dqi ≡ SetBorderStyle.
 	public Color ColorA { get { return GetColor(); } set { SetColor(value); } }

@@ -96,44 +96,44 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetNumberMainWidth.ValueChanged += OnValueChanged;
         widgetComboMainPattern.SelectedIndexChanged += OnValueChanged;
         widgetColorMainFore.AddChangedHandler(OnValueChanged);
-        widgetColorMainFore.AddDroppedHandler(OnValueChanged);
+        widgetColorMainFore.AddClickHandler(OnValueChanged);
         widgetColorMainBack.AddChangedHandler(OnValueChanged);
-        widgetColorMainBack.AddDroppedHandler(OnValueChanged);
+        widgetColorMainBack.AddClickHandler(OnValueChanged);
         widgetComboMainFill.SelectedIndexChanged += OnValueChanged;
         widgetNumberMainSpacing.ValueChanged += OnValueChanged;
         widgetColorMainText.AddChangedHandler(OnValueChanged);
-        widgetColorMainText.AddDroppedHandler(OnValueChanged);
+        widgetColorMainText.AddClickHandler(OnValueChanged);
         widgetLabelMainSwap.Click += OnSwapMainColors;
 
         widgetNumberNormalWidth.ValueChanged += OnValueChanged;
         widgetComboNormalPattern.SelectedIndexChanged += OnValueChanged;
         widgetColorNormalFore.AddChangedHandler(OnValueChanged);
-        widgetColorNormalFore.AddDroppedHandler(OnValueChanged);
+        widgetColorNormalFore.AddClickHandler(OnValueChanged);
         widgetColorNormalBack.AddChangedHandler(OnValueChanged);
-        widgetColorNormalBack.AddDroppedHandler(OnValueChanged);
+        widgetColorNormalBack.AddClickHandler(OnValueChanged);
         widgetComboNormalFill.SelectedIndexChanged += OnValueChanged;
         widgetNumberNormalSpacing.ValueChanged += OnValueChanged;
         widgetColorNormalText.AddChangedHandler(OnValueChanged);
-        widgetColorNormalText.AddDroppedHandler(OnValueChanged);
+        widgetColorNormalText.AddClickHandler(OnValueChanged);
         widgetLabelNormalSwap.Click += OnSwapNormalColors;
         widgetFontNormal.AddFontChangedHandler(OnValueChanged);
         widgetColorNormalAccent.AddChangedHandler(OnValueChanged);
-        widgetColorNormalAccent.AddDroppedHandler(OnValueChanged);
+        widgetColorNormalAccent.AddClickHandler(OnValueChanged);
 
         widgetNumberSelectedWidth.ValueChanged += OnValueChanged;
         widgetComboSelectedPattern.SelectedIndexChanged += OnValueChanged;
         widgetColorSelectedFore.AddChangedHandler(OnValueChanged);
-        widgetColorSelectedFore.AddDroppedHandler(OnValueChanged);
+        widgetColorSelectedFore.AddClickHandler(OnValueChanged);
         widgetColorSelectedBack.AddChangedHandler(OnValueChanged);
-        widgetColorSelectedBack.AddDroppedHandler(OnValueChanged);
+        widgetColorSelectedBack.AddClickHandler(OnValueChanged);
         widgetComboSelectedFill.SelectedIndexChanged += OnValueChanged;
         widgetNumberSelectedSpacing.ValueChanged += OnValueChanged;
         widgetColorSelectedText.AddChangedHandler(OnValueChanged);
-        widgetColorSelectedText.AddDroppedHandler(OnValueChanged);
+        widgetColorSelectedText.AddClickHandler(OnValueChanged);
         widgetLabelSelectedSwap.Click += OnSwapSelectedColors;
         widgetFontSelected.AddFontChangedHandler(OnValueChanged);
         widgetColorSelectedAccent.AddChangedHandler(OnValueChanged);
-        widgetColorSelectedAccent.AddDroppedHandler(OnValueChanged);
+        widgetColorSelectedAccent.AddClickHandler(OnValueChanged);
     }
 
     private void InitializeComponent()
