@@ -28,15 +28,13 @@ public class ColorButton : PressableControl
 
 	public void AddChangedHandler(EventHandler handler) { changed += handler; }
 
-	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ AddChangedHandler (changed), ColorBChanged ≡ egq (clicked),
+	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ AddChangedHandler (changed), ColorBChanged ≡ AddClickHandler (clicked),
 	// dqi ≡ SetBorderStyle.
 	public Color ColorA { get { return GetColor(); } set { SetColor(value); } }
 
 	public event EventHandler ColorAChanged { add { changed += value; } remove { changed -= value; } }
 
 	public event EventHandler ColorBChanged { add { clicked += value; } remove { clicked -= value; } }
-
-	public void egq(EventHandler handler) { clicked += handler; }
 
 	public void dqi(Border3DStyle style) { SetBorderStyle(style); }
 
