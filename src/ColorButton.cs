@@ -29,14 +29,12 @@ public class ColorButton : PressableControl
 	public void AddChangedHandler(EventHandler handler) { changed += handler; }
 
 	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ AddChangedHandler (changed), ColorBChanged ≡ AddClickHandler (clicked),
-	// dqi ≡ SetBorderStyle.
+	// SetBorderStyle ≡ SetBorderStyle.
 	public Color ColorA { get { return GetColor(); } set { SetColor(value); } }
 
 	public event EventHandler ColorAChanged { add { changed += value; } remove { changed -= value; } }
 
 	public event EventHandler ColorBChanged { add { clicked += value; } remove { clicked -= value; } }
-
-	public void dqi(Border3DStyle style) { SetBorderStyle(style); }
 
 	public Border3DStyle BorderStyle3D { get { return GetBorderStyle(); } set { SetBorderStyle(value); } }
 

@@ -658,7 +658,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionMarginComboBox.TabIndex = 11;
 		this.sessionOutlineColor1.AllowDrop = true;
 		this.sessionOutlineColor1.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.sessionOutlineColor1.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.sessionOutlineColor1.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.sessionOutlineColor1.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.sessionOutlineColor1.Location = new System.Drawing.Point(109, 213);
 		this.sessionOutlineColor1.Name = "pictureBox4";
@@ -676,7 +676,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionSwapLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.sessionOutlineColor2.AllowDrop = true;
 		this.sessionOutlineColor2.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.sessionOutlineColor2.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.sessionOutlineColor2.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.sessionOutlineColor2.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.sessionOutlineColor2.Location = new System.Drawing.Point(199, 213);
 		this.sessionOutlineColor2.Name = "pictureBox14";
@@ -711,7 +711,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionHorizontalUnitLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.sessionImageColor.AllowDrop = true;
 		this.sessionImageColor.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.sessionImageColor.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.sessionImageColor.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.sessionImageColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.sessionImageColor.Location = new System.Drawing.Point(109, 293);
 		this.sessionImageColor.Name = "pictureBox4";
@@ -735,7 +735,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInWidthUnitLabel.Text = "px";
 		this.loggedInOutlineColor1.AllowDrop = true;
 		this.loggedInOutlineColor1.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.loggedInOutlineColor1.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.loggedInOutlineColor1.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.loggedInOutlineColor1.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedInOutlineColor1.Location = new System.Drawing.Point(109, 420);
 		this.loggedInOutlineColor1.Name = "pictureBox1";
@@ -753,7 +753,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInSwapLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.loggedInOutlineColor2.AllowDrop = true;
 		this.loggedInOutlineColor2.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.loggedInOutlineColor2.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.loggedInOutlineColor2.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.loggedInOutlineColor2.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedInOutlineColor2.Location = new System.Drawing.Point(199, 420);
 		this.loggedInOutlineColor2.Name = "pictureBox3";
@@ -788,7 +788,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInHorizontalUnitLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.loggedInImageColor.AllowDrop = true;
 		this.loggedInImageColor.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.loggedInImageColor.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.loggedInImageColor.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.loggedInImageColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedInImageColor.Location = new System.Drawing.Point(109, 500);
 		this.loggedInImageColor.Name = "pictureBox3";
@@ -813,7 +813,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInFontButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 		this.loggedInPreviewColor.AllowDrop = true;
 		this.loggedInPreviewColor.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.loggedInPreviewColor.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.loggedInPreviewColor.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.loggedInPreviewColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedInPreviewColor.Location = new System.Drawing.Point(109, 554);
 		this.loggedInPreviewColor.Name = "pictureBox2";
@@ -846,7 +846,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutMarginComboBox.TabIndex = 51;
 		this.loggedOutOutlineColor1.AllowDrop = true;
 		this.loggedOutOutlineColor1.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.loggedOutOutlineColor1.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.loggedOutOutlineColor1.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.loggedOutOutlineColor1.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedOutOutlineColor1.Location = new System.Drawing.Point(109, 681);
 		this.loggedOutOutlineColor1.Name = "pictureBox4";
@@ -864,7 +864,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutSwapLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.loggedOutOutlineColor2.AllowDrop = true;
 		this.loggedOutOutlineColor2.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.loggedOutOutlineColor2.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.loggedOutOutlineColor2.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.loggedOutOutlineColor2.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedOutOutlineColor2.Location = new System.Drawing.Point(199, 681);
 		this.loggedOutOutlineColor2.Name = "pictureBox12";
@@ -884,7 +884,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutBackgroundComboBox.TabIndex = 57;
 		this.loggedOutImageColor.AllowDrop = true;
 		this.loggedOutImageColor.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.loggedOutImageColor.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.loggedOutImageColor.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.loggedOutImageColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedOutImageColor.Location = new System.Drawing.Point(109, 761);
 		this.loggedOutImageColor.Name = "pictureBox2";
@@ -933,7 +933,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutFontButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 		this.loggedOutPreviewColor.AllowDrop = true;
 		this.loggedOutPreviewColor.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.loggedOutPreviewColor.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.loggedOutPreviewColor.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.loggedOutPreviewColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.loggedOutPreviewColor.Location = new System.Drawing.Point(109, 815);
 		this.loggedOutPreviewColor.Name = "pictureBox8";
@@ -996,7 +996,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.associationOutlineLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.associationOutlineColor1.AllowDrop = true;
 		this.associationOutlineColor1.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.associationOutlineColor1.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.associationOutlineColor1.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.associationOutlineColor1.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.associationOutlineColor1.Location = new System.Drawing.Point(109, 889);
 		this.associationOutlineColor1.Name = "pictureBox2";
@@ -1014,7 +1014,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.associationSwapLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.associationOutlineColor2.AllowDrop = true;
 		this.associationOutlineColor2.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.associationOutlineColor2.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.associationOutlineColor2.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.associationOutlineColor2.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.associationOutlineColor2.Location = new System.Drawing.Point(199, 889);
 		this.associationOutlineColor2.Name = "pictureBox1";
@@ -1034,7 +1034,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.associationImageLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.associationImageColor.AllowDrop = true;
 		this.associationImageColor.Anchor = System.Windows.Forms.AnchorStyles.Left;
-		this.associationImageColor.dqi(System.Windows.Forms.Border3DStyle.SunkenOuter);
+		this.associationImageColor.SetBorderStyle(System.Windows.Forms.Border3DStyle.SunkenOuter);
 		this.associationImageColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.associationImageColor.Location = new System.Drawing.Point(109, 916);
 		this.associationImageColor.Name = "pictureBox5";
