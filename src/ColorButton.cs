@@ -46,11 +46,6 @@ public class ColorButton : PressableControl
 		toolTip.SetToolTip(this, lookup.GetItemString(key, "Click to choose a color"));
 	}
 
-	public void BindToolTip(SelectionManager manager, string key)
-	{
-		ApplyDisplayContext(manager, key);
-	}
-
 	protected override void OnClick(EventArgs e)
 	{
 		base.OnClick(e);

@@ -119,8 +119,8 @@ public sealed class ColorPairEditor : ContainerUserControl
 	public override void BindResources(SelectionManager languageProvider, string localKey)
 	{
 		base.BindResources(languageProvider, localKey);
-		backgroundButton.BindToolTip(languageProvider, "Form.toolTip1");
-		foregroundButton.BindToolTip(languageProvider, "Form.toolTip1");
+		backgroundButton.ApplyDisplayContext(languageProvider, "Form.toolTip1");
+		foregroundButton.ApplyDisplayContext(languageProvider, "Form.toolTip1");
 	}
 	#endregion
 

@@ -289,8 +289,8 @@ public sealed class ColorSizeDialog : BaseForm
 	public override void TranslateResource(SelectionManager languageProvider, string localKey)
 	{
 		base.TranslateResource(languageProvider, localKey);
-		foregroundButton.BindToolTip(languageProvider, "Form.toolTip1");
-		backgroundButton.BindToolTip(languageProvider, "Form.toolTip1");
+		foregroundButton.ApplyDisplayContext(languageProvider, "Form.toolTip1");
+		backgroundButton.ApplyDisplayContext(languageProvider, "Form.toolTip1");
 	}
 
 	/// <summary>

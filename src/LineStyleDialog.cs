@@ -264,7 +264,7 @@ public sealed class LineStyleDialog : BaseForm
  {
   base.TranslateResource(namedText, owner);
   
-  panel_BG.BindToolTip(namedText, "ColorButton");
+  panel_BG.ApplyDisplayContext(namedText, "ColorButton");
  }
 
  public override void Initialize()
