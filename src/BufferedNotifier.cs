@@ -26,11 +26,6 @@ public class BufferedNotifier : ContainerUserControl
         evc = (EventCallback)Delegate.Combine(evc, callback);
     }
 
-    public void AddSelectionListener(EventCallback e)
-    {
-        Subscribe(e);
-    }
-
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void Unsubscribe(EventCallback callback)
     {

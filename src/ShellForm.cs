@@ -31,7 +31,7 @@ public class ShellForm : BackdropForm
         lastCursorPosition = Point.Empty;
         hoverIndex = -1;
         context = appContext;
-        (context.GetItemPanel() as ListPanelBase).AddSelectionListener(new EventCallback(this.OnListSelection));
+        (context.GetItemPanel() as ListPanelBase).Subscribe(new EventCallback(this.OnListSelection));
         this.SetRenderOnLoad(false);
         this.SetRenderEnabled(false);
         this.InitializeComponents();
