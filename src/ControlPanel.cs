@@ -12,11 +12,6 @@ public class ControlPanel : ContainerUserControl
 		return Name;
 	}
 
-	public string GetName()
-	{
-		return GetTitle();
-	}
-
 	public virtual Icon GetIcon()
 	{
 		return null;

@@ -216,7 +216,7 @@ public class SettingsHostForm : BaseForm
         List<String> toolbarText   = new List<String>();
         for (int i = 0; i < mHistory.Count; ++i)
         {
-            toolbarText.Add(mHistory[i].GetName());
+            toolbarText.Add(mHistory[i].GetTitle());
         }
         pathToolStrip.SetItems(toolbarActiveIcon,toolbarText);
     }
