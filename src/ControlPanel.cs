@@ -22,11 +22,6 @@ public class ControlPanel : ContainerUserControl
 		return 0;
 	}
 
-	public int GetInputCount()
-	{
-		return GetPageCount();
-	}
-
 	public virtual ControlPanel GetPage(int index)
 	{
 		return null;

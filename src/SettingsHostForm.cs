@@ -199,7 +199,7 @@ public class SettingsHostForm : BaseForm
             return true;
         }
 
-        for (int i = 0; i < parent.GetInputCount(); ++i)
+        for (int i = 0; i < parent.GetPageCount(); ++i)
         {
             if (BuildUIHistory(parent.GetInput(i), findMe, history))
             {
