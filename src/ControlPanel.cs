@@ -27,11 +27,6 @@ public class ControlPanel : ContainerUserControl
 		return null;
 	}
 
-	public ControlPanel GetInput(int index)
-	{
-		return GetPage(index);
-	}
-
 	// Loads the settings into the panel's controls.
 	public virtual void LoadSettings()
 	{

@@ -201,7 +201,7 @@ public class SettingsHostForm : BaseForm
 
         for (int i = 0; i < parent.GetPageCount(); ++i)
         {
-            if (BuildUIHistory(parent.GetInput(i), findMe, history))
+            if (BuildUIHistory(parent.GetPage(i), findMe, history))
             {
                 history.Insert(0,parent);
                 return true;
