@@ -38,11 +38,6 @@ public class ControlPanel : ContainerUserControl
 		ApplyContext(manager, prefix);
 	}
 
-	public void vn(SelectionManager manager, string prefix)
-	{
-		SaveTo(manager, prefix);
-	}
-
 	// Applies the texts of the current language again.
 	public virtual void RefreshPages()
 	{

@@ -106,7 +106,7 @@ public sealed class Workspace2 : AppContext2
 			View.eyx();
 			Project.GetSections().Assign ( Compiler.dov() );
 			View.eyx ( Project, "chart" );
-			View.eyw.vn ( Project, "tp_chart" );
+			View.eyw.SaveTo ( Project, "tp_chart" );
 			return true;
 		} 
 		catch 

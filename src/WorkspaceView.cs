@@ -151,7 +151,7 @@ public class WorkspaceView
 	{
 		language = selection;
 		languagePrefix = prefix + StringTable.Get(-300769674);
-		eyw.vn(selection, prefix);
+		eyw.SaveTo(selection, prefix);
 	}
 
 	// The language changed: the bubbles' menus and the options panel take their texts again.
