@@ -1270,14 +1270,14 @@ public sealed class SettingsPanel : BufferedNotifier
         TitleStyle subTitle = GetHost().Workspace.Layout.Titles.SubTitle;
         TitleStyle mainTitle = GetHost().Workspace.Layout.Titles.MainTitle;
         isSuspended = true;
-        widgetNumberMainWidth.Value = (int)mainTitle.normalStyle.GetWidth();
+        widgetNumberMainWidth.Value = (int)mainTitle.normalStyle.GetWeight();
         widgetComboMainPattern.SelectByNumber(mainTitle.normalStyle.GetPattern(), 1);
         widgetColorMainFore.SetColor(mainTitle.normalStyle.GetForeColor());
         widgetColorMainBack.SetColor(mainTitle.normalStyle.GetBackColor());
         widgetComboMainFill.SelectByNumber(mainTitle.normalStyle.GetFillMode(), 1);
         widgetNumberMainSpacing.Value = (int)mainTitle.normalStyle.GetSpacing();
         widgetColorMainText.SetColor(mainTitle.normalStyle.GetTextColor());
-        widgetNumberNormalWidth.Value = (int)subTitle.normalStyle.GetWidth();
+        widgetNumberNormalWidth.Value = (int)subTitle.normalStyle.GetWeight();
         widgetComboNormalPattern.SelectByNumber(subTitle.normalStyle.GetPattern(), 1);
         widgetColorNormalFore.SetColor(subTitle.normalStyle.GetForeColor());
         widgetColorNormalBack.SetColor(subTitle.normalStyle.GetBackColor());
@@ -1286,7 +1286,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetColorNormalText.SetColor(subTitle.normalStyle.GetTextColor());
         widgetFontNormal.SetSelectedFont(subTitle.normalStyle.GetFont());
         widgetColorNormalAccent.SetColor(subTitle.normalStyle.AccentColor);
-        widgetNumberSelectedWidth.Value = (int)subTitle.selectedStyle.GetWidth();
+        widgetNumberSelectedWidth.Value = (int)subTitle.selectedStyle.GetWeight();
         widgetComboSelectedPattern.SelectByNumber(subTitle.selectedStyle.GetPattern(), 1);
         widgetColorSelectedFore.SetColor(subTitle.selectedStyle.GetForeColor());
         widgetColorSelectedBack.SetColor(subTitle.selectedStyle.GetBackColor());

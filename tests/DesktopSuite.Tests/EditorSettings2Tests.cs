@@ -51,7 +51,7 @@ public class EditorSettings2Tests
 				BufferedNotifier page = ShowPage(form, 0);
 				NumericUpDown width = Field<NumericUpDown>(page, "widgetNumberMainWidth");
 				width.Value = 7;
-				Assert.Equal(7, context.Options.WindowSection.Layout.MainTitle.normalStyle.GetWidth());
+				Assert.Equal(7, context.Options.WindowSection.Layout.MainTitle.normalStyle.GetWeight());
 				SavePreset(page, "widgetToolBar", "mine");
 				Assert.True(File.Exists(Path.Combine(context.GetPresetFolder(), "mine" + new LayoutSettings3().TypeKey())));
 				ComboBox presets = Field<ComboBox>(page, "widgetComboEditorType");
@@ -63,7 +63,7 @@ public class EditorSettings2Tests
 				Assert.Equal(7, width.Value);
 				ProfileSettings saved = new ProfileSettings();
 				saved.LoadFile(Program.EditorSettingsFile());
-				Assert.Equal(7, saved.WindowSection.Layout.MainTitle.normalStyle.GetWidth());
+				Assert.Equal(7, saved.WindowSection.Layout.MainTitle.normalStyle.GetWeight());
 			}
 		}
 	}
