@@ -1271,14 +1271,14 @@ public sealed class SettingsPanel : BufferedNotifier
         TitleStyle mainTitle = GetHost().Workspace.Layout.Titles.MainTitle;
         isSuspended = true;
         widgetNumberMainWidth.Value = (int)mainTitle.normalStyle.GetWeight();
-        widgetComboMainPattern.SelectByNumber(mainTitle.normalStyle.GetPattern(), 1);
+        widgetComboMainPattern.SelectByNumber(mainTitle.normalStyle.GetStyle(), 1);
         widgetColorMainFore.SetColor(mainTitle.normalStyle.GetForeColor());
         widgetColorMainBack.SetColor(mainTitle.normalStyle.GetBackColor());
         widgetComboMainFill.SelectByNumber(mainTitle.normalStyle.GetFillMode(), 1);
         widgetNumberMainSpacing.Value = (int)mainTitle.normalStyle.GetSpacing();
         widgetColorMainText.SetColor(mainTitle.normalStyle.GetTextColor());
         widgetNumberNormalWidth.Value = (int)subTitle.normalStyle.GetWeight();
-        widgetComboNormalPattern.SelectByNumber(subTitle.normalStyle.GetPattern(), 1);
+        widgetComboNormalPattern.SelectByNumber(subTitle.normalStyle.GetStyle(), 1);
         widgetColorNormalFore.SetColor(subTitle.normalStyle.GetForeColor());
         widgetColorNormalBack.SetColor(subTitle.normalStyle.GetBackColor());
         widgetComboNormalFill.SelectByNumber(subTitle.normalStyle.GetFillMode(), 1);
@@ -1287,7 +1287,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetFontNormal.SetSelectedFont(subTitle.normalStyle.GetFont());
         widgetColorNormalAccent.SetColor(subTitle.normalStyle.AccentColor);
         widgetNumberSelectedWidth.Value = (int)subTitle.selectedStyle.GetWeight();
-        widgetComboSelectedPattern.SelectByNumber(subTitle.selectedStyle.GetPattern(), 1);
+        widgetComboSelectedPattern.SelectByNumber(subTitle.selectedStyle.GetStyle(), 1);
         widgetColorSelectedFore.SetColor(subTitle.selectedStyle.GetForeColor());
         widgetColorSelectedBack.SetColor(subTitle.selectedStyle.GetBackColor());
         widgetComboSelectedFill.SelectByNumber(subTitle.selectedStyle.GetFillMode(), 1);
