@@ -1395,14 +1395,14 @@ public sealed class SettingsPanel : BufferedNotifier
         TitleStyle subTitle = GetHost().Workspace.Layout.Titles.SubTitle;
         TitleStyle mainTitle = GetHost().Workspace.Layout.Titles.MainTitle;
         mainTitle.normalStyle.SetWeight((int)widgetNumberMainWidth.Value);
-        mainTitle.normalStyle.SetPattern(widgetComboMainPattern.GetSelectedNumber(1));
+        mainTitle.normalStyle.SetStyle(widgetComboMainPattern.GetSelectedNumber(1));
         mainTitle.normalStyle.SetForeColor(widgetColorMainFore.GetColor());
         mainTitle.normalStyle.SetBackColor(widgetColorMainBack.GetColor());
         mainTitle.normalStyle.SetFillMode(widgetComboMainFill.GetSelectedNumber(0));
         mainTitle.normalStyle.SetSpacing((int)widgetNumberMainSpacing.Value);
         mainTitle.normalStyle.SetTextColor(widgetColorMainText.GetColor());
         subTitle.normalStyle.SetWeight((int)widgetNumberNormalWidth.Value);
-        subTitle.normalStyle.SetPattern(widgetComboNormalPattern.GetSelectedNumber(1));
+        subTitle.normalStyle.SetStyle(widgetComboNormalPattern.GetSelectedNumber(1));
         subTitle.normalStyle.SetForeColor(widgetColorNormalFore.GetColor());
         subTitle.normalStyle.SetBackColor(widgetColorNormalBack.GetColor());
         subTitle.normalStyle.SetFillMode(widgetComboNormalFill.GetSelectedNumber(0));
@@ -1411,7 +1411,7 @@ public sealed class SettingsPanel : BufferedNotifier
         subTitle.normalStyle.SetFont(widgetFontNormal.GetSelectedFont());
         subTitle.normalStyle.AccentColor = widgetColorNormalAccent.GetColor();
         subTitle.selectedStyle.SetWeight((int)widgetNumberSelectedWidth.Value);
-        subTitle.selectedStyle.SetPattern(widgetComboSelectedPattern.GetSelectedNumber(1));
+        subTitle.selectedStyle.SetStyle(widgetComboSelectedPattern.GetSelectedNumber(1));
         subTitle.selectedStyle.SetForeColor(widgetColorSelectedFore.GetColor());
         subTitle.selectedStyle.SetBackColor(widgetColorSelectedBack.GetColor());
         subTitle.selectedStyle.SetFillMode(widgetComboSelectedFill.GetSelectedNumber(0));
