@@ -1274,14 +1274,14 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetComboMainPattern.SelectByNumber(mainTitle.normalStyle.GetStyle(), 1);
         widgetColorMainFore.SetColor(mainTitle.normalStyle.GetForeColor());
         widgetColorMainBack.SetColor(mainTitle.normalStyle.GetBackColor());
-        widgetComboMainFill.SelectByNumber(mainTitle.normalStyle.GetFillMode(), 1);
+        widgetComboMainFill.SelectByNumber(mainTitle.normalStyle.GetAngle(), 1);
         widgetNumberMainSpacing.Value = (int)mainTitle.normalStyle.GetSpacing();
         widgetColorMainText.SetColor(mainTitle.normalStyle.GetTextColor());
         widgetNumberNormalWidth.Value = (int)subTitle.normalStyle.GetWeight();
         widgetComboNormalPattern.SelectByNumber(subTitle.normalStyle.GetStyle(), 1);
         widgetColorNormalFore.SetColor(subTitle.normalStyle.GetForeColor());
         widgetColorNormalBack.SetColor(subTitle.normalStyle.GetBackColor());
-        widgetComboNormalFill.SelectByNumber(subTitle.normalStyle.GetFillMode(), 1);
+        widgetComboNormalFill.SelectByNumber(subTitle.normalStyle.GetAngle(), 1);
         widgetNumberNormalSpacing.Value = (int)subTitle.normalStyle.GetSpacing();
         widgetColorNormalText.SetColor(subTitle.normalStyle.GetTextColor());
         widgetFontNormal.SetSelectedFont(subTitle.normalStyle.GetFont());
@@ -1290,7 +1290,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetComboSelectedPattern.SelectByNumber(subTitle.selectedStyle.GetStyle(), 1);
         widgetColorSelectedFore.SetColor(subTitle.selectedStyle.GetForeColor());
         widgetColorSelectedBack.SetColor(subTitle.selectedStyle.GetBackColor());
-        widgetComboSelectedFill.SelectByNumber(subTitle.selectedStyle.GetFillMode(), 1);
+        widgetComboSelectedFill.SelectByNumber(subTitle.selectedStyle.GetAngle(), 1);
         widgetNumberSelectedSpacing.Value = (int)subTitle.selectedStyle.GetSpacing();
         widgetColorSelectedText.SetColor(subTitle.selectedStyle.GetTextColor());
         widgetFontSelected.SetSelectedFont(subTitle.selectedStyle.GetFont());
