@@ -1398,14 +1398,14 @@ public sealed class SettingsPanel : BufferedNotifier
         mainTitle.normalStyle.SetStyle(widgetComboMainPattern.GetSelectedNumber(1));
         mainTitle.normalStyle.SetForeColor(widgetColorMainFore.GetColor());
         mainTitle.normalStyle.SetBackColor(widgetColorMainBack.GetColor());
-        mainTitle.normalStyle.SetFillMode(widgetComboMainFill.GetSelectedNumber(0));
+        mainTitle.normalStyle.SetAngle(widgetComboMainFill.GetSelectedNumber(0));
         mainTitle.normalStyle.SetSpacing((int)widgetNumberMainSpacing.Value);
         mainTitle.normalStyle.SetTextColor(widgetColorMainText.GetColor());
         subTitle.normalStyle.SetWeight((int)widgetNumberNormalWidth.Value);
         subTitle.normalStyle.SetStyle(widgetComboNormalPattern.GetSelectedNumber(1));
         subTitle.normalStyle.SetForeColor(widgetColorNormalFore.GetColor());
         subTitle.normalStyle.SetBackColor(widgetColorNormalBack.GetColor());
-        subTitle.normalStyle.SetFillMode(widgetComboNormalFill.GetSelectedNumber(0));
+        subTitle.normalStyle.SetAngle(widgetComboNormalFill.GetSelectedNumber(0));
         subTitle.normalStyle.SetSpacing((int)widgetNumberNormalSpacing.Value);
         subTitle.normalStyle.SetTextColor(widgetColorNormalText.GetColor());
         subTitle.normalStyle.SetFont(widgetFontNormal.GetSelectedFont());
@@ -1414,7 +1414,7 @@ public sealed class SettingsPanel : BufferedNotifier
         subTitle.selectedStyle.SetStyle(widgetComboSelectedPattern.GetSelectedNumber(1));
         subTitle.selectedStyle.SetForeColor(widgetColorSelectedFore.GetColor());
         subTitle.selectedStyle.SetBackColor(widgetColorSelectedBack.GetColor());
-        subTitle.selectedStyle.SetFillMode(widgetComboSelectedFill.GetSelectedNumber(0));
+        subTitle.selectedStyle.SetAngle(widgetComboSelectedFill.GetSelectedNumber(0));
         subTitle.selectedStyle.SetSpacing((int)widgetNumberSelectedSpacing.Value);
         subTitle.selectedStyle.SetTextColor(widgetColorSelectedText.GetColor());
         subTitle.selectedStyle.SetFont(widgetFontSelected.GetSelectedFont());
