@@ -1275,14 +1275,14 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetColorMainFore.SetColor(mainTitle.normalStyle.GetForeColor());
         widgetColorMainBack.SetColor(mainTitle.normalStyle.GetBackColor());
         widgetComboMainFill.SelectByNumber(mainTitle.normalStyle.GetAngle(), 1);
-        widgetNumberMainSpacing.Value = (int)mainTitle.normalStyle.GetSpacing();
+        widgetNumberMainSpacing.Value = (int)mainTitle.normalStyle.GetOpacity();
         widgetColorMainText.SetColor(mainTitle.normalStyle.GetTextColor());
         widgetNumberNormalWidth.Value = (int)subTitle.normalStyle.GetWeight();
         widgetComboNormalPattern.SelectByNumber(subTitle.normalStyle.GetStyle(), 1);
         widgetColorNormalFore.SetColor(subTitle.normalStyle.GetForeColor());
         widgetColorNormalBack.SetColor(subTitle.normalStyle.GetBackColor());
         widgetComboNormalFill.SelectByNumber(subTitle.normalStyle.GetAngle(), 1);
-        widgetNumberNormalSpacing.Value = (int)subTitle.normalStyle.GetSpacing();
+        widgetNumberNormalSpacing.Value = (int)subTitle.normalStyle.GetOpacity();
         widgetColorNormalText.SetColor(subTitle.normalStyle.GetTextColor());
         widgetFontNormal.SetSelectedFont(subTitle.normalStyle.GetFont());
         widgetColorNormalAccent.SetColor(subTitle.normalStyle.AccentColor);
@@ -1291,7 +1291,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetColorSelectedFore.SetColor(subTitle.selectedStyle.GetForeColor());
         widgetColorSelectedBack.SetColor(subTitle.selectedStyle.GetBackColor());
         widgetComboSelectedFill.SelectByNumber(subTitle.selectedStyle.GetAngle(), 1);
-        widgetNumberSelectedSpacing.Value = (int)subTitle.selectedStyle.GetSpacing();
+        widgetNumberSelectedSpacing.Value = (int)subTitle.selectedStyle.GetOpacity();
         widgetColorSelectedText.SetColor(subTitle.selectedStyle.GetTextColor());
         widgetFontSelected.SetSelectedFont(subTitle.selectedStyle.GetFont());
         widgetColorSelectedAccent.SetColor(subTitle.selectedStyle.AccentColor);
