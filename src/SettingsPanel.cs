@@ -1399,14 +1399,14 @@ public sealed class SettingsPanel : BufferedNotifier
         mainTitle.normalStyle.SetForeColor(widgetColorMainFore.GetColor());
         mainTitle.normalStyle.SetBackColor(widgetColorMainBack.GetColor());
         mainTitle.normalStyle.SetAngle(widgetComboMainFill.GetSelectedNumber(0));
-        mainTitle.normalStyle.SetSpacing((int)widgetNumberMainSpacing.Value);
+        mainTitle.normalStyle.SetOpacity((int)widgetNumberMainSpacing.Value);
         mainTitle.normalStyle.SetTextColor(widgetColorMainText.GetColor());
         subTitle.normalStyle.SetWeight((int)widgetNumberNormalWidth.Value);
         subTitle.normalStyle.SetStyle(widgetComboNormalPattern.GetSelectedNumber(1));
         subTitle.normalStyle.SetForeColor(widgetColorNormalFore.GetColor());
         subTitle.normalStyle.SetBackColor(widgetColorNormalBack.GetColor());
         subTitle.normalStyle.SetAngle(widgetComboNormalFill.GetSelectedNumber(0));
-        subTitle.normalStyle.SetSpacing((int)widgetNumberNormalSpacing.Value);
+        subTitle.normalStyle.SetOpacity((int)widgetNumberNormalSpacing.Value);
         subTitle.normalStyle.SetTextColor(widgetColorNormalText.GetColor());
         subTitle.normalStyle.SetFont(widgetFontNormal.GetSelectedFont());
         subTitle.normalStyle.AccentColor = widgetColorNormalAccent.GetColor();
@@ -1415,7 +1415,7 @@ public sealed class SettingsPanel : BufferedNotifier
         subTitle.selectedStyle.SetForeColor(widgetColorSelectedFore.GetColor());
         subTitle.selectedStyle.SetBackColor(widgetColorSelectedBack.GetColor());
         subTitle.selectedStyle.SetAngle(widgetComboSelectedFill.GetSelectedNumber(0));
-        subTitle.selectedStyle.SetSpacing((int)widgetNumberSelectedSpacing.Value);
+        subTitle.selectedStyle.SetOpacity((int)widgetNumberSelectedSpacing.Value);
         subTitle.selectedStyle.SetTextColor(widgetColorSelectedText.GetColor());
         subTitle.selectedStyle.SetFont(widgetFontSelected.GetSelectedFont());
         subTitle.selectedStyle.AccentColor = widgetColorSelectedAccent.GetColor();
