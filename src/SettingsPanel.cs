@@ -1276,14 +1276,14 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetColorMainBack.SetColor(mainTitle.normalStyle.GetBackColor());
         widgetComboMainFill.SelectByNumber(mainTitle.normalStyle.GetAngle(), 1);
         widgetNumberMainSpacing.Value = (int)mainTitle.normalStyle.GetOpacity();
-        widgetColorMainText.SetColor(mainTitle.normalStyle.GetTextColor());
+        widgetColorMainText.SetColor(mainTitle.normalStyle.GetHighlightColor());
         widgetNumberNormalWidth.Value = (int)subTitle.normalStyle.GetWeight();
         widgetComboNormalPattern.SelectByNumber(subTitle.normalStyle.GetStyle(), 1);
         widgetColorNormalFore.SetColor(subTitle.normalStyle.GetForeColor());
         widgetColorNormalBack.SetColor(subTitle.normalStyle.GetBackColor());
         widgetComboNormalFill.SelectByNumber(subTitle.normalStyle.GetAngle(), 1);
         widgetNumberNormalSpacing.Value = (int)subTitle.normalStyle.GetOpacity();
-        widgetColorNormalText.SetColor(subTitle.normalStyle.GetTextColor());
+        widgetColorNormalText.SetColor(subTitle.normalStyle.GetHighlightColor());
         widgetFontNormal.SetSelectedFont(subTitle.normalStyle.GetFont());
         widgetColorNormalAccent.SetColor(subTitle.normalStyle.AccentColor);
         widgetNumberSelectedWidth.Value = (int)subTitle.selectedStyle.GetWeight();
@@ -1292,7 +1292,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetColorSelectedBack.SetColor(subTitle.selectedStyle.GetBackColor());
         widgetComboSelectedFill.SelectByNumber(subTitle.selectedStyle.GetAngle(), 1);
         widgetNumberSelectedSpacing.Value = (int)subTitle.selectedStyle.GetOpacity();
-        widgetColorSelectedText.SetColor(subTitle.selectedStyle.GetTextColor());
+        widgetColorSelectedText.SetColor(subTitle.selectedStyle.GetHighlightColor());
         widgetFontSelected.SetSelectedFont(subTitle.selectedStyle.GetFont());
         widgetColorSelectedAccent.SetColor(subTitle.selectedStyle.AccentColor);
         isSuspended = false;
