@@ -1400,14 +1400,14 @@ public sealed class SettingsPanel : BufferedNotifier
         mainTitle.normalStyle.SetBackColor(widgetColorMainBack.GetColor());
         mainTitle.normalStyle.SetAngle(widgetComboMainFill.GetSelectedNumber(0));
         mainTitle.normalStyle.SetOpacity((int)widgetNumberMainSpacing.Value);
-        mainTitle.normalStyle.SetTextColor(widgetColorMainText.GetColor());
+        mainTitle.normalStyle.SetHighlightColor(widgetColorMainText.GetColor());
         subTitle.normalStyle.SetWeight((int)widgetNumberNormalWidth.Value);
         subTitle.normalStyle.SetStyle(widgetComboNormalPattern.GetSelectedNumber(1));
         subTitle.normalStyle.SetForeColor(widgetColorNormalFore.GetColor());
         subTitle.normalStyle.SetBackColor(widgetColorNormalBack.GetColor());
         subTitle.normalStyle.SetAngle(widgetComboNormalFill.GetSelectedNumber(0));
         subTitle.normalStyle.SetOpacity((int)widgetNumberNormalSpacing.Value);
-        subTitle.normalStyle.SetTextColor(widgetColorNormalText.GetColor());
+        subTitle.normalStyle.SetHighlightColor(widgetColorNormalText.GetColor());
         subTitle.normalStyle.SetFont(widgetFontNormal.GetSelectedFont());
         subTitle.normalStyle.AccentColor = widgetColorNormalAccent.GetColor();
         subTitle.selectedStyle.SetWeight((int)widgetNumberSelectedWidth.Value);
@@ -1416,7 +1416,7 @@ public sealed class SettingsPanel : BufferedNotifier
         subTitle.selectedStyle.SetBackColor(widgetColorSelectedBack.GetColor());
         subTitle.selectedStyle.SetAngle(widgetComboSelectedFill.GetSelectedNumber(0));
         subTitle.selectedStyle.SetOpacity((int)widgetNumberSelectedSpacing.Value);
-        subTitle.selectedStyle.SetTextColor(widgetColorSelectedText.GetColor());
+        subTitle.selectedStyle.SetHighlightColor(widgetColorSelectedText.GetColor());
         subTitle.selectedStyle.SetFont(widgetFontSelected.GetSelectedFont());
         subTitle.selectedStyle.AccentColor = widgetColorSelectedAccent.GetColor();
         Publish(this, 1, null);
