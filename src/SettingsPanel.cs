@@ -1284,7 +1284,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetComboNormalFill.SelectByNumber(subTitle.normalStyle.GetAngle(), 1);
         widgetNumberNormalSpacing.Value = (int)subTitle.normalStyle.GetOpacity();
         widgetColorNormalText.SetColor(subTitle.normalStyle.GetHighlightColor());
-        widgetFontNormal.SetSelectedFont(subTitle.normalStyle.GetFont());
+        widgetFontNormal.SetSelectedFont(subTitle.normalStyle.CreateFont());
         widgetColorNormalAccent.SetColor(subTitle.normalStyle.AccentColor);
         widgetNumberSelectedWidth.Value = (int)subTitle.selectedStyle.GetWeight();
         widgetComboSelectedPattern.SelectByNumber(subTitle.selectedStyle.GetStyle(), 1);
@@ -1293,7 +1293,7 @@ public sealed class SettingsPanel : BufferedNotifier
         widgetComboSelectedFill.SelectByNumber(subTitle.selectedStyle.GetAngle(), 1);
         widgetNumberSelectedSpacing.Value = (int)subTitle.selectedStyle.GetOpacity();
         widgetColorSelectedText.SetColor(subTitle.selectedStyle.GetHighlightColor());
-        widgetFontSelected.SetSelectedFont(subTitle.selectedStyle.GetFont());
+        widgetFontSelected.SetSelectedFont(subTitle.selectedStyle.CreateFont());
         widgetColorSelectedAccent.SetColor(subTitle.selectedStyle.AccentColor);
         isSuspended = false;
     }
