@@ -223,6 +223,5 @@ public class DisplayOptions : SerializableSection
 
     // The title style page's names for the same values (width ≡ weight, pattern ≡ style, fill mode ≡ angle,
     // spacing ≡ opacity, text colour ≡ highlight colour, accent colour ≡ line colour).
-    public void SetFont(Font font) { ApplyFont(font); }
     public Color AccentColor { get { return lineColor; } set { lineColor = value; } }
 }

@@ -1408,7 +1408,7 @@ public sealed class SettingsPanel : BufferedNotifier
         subTitle.normalStyle.SetAngle(widgetComboNormalFill.GetSelectedNumber(0));
         subTitle.normalStyle.SetOpacity((int)widgetNumberNormalSpacing.Value);
         subTitle.normalStyle.SetHighlightColor(widgetColorNormalText.GetColor());
-        subTitle.normalStyle.SetFont(widgetFontNormal.GetSelectedFont());
+        subTitle.normalStyle.ApplyFont(widgetFontNormal.GetSelectedFont());
         subTitle.normalStyle.AccentColor = widgetColorNormalAccent.GetColor();
         subTitle.selectedStyle.SetWeight((int)widgetNumberSelectedWidth.Value);
         subTitle.selectedStyle.SetStyle(widgetComboSelectedPattern.GetSelectedNumber(1));
@@ -1417,7 +1417,7 @@ public sealed class SettingsPanel : BufferedNotifier
         subTitle.selectedStyle.SetAngle(widgetComboSelectedFill.GetSelectedNumber(0));
         subTitle.selectedStyle.SetOpacity((int)widgetNumberSelectedSpacing.Value);
         subTitle.selectedStyle.SetHighlightColor(widgetColorSelectedText.GetColor());
-        subTitle.selectedStyle.SetFont(widgetFontSelected.GetSelectedFont());
+        subTitle.selectedStyle.ApplyFont(widgetFontSelected.GetSelectedFont());
         subTitle.selectedStyle.AccentColor = widgetColorSelectedAccent.GetColor();
         Publish(this, 1, null);
     }
