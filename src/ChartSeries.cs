@@ -35,11 +35,6 @@ public sealed class ChartSeries
 	public double EndX { get { return ekw; } set { ekw = value; } }
 	public double EndY { get { return ekx; } set { ekx = value; } }
 
-	public void Draw(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
-	{
-		elb(g, bounds, scale, style, withChildren);
-	}
-
 	public void elb(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
 	{
 		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + eku * bounds.Width, bounds.Y + ekv * bounds.Height,
