@@ -7,7 +7,6 @@ public class Extent : SerializableSection
 	public int gcg;
 
 	// The names other callers use for gcf and gcg.
-	public int w { get { return gcf; } set { gcf = value; } }
 
 	public int h { get { return gcg; } set { gcg = value; } }
 
