@@ -45,13 +45,13 @@ public sealed class ColorPickerDialog : BaseForm
         this.btnOK.Click += new EventHandler(OnOkClick);
         this.btnCancel.Click += new EventHandler(OnCancelClick);
     }
-    protected override void Dispose(bool e)
+    protected override void Dispose(bool disposing)
     {
-        if (e && (components != null))
+        if (disposing && (components != null))
         {
             components.Dispose();
         }
-        if (e)
+        if (disposing)
         {
             rgbPage.Dispose();
             hslPage.Dispose();
@@ -60,7 +60,7 @@ public sealed class ColorPickerDialog : BaseForm
             systemPage.Dispose();
             listPage.Dispose();
         }
-        base.Dispose(e);
+        base.Dispose(disposing);
     }
     private void InitializeComponent()
     {
