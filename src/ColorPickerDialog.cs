@@ -348,16 +348,16 @@ public sealed class ColorPickerDialog : BaseForm
         base.OnShown(e);
     }
 
-    public override void TranslateResource(SelectionManager xrm, string p)
+    public override void TranslateResource(SelectionManager selection, string p)
     {
-        base.TranslateResource(xrm, p);
+        base.TranslateResource(selection, p);
 
-        rgbPage.ApplyContext(xrm, p + StringTable.Get(-300767963));
-        hslPage.ApplyContext(xrm, p + StringTable.Get(-300767948));
-        hexPage.ApplyContext(xrm, p + StringTable.Get(-300767907));
-        cmykPage.ApplyContext(xrm, p + StringTable.Get(-300767893));
-        systemPage.ApplyContext(xrm, p + StringTable.Get(-300767876));
-        listPage.ApplyContext(xrm, p + StringTable.Get(-300767872));
+        rgbPage.ApplyContext(selection, p + StringTable.Get(-300767963));
+        hslPage.ApplyContext(selection, p + StringTable.Get(-300767948));
+        hexPage.ApplyContext(selection, p + StringTable.Get(-300767907));
+        cmykPage.ApplyContext(selection, p + StringTable.Get(-300767893));
+        systemPage.ApplyContext(selection, p + StringTable.Get(-300767876));
+        listPage.ApplyContext(selection, p + StringTable.Get(-300767872));
     }
     public override void Initialize()
     {
