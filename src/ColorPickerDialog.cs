@@ -348,16 +348,16 @@ public sealed class ColorPickerDialog : BaseForm
         base.OnShown(e);
     }
 
-    public override void TranslateResource(SelectionManager selection, string p)
+    public override void TranslateResource(SelectionManager selection, string itemName)
     {
-        base.TranslateResource(selection, p);
+        base.TranslateResource(selection, itemName);
 
-        rgbPage.ApplyContext(selection, p + StringTable.Get(-300767963));
-        hslPage.ApplyContext(selection, p + StringTable.Get(-300767948));
-        hexPage.ApplyContext(selection, p + StringTable.Get(-300767907));
-        cmykPage.ApplyContext(selection, p + StringTable.Get(-300767893));
-        systemPage.ApplyContext(selection, p + StringTable.Get(-300767876));
-        listPage.ApplyContext(selection, p + StringTable.Get(-300767872));
+        rgbPage.ApplyContext(selection, itemName + StringTable.Get(-300767963));
+        hslPage.ApplyContext(selection, itemName + StringTable.Get(-300767948));
+        hexPage.ApplyContext(selection, itemName + StringTable.Get(-300767907));
+        cmykPage.ApplyContext(selection, itemName + StringTable.Get(-300767893));
+        systemPage.ApplyContext(selection, itemName + StringTable.Get(-300767876));
+        listPage.ApplyContext(selection, itemName + StringTable.Get(-300767872));
     }
     public override void Initialize()
     {
