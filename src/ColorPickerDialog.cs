@@ -382,7 +382,7 @@ public sealed class ColorPickerDialog : BaseForm
         }
     }
 
-    private void OnPageItemClicked(object e , ToolStripItemClickedEventArgs x)
+    private void OnPageItemClicked(object sender , ToolStripItemClickedEventArgs x)
     {
         if (x.ClickedItem == null || x.ClickedItem.Tag == null)
         {
