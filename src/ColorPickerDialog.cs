@@ -382,9 +382,9 @@ public sealed class ColorPickerDialog : BaseForm
         }
     }
 
-    private void OnPageItemClicked(object sender , ToolStripItemClickedEventArgs x)
+    private void OnPageItemClicked(object sender , ToolStripItemClickedEventArgs e)
     {
-        if (x.ClickedItem == null || x.ClickedItem.Tag == null)
+        if (e.ClickedItem == null || e.ClickedItem.Tag == null)
         {
             return;
         }
@@ -393,10 +393,10 @@ public sealed class ColorPickerDialog : BaseForm
         {
             foreach (ToolStripMenuItem oItem in tsbSettings.DropDownItems)
             {
-                oItem.Checked = oItem == x.ClickedItem;
+                oItem.Checked = oItem == e.ClickedItem;
             }
 
-            ColoredLabelBase oPanel = (ColoredLabelBase)x.ClickedItem.Tag;
+            ColoredLabelBase oPanel = (ColoredLabelBase)e.ClickedItem.Tag;
             oPanel.Bounds = paContent.ClientRectangle;
             oPanel.Dock = DockStyle.Fill;
             paContent.Controls.Add(oPanel);
