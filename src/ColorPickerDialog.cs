@@ -435,16 +435,16 @@ public sealed class ColorPickerDialog : BaseForm
             return;
         }
 
-        ColoredLabelBase oColor = (ColoredLabelBase)oSender;
+        ColoredLabelBase oPanel = (ColoredLabelBase)oSender;
 
         isUpdating = true;
-        if (oColor.GetIsActive())
+        if (oPanel.GetIsActive())
         {
-            oPreview.SetFillColor(oColor.GetTextColor());
+            oPreview.SetFillColor(oPanel.GetTextColor());
         }
         else
         {
-            oPreview.SetFillColor(Color.FromArgb((int)nudAlpha.Value , oColor.GetTextColor()));
+            oPreview.SetFillColor(Color.FromArgb((int)nudAlpha.Value , oPanel.GetTextColor()));
         }
         UpdateNumericValues();
         isUpdating = false;
