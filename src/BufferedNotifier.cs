@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 public class BufferedNotifier : ContainerUserControl
 {
-    private EventCallback evc;
+    private EventCallback subscribers;
     protected AppContext2 host;
     protected bool isSuspended;
     protected AutoSaveTimer buffer = new AutoSaveTimer(50);
@@ -23,18 +23,18 @@ public class BufferedNotifier : ContainerUserControl
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void Subscribe(EventCallback callback)
     {
-        evc = (EventCallback)Delegate.Combine(evc, callback);
+        subscribers = (EventCallback)Delegate.Combine(subscribers, callback);
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void Unsubscribe(EventCallback callback)
     {
-        evc = (EventCallback)Delegate.Remove(evc, callback);
+        subscribers = (EventCallback)Delegate.Remove(subscribers, callback);
     }
 
     private void DispatchEvents(object sender, EventArgs e)
     {
-        EventCallback handler = evc;
+        EventCallback handler = subscribers;
         if (handler != null)
         {
             BufferedEvent bufferedEvent = this.buffer.GetPayload() as BufferedEvent;
