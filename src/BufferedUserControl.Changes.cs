@@ -13,14 +13,14 @@ public partial class BufferedUserControl
 
 	protected void AddBufferedChangeHandler(EventHandler handler)
 	{
-		UndoChangedEvent += handler;
+		changed += handler;
 	}
 
 	private void undoRedo_UndoChangedEvent(object sender, EventArgs e)
 	{
-		if (UndoChangedEvent != null)
+		if (changed != null)
 		{
-			UndoChangedEvent(pendingChange, null);
+			changed(pendingChange, null);
 		}
 	}
 

@@ -2,7 +2,7 @@ using System;
 
 public partial class BufferedUserControl : ContainerUserControl
 {
-    EventHandler UndoChangedEvent;
+    EventHandler changed;
 
     protected bool isBusy;
     protected AutoSaveTimer notifier = new AutoSaveTimer(50);
