@@ -16,7 +16,7 @@ public partial class BufferedUserControl
 		changed += handler;
 	}
 
-	private void undoRedo_UndoChangedEvent(object sender, EventArgs e)
+	private void OnNotifierElapsed(object sender, EventArgs e)
 	{
 		if (changed != null)
 		{

@@ -9,6 +9,6 @@ public partial class BufferedUserControl : ContainerUserControl
 
     public BufferedUserControl()
     {
-        notifier.Elapsed += new EventHandler(undoRedo_UndoChangedEvent);
+        notifier.Elapsed += new EventHandler(OnNotifierElapsed);
     }
 }
