@@ -7,7 +7,7 @@ public sealed class CustomMenuStrip : System.Windows.Forms.MenuStrip
         this.Renderer = renderer;
     }
 
-    public GradientToolStripRenderer vk()
+    public GradientToolStripRenderer GetRenderer()
     {
         return renderer;
     }

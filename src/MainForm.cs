@@ -988,8 +988,8 @@ public sealed class MainForm: Form
 
 	private void InitializeMenuActions()
 	{
-		mainMenu.vk().drawBorder = true;
-		mainMenu.vk().cornerRadius = 3;
+		mainMenu.GetRenderer().drawBorder = true;
+		mainMenu.GetRenderer().cornerRadius = 3;
 		saveAsMenu.Click += editor.OnSaveAsClick;
 		saveMenu.Click += OnSaveClick;
 		printMenu.Click += editor.OnPrintClick;

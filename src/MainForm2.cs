@@ -375,9 +375,9 @@ public sealed class MainForm2 : BaseForm {
 		this.playerToolStrip.GetRenderer().cornerRadius = 3;
 		this.playerToolStrip.GetRenderer().drawBackground = false;
 		this.playerToolStrip.GetRenderer().drawBorder = false;
-		this.menuStrip.vk().cornerRadius = 1;
-		this.menuStrip.vk().drawBackground = false;
-		this.menuStrip.vk().drawBorder = false;
+		this.menuStrip.GetRenderer().cornerRadius = 1;
+		this.menuStrip.GetRenderer().drawBackground = false;
+		this.menuStrip.GetRenderer().drawBorder = false;
 		base.Icon = this.context.GetIcon();
 		base.ShowInTaskbar = false;
 	}
