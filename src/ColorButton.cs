@@ -28,13 +28,13 @@ public class ColorButton : PressableControl
 
 	public void AddChangedHandler(EventHandler handler) { changed += handler; }
 
-	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ AddChangedHandler (changed), ColorBChanged ≡ AddClickHandler (clicked),
+	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ AddChangedHandler (changed), Clicked ≡ AddClickHandler (clicked),
 	// SetBorderStyle ≡ SetBorderStyle.
 	public Color ColorA { get { return GetColor(); } set { SetColor(value); } }
 
 	public event EventHandler ColorAChanged { add { changed += value; } remove { changed -= value; } }
 
-	public event EventHandler ColorBChanged { add { clicked += value; } remove { clicked -= value; } }
+	public event EventHandler Clicked { add { clicked += value; } remove { clicked -= value; } }
 
 	public Border3DStyle BorderStyle3D { get { return GetBorderStyle(); } set { SetBorderStyle(value); } }
 
