@@ -19,7 +19,7 @@ public sealed class ChartPanel : PaintHostControl
 		{
 			return;
 		}
-		session.Info.Background.elb(graphics, area, 1f, style, true);
+		session.Info.Background.Draw(graphics, area, 1f, style, true);
 		session.Info.Face.Draw(graphics, area, DateTime.Now, ForeColor, false);
 	}
 }

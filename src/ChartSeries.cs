@@ -35,7 +35,7 @@ public sealed class ChartSeries
 	public double EndX { get { return ekw; } set { ekw = value; } }
 	public double EndY { get { return ekx; } set { ekx = value; } }
 
-	public void elb(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
+	public void Draw(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
 	{
 		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + eku * bounds.Width, bounds.Y + ekv * bounds.Height,
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
@@ -68,7 +68,7 @@ public sealed class ChartSeries
 			{
 				if (child.ekt)
 				{
-					child.elb(g, r, scale, style, true);
+					child.Draw(g, r, scale, style, true);
 				}
 			}
 		}

@@ -42,7 +42,7 @@ public sealed class ClockDocument : IClockDocument
                 try
                 {
                     current.eks = time.ToString(format);
-                    current.elb(graphics, bounds, 1f, style, false);
+                    current.Draw(graphics, bounds, 1f, style, false);
                     current.eks = format;
                     drawn = true;
                 }
@@ -53,7 +53,7 @@ public sealed class ClockDocument : IClockDocument
             }
             if (!drawn)
             {
-                current.elb(graphics, bounds, 1f, style, false);
+                current.Draw(graphics, bounds, 1f, style, false);
             }
         }
     }

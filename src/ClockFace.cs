@@ -27,7 +27,7 @@ public sealed class ClockFace : IClockDocument
 
 	public void Draw(Graphics graphics, RectangleF bounds, System.DateTime time, PaintBrushStyle style, ScaleSettings scale)
 	{
-		dial.elb(graphics, bounds, 1f, style, true);
+		dial.Draw(graphics, bounds, 1f, style, true);
 		float width = bounds.Width * scale.ScaleX();
 		float height = bounds.Height * scale.ScaleY();
 		RectangleF area = new RectangleF(bounds.X + 0.5f * (bounds.Width - width), bounds.Y + 0.5f * (bounds.Height - height), width, height);

@@ -77,7 +77,7 @@ public sealed class ShapeCanvas : PaintHostControl
 
 			if (!skipDraw)
 			{
-				element.elb(graphics, area, 1.0f, brushStyle, false);
+				element.Draw(graphics, area, 1.0f, brushStyle, false);
 			}
 		}
 	}
