@@ -39,7 +39,7 @@ public sealed class ChartSeries
 	{
 		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + eku * bounds.Width, bounds.Y + ekv * bounds.Height,
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
-		GraphicsPath path = ekd(r);
+		GraphicsPath path = CreatePath(r);
 		Brush brush = DrawingHelpers.CreateFillBrush(r, ejs, style.Apply(ejt), style.Apply(eju));
 		Pen pen = DrawingHelpers.CreateStrokePen(ejv, style.Apply(ejx), ejw * scale);
 		if (path != null && brush != null)
@@ -87,7 +87,7 @@ public sealed class ChartSeries
 	}
 
 	// The outline of the element in the given rectangle.
-	public GraphicsPath ekd(RectangleF r)
+	public GraphicsPath CreatePath(RectangleF r)
 	{
 		if (!string.IsNullOrEmpty(eks))
 		{

@@ -227,7 +227,7 @@ public sealed partial class TileRenderer
 			g.CompositingQuality = CompositingQuality.Default;
 			g.InterpolationMode = InterpolationMode.HighQualityBilinear;
 			g.PixelOffsetMode = PixelOffsetMode.Half;
-			GraphicsPath graphicsPath = sd.ekd(r);
+			GraphicsPath graphicsPath = sd.CreatePath(r);
 			if (graphicsPath == null)
 			{
 				graphicsPath = DrawingHelpers.CreateRoundedPath(r, 0.0, 2);
