@@ -104,7 +104,7 @@ public sealed class ChartSeries
 		return DrawingHelpers.CreateRoundedPath(r, ejq, ejr);
 	}
 
-	public bool ekd(XmlNode node)
+	public bool LoadFromXml(XmlNode node)
 	{
 		if (node == null || string.Compare(node.Name, StringTable.Get(-300756076), true) != 0)
 		{
@@ -133,7 +133,7 @@ public sealed class ChartSeries
 		foreach (XmlNode childNode in XmlHelper.SelectNodes(node, StringTable.Get(-300756076)))
 		{
 			ChartSeries child = new ChartSeries();
-			if (child.ekd(childNode))
+			if (child.LoadFromXml(childNode))
 			{
 				eky.Add(child);
 			}

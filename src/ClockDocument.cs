@@ -65,7 +65,7 @@ public sealed class ClockDocument : IClockDocument
             return;
         }
         ChartSeries series = new ChartSeries();
-        if (!series.ekd(node))
+        if (!series.LoadFromXml(node))
         {
             this.SetRoot(null);
             return;

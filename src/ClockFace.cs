@@ -13,7 +13,7 @@ public sealed class ClockFace : IClockDocument
 		foreach (XmlNode child in XmlHelper.SelectNodes(node, StringTable.Get(-300756076)))
 		{
 			ChartSeries shape = new ChartSeries();
-			if (shape.ekd(child))
+			if (shape.LoadFromXml(child))
 			{
 				dial.eky.Add(shape);
 			}
