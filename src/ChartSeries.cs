@@ -141,7 +141,7 @@ public sealed class ChartSeries
 		return true;
 	}
 
-	public void ekd(StringBuilder builder)
+	public void WriteTo(StringBuilder builder)
 	{
 		builder.AppendLine("<" + StringTable.Get(-300756076) + ">");
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784875), ekr));
@@ -165,7 +165,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785108), ekx));
 		foreach (ChartSeries child in eky)
 		{
-			child.ekd(builder);
+			child.WriteTo(builder);
 		}
 		builder.AppendLine("</" + StringTable.Get(-300756076) + ">");
 	}

@@ -77,7 +77,7 @@ public sealed class ClockDocument : IClockDocument
     {
         if (this.root != null)
         {
-            this.root.ekd(builder);
+            this.root.WriteTo(builder);
         }
     }
 }
