@@ -8,7 +8,7 @@ using System.Xml;
 // given relative to the drawing area (eku,ekv = X1,Y1; ekw,ekx = X2,Y2), with a fill and an outline, and child elements.
 public sealed class ChartSeries
 {
-	public string ekr = string.Empty;	// name
+	public string Name = string.Empty;	// name
 	public string eks = string.Empty;	// text (drawn when not empty)
 	public bool ekt = true;			// visible
 	public int ejp = 1;				// shape: 1 rectangle, 2 ellipse, 3 diamond
@@ -110,7 +110,7 @@ public sealed class ChartSeries
 		{
 			return false;
 		}
-		ekr = XmlHelper.GetNodeText(node, StringTable.Get(-300784875), string.Empty);
+		Name = XmlHelper.GetNodeText(node, StringTable.Get(-300784875), string.Empty);
 		eks = XmlHelper.GetNodeText(node, StringTable.Get(-300784859), string.Empty);
 		ekt = XmlHelper.GetBool(node, StringTable.Get(-300784663), true);
 		ejp = XmlHelper.GetInt(node, StringTable.Get(-300784647), 1);
@@ -144,7 +144,7 @@ public sealed class ChartSeries
 	public void WriteTo(StringBuilder builder)
 	{
 		builder.AppendLine("<" + StringTable.Get(-300756076) + ">");
-		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784875), ekr));
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784875), Name));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784859), eks));
 		builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300784663), ekt));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784647), ejp));

@@ -36,7 +36,7 @@ public sealed class ClockDocument : IClockDocument
         foreach (ChartSeries current in this.elements)
         {
             bool drawn = false;
-            if (string.Compare(current.ekr, StringTable.Get(-300809431), true) == 0)
+            if (string.Compare(current.Name, StringTable.Get(-300809431), true) == 0)
             {
                 string format = current.eks;
                 try

@@ -9,7 +9,7 @@ public sealed class NodeHelper
     public static ChartSeries CreateElement(Color color, double value, int unit)
     {
         ChartSeries series = new ChartSeries();
-        series.ekr = StringTable.Get(-300796757);
+        series.Name = StringTable.Get(-300796757);
         series.ekt = true;
         series.ejp = 1;
         series.ejq = value;
@@ -50,7 +50,7 @@ public sealed class NodeHelper
 
     public static ChartSeries FindByName(ChartSeries node, string name)
     {
-        if (string.Compare(node.ekr, name, true) == 0)
+        if (string.Compare(node.Name, name, true) == 0)
         {
             return node;
         }
@@ -67,7 +67,7 @@ public sealed class NodeHelper
 
     public static void CollectByName(ChartSeries node, string name, ElementList list)
     {
-        if (node.ekr.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)
+        if (node.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)
         {
             list.Add(node);
         }
@@ -104,7 +104,7 @@ public sealed class NodeHelper
 
     public static bool IsBracketed(ChartSeries node)
     {
-        return node.ekr.StartsWith(StringTable.Get(-300764904)) && node.ekr.EndsWith(StringTable.Get(-300764904));
+        return node.Name.StartsWith(StringTable.Get(-300764904)) && node.Name.EndsWith(StringTable.Get(-300764904));
     }
 
     public static bool IsKnownKey(string key)
