@@ -9,7 +9,7 @@ using System.Xml;
 public sealed class ChartSeries
 {
 	public string Name = string.Empty;	// name
-	public string eks = string.Empty;	// text (drawn when not empty)
+	public string Text = string.Empty;	// text (drawn when not empty)
 	public bool ekt = true;			// visible
 	public int ejp = 1;				// shape: 1 rectangle, 2 ellipse, 3 diamond
 	public double ejq;				// corner radius
@@ -89,9 +89,9 @@ public sealed class ChartSeries
 	// The outline of the element in the given rectangle.
 	public GraphicsPath CreatePath(RectangleF r)
 	{
-		if (!string.IsNullOrEmpty(eks))
+		if (!string.IsNullOrEmpty(Text))
 		{
-			return DrawingHelpers.CreateTextPath(r, eks, Font, 0, (int)ContentAlignment.MiddleCenter, 0.8);
+			return DrawingHelpers.CreateTextPath(r, Text, Font, 0, (int)ContentAlignment.MiddleCenter, 0.8);
 		}
 		if (ejp == 2)
 		{
@@ -111,7 +111,7 @@ public sealed class ChartSeries
 			return false;
 		}
 		Name = XmlHelper.GetNodeText(node, StringTable.Get(-300784875), string.Empty);
-		eks = XmlHelper.GetNodeText(node, StringTable.Get(-300784859), string.Empty);
+		Text = XmlHelper.GetNodeText(node, StringTable.Get(-300784859), string.Empty);
 		ekt = XmlHelper.GetBool(node, StringTable.Get(-300784663), true);
 		ejp = XmlHelper.GetInt(node, StringTable.Get(-300784647), 1);
 		ejq = XmlHelper.GetDouble(node, StringTable.Get(-300785143), 0.0);
@@ -145,7 +145,7 @@ public sealed class ChartSeries
 	{
 		builder.AppendLine("<" + StringTable.Get(-300756076) + ">");
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784875), Name));
-		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784859), eks));
+		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784859), Text));
 		builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300784663), ekt));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784647), ejp));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785143), ejq));

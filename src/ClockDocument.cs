@@ -38,17 +38,17 @@ public sealed class ClockDocument : IClockDocument
             bool drawn = false;
             if (string.Compare(current.Name, StringTable.Get(-300809431), true) == 0)
             {
-                string format = current.eks;
+                string format = current.Text;
                 try
                 {
-                    current.eks = time.ToString(format);
+                    current.Text = time.ToString(format);
                     current.Draw(graphics, bounds, 1f, style, false);
-                    current.eks = format;
+                    current.Text = format;
                     drawn = true;
                 }
                 catch
                 {
-                    current.eks = format;
+                    current.Text = format;
                 }
             }
             if (!drawn)
