@@ -10,7 +10,7 @@ public sealed class ChartSeries
 {
 	public string Name = string.Empty;	// name
 	public string Text = string.Empty;	// text (drawn when not empty)
-	public bool ekt = true;			// visible
+	public bool Visible = true;			// visible
 	public int ejp = 1;				// shape: 1 rectangle, 2 ellipse, 3 diamond
 	public double ejq;				// corner radius
 	public int ejr = 2;				// radius mode: 1 relative, 2 absolute, 3 percent
@@ -66,7 +66,7 @@ public sealed class ChartSeries
 		{
 			foreach (ChartSeries child in eky)
 			{
-				if (child.ekt)
+				if (child.Visible)
 				{
 					child.Draw(g, r, scale, style, true);
 				}
@@ -112,7 +112,7 @@ public sealed class ChartSeries
 		}
 		Name = XmlHelper.GetNodeText(node, StringTable.Get(-300784875), string.Empty);
 		Text = XmlHelper.GetNodeText(node, StringTable.Get(-300784859), string.Empty);
-		ekt = XmlHelper.GetBool(node, StringTable.Get(-300784663), true);
+		Visible = XmlHelper.GetBool(node, StringTable.Get(-300784663), true);
 		ejp = XmlHelper.GetInt(node, StringTable.Get(-300784647), 1);
 		ejq = XmlHelper.GetDouble(node, StringTable.Get(-300785143), 0.0);
 		ejr = XmlHelper.GetInt(node, StringTable.Get(-300784844), 2);
@@ -146,7 +146,7 @@ public sealed class ChartSeries
 		builder.AppendLine("<" + StringTable.Get(-300756076) + ">");
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784875), Name));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784859), Text));
-		builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300784663), ekt));
+		builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300784663), Visible));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784647), ejp));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785143), ejq));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784844), ejr));

@@ -10,7 +10,7 @@ public sealed class NodeHelper
     {
         ChartSeries series = new ChartSeries();
         series.Name = StringTable.Get(-300796757);
-        series.ekt = true;
+        series.Visible = true;
         series.ejp = 1;
         series.ejq = value;
         series.ejr = unit;
@@ -79,7 +79,7 @@ public sealed class NodeHelper
 
     public static void CollectVisible(ChartSeries node, ElementList list)
     {
-        if (!node.ekt)
+        if (!node.Visible)
         {
             return;
         }
