@@ -11,7 +11,7 @@ public sealed class ChartSeries
 	public string Name = string.Empty;	// name
 	public string Text = string.Empty;	// text (drawn when not empty)
 	public bool Visible = true;			// visible
-	public int ejp = 1;				// shape: 1 rectangle, 2 ellipse, 3 diamond
+	public int Shape = 1;				// shape: 1 rectangle, 2 ellipse, 3 diamond
 	public double ejq;				// corner radius
 	public int ejr = 2;				// radius mode: 1 relative, 2 absolute, 3 percent
 	public int ejs;					// fill mode (DrawingHelpers.CreateFillBrush)
@@ -93,11 +93,11 @@ public sealed class ChartSeries
 		{
 			return DrawingHelpers.CreateTextPath(r, Text, Font, 0, (int)ContentAlignment.MiddleCenter, 0.8);
 		}
-		if (ejp == 2)
+		if (Shape == 2)
 		{
 			return DrawingHelpers.CreateEllipsePath(r);
 		}
-		if (ejp == 3)
+		if (Shape == 3)
 		{
 			return DrawingHelpers.CreateDiamondPath(r, ejq, ejr);
 		}
@@ -113,7 +113,7 @@ public sealed class ChartSeries
 		Name = XmlHelper.GetNodeText(node, StringTable.Get(-300784875), string.Empty);
 		Text = XmlHelper.GetNodeText(node, StringTable.Get(-300784859), string.Empty);
 		Visible = XmlHelper.GetBool(node, StringTable.Get(-300784663), true);
-		ejp = XmlHelper.GetInt(node, StringTable.Get(-300784647), 1);
+		Shape = XmlHelper.GetInt(node, StringTable.Get(-300784647), 1);
 		ejq = XmlHelper.GetDouble(node, StringTable.Get(-300785143), 0.0);
 		ejr = XmlHelper.GetInt(node, StringTable.Get(-300784844), 2);
 		ejs = XmlHelper.GetInt(node, StringTable.Get(-300784827), 0);
@@ -147,7 +147,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784875), Name));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784859), Text));
 		builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300784663), Visible));
-		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784647), ejp));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784647), Shape));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785143), ejq));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784844), ejr));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784827), ejs));

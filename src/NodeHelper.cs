@@ -11,7 +11,7 @@ public sealed class NodeHelper
         ChartSeries series = new ChartSeries();
         series.Name = StringTable.Get(-300796757);
         series.Visible = true;
-        series.ejp = 1;
+        series.Shape = 1;
         series.ejq = value;
         series.ejr = unit;
         series.ejs = 11;
