@@ -12,7 +12,7 @@ public sealed class ChartSeries
 	public string Text = string.Empty;	// text (drawn when not empty)
 	public bool Visible = true;			// visible
 	public int Shape = 1;				// shape: 1 rectangle, 2 ellipse, 3 diamond
-	public double ejq;				// corner radius
+	public double CornerRadius;				// corner radius
 	public int ejr = 2;				// radius mode: 1 relative, 2 absolute, 3 percent
 	public int ejs;					// fill mode (DrawingHelpers.CreateFillBrush)
 	public Color ejt = Color.Empty;	// fill colour
@@ -99,9 +99,9 @@ public sealed class ChartSeries
 		}
 		if (Shape == 3)
 		{
-			return DrawingHelpers.CreateDiamondPath(r, ejq, ejr);
+			return DrawingHelpers.CreateDiamondPath(r, CornerRadius, ejr);
 		}
-		return DrawingHelpers.CreateRoundedPath(r, ejq, ejr);
+		return DrawingHelpers.CreateRoundedPath(r, CornerRadius, ejr);
 	}
 
 	public bool LoadFromXml(XmlNode node)
@@ -114,7 +114,7 @@ public sealed class ChartSeries
 		Text = XmlHelper.GetNodeText(node, StringTable.Get(-300784859), string.Empty);
 		Visible = XmlHelper.GetBool(node, StringTable.Get(-300784663), true);
 		Shape = XmlHelper.GetInt(node, StringTable.Get(-300784647), 1);
-		ejq = XmlHelper.GetDouble(node, StringTable.Get(-300785143), 0.0);
+		CornerRadius = XmlHelper.GetDouble(node, StringTable.Get(-300785143), 0.0);
 		ejr = XmlHelper.GetInt(node, StringTable.Get(-300784844), 2);
 		ejs = XmlHelper.GetInt(node, StringTable.Get(-300784827), 0);
 		ejt = XmlHelper.GetColor(node, StringTable.Get(-300784812), Color.Empty);
@@ -148,7 +148,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784859), Text));
 		builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300784663), Visible));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784647), Shape));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785143), ejq));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785143), CornerRadius));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784844), ejr));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784827), ejs));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784812), ejt));

@@ -12,7 +12,7 @@ public sealed class NodeHelper
         series.Name = StringTable.Get(-300796757);
         series.Visible = true;
         series.Shape = 1;
-        series.ejq = value;
+        series.CornerRadius = value;
         series.ejr = unit;
         series.ejs = 11;
         series.ejt = Color.FromArgb(225 * color.A / 255, color);
