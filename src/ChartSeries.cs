@@ -13,7 +13,7 @@ public sealed class ChartSeries
 	public bool Visible = true;			// visible
 	public int Shape = 1;				// shape: 1 rectangle, 2 ellipse, 3 diamond
 	public double CornerRadius;				// corner radius
-	public int ejr = 2;				// radius mode: 1 relative, 2 absolute, 3 percent
+	public int RadiusMode = 2;				// radius mode: 1 relative, 2 absolute, 3 percent
 	public int ejs;					// fill mode (DrawingHelpers.CreateFillBrush)
 	public Color ejt = Color.Empty;	// fill colour
 	public Color eju = Color.Empty;	// second fill colour
@@ -99,9 +99,9 @@ public sealed class ChartSeries
 		}
 		if (Shape == 3)
 		{
-			return DrawingHelpers.CreateDiamondPath(r, CornerRadius, ejr);
+			return DrawingHelpers.CreateDiamondPath(r, CornerRadius, RadiusMode);
 		}
-		return DrawingHelpers.CreateRoundedPath(r, CornerRadius, ejr);
+		return DrawingHelpers.CreateRoundedPath(r, CornerRadius, RadiusMode);
 	}
 
 	public bool LoadFromXml(XmlNode node)
@@ -115,7 +115,7 @@ public sealed class ChartSeries
 		Visible = XmlHelper.GetBool(node, StringTable.Get(-300784663), true);
 		Shape = XmlHelper.GetInt(node, StringTable.Get(-300784647), 1);
 		CornerRadius = XmlHelper.GetDouble(node, StringTable.Get(-300785143), 0.0);
-		ejr = XmlHelper.GetInt(node, StringTable.Get(-300784844), 2);
+		RadiusMode = XmlHelper.GetInt(node, StringTable.Get(-300784844), 2);
 		ejs = XmlHelper.GetInt(node, StringTable.Get(-300784827), 0);
 		ejt = XmlHelper.GetColor(node, StringTable.Get(-300784812), Color.Empty);
 		eju = XmlHelper.GetColor(node, StringTable.Get(-300784793), Color.Empty);
@@ -149,7 +149,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapBool(StringTable.Get(-300784663), Visible));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784647), Shape));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785143), CornerRadius));
-		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784844), ejr));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784844), RadiusMode));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784827), ejs));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784812), ejt));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784793), eju));

@@ -13,7 +13,7 @@ public sealed class NodeHelper
         series.Visible = true;
         series.Shape = 1;
         series.CornerRadius = value;
-        series.ejr = unit;
+        series.RadiusMode = unit;
         series.ejs = 11;
         series.ejt = Color.FromArgb(225 * color.A / 255, color);
         series.eju = Color.FromArgb(64 * color.A / 255, color);
