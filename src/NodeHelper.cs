@@ -14,7 +14,7 @@ public sealed class NodeHelper
         series.Shape = 1;
         series.CornerRadius = value;
         series.RadiusMode = unit;
-        series.ejs = 11;
+        series.FillMode = 11;
         series.ejt = Color.FromArgb(225 * color.A / 255, color);
         series.eju = Color.FromArgb(64 * color.A / 255, color);
         series.ejx = color;
