@@ -15,7 +15,7 @@ public sealed class ChartSeries
 	public double CornerRadius;				// corner radius
 	public int RadiusMode = 2;				// radius mode: 1 relative, 2 absolute, 3 percent
 	public int FillMode;					// fill mode (DrawingHelpers.CreateFillBrush)
-	public Color ejt = Color.Empty;	// fill colour
+	public Color FillColor = Color.Empty;	// fill colour
 	public Color eju = Color.Empty;	// second fill colour
 	public int ejv = -1;			// line style (DrawingHelpers.CreateStrokePen)
 	public double ejw = 1.0;		// line width
@@ -40,7 +40,7 @@ public sealed class ChartSeries
 		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + eku * bounds.Width, bounds.Y + ekv * bounds.Height,
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
 		GraphicsPath path = CreatePath(r);
-		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(ejt), style.Apply(eju));
+		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(eju));
 		Pen pen = DrawingHelpers.CreateStrokePen(ejv, style.Apply(ejx), ejw * scale);
 		if (path != null && brush != null)
 		{
@@ -117,7 +117,7 @@ public sealed class ChartSeries
 		CornerRadius = XmlHelper.GetDouble(node, StringTable.Get(-300785143), 0.0);
 		RadiusMode = XmlHelper.GetInt(node, StringTable.Get(-300784844), 2);
 		FillMode = XmlHelper.GetInt(node, StringTable.Get(-300784827), 0);
-		ejt = XmlHelper.GetColor(node, StringTable.Get(-300784812), Color.Empty);
+		FillColor = XmlHelper.GetColor(node, StringTable.Get(-300784812), Color.Empty);
 		eju = XmlHelper.GetColor(node, StringTable.Get(-300784793), Color.Empty);
 		ejv = XmlHelper.GetInt(node, StringTable.Get(-300784778), -1);
 		ejw = XmlHelper.GetDouble(node, StringTable.Get(-300784743), 1.0);
@@ -151,7 +151,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785143), CornerRadius));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784844), RadiusMode));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784827), FillMode));
-		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784812), ejt));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784812), FillColor));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784793), eju));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784778), ejv));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300784743), ejw));

@@ -15,7 +15,7 @@ public sealed class NodeHelper
         series.CornerRadius = value;
         series.RadiusMode = unit;
         series.FillMode = 11;
-        series.ejt = Color.FromArgb(225 * color.A / 255, color);
+        series.FillColor = Color.FromArgb(225 * color.A / 255, color);
         series.eju = Color.FromArgb(64 * color.A / 255, color);
         series.ejx = color;
         series.ejw = 1.0;
