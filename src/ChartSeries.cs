@@ -16,7 +16,7 @@ public sealed class ChartSeries
 	public int RadiusMode = 2;				// radius mode: 1 relative, 2 absolute, 3 percent
 	public int FillMode;					// fill mode (DrawingHelpers.CreateFillBrush)
 	public Color FillColor = Color.Empty;	// fill colour
-	public Color eju = Color.Empty;	// second fill colour
+	public Color FillEndColor = Color.Empty;	// second fill colour
 	public int ejv = -1;			// line style (DrawingHelpers.CreateStrokePen)
 	public double ejw = 1.0;		// line width
 	public Color ejx = Color.Empty;	// line colour
@@ -40,7 +40,7 @@ public sealed class ChartSeries
 		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + eku * bounds.Width, bounds.Y + ekv * bounds.Height,
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
 		GraphicsPath path = CreatePath(r);
-		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(eju));
+		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(FillEndColor));
 		Pen pen = DrawingHelpers.CreateStrokePen(ejv, style.Apply(ejx), ejw * scale);
 		if (path != null && brush != null)
 		{
@@ -118,7 +118,7 @@ public sealed class ChartSeries
 		RadiusMode = XmlHelper.GetInt(node, StringTable.Get(-300784844), 2);
 		FillMode = XmlHelper.GetInt(node, StringTable.Get(-300784827), 0);
 		FillColor = XmlHelper.GetColor(node, StringTable.Get(-300784812), Color.Empty);
-		eju = XmlHelper.GetColor(node, StringTable.Get(-300784793), Color.Empty);
+		FillEndColor = XmlHelper.GetColor(node, StringTable.Get(-300784793), Color.Empty);
 		ejv = XmlHelper.GetInt(node, StringTable.Get(-300784778), -1);
 		ejw = XmlHelper.GetDouble(node, StringTable.Get(-300784743), 1.0);
 		ejx = XmlHelper.GetColor(node, StringTable.Get(-300784725), Color.Empty);
@@ -152,7 +152,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784844), RadiusMode));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784827), FillMode));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784812), FillColor));
-		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784793), eju));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784793), FillEndColor));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784778), ejv));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300784743), ejw));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784725), ejx));

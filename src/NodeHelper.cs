@@ -16,7 +16,7 @@ public sealed class NodeHelper
         series.RadiusMode = unit;
         series.FillMode = 11;
         series.FillColor = Color.FromArgb(225 * color.A / 255, color);
-        series.eju = Color.FromArgb(64 * color.A / 255, color);
+        series.FillEndColor = Color.FromArgb(64 * color.A / 255, color);
         series.ejx = color;
         series.ejw = 1.0;
         series.ejv = 0;
