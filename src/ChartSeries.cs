@@ -17,7 +17,7 @@ public sealed class ChartSeries
 	public int FillMode;					// fill mode (DrawingHelpers.CreateFillBrush)
 	public Color FillColor = Color.Empty;	// fill colour
 	public Color FillEndColor = Color.Empty;	// second fill colour
-	public int ejv = -1;			// line style (DrawingHelpers.CreateStrokePen)
+	public int LineStyle = -1;			// line style (DrawingHelpers.CreateStrokePen)
 	public double ejw = 1.0;		// line width
 	public Color ejx = Color.Empty;	// line colour
 	public double eku;
@@ -41,7 +41,7 @@ public sealed class ChartSeries
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
 		GraphicsPath path = CreatePath(r);
 		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(FillEndColor));
-		Pen pen = DrawingHelpers.CreateStrokePen(ejv, style.Apply(ejx), ejw * scale);
+		Pen pen = DrawingHelpers.CreateStrokePen(LineStyle, style.Apply(ejx), ejw * scale);
 		if (path != null && brush != null)
 		{
 			g.FillPath(brush, path);
@@ -119,7 +119,7 @@ public sealed class ChartSeries
 		FillMode = XmlHelper.GetInt(node, StringTable.Get(-300784827), 0);
 		FillColor = XmlHelper.GetColor(node, StringTable.Get(-300784812), Color.Empty);
 		FillEndColor = XmlHelper.GetColor(node, StringTable.Get(-300784793), Color.Empty);
-		ejv = XmlHelper.GetInt(node, StringTable.Get(-300784778), -1);
+		LineStyle = XmlHelper.GetInt(node, StringTable.Get(-300784778), -1);
 		ejw = XmlHelper.GetDouble(node, StringTable.Get(-300784743), 1.0);
 		ejx = XmlHelper.GetColor(node, StringTable.Get(-300784725), Color.Empty);
 		Definition = XmlHelper.GetNodeText(node, StringTable.Get(-300784712), string.Empty);
@@ -153,7 +153,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784827), FillMode));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784812), FillColor));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784793), FillEndColor));
-		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784778), ejv));
+		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784778), LineStyle));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300784743), ejw));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784725), ejx));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784712), Definition));
