@@ -18,7 +18,7 @@ public sealed class ChartSeries
 	public Color FillColor = Color.Empty;	// fill colour
 	public Color FillEndColor = Color.Empty;	// second fill colour
 	public int LineStyle = -1;			// line style (DrawingHelpers.CreateStrokePen)
-	public double ejw = 1.0;		// line width
+	public double LineWidth = 1.0;		// line width
 	public Color ejx = Color.Empty;	// line colour
 	public double eku;
 	public double ekv;
@@ -41,7 +41,7 @@ public sealed class ChartSeries
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
 		GraphicsPath path = CreatePath(r);
 		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(FillEndColor));
-		Pen pen = DrawingHelpers.CreateStrokePen(LineStyle, style.Apply(ejx), ejw * scale);
+		Pen pen = DrawingHelpers.CreateStrokePen(LineStyle, style.Apply(ejx), LineWidth * scale);
 		if (path != null && brush != null)
 		{
 			g.FillPath(brush, path);
@@ -120,7 +120,7 @@ public sealed class ChartSeries
 		FillColor = XmlHelper.GetColor(node, StringTable.Get(-300784812), Color.Empty);
 		FillEndColor = XmlHelper.GetColor(node, StringTable.Get(-300784793), Color.Empty);
 		LineStyle = XmlHelper.GetInt(node, StringTable.Get(-300784778), -1);
-		ejw = XmlHelper.GetDouble(node, StringTable.Get(-300784743), 1.0);
+		LineWidth = XmlHelper.GetDouble(node, StringTable.Get(-300784743), 1.0);
 		ejx = XmlHelper.GetColor(node, StringTable.Get(-300784725), Color.Empty);
 		Definition = XmlHelper.GetNodeText(node, StringTable.Get(-300784712), string.Empty);
 		Index = XmlHelper.GetInt(node, StringTable.Get(-300784695), 0);
@@ -154,7 +154,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784812), FillColor));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784793), FillEndColor));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784778), LineStyle));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300784743), ejw));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300784743), LineWidth));
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784725), ejx));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784712), Definition));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784695), Index));

@@ -18,7 +18,7 @@ public sealed class NodeHelper
         series.FillColor = Color.FromArgb(225 * color.A / 255, color);
         series.FillEndColor = Color.FromArgb(64 * color.A / 255, color);
         series.ejx = color;
-        series.ejw = 1.0;
+        series.LineWidth = 1.0;
         series.LineStyle = 0;
         series.eku = 0.0;
         series.ekv = 0.0;
