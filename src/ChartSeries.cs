@@ -19,7 +19,7 @@ public sealed class ChartSeries
 	public Color FillEndColor = Color.Empty;	// second fill colour
 	public int LineStyle = -1;			// line style (DrawingHelpers.CreateStrokePen)
 	public double LineWidth = 1.0;		// line width
-	public Color ejx = Color.Empty;	// line colour
+	public Color LineColor = Color.Empty;	// line colour
 	public double eku;
 	public double ekv;
 	public double ekw = 1.0;
@@ -41,7 +41,7 @@ public sealed class ChartSeries
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
 		GraphicsPath path = CreatePath(r);
 		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(FillEndColor));
-		Pen pen = DrawingHelpers.CreateStrokePen(LineStyle, style.Apply(ejx), LineWidth * scale);
+		Pen pen = DrawingHelpers.CreateStrokePen(LineStyle, style.Apply(LineColor), LineWidth * scale);
 		if (path != null && brush != null)
 		{
 			g.FillPath(brush, path);
@@ -121,7 +121,7 @@ public sealed class ChartSeries
 		FillEndColor = XmlHelper.GetColor(node, StringTable.Get(-300784793), Color.Empty);
 		LineStyle = XmlHelper.GetInt(node, StringTable.Get(-300784778), -1);
 		LineWidth = XmlHelper.GetDouble(node, StringTable.Get(-300784743), 1.0);
-		ejx = XmlHelper.GetColor(node, StringTable.Get(-300784725), Color.Empty);
+		LineColor = XmlHelper.GetColor(node, StringTable.Get(-300784725), Color.Empty);
 		Definition = XmlHelper.GetNodeText(node, StringTable.Get(-300784712), string.Empty);
 		Index = XmlHelper.GetInt(node, StringTable.Get(-300784695), 0);
 		Font = XmlHelper.GetNodeText(node, StringTable.Get(-300784679), "Arial");
@@ -155,7 +155,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784793), FillEndColor));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784778), LineStyle));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300784743), LineWidth));
-		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784725), ejx));
+		builder.AppendLine(XmlHelper.WrapColor(StringTable.Get(-300784725), LineColor));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784712), Definition));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784695), Index));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784679), Font));

@@ -17,7 +17,7 @@ public sealed class NodeHelper
         series.FillMode = 11;
         series.FillColor = Color.FromArgb(225 * color.A / 255, color);
         series.FillEndColor = Color.FromArgb(64 * color.A / 255, color);
-        series.ejx = color;
+        series.LineColor = color;
         series.LineWidth = 1.0;
         series.LineStyle = 0;
         series.eku = 0.0;
