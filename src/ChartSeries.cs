@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml;
 
 // One element of a vector drawing (a clock skin, a window background): a shape or a text placed in a rectangle
-// given relative to the drawing area (eku,ekv = X1,Y1; ekw,ekx = X2,Y2), with a fill and an outline, and child elements.
+// given relative to the drawing area (X1,ekv = X1,Y1; ekw,ekx = X2,Y2), with a fill and an outline, and child elements.
 public sealed class ChartSeries
 {
 	public string Name = string.Empty;	// name
@@ -20,7 +20,7 @@ public sealed class ChartSeries
 	public int LineStyle = -1;			// line style (DrawingHelpers.CreateStrokePen)
 	public double LineWidth = 1.0;		// line width
 	public Color LineColor = Color.Empty;	// line colour
-	public double eku;
+	public double X1;
 	public double ekv;
 	public double ekw = 1.0;
 	public double ekx = 1.0;
@@ -30,14 +30,14 @@ public sealed class ChartSeries
 	public string Font = "Arial";
 
 	public ElementList Children { get { return eky; } }
-	public double StartX { get { return eku; } set { eku = value; } }
+	public double StartX { get { return X1; } set { X1 = value; } }
 	public double StartY { get { return ekv; } set { ekv = value; } }
 	public double EndX { get { return ekw; } set { ekw = value; } }
 	public double EndY { get { return ekx; } set { ekx = value; } }
 
 	public void Draw(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
 	{
-		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + eku * bounds.Width, bounds.Y + ekv * bounds.Height,
+		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + X1 * bounds.Width, bounds.Y + ekv * bounds.Height,
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
 		GraphicsPath path = CreatePath(r);
 		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(FillEndColor));
@@ -125,7 +125,7 @@ public sealed class ChartSeries
 		Definition = XmlHelper.GetNodeText(node, StringTable.Get(-300784712), string.Empty);
 		Index = XmlHelper.GetInt(node, StringTable.Get(-300784695), 0);
 		Font = XmlHelper.GetNodeText(node, StringTable.Get(-300784679), "Arial");
-		eku = XmlHelper.GetDouble(node, StringTable.Get(-300785126), 0.0);
+		X1 = XmlHelper.GetDouble(node, StringTable.Get(-300785126), 0.0);
 		ekv = XmlHelper.GetDouble(node, StringTable.Get(-300785131), 0.0);
 		ekw = XmlHelper.GetDouble(node, StringTable.Get(-300793268), 1.0);
 		ekx = XmlHelper.GetDouble(node, StringTable.Get(-300785108), 1.0);
@@ -159,7 +159,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784712), Definition));
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784695), Index));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784679), Font));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785126), eku));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785126), X1));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785131), ekv));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300793268), ekw));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785108), ekx));
