@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml;
 
 // One element of a vector drawing (a clock skin, a window background): a shape or a text placed in a rectangle
-// given relative to the drawing area (X1,ekv = X1,Y1; ekw,ekx = X2,Y2), with a fill and an outline, and child elements.
+// given relative to the drawing area (X1,Y1 = X1,Y1; ekw,ekx = X2,Y2), with a fill and an outline, and child elements.
 public sealed class ChartSeries
 {
 	public string Name = string.Empty;	// name
@@ -21,7 +21,7 @@ public sealed class ChartSeries
 	public double LineWidth = 1.0;		// line width
 	public Color LineColor = Color.Empty;	// line colour
 	public double X1;
-	public double ekv;
+	public double Y1;
 	public double ekw = 1.0;
 	public double ekx = 1.0;
 	public ElementList eky = new ElementList();
@@ -31,13 +31,13 @@ public sealed class ChartSeries
 
 	public ElementList Children { get { return eky; } }
 	public double StartX { get { return X1; } set { X1 = value; } }
-	public double StartY { get { return ekv; } set { ekv = value; } }
+	public double StartY { get { return Y1; } set { Y1 = value; } }
 	public double EndX { get { return ekw; } set { ekw = value; } }
 	public double EndY { get { return ekx; } set { ekx = value; } }
 
 	public void Draw(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
 	{
-		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + X1 * bounds.Width, bounds.Y + ekv * bounds.Height,
+		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + X1 * bounds.Width, bounds.Y + Y1 * bounds.Height,
 			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
 		GraphicsPath path = CreatePath(r);
 		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(FillEndColor));
@@ -126,7 +126,7 @@ public sealed class ChartSeries
 		Index = XmlHelper.GetInt(node, StringTable.Get(-300784695), 0);
 		Font = XmlHelper.GetNodeText(node, StringTable.Get(-300784679), "Arial");
 		X1 = XmlHelper.GetDouble(node, StringTable.Get(-300785126), 0.0);
-		ekv = XmlHelper.GetDouble(node, StringTable.Get(-300785131), 0.0);
+		Y1 = XmlHelper.GetDouble(node, StringTable.Get(-300785131), 0.0);
 		ekw = XmlHelper.GetDouble(node, StringTable.Get(-300793268), 1.0);
 		ekx = XmlHelper.GetDouble(node, StringTable.Get(-300785108), 1.0);
 		eky.Clear();
@@ -160,7 +160,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapInt(StringTable.Get(-300784695), Index));
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784679), Font));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785126), X1));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785131), ekv));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785131), Y1));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300793268), ekw));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785108), ekx));
 		foreach (ChartSeries child in eky)

@@ -21,7 +21,7 @@ public sealed class NodeHelper
         series.LineWidth = 1.0;
         series.LineStyle = 0;
         series.X1 = 0.0;
-        series.ekv = 0.0;
+        series.Y1 = 0.0;
         series.ekw = 1.0;
         series.ekx = 1.0;
         return series;
