@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml;
 
 // One element of a vector drawing (a clock skin, a window background): a shape or a text placed in a rectangle
-// given relative to the drawing area (X1,Y1 = X1,Y1; ekw,ekx = X2,Y2), with a fill and an outline, and child elements.
+// given relative to the drawing area (X1,Y1 = X1,Y1; X2,ekx = X2,Y2), with a fill and an outline, and child elements.
 public sealed class ChartSeries
 {
 	public string Name = string.Empty;	// name
@@ -22,7 +22,7 @@ public sealed class ChartSeries
 	public Color LineColor = Color.Empty;	// line colour
 	public double X1;
 	public double Y1;
-	public double ekw = 1.0;
+	public double X2 = 1.0;
 	public double ekx = 1.0;
 	public ElementList eky = new ElementList();
 	public string Definition = string.Empty;	// gradient "alpha|RGB(r,g,b)|Loc(x,y)|Loc(x,y)"
@@ -32,13 +32,13 @@ public sealed class ChartSeries
 	public ElementList Children { get { return eky; } }
 	public double StartX { get { return X1; } set { X1 = value; } }
 	public double StartY { get { return Y1; } set { Y1 = value; } }
-	public double EndX { get { return ekw; } set { ekw = value; } }
+	public double EndX { get { return X2; } set { X2 = value; } }
 	public double EndY { get { return ekx; } set { ekx = value; } }
 
 	public void Draw(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
 	{
 		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + X1 * bounds.Width, bounds.Y + Y1 * bounds.Height,
-			bounds.X + ekw * bounds.Width, bounds.Y + ekx * bounds.Height);
+			bounds.X + X2 * bounds.Width, bounds.Y + ekx * bounds.Height);
 		GraphicsPath path = CreatePath(r);
 		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(FillEndColor));
 		Pen pen = DrawingHelpers.CreateStrokePen(LineStyle, style.Apply(LineColor), LineWidth * scale);
@@ -127,7 +127,7 @@ public sealed class ChartSeries
 		Font = XmlHelper.GetNodeText(node, StringTable.Get(-300784679), "Arial");
 		X1 = XmlHelper.GetDouble(node, StringTable.Get(-300785126), 0.0);
 		Y1 = XmlHelper.GetDouble(node, StringTable.Get(-300785131), 0.0);
-		ekw = XmlHelper.GetDouble(node, StringTable.Get(-300793268), 1.0);
+		X2 = XmlHelper.GetDouble(node, StringTable.Get(-300793268), 1.0);
 		ekx = XmlHelper.GetDouble(node, StringTable.Get(-300785108), 1.0);
 		eky.Clear();
 		foreach (XmlNode childNode in XmlHelper.SelectNodes(node, StringTable.Get(-300756076)))
@@ -161,7 +161,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapElement(StringTable.Get(-300784679), Font));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785126), X1));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785131), Y1));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300793268), ekw));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300793268), X2));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785108), ekx));
 		foreach (ChartSeries child in eky)
 		{

@@ -22,7 +22,7 @@ public sealed class NodeHelper
         series.LineStyle = 0;
         series.X1 = 0.0;
         series.Y1 = 0.0;
-        series.ekw = 1.0;
+        series.X2 = 1.0;
         series.ekx = 1.0;
         return series;
     }
