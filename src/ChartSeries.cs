@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml;
 
 // One element of a vector drawing (a clock skin, a window background): a shape or a text placed in a rectangle
-// given relative to the drawing area (X1,Y1 = X1,Y1; X2,ekx = X2,Y2), with a fill and an outline, and child elements.
+// given relative to the drawing area (X1,Y1 = X1,Y1; X2,Y2 = X2,Y2), with a fill and an outline, and child elements.
 public sealed class ChartSeries
 {
 	public string Name = string.Empty;	// name
@@ -23,7 +23,7 @@ public sealed class ChartSeries
 	public double X1;
 	public double Y1;
 	public double X2 = 1.0;
-	public double ekx = 1.0;
+	public double Y2 = 1.0;
 	public ElementList eky = new ElementList();
 	public string Definition = string.Empty;	// gradient "alpha|RGB(r,g,b)|Loc(x,y)|Loc(x,y)"
 	public int Index;
@@ -33,12 +33,12 @@ public sealed class ChartSeries
 	public double StartX { get { return X1; } set { X1 = value; } }
 	public double StartY { get { return Y1; } set { Y1 = value; } }
 	public double EndX { get { return X2; } set { X2 = value; } }
-	public double EndY { get { return ekx; } set { ekx = value; } }
+	public double EndY { get { return Y2; } set { Y2 = value; } }
 
 	public void Draw(Graphics g, RectangleF bounds, float scale, PaintBrushStyle style, bool withChildren)
 	{
 		RectangleF r = DrawingHelpers.RectangleFromCorners(bounds.X + X1 * bounds.Width, bounds.Y + Y1 * bounds.Height,
-			bounds.X + X2 * bounds.Width, bounds.Y + ekx * bounds.Height);
+			bounds.X + X2 * bounds.Width, bounds.Y + Y2 * bounds.Height);
 		GraphicsPath path = CreatePath(r);
 		Brush brush = DrawingHelpers.CreateFillBrush(r, FillMode, style.Apply(FillColor), style.Apply(FillEndColor));
 		Pen pen = DrawingHelpers.CreateStrokePen(LineStyle, style.Apply(LineColor), LineWidth * scale);
@@ -128,7 +128,7 @@ public sealed class ChartSeries
 		X1 = XmlHelper.GetDouble(node, StringTable.Get(-300785126), 0.0);
 		Y1 = XmlHelper.GetDouble(node, StringTable.Get(-300785131), 0.0);
 		X2 = XmlHelper.GetDouble(node, StringTable.Get(-300793268), 1.0);
-		ekx = XmlHelper.GetDouble(node, StringTable.Get(-300785108), 1.0);
+		Y2 = XmlHelper.GetDouble(node, StringTable.Get(-300785108), 1.0);
 		eky.Clear();
 		foreach (XmlNode childNode in XmlHelper.SelectNodes(node, StringTable.Get(-300756076)))
 		{
@@ -162,7 +162,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785126), X1));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785131), Y1));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300793268), X2));
-		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785108), ekx));
+		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785108), Y2));
 		foreach (ChartSeries child in eky)
 		{
 			child.WriteTo(builder);

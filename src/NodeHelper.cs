@@ -23,7 +23,7 @@ public sealed class NodeHelper
         series.X1 = 0.0;
         series.Y1 = 0.0;
         series.X2 = 1.0;
-        series.ekx = 1.0;
+        series.Y2 = 1.0;
         return series;
     }
 
