@@ -24,12 +24,12 @@ public sealed class ChartSeries
 	public double Y1;
 	public double X2 = 1.0;
 	public double Y2 = 1.0;
-	public ElementList eky = new ElementList();
+	public ElementList Elements = new ElementList();
 	public string Definition = string.Empty;	// gradient "alpha|RGB(r,g,b)|Loc(x,y)|Loc(x,y)"
 	public int Index;
 	public string Font = "Arial";
 
-	public ElementList Children { get { return eky; } }
+	public ElementList Children { get { return Elements; } }
 	public double StartX { get { return X1; } set { X1 = value; } }
 	public double StartY { get { return Y1; } set { Y1 = value; } }
 	public double EndX { get { return X2; } set { X2 = value; } }
@@ -64,7 +64,7 @@ public sealed class ChartSeries
 		}
 		if (withChildren)
 		{
-			foreach (ChartSeries child in eky)
+			foreach (ChartSeries child in Elements)
 			{
 				if (child.Visible)
 				{
@@ -129,13 +129,13 @@ public sealed class ChartSeries
 		Y1 = XmlHelper.GetDouble(node, StringTable.Get(-300785131), 0.0);
 		X2 = XmlHelper.GetDouble(node, StringTable.Get(-300793268), 1.0);
 		Y2 = XmlHelper.GetDouble(node, StringTable.Get(-300785108), 1.0);
-		eky.Clear();
+		Elements.Clear();
 		foreach (XmlNode childNode in XmlHelper.SelectNodes(node, StringTable.Get(-300756076)))
 		{
 			ChartSeries child = new ChartSeries();
 			if (child.LoadFromXml(childNode))
 			{
-				eky.Add(child);
+				Elements.Add(child);
 			}
 		}
 		return true;
@@ -163,7 +163,7 @@ public sealed class ChartSeries
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785131), Y1));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300793268), X2));
 		builder.AppendLine(XmlHelper.WrapDouble(StringTable.Get(-300785108), Y2));
-		foreach (ChartSeries child in eky)
+		foreach (ChartSeries child in Elements)
 		{
 			child.WriteTo(builder);
 		}

@@ -15,7 +15,7 @@ public sealed class ClockFace : IClockDocument
 			ChartSeries shape = new ChartSeries();
 			if (shape.LoadFromXml(child))
 			{
-				dial.eky.Add(shape);
+				dial.Elements.Add(shape);
 			}
 		}
 	}

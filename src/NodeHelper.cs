@@ -30,7 +30,7 @@ public sealed class NodeHelper
     public static ChartSeries FindParent(ChartSeries root, ChartSeries child)
     {
         ChartSeries result;
-        foreach (ChartSeries current in root.eky)
+        foreach (ChartSeries current in root.Elements)
         {
             if (child == current)
             {
@@ -54,7 +54,7 @@ public sealed class NodeHelper
         {
             return node;
         }
-        foreach (ChartSeries current in node.eky)
+        foreach (ChartSeries current in node.Elements)
         {
             ChartSeries found = NodeHelper.FindByName(current, name);
             if (found != null)
@@ -71,7 +71,7 @@ public sealed class NodeHelper
         {
             list.Add(node);
         }
-        foreach (ChartSeries current in node.eky)
+        foreach (ChartSeries current in node.Elements)
         {
             NodeHelper.CollectByName(current, name, list);
         }
@@ -84,7 +84,7 @@ public sealed class NodeHelper
             return;
         }
         list.Add(node);
-        foreach (ChartSeries current in node.eky)
+        foreach (ChartSeries current in node.Elements)
         {
             NodeHelper.CollectVisible(current, list);
         }
@@ -96,7 +96,7 @@ public sealed class NodeHelper
         {
             list.Add(node);
         }
-        foreach (ChartSeries current in node.eky)
+        foreach (ChartSeries current in node.Elements)
         {
             NodeHelper.CollectMatching(current, list);
         }
