@@ -93,7 +93,7 @@ public class BackdropForm : LayeredForm
             Graphics graphics = buffer.GetGraphics();
             graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
             graphics.DrawString(StringTable.Get(-300777300), Control.DefaultFont, Brushes.Transparent, new Point(0, 0));
-            DrawContent(graphics, new RectangleF(0.0F, 0.0F, (float)this.Size.Width, (float)this.Size.Height));
+            DrawContent(graphics, new RectangleF(0.0F, 0.0F, this.Size.Width, this.Size.Height));
             ApplyBuffer(buffer);
         }
         catch
