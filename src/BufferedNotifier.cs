@@ -16,7 +16,7 @@ public class BufferedNotifier : ContainerUserControl
         this.buffer.AddElapsedHandler(new EventHandler(this.DispatchEvents));
     }
 
-    public BufferedNotifier() : this((AppContext2)null)
+    public BufferedNotifier() : this(null)
     {
     }
 
