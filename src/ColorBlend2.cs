@@ -11,7 +11,7 @@ public sealed class ColorBlend2
 
     public static Color BlendColors(Color from, Color to, float amount)
     {
-        float fromA = (float)from.A;
+        float fromA = from.A;
         float fromR = (float)from.R;
         float fromG = (float)from.G;
         float fromB = (float)from.B;
