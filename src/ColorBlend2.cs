@@ -12,7 +12,7 @@ public sealed class ColorBlend2
     public static Color BlendColors(Color from, Color to, float amount)
     {
         float fromA = from.A;
-        float fromR = (float)from.R;
+        float fromR = from.R;
         float fromG = (float)from.G;
         float fromB = (float)from.B;
         float toA = (float)to.A;
