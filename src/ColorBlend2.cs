@@ -13,7 +13,7 @@ public sealed class ColorBlend2
     {
         float fromA = from.A;
         float fromR = from.R;
-        float fromG = (float)from.G;
+        float fromG = from.G;
         float fromB = (float)from.B;
         float toA = (float)to.A;
         float toR = (float)to.R;
