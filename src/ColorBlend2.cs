@@ -14,7 +14,7 @@ public sealed class ColorBlend2
         float fromA = from.A;
         float fromR = from.R;
         float fromG = from.G;
-        float fromB = (float)from.B;
+        float fromB = from.B;
         float toA = (float)to.A;
         float toR = (float)to.R;
         float toG = (float)to.G;
