@@ -15,7 +15,7 @@ public sealed class ColorBlend2
         float fromR = from.R;
         float fromG = from.G;
         float fromB = from.B;
-        float toA = (float)to.A;
+        float toA = to.A;
         float toR = (float)to.R;
         float toG = (float)to.G;
         float toB = (float)to.B;
