@@ -16,7 +16,7 @@ public sealed class ColorBlend2
         float fromG = from.G;
         float fromB = from.B;
         float toA = to.A;
-        float toR = (float)to.R;
+        float toR = to.R;
         float toG = (float)to.G;
         float toB = (float)to.B;
         byte alpha = (byte)ColorBlend2.Lerp(fromA, toA, amount);
