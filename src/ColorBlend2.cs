@@ -17,7 +17,7 @@ public sealed class ColorBlend2
         float fromB = from.B;
         float toA = to.A;
         float toR = to.R;
-        float toG = (float)to.G;
+        float toG = to.G;
         float toB = (float)to.B;
         byte alpha = (byte)ColorBlend2.Lerp(fromA, toA, amount);
         byte red = (byte)ColorBlend2.Lerp(fromR, toR, amount);
