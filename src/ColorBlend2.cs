@@ -18,7 +18,7 @@ public sealed class ColorBlend2
         float toA = to.A;
         float toR = to.R;
         float toG = to.G;
-        float toB = (float)to.B;
+        float toB = to.B;
         byte alpha = (byte)ColorBlend2.Lerp(fromA, toA, amount);
         byte red = (byte)ColorBlend2.Lerp(fromR, toR, amount);
         byte green = (byte)ColorBlend2.Lerp(fromG, toG, amount);
