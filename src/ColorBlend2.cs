@@ -23,7 +23,7 @@ public sealed class ColorBlend2
         byte red = (byte)ColorBlend2.Lerp(fromR, toR, amount);
         byte green = (byte)ColorBlend2.Lerp(fromG, toG, amount);
         byte blue = (byte)ColorBlend2.Lerp(fromB, toB, amount);
-        return Color.FromArgb((int)alpha, (int)red, (int)green, (int)blue);
+        return Color.FromArgb(alpha, red, green, blue);
     }
 
     public static Color Lighten(Color color, int steps)
