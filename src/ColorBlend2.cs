@@ -33,7 +33,7 @@ public sealed class ColorBlend2
             return color;
         }
         int red = (color.R + 255) / 2;
-        int green = ((int)color.G + 255) / 2;
+        int green = (color.G + 255) / 2;
         int blue = ((int)color.B + 255) / 2;
         return ColorBlend2.Lighten(Color.FromArgb((int)color.A, red, green, blue), steps - 1);
     }
