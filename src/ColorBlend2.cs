@@ -34,7 +34,7 @@ public sealed class ColorBlend2
         }
         int red = (color.R + 255) / 2;
         int green = (color.G + 255) / 2;
-        int blue = ((int)color.B + 255) / 2;
+        int blue = (color.B + 255) / 2;
         return ColorBlend2.Lighten(Color.FromArgb((int)color.A, red, green, blue), steps - 1);
     }
 
