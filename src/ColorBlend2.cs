@@ -35,7 +35,7 @@ public sealed class ColorBlend2
         int red = (color.R + 255) / 2;
         int green = (color.G + 255) / 2;
         int blue = (color.B + 255) / 2;
-        return ColorBlend2.Lighten(Color.FromArgb((int)color.A, red, green, blue), steps - 1);
+        return ColorBlend2.Lighten(Color.FromArgb(color.A, red, green, blue), steps - 1);
     }
 
     public static Color Darken(Color color, int steps)
