@@ -45,7 +45,7 @@ public sealed class ColorBlend2
             return color;
         }
         int red = color.R / 2;
-        int green = (int)(color.G / 2);
+        int green = color.G / 2;
         int blue = (int)(color.B / 2);
         return ColorBlend2.Darken(Color.FromArgb((int)color.A, red, green, blue), steps - 1);
     }
