@@ -46,7 +46,7 @@ public sealed class ColorBlend2
         }
         int red = color.R / 2;
         int green = color.G / 2;
-        int blue = (int)(color.B / 2);
+        int blue = color.B / 2;
         return ColorBlend2.Darken(Color.FromArgb((int)color.A, red, green, blue), steps - 1);
     }
 }
