@@ -47,6 +47,6 @@ public sealed class ColorBlend2
         int red = color.R / 2;
         int green = color.G / 2;
         int blue = color.B / 2;
-        return ColorBlend2.Darken(Color.FromArgb((int)color.A, red, green, blue), steps - 1);
+        return ColorBlend2.Darken(Color.FromArgb(color.A, red, green, blue), steps - 1);
     }
 }
