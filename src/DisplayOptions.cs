@@ -119,7 +119,7 @@ public class DisplayOptions : SerializableSection
     {
         this.SetFontName(font.Name);
         this.SetFontStyle((int)font.Style);
-        this.SetFontSize((double)font.SizeInPoints);
+        this.SetFontSize(font.SizeInPoints);
     }
 
     public string GetFontName()
