@@ -221,7 +221,7 @@ public class DisplayOptions : SerializableSection
         this.config.Draw(graphics, bounds, 1f, null);
     }
 
-    // The title style page's names for the same values (width ≡ weight, pattern ≡ style, fill mode ≡ angle,
+    // The title style page's name for the line colour.
     // spacing ≡ opacity, text colour ≡ highlight colour, accent colour ≡ line colour).
     public Color AccentColor { get { return lineColor; } set { lineColor = value; } }
 }
