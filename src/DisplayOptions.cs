@@ -222,6 +222,5 @@ public class DisplayOptions : SerializableSection
     }
 
     // The title style page's name for the line colour.
-    // spacing ≡ opacity, text colour ≡ highlight colour, accent colour ≡ line colour).
     public Color AccentColor { get { return lineColor; } set { lineColor = value; } }
 }
