@@ -69,7 +69,7 @@ public sealed class FileScaleDialog : BaseForm
         this.numZoom.TextAlign = HorizontalAlignment.Right;
         NumericUpDown zoom = this.numZoom;
         int[] bits = new int[] { 100, 0, 0, 0 };
-        zoom.Value = new decimal(bits);
+        this.numZoom.Value = new decimal(new int[] { 100, 0, 0, 0 });
         this.labelZoom.Anchor = AnchorStyles.Left;
         this.labelZoom.AutoSize = true;
         this.labelZoom.Location = new System.Drawing.Point(0, 0x20);
