@@ -68,7 +68,6 @@ public sealed class FileScaleDialog : BaseForm
         this.numZoom.TabIndex = 4;
         this.numZoom.TextAlign = HorizontalAlignment.Right;
         NumericUpDown zoom = this.numZoom;
-        int[] bits = new int[] { 100, 0, 0, 0 };
         this.numZoom.Value = new decimal(new int[] { 100, 0, 0, 0 });
         this.labelZoom.Anchor = AnchorStyles.Left;
         this.labelZoom.AutoSize = true;
