@@ -67,7 +67,6 @@ public sealed class FileScaleDialog : BaseForm
         this.numZoom.Size = new System.Drawing.Size(60, 20);
         this.numZoom.TabIndex = 4;
         this.numZoom.TextAlign = HorizontalAlignment.Right;
-        NumericUpDown zoom = this.numZoom;
         this.numZoom.Value = new decimal(new int[] { 100, 0, 0, 0 });
         this.labelZoom.Anchor = AnchorStyles.Left;
         this.labelZoom.AutoSize = true;
