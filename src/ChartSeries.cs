@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml;
 
 // One element of a vector drawing (a clock skin, a window background): a shape or a text placed in a rectangle
-// given relative to the drawing area (X1,Y1 = X1,Y1; X2,Y2 = X2,Y2), with a fill and an outline, and child elements.
+// given relative to the drawing area (X1,Y1 and X2,Y2), with a fill and an outline, and child elements.
 public sealed class ChartSeries
 {
 	public string Name = string.Empty;	// name
