@@ -28,8 +28,7 @@ public class ColorButton : PressableControl
 
 	public void AddChangedHandler(EventHandler handler) { changed += handler; }
 
-	// The names the desktop theme pages use: ColorA ≡ SetColor, ColorAChanged ≡ AddChangedHandler (changed), Clicked ≡ AddClickHandler (clicked),
-	// SetBorderStyle ≡ SetBorderStyle.
+	// The property and event names the desktop theme pages use.
 	public Color ColorA { get { return GetColor(); } set { SetColor(value); } }
 
 	public event EventHandler ColorAChanged { add { changed += value; } remove { changed -= value; } }
