@@ -41,7 +41,7 @@ public sealed class AppSettings : XmlConfigLoader
 		// The tile captions' font colours, as Labels.Font.GetPrimaryColor()/GetSecondaryColor().
 		public DisplaySettings Labels { get { return this; } }
 		public DisplaySettings Font { get { return this; } }
-		public Color GetPrimaryColor() { return Theme.dpt.lineColor; }
+		public Color GetPrimaryColor() { return Theme.HoverStyle.lineColor; }
 		public Color GetSecondaryColor() { return Theme.dpu.lineColor; }
 
 		// Where a tile draws its icon and its caption, the icon size and the caption's format.

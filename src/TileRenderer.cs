@@ -101,7 +101,7 @@ public sealed partial class TileRenderer
 			bool highlighted = highlightIndex == i;
 			if (!highlighted && this.slots[i].BaseCanvas == null)
 			{
-				this.slots[i].BaseCanvas = this.CreateTile(ss, ss.Tiles.GetItem(i), size.Width, size.Height, ss.Display.Theme.dpt, rcIcon, iconValue, icoSrv, rcText, format);
+				this.slots[i].BaseCanvas = this.CreateTile(ss, ss.Tiles.GetItem(i), size.Width, size.Height, ss.Display.Theme.HoverStyle, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			if (highlighted && this.slots[i].OverlayCanvas == null)
 			{
@@ -158,7 +158,7 @@ public sealed partial class TileRenderer
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
 		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
-		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.dpt.GetSettings());
+		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.HoverStyle.GetSettings());
 		bitmap.Release();
 		return bitmap;
 	}
