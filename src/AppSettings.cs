@@ -42,7 +42,7 @@ public sealed class AppSettings : XmlConfigLoader
 		public DisplaySettings Labels { get { return this; } }
 		public DisplaySettings Font { get { return this; } }
 		public Color GetPrimaryColor() { return Theme.HoverStyle.lineColor; }
-		public Color GetSecondaryColor() { return Theme.dpu.lineColor; }
+		public Color GetSecondaryColor() { return Theme.PressedStyle.lineColor; }
 
 		// Where a tile draws its icon and its caption, the icon size and the caption's format.
 		public void GetTileLayout(ref RectangleF rcIcon, ref RectangleF rcText, ref int iconSize, ref StringFormat format)

@@ -28,7 +28,6 @@ public class ButtonTheme : NamedSection
 	public DefaultPanel NormalStyle { get { return Primary.ahg; } }
 	public DefaultPanel HoverStyle { get { return Secondary.ahg; } }
 	public DefaultPanel PressedStyle { get { return Secondary.ahh; } }
-	public DefaultPanel dpu { get { return Secondary.ahh; } }
 
 	public override string TypeKey()
 	{

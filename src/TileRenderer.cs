@@ -105,7 +105,7 @@ public sealed partial class TileRenderer
 			}
 			if (highlighted && this.slots[i].OverlayCanvas == null)
 			{
-				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Tiles.GetItem(i), size.Width, size.Height, ss.Display.Theme.dpu, rcIcon, iconValue, icoSrv, rcText, format);
+				this.slots[i].OverlayCanvas = this.CreateTile(ss, ss.Tiles.GetItem(i), size.Width, size.Height, ss.Display.Theme.PressedStyle, rcIcon, iconValue, icoSrv, rcText, format);
 			}
 			OffscreenBitmap tile = highlighted ? this.slots[i].OverlayCanvas : this.slots[i].BaseCanvas;
 			if (tile != null && this.plain != null)
@@ -168,7 +168,7 @@ public sealed partial class TileRenderer
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
 		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
-		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.dpu.GetSettings());
+		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.PressedStyle.GetSettings());
 		bitmap.Release();
 		return bitmap;
 	}

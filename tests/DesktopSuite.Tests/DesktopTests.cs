@@ -182,7 +182,7 @@ public class DesktopTests
 	{
 		string dir = NewFolder();
 		Workspace2 ws = Start(dir, "/bin/true", "/bin/sh");
-		ws.Tabs[0].Display.Theme.HoverStyle.lineColor = ws.Tabs[0].Display.Theme.dpu.lineColor = Color.Red;
+		ws.Tabs[0].Display.Theme.HoverStyle.lineColor = ws.Tabs[0].Display.Theme.PressedStyle.lineColor = Color.Red;
 		ws.View.eyv[0].RefreshSelection();
 		Pump();
 		PreviewOverlayForm bubble = ws.View.eyv[0];
