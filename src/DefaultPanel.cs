@@ -21,7 +21,6 @@ public sealed class DefaultPanel : DisplayOptions
 	public Color BorderColor { get { return GetHighlightColor(); } set { SetHighlightColor(value); } }
 	public Font Font { get { return CreateFont(); } set { if (value != null) ApplyFont(value); } }
 	public Color ForeColor { get { return lineColor; } set { lineColor = value; } }
-	public Color eca { get { return lineColor; } set { lineColor = value; } }
 
 	public double gpk() { return CornerRadius; }
 	public int gpo() { return CornerStyle; }

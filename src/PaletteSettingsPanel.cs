@@ -1229,7 +1229,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.gpq();
 		this.loggedInImageColor.SetColor(theme.Secondary.ahg.gpr());
 		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
-		this.loggedInPreviewColor.SetColor(theme.Secondary.ahg.eca);
+		this.loggedInPreviewColor.SetColor(theme.Secondary.ahg.ForeColor);
 		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpk();
 		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.gpo(), 1);
 		this.loggedOutOutlineColor1.SetColor(theme.Secondary.ahh.gpl());
@@ -1238,7 +1238,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpq();
 		this.loggedOutImageColor.SetColor(theme.Secondary.ahh.gpr());
 		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.gpm());
-		this.loggedOutPreviewColor.SetColor(theme.Secondary.ahh.eca);
+		this.loggedOutPreviewColor.SetColor(theme.Secondary.ahh.ForeColor);
 		this.associationOutlineColor1.SetColor(theme.Highlight.gpl());
 		this.associationOutlineColor2.SetColor(theme.Highlight.gpp());
 		this.associationImageColor.SetColor(theme.Highlight.gpr());
@@ -1384,7 +1384,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.ahg.ecf((double)this.loggedInHorizontalUpDown.Value);
 		theme.Secondary.ahg.ecg(this.loggedInImageColor.GetColor());
 		theme.Secondary.ahg.ece(this.loggedInFontButton.GetSelectedFont());
-		theme.Secondary.ahg.eca = this.loggedInPreviewColor.GetColor();
+		theme.Secondary.ahg.ForeColor = this.loggedInPreviewColor.GetColor();
 		theme.Secondary.ahh.ece((double)this.loggedOutWidthUpDown.Value);
 		theme.Secondary.ahh.ecf(this.loggedOutMarginComboBox.GetSelectedNumber(1));
 		theme.Secondary.ahh.ece(this.loggedOutOutlineColor1.GetColor());
@@ -1393,7 +1393,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.ahh.ecf((double)this.loggedOutHorizontalUpDown.Value);
 		theme.Secondary.ahh.ecg(this.loggedOutImageColor.GetColor());
 		theme.Secondary.ahh.ece(this.loggedOutFontButton.GetSelectedFont());
-		theme.Secondary.ahh.eca = this.loggedOutPreviewColor.GetColor();
+		theme.Secondary.ahh.ForeColor = this.loggedOutPreviewColor.GetColor();
 		theme.Highlight.ece(this.associationOutlineColor1.GetColor());
 		theme.Highlight.ecf(this.associationOutlineColor2.GetColor());
 		theme.Highlight.ecg(this.associationImageColor.GetColor());
