@@ -1214,14 +1214,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.isSuspended = true;
 		ButtonTheme theme = this.GetHost().evaluator.Block.Layout;
 		this.LoadSettingsFolders(theme.Caption);
-		this.sessionWidthUpDown.Value = (decimal)(int)theme.Primary.ahg.gpk();
+		this.sessionWidthUpDown.Value = (decimal)(int)theme.Primary.ahg.GetWeight();
 		this.sessionMarginComboBox.SelectByNumber(theme.Primary.ahg.gpo(), 1);
 		this.sessionOutlineColor1.SetColor(theme.Primary.ahg.gpl());
 		this.sessionOutlineColor2.SetColor(theme.Primary.ahg.gpp());
 		this.sessionBackgroundComboBox.SelectByNumber(theme.Primary.ahg.ecg(), 1);
 		this.sessionHorizontalUpDown.Value = (decimal)(int)theme.Primary.ahg.gpq();
 		this.sessionImageColor.SetColor(theme.Primary.ahg.gpr());
-		this.loggedInWidthUpDown.Value = (decimal)(int)theme.Secondary.ahg.gpk();
+		this.loggedInWidthUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetWeight();
 		this.loggedInMarginComboBox.SelectByNumber(theme.Secondary.ahg.gpo(), 1);
 		this.loggedInOutlineColor1.SetColor(theme.Secondary.ahg.gpl());
 		this.loggedInOutlineColor2.SetColor(theme.Secondary.ahg.gpp());
@@ -1230,7 +1230,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInImageColor.SetColor(theme.Secondary.ahg.gpr());
 		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
 		this.loggedInPreviewColor.SetColor(theme.Secondary.ahg.ForeColor);
-		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpk();
+		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.GetWeight();
 		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.gpo(), 1);
 		this.loggedOutOutlineColor1.SetColor(theme.Secondary.ahh.gpl());
 		this.loggedOutOutlineColor2.SetColor(theme.Secondary.ahh.gpp());
