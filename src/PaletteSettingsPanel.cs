@@ -1215,14 +1215,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		ButtonTheme theme = this.GetHost().evaluator.Block.Layout;
 		this.LoadSettingsFolders(theme.Caption);
 		this.sessionWidthUpDown.Value = (decimal)(int)theme.Primary.ahg.GetWeight();
-		this.sessionMarginComboBox.SelectByNumber(theme.Primary.ahg.gpo(), 1);
+		this.sessionMarginComboBox.SelectByNumber(theme.Primary.ahg.GetStyle(), 1);
 		this.sessionOutlineColor1.SetColor(theme.Primary.ahg.gpl());
 		this.sessionOutlineColor2.SetColor(theme.Primary.ahg.gpp());
 		this.sessionBackgroundComboBox.SelectByNumber(theme.Primary.ahg.ecg(), 1);
 		this.sessionHorizontalUpDown.Value = (decimal)(int)theme.Primary.ahg.gpq();
 		this.sessionImageColor.SetColor(theme.Primary.ahg.gpr());
 		this.loggedInWidthUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetWeight();
-		this.loggedInMarginComboBox.SelectByNumber(theme.Secondary.ahg.gpo(), 1);
+		this.loggedInMarginComboBox.SelectByNumber(theme.Secondary.ahg.GetStyle(), 1);
 		this.loggedInOutlineColor1.SetColor(theme.Secondary.ahg.gpl());
 		this.loggedInOutlineColor2.SetColor(theme.Secondary.ahg.gpp());
 		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.ecg(), 1);
@@ -1231,7 +1231,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
 		this.loggedInPreviewColor.SetColor(theme.Secondary.ahg.ForeColor);
 		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.GetWeight();
-		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.gpo(), 1);
+		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.GetStyle(), 1);
 		this.loggedOutOutlineColor1.SetColor(theme.Secondary.ahh.gpl());
 		this.loggedOutOutlineColor2.SetColor(theme.Secondary.ahh.gpp());
 		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.ecg(), 1);
