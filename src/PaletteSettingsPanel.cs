@@ -1217,14 +1217,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionWidthUpDown.Value = (decimal)(int)theme.Primary.ahg.GetWeight();
 		this.sessionMarginComboBox.SelectByNumber(theme.Primary.ahg.GetStyle(), 1);
 		this.sessionOutlineColor1.SetColor(theme.Primary.ahg.GetBackColor());
-		this.sessionOutlineColor2.SetColor(theme.Primary.ahg.gpp());
+		this.sessionOutlineColor2.SetColor(theme.Primary.ahg.GetForeColor());
 		this.sessionBackgroundComboBox.SelectByNumber(theme.Primary.ahg.ecg(), 1);
 		this.sessionHorizontalUpDown.Value = (decimal)(int)theme.Primary.ahg.gpq();
 		this.sessionImageColor.SetColor(theme.Primary.ahg.gpr());
 		this.loggedInWidthUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetWeight();
 		this.loggedInMarginComboBox.SelectByNumber(theme.Secondary.ahg.GetStyle(), 1);
 		this.loggedInOutlineColor1.SetColor(theme.Secondary.ahg.GetBackColor());
-		this.loggedInOutlineColor2.SetColor(theme.Secondary.ahg.gpp());
+		this.loggedInOutlineColor2.SetColor(theme.Secondary.ahg.GetForeColor());
 		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.ecg(), 1);
 		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.gpq();
 		this.loggedInImageColor.SetColor(theme.Secondary.ahg.gpr());
@@ -1233,14 +1233,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.GetWeight();
 		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.GetStyle(), 1);
 		this.loggedOutOutlineColor1.SetColor(theme.Secondary.ahh.GetBackColor());
-		this.loggedOutOutlineColor2.SetColor(theme.Secondary.ahh.gpp());
+		this.loggedOutOutlineColor2.SetColor(theme.Secondary.ahh.GetForeColor());
 		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.ecg(), 1);
 		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpq();
 		this.loggedOutImageColor.SetColor(theme.Secondary.ahh.gpr());
 		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.gpm());
 		this.loggedOutPreviewColor.SetColor(theme.Secondary.ahh.ForeColor);
 		this.associationOutlineColor1.SetColor(theme.Highlight.GetBackColor());
-		this.associationOutlineColor2.SetColor(theme.Highlight.gpp());
+		this.associationOutlineColor2.SetColor(theme.Highlight.GetForeColor());
 		this.associationImageColor.SetColor(theme.Highlight.gpr());
 		this.isSuspended = false;
 	}
