@@ -1218,14 +1218,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionMarginComboBox.SelectByNumber(theme.Primary.ahg.GetStyle(), 1);
 		this.sessionOutlineColor1.SetColor(theme.Primary.ahg.GetBackColor());
 		this.sessionOutlineColor2.SetColor(theme.Primary.ahg.GetForeColor());
-		this.sessionBackgroundComboBox.SelectByNumber(theme.Primary.ahg.ecg(), 1);
+		this.sessionBackgroundComboBox.SelectByNumber(theme.Primary.ahg.GetAngle(), 1);
 		this.sessionHorizontalUpDown.Value = (decimal)(int)theme.Primary.ahg.gpq();
 		this.sessionImageColor.SetColor(theme.Primary.ahg.gpr());
 		this.loggedInWidthUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetWeight();
 		this.loggedInMarginComboBox.SelectByNumber(theme.Secondary.ahg.GetStyle(), 1);
 		this.loggedInOutlineColor1.SetColor(theme.Secondary.ahg.GetBackColor());
 		this.loggedInOutlineColor2.SetColor(theme.Secondary.ahg.GetForeColor());
-		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.ecg(), 1);
+		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.GetAngle(), 1);
 		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.gpq();
 		this.loggedInImageColor.SetColor(theme.Secondary.ahg.gpr());
 		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
@@ -1234,7 +1234,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.GetStyle(), 1);
 		this.loggedOutOutlineColor1.SetColor(theme.Secondary.ahh.GetBackColor());
 		this.loggedOutOutlineColor2.SetColor(theme.Secondary.ahh.GetForeColor());
-		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.ecg(), 1);
+		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.GetAngle(), 1);
 		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpq();
 		this.loggedOutImageColor.SetColor(theme.Secondary.ahh.gpr());
 		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.gpm());
