@@ -1219,14 +1219,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionOutlineColor1.SetColor(theme.Primary.ahg.GetBackColor());
 		this.sessionOutlineColor2.SetColor(theme.Primary.ahg.GetForeColor());
 		this.sessionBackgroundComboBox.SelectByNumber(theme.Primary.ahg.GetAngle(), 1);
-		this.sessionHorizontalUpDown.Value = (decimal)(int)theme.Primary.ahg.gpq();
+		this.sessionHorizontalUpDown.Value = (decimal)(int)theme.Primary.ahg.GetOpacity();
 		this.sessionImageColor.SetColor(theme.Primary.ahg.gpr());
 		this.loggedInWidthUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetWeight();
 		this.loggedInMarginComboBox.SelectByNumber(theme.Secondary.ahg.GetStyle(), 1);
 		this.loggedInOutlineColor1.SetColor(theme.Secondary.ahg.GetBackColor());
 		this.loggedInOutlineColor2.SetColor(theme.Secondary.ahg.GetForeColor());
 		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.GetAngle(), 1);
-		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.gpq();
+		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetOpacity();
 		this.loggedInImageColor.SetColor(theme.Secondary.ahg.gpr());
 		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
 		this.loggedInPreviewColor.SetColor(theme.Secondary.ahg.ForeColor);
@@ -1235,7 +1235,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutOutlineColor1.SetColor(theme.Secondary.ahh.GetBackColor());
 		this.loggedOutOutlineColor2.SetColor(theme.Secondary.ahh.GetForeColor());
 		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.GetAngle(), 1);
-		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.gpq();
+		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.GetOpacity();
 		this.loggedOutImageColor.SetColor(theme.Secondary.ahh.gpr());
 		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.gpm());
 		this.loggedOutPreviewColor.SetColor(theme.Secondary.ahh.ForeColor);
