@@ -1220,14 +1220,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.sessionOutlineColor2.SetColor(theme.Primary.ahg.GetForeColor());
 		this.sessionBackgroundComboBox.SelectByNumber(theme.Primary.ahg.GetAngle(), 1);
 		this.sessionHorizontalUpDown.Value = (decimal)(int)theme.Primary.ahg.GetOpacity();
-		this.sessionImageColor.SetColor(theme.Primary.ahg.gpr());
+		this.sessionImageColor.SetColor(theme.Primary.ahg.GetHighlightColor());
 		this.loggedInWidthUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetWeight();
 		this.loggedInMarginComboBox.SelectByNumber(theme.Secondary.ahg.GetStyle(), 1);
 		this.loggedInOutlineColor1.SetColor(theme.Secondary.ahg.GetBackColor());
 		this.loggedInOutlineColor2.SetColor(theme.Secondary.ahg.GetForeColor());
 		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.GetAngle(), 1);
 		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetOpacity();
-		this.loggedInImageColor.SetColor(theme.Secondary.ahg.gpr());
+		this.loggedInImageColor.SetColor(theme.Secondary.ahg.GetHighlightColor());
 		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
 		this.loggedInPreviewColor.SetColor(theme.Secondary.ahg.ForeColor);
 		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.GetWeight();
@@ -1236,12 +1236,12 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutOutlineColor2.SetColor(theme.Secondary.ahh.GetForeColor());
 		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.GetAngle(), 1);
 		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.GetOpacity();
-		this.loggedOutImageColor.SetColor(theme.Secondary.ahh.gpr());
+		this.loggedOutImageColor.SetColor(theme.Secondary.ahh.GetHighlightColor());
 		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.gpm());
 		this.loggedOutPreviewColor.SetColor(theme.Secondary.ahh.ForeColor);
 		this.associationOutlineColor1.SetColor(theme.Highlight.GetBackColor());
 		this.associationOutlineColor2.SetColor(theme.Highlight.GetForeColor());
-		this.associationImageColor.SetColor(theme.Highlight.gpr());
+		this.associationImageColor.SetColor(theme.Highlight.GetHighlightColor());
 		this.isSuspended = false;
 	}
 	public void SelectDefaultProfile()
