@@ -1228,7 +1228,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedInBackgroundComboBox.SelectByNumber(theme.Secondary.ahg.GetAngle(), 1);
 		this.loggedInHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahg.GetOpacity();
 		this.loggedInImageColor.SetColor(theme.Secondary.ahg.GetHighlightColor());
-		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.gpm());
+		this.loggedInFontButton.SetSelectedFont(theme.Secondary.ahg.CreateFont());
 		this.loggedInPreviewColor.SetColor(theme.Secondary.ahg.ForeColor);
 		this.loggedOutWidthUpDown.Value = (decimal)(int)theme.Secondary.ahh.GetWeight();
 		this.loggedOutMarginComboBox.SelectByNumber(theme.Secondary.ahh.GetStyle(), 1);
@@ -1237,7 +1237,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		this.loggedOutBackgroundComboBox.SelectByNumber(theme.Secondary.ahh.GetAngle(), 1);
 		this.loggedOutHorizontalUpDown.Value = (decimal)(int)theme.Secondary.ahh.GetOpacity();
 		this.loggedOutImageColor.SetColor(theme.Secondary.ahh.GetHighlightColor());
-		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.gpm());
+		this.loggedOutFontButton.SetSelectedFont(theme.Secondary.ahh.CreateFont());
 		this.loggedOutPreviewColor.SetColor(theme.Secondary.ahh.ForeColor);
 		this.associationOutlineColor1.SetColor(theme.Highlight.GetBackColor());
 		this.associationOutlineColor2.SetColor(theme.Highlight.GetForeColor());
