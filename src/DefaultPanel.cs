@@ -22,7 +22,6 @@ public sealed class DefaultPanel : DisplayOptions
 	public Font Font { get { return CreateFont(); } set { if (value != null) ApplyFont(value); } }
 	public Color ForeColor { get { return lineColor; } set { lineColor = value; } }
 
-	public void ece(Color value) { StartColor = value; }
 	public void ece(Font value) { Font = value; }
 	public void ecf(int value) { CornerStyle = value; }
 	public void ecf(Color value) { EndColor = value; }
