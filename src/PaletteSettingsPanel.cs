@@ -1370,14 +1370,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		}
 		ButtonTheme theme = this.GetHost().evaluator.Block.Layout;
 		theme.Primary.ahg.SetWeight((double)this.sessionWidthUpDown.Value);
-		theme.Primary.ahg.ecf(this.sessionMarginComboBox.GetSelectedNumber(1));
+		theme.Primary.ahg.SetStyle(this.sessionMarginComboBox.GetSelectedNumber(1));
 		theme.Primary.ahg.SetBackColor(this.sessionOutlineColor1.GetColor());
 		theme.Primary.ahg.ecf(this.sessionOutlineColor2.GetColor());
 		theme.Primary.ahg.ecg(this.sessionBackgroundComboBox.GetSelectedNumber(0));
 		theme.Primary.ahg.ecf((double)this.sessionHorizontalUpDown.Value);
 		theme.Primary.ahg.ecg(this.sessionImageColor.GetColor());
 		theme.Secondary.ahg.SetWeight((double)this.loggedInWidthUpDown.Value);
-		theme.Secondary.ahg.ecf(this.loggedInMarginComboBox.GetSelectedNumber(1));
+		theme.Secondary.ahg.SetStyle(this.loggedInMarginComboBox.GetSelectedNumber(1));
 		theme.Secondary.ahg.SetBackColor(this.loggedInOutlineColor1.GetColor());
 		theme.Secondary.ahg.ecf(this.loggedInOutlineColor2.GetColor());
 		theme.Secondary.ahg.ecg(this.loggedInBackgroundComboBox.GetSelectedNumber(0));
@@ -1386,7 +1386,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.ahg.ece(this.loggedInFontButton.GetSelectedFont());
 		theme.Secondary.ahg.ForeColor = this.loggedInPreviewColor.GetColor();
 		theme.Secondary.ahh.SetWeight((double)this.loggedOutWidthUpDown.Value);
-		theme.Secondary.ahh.ecf(this.loggedOutMarginComboBox.GetSelectedNumber(1));
+		theme.Secondary.ahh.SetStyle(this.loggedOutMarginComboBox.GetSelectedNumber(1));
 		theme.Secondary.ahh.SetBackColor(this.loggedOutOutlineColor1.GetColor());
 		theme.Secondary.ahh.ecf(this.loggedOutOutlineColor2.GetColor());
 		theme.Secondary.ahh.ecg(this.loggedOutBackgroundComboBox.GetSelectedNumber(0));
