@@ -1373,14 +1373,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Primary.ahg.SetStyle(this.sessionMarginComboBox.GetSelectedNumber(1));
 		theme.Primary.ahg.SetBackColor(this.sessionOutlineColor1.GetColor());
 		theme.Primary.ahg.SetForeColor(this.sessionOutlineColor2.GetColor());
-		theme.Primary.ahg.ecg(this.sessionBackgroundComboBox.GetSelectedNumber(0));
+		theme.Primary.ahg.SetAngle(this.sessionBackgroundComboBox.GetSelectedNumber(0));
 		theme.Primary.ahg.SetOpacity((double)this.sessionHorizontalUpDown.Value);
 		theme.Primary.ahg.ecg(this.sessionImageColor.GetColor());
 		theme.Secondary.ahg.SetWeight((double)this.loggedInWidthUpDown.Value);
 		theme.Secondary.ahg.SetStyle(this.loggedInMarginComboBox.GetSelectedNumber(1));
 		theme.Secondary.ahg.SetBackColor(this.loggedInOutlineColor1.GetColor());
 		theme.Secondary.ahg.SetForeColor(this.loggedInOutlineColor2.GetColor());
-		theme.Secondary.ahg.ecg(this.loggedInBackgroundComboBox.GetSelectedNumber(0));
+		theme.Secondary.ahg.SetAngle(this.loggedInBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.ahg.SetOpacity((double)this.loggedInHorizontalUpDown.Value);
 		theme.Secondary.ahg.ecg(this.loggedInImageColor.GetColor());
 		theme.Secondary.ahg.ece(this.loggedInFontButton.GetSelectedFont());
@@ -1389,7 +1389,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.ahh.SetStyle(this.loggedOutMarginComboBox.GetSelectedNumber(1));
 		theme.Secondary.ahh.SetBackColor(this.loggedOutOutlineColor1.GetColor());
 		theme.Secondary.ahh.SetForeColor(this.loggedOutOutlineColor2.GetColor());
-		theme.Secondary.ahh.ecg(this.loggedOutBackgroundComboBox.GetSelectedNumber(0));
+		theme.Secondary.ahh.SetAngle(this.loggedOutBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.ahh.SetOpacity((double)this.loggedOutHorizontalUpDown.Value);
 		theme.Secondary.ahh.ecg(this.loggedOutImageColor.GetColor());
 		theme.Secondary.ahh.ece(this.loggedOutFontButton.GetSelectedFont());
