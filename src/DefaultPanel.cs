@@ -23,5 +23,4 @@ public sealed class DefaultPanel : DisplayOptions
 	public Color ForeColor { get { return lineColor; } set { lineColor = value; } }
 
 	public void ece(Font value) { Font = value; }
-	public void ecg(Color value) { BorderColor = value; }
 }

@@ -1375,14 +1375,14 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Primary.ahg.SetForeColor(this.sessionOutlineColor2.GetColor());
 		theme.Primary.ahg.SetAngle(this.sessionBackgroundComboBox.GetSelectedNumber(0));
 		theme.Primary.ahg.SetOpacity((double)this.sessionHorizontalUpDown.Value);
-		theme.Primary.ahg.ecg(this.sessionImageColor.GetColor());
+		theme.Primary.ahg.SetHighlightColor(this.sessionImageColor.GetColor());
 		theme.Secondary.ahg.SetWeight((double)this.loggedInWidthUpDown.Value);
 		theme.Secondary.ahg.SetStyle(this.loggedInMarginComboBox.GetSelectedNumber(1));
 		theme.Secondary.ahg.SetBackColor(this.loggedInOutlineColor1.GetColor());
 		theme.Secondary.ahg.SetForeColor(this.loggedInOutlineColor2.GetColor());
 		theme.Secondary.ahg.SetAngle(this.loggedInBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.ahg.SetOpacity((double)this.loggedInHorizontalUpDown.Value);
-		theme.Secondary.ahg.ecg(this.loggedInImageColor.GetColor());
+		theme.Secondary.ahg.SetHighlightColor(this.loggedInImageColor.GetColor());
 		theme.Secondary.ahg.ece(this.loggedInFontButton.GetSelectedFont());
 		theme.Secondary.ahg.ForeColor = this.loggedInPreviewColor.GetColor();
 		theme.Secondary.ahh.SetWeight((double)this.loggedOutWidthUpDown.Value);
@@ -1391,12 +1391,12 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.ahh.SetForeColor(this.loggedOutOutlineColor2.GetColor());
 		theme.Secondary.ahh.SetAngle(this.loggedOutBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.ahh.SetOpacity((double)this.loggedOutHorizontalUpDown.Value);
-		theme.Secondary.ahh.ecg(this.loggedOutImageColor.GetColor());
+		theme.Secondary.ahh.SetHighlightColor(this.loggedOutImageColor.GetColor());
 		theme.Secondary.ahh.ece(this.loggedOutFontButton.GetSelectedFont());
 		theme.Secondary.ahh.ForeColor = this.loggedOutPreviewColor.GetColor();
 		theme.Highlight.SetBackColor(this.associationOutlineColor1.GetColor());
 		theme.Highlight.SetForeColor(this.associationOutlineColor2.GetColor());
-		theme.Highlight.ecg(this.associationImageColor.GetColor());
+		theme.Highlight.SetHighlightColor(this.associationImageColor.GetColor());
 		this.Publish(this, 1, null);
 	}
 }
