@@ -117,7 +117,7 @@ public sealed class Device : AppContext2
    Load(List<string> e)
    {
       try {
-         parameters.Load(e, evaluator);
+         parameters.dor(e, evaluator);
          resources.Load(this);
          mixer.GetSections().Assign(parameters.GetItems());
          playback.Notify(mixer, "PlaylistChange");

@@ -76,7 +76,6 @@ public class ScriptCompiler
 	}
 
 	// The Device host's names: Load ≡ dor(list, loader), GetFileName ≡ dor(), GetItems ≡ dov().
-	public void Load(List<string> args, ProjectLoader loader) { dor(args, loader); }
 
 	public string GetFileName() { return dor(); }
 
