@@ -138,9 +138,9 @@ public sealed class Device : AppContext2
    {
       playback.Prepare();
       if(e) {
-         return FileHelper.CanOpenForWrite(parameters.GetFileName());
+         return FileHelper.CanOpenForWrite(parameters.dor());
       }
-      return evaluator.SaveToFile(parameters.GetFileName());
+      return evaluator.SaveToFile(parameters.dor());
    }
 
    public void

@@ -75,9 +75,7 @@ public class ScriptCompiler
 		return dos();
 	}
 
-	// The Device host's names: Load ≡ dor(list, loader), GetFileName ≡ dor(), GetItems ≡ dov().
-
-	public string GetFileName() { return dor(); }
+	// The Device host's names: Load ≡ dor(list, loader), dor ≡ dor(), GetItems ≡ dov().
 
 	public Dictionary<string, Dictionary<string, string>> GetItems() { return dov(); }
 
