@@ -119,7 +119,7 @@ public sealed class Device : AppContext2
       try {
          parameters.dor(e, evaluator);
          resources.Load(this);
-         mixer.GetSections().Assign(parameters.GetItems());
+         mixer.GetSections().Assign(parameters.dov());
          playback.Notify(mixer, "PlaylistChange");
          return true;
       } catch {

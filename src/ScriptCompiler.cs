@@ -77,8 +77,6 @@ public class ScriptCompiler
 
 	// The Device host's names: Load ≡ dor(list, loader), dor ≡ dor(), GetItems ≡ dov().
 
-	public Dictionary<string, Dictionary<string, string>> GetItems() { return dov(); }
-
 	// The folder of the theme and grid presets.
 	public string GetSettingsFolder()
 	{
