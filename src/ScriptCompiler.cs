@@ -70,11 +70,6 @@ public class ScriptCompiler
 		return dot() + "Files";
 	}
 
-	public string GetOutputFolder()
-	{
-		return dos();
-	}
-
 	// The Device host's names: Load ≡ dor(list, loader), dor ≡ dor(), GetItems ≡ dov().
 
 	// The folder of the theme and grid presets.
