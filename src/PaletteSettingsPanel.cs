@@ -1130,9 +1130,9 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 			this.saveDialog.Title = "Save Settings";
 			this.saveDialog.Filter = "VNC Client Options file|*" + ((NamedSection)buttonTheme).TypeKey();
 		}
-		if (FileHelper.EnsureDirectory(this.GetHost().any.bck()))
+		if (FileHelper.EnsureDirectory(this.GetHost().any.GetSettingsFolder()))
 		{
-			this.saveDialog.InitialDirectory = this.GetHost().any.bck();
+			this.saveDialog.InitialDirectory = this.GetHost().any.GetSettingsFolder();
 		}
 		if (this.saveDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
 		{
@@ -1261,7 +1261,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		try
 		{
 			ButtonTheme buttonTheme = new ButtonTheme();
-			System.Collections.Generic.List<string> list = FileListing.GetFilesWithExtensions(this.GetHost().any.bck(), ((NamedSection)buttonTheme).TypeKeys(), false);
+			System.Collections.Generic.List<string> list = FileListing.GetFilesWithExtensions(this.GetHost().any.GetSettingsFolder(), ((NamedSection)buttonTheme).TypeKeys(), false);
 			list.Sort();
 			foreach (string current in list)
 			{

@@ -78,11 +78,6 @@ public class ScriptCompiler
 		return Path.Combine(DataFolder(), "Presets");
 	}
 
-	public string bck()
-	{
-		return GetSettingsFolder();
-	}
-
 	// The folder whose subfolders are the picture sets a theme can name.
 	public string bcl()
 	{
