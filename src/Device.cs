@@ -59,7 +59,7 @@ public sealed class Device : AppContext2
    public bool
    IsPlaying()
    {
-      return playback.IsPlaying();
+      return playback.gsr();
    }
 
    public void

@@ -44,7 +44,6 @@ public class WorkspaceView
 
 	// The Device host's names.
 	public ControlPanel controlPanel { get { return eyw; } }
-	public bool IsPlaying() { return gsr(); }
 	public void SetPlaying(bool show) { eyx(false, show); }
 	public void Play() { eyz(); }
 	public void Stop() { eza(); }
