@@ -77,7 +77,7 @@ public sealed class Device : AppContext2
    public void
    Stop()
    {
-      playback.Stop();
+      playback.eza();
    }
 
    public void
