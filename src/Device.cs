@@ -120,7 +120,7 @@ public sealed class Device : AppContext2
          parameters.dor(e, evaluator);
          resources.Load(this);
          mixer.GetSections().Assign(parameters.dov());
-         playback.Notify(mixer, "PlaylistChange");
+         playback.eyx(mixer, "PlaylistChange");
          return true;
       } catch {
       }
