@@ -136,7 +136,7 @@ public sealed class Device : AppContext2
    public bool
    Evaluate(bool e)
    {
-      playback.Prepare();
+      playback.ezd();
       if(e) {
          return FileHelper.CanOpenForWrite(parameters.dor());
       }
