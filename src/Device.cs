@@ -146,6 +146,6 @@ public sealed class Device : AppContext2
    public void
    Reset()
    {
-      playback.Reset();
+      playback.eze();
    }
 }

@@ -45,7 +45,6 @@ public class WorkspaceView
 	// The Device host's names.
 	public ControlPanel controlPanel { get { return eyw; } }
 	public void SetPlaying(bool show) { eyx(false, show); }
-	public void Reset() { eze(); }
 
 	// Start: show the bubbles.
 	public void eyz()
