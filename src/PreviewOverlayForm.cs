@@ -258,10 +258,6 @@ public sealed class PreviewOverlayForm : BackdropForm
     RefreshSelection();
   }
   // The tab is removed: the bubble goes away for good.
-  public void fsy()
-  {
-    HideOverlay();
-  }
   public void ShowOverlay()
   {
     try

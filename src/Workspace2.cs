@@ -166,7 +166,7 @@ public sealed class Workspace2 : AppContext2
 		// Chart löschen
 		Tabs.RemoveAt ( aIndex );
 		// Tabs aktualisieren
-		View.eyv[aIndex].fsy();
+		View.eyv[aIndex].HideOverlay();
 		View.eyv[aIndex].Dispose();	
 		View.eyv.RemoveAt ( aIndex );
 	}

@@ -101,7 +101,7 @@ public class WorkspaceView
 	{
 		foreach (PreviewOverlayForm bubble in eyv)
 		{
-			bubble.fsy();
+			bubble.HideOverlay();
 			bubble.Dispose();
 		}
 		eyv.Clear();
