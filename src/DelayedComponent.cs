@@ -15,8 +15,6 @@ public class DelayedComponent : BufferedNotifier
 
 	public bool isBusy { get { return isSuspended; } set { isSuspended = value; } }
 
-	protected string LV(string key, string defaultValue) { return TranslateText(key, defaultValue); }
-
 	public override void LoadState(SelectionManager selection, string prefix) { Bind(selection, prefix); }
 
 	public virtual void Bind(SelectionManager selection, string prefix) { ApplyContext(selection, prefix); }

@@ -1235,8 +1235,8 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		{
 			if (!settings.Display.Theme.SaveSection(saveFileDialog1.FileName))
 			{
-				String sTitle = LV(StringTable.Get(-300776452), StringTable.Get(-300776957));
-				String sMessage = LV(StringTable.Get(-300776929), StringTable.Get(-300776899));
+				String sTitle = TranslateText(StringTable.Get(-300776452), StringTable.Get(-300776957));
+				String sMessage = TranslateText(StringTable.Get(-300776929), StringTable.Get(-300776899));
 				MessageBox.Show(sMessage, sTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 				return;
@@ -1431,14 +1431,14 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		combo.BeginUpdate();
 		int selected = combo.GetSelectedNumber(1);
 		combo.Items.Clear();
-		combo.AddItem(LV(StringTable.Get(-300747353), StringTable.Get(-300747315)), 0);
-		combo.AddItem(LV(StringTable.Get(-300747322), StringTable.Get(-300749827)), 1);
-		combo.AddItem(LV(StringTable.Get(-300747281), StringTable.Get(-300747773)), 10);
-		combo.AddItem(LV(StringTable.Get(-300747731), StringTable.Get(-300747697)), 11);
-		combo.AddItem(LV(StringTable.Get(-300747689), StringTable.Get(-300747640)), 14);
-		combo.AddItem(LV(StringTable.Get(-300747630), StringTable.Get(-300747593)), 16);
-		combo.AddItem(LV(StringTable.Get(-300747567), StringTable.Get(-300747523)), 21);
-		combo.AddItem(LV(StringTable.Get(-300746980), StringTable.Get(-300746949)), 23);
+		combo.AddItem(TranslateText(StringTable.Get(-300747353), StringTable.Get(-300747315)), 0);
+		combo.AddItem(TranslateText(StringTable.Get(-300747322), StringTable.Get(-300749827)), 1);
+		combo.AddItem(TranslateText(StringTable.Get(-300747281), StringTable.Get(-300747773)), 10);
+		combo.AddItem(TranslateText(StringTable.Get(-300747731), StringTable.Get(-300747697)), 11);
+		combo.AddItem(TranslateText(StringTable.Get(-300747689), StringTable.Get(-300747640)), 14);
+		combo.AddItem(TranslateText(StringTable.Get(-300747630), StringTable.Get(-300747593)), 16);
+		combo.AddItem(TranslateText(StringTable.Get(-300747567), StringTable.Get(-300747523)), 21);
+		combo.AddItem(TranslateText(StringTable.Get(-300746980), StringTable.Get(-300746949)), 23);
 		combo.SelectByNumber(selected, 1);
 		combo.EndUpdate();
 	}
@@ -1448,12 +1448,12 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		combo.BeginUpdate();
 		int selected = combo.GetSelectedNumber(0);
 		combo.Items.Clear();
-		combo.AddItem(LV(StringTable.Get(-300746918), StringTable.Get(-300747315)), -1);
-		combo.AddItem(LV(StringTable.Get(-300749866), StringTable.Get(-300749827)), 0);
-		combo.AddItem(LV(StringTable.Get(-300750327), StringTable.Get(-300750307)), 1);
-		combo.AddItem(LV(StringTable.Get(-300750314), StringTable.Get(-300750277)), 2);
-		combo.AddItem(LV(StringTable.Get(-300750283), StringTable.Get(-300750246)), 3);
-		combo.AddItem(LV(StringTable.Get(-300750229), StringTable.Get(-300750219)), 4);
+		combo.AddItem(TranslateText(StringTable.Get(-300746918), StringTable.Get(-300747315)), -1);
+		combo.AddItem(TranslateText(StringTable.Get(-300749866), StringTable.Get(-300749827)), 0);
+		combo.AddItem(TranslateText(StringTable.Get(-300750327), StringTable.Get(-300750307)), 1);
+		combo.AddItem(TranslateText(StringTable.Get(-300750314), StringTable.Get(-300750277)), 2);
+		combo.AddItem(TranslateText(StringTable.Get(-300750283), StringTable.Get(-300750246)), 3);
+		combo.AddItem(TranslateText(StringTable.Get(-300750229), StringTable.Get(-300750219)), 4);
 		combo.SelectByNumber(selected, 1);
 		combo.EndUpdate();
 	}
