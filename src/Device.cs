@@ -117,7 +117,7 @@ public sealed class Device : AppContext2
    Load(List<string> e)
    {
       try {
-         parameters.dor(e, evaluator);
+         parameters.Load(e, evaluator);
          resources.Load(this);
          mixer.GetSections().Assign(parameters.dov());
          playback.eyx(mixer, "PlaylistChange");

@@ -18,7 +18,7 @@ public class ScriptCompiler
 	}
 
 	// Takes the arguments and loads the tab-set file into the loader; the project files are those of its folder.
-	public void dor(List<string> args, ProjectLoader loader)
+	public void Load(List<string> args, ProjectLoader loader)
 	{
 		mainFile = Path.GetFullPath(args != null && args.Count > 0 ? args[0] : Path.Combine(DataFolder(), "Desktop.xml"));
 		loader.LoadFile(mainFile);

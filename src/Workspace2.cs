@@ -101,7 +101,7 @@ public sealed class Workspace2 : AppContext2
 	{
 		try 
 		{
-			Compiler.dor ( aZellenListe, Loader );
+			Compiler.Load ( aZellenListe, Loader );
 			Tabs.LoadFromText ( Compiler.dot() );
 			View.eyx();
 			Project.GetSections().Assign ( Compiler.dov() );
