@@ -138,9 +138,9 @@ public sealed class Device : AppContext2
    {
       playback.ezd();
       if(e) {
-         return FileHelper.CanOpenForWrite(parameters.dor());
+         return FileHelper.CanOpenForWrite(parameters.GetFileName());
       }
-      return evaluator.SaveToFile(parameters.dor());
+      return evaluator.SaveToFile(parameters.GetFileName());
    }
 
    public void

@@ -53,7 +53,7 @@ public class ScriptCompiler
 	}
 
 	// The tab-set file.
-	public string dor()
+	public string GetFileName()
 	{
 		return mainFile;
 	}
@@ -70,7 +70,7 @@ public class ScriptCompiler
 		return dot() + "Files";
 	}
 
-	// The Device host's names: Load ≡ dor(list, loader), dor ≡ dor(), GetItems ≡ dov().
+	// The Device host's names: Load ≡ GetFileName(list, loader), GetFileName ≡ GetFileName(), GetItems ≡ dov().
 
 	// The folder of the theme and grid presets.
 	public string GetSettingsFolder()

@@ -124,11 +124,11 @@ public sealed class Workspace2 : AppContext2
 	{
 		View.ezd();
 		if( aIgnoreNullValues )
-			return FileHelper.CanOpenForWrite ( Compiler.dor() );
+			return FileHelper.CanOpenForWrite ( Compiler.GetFileName() );
 		else 
 		{
 			Tabs.UpdateEntries( Compiler.dot() );
-			return Loader.SaveToFile ( Compiler.dor() );
+			return Loader.SaveToFile ( Compiler.GetFileName() );
 		}
 	}
 
