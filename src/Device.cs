@@ -119,7 +119,7 @@ public sealed class Device : AppContext2
       try {
          parameters.Load(e, evaluator);
          resources.Load(this);
-         mixer.GetSections().Assign(parameters.dov());
+         mixer.GetSections().Assign(parameters.GetLanguages());
          playback.eyx(mixer, "PlaylistChange");
          return true;
       } catch {

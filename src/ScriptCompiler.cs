@@ -33,7 +33,7 @@ public class ScriptCompiler
 	}
 
 	// The languages: each file Languages/NAME.txt in the data folder holds "key<TAB>text" lines.
-	public Dictionary<string, Dictionary<string, string>> dov()
+	public Dictionary<string, Dictionary<string, string>> GetLanguages()
 	{
 		Dictionary<string, Dictionary<string, string>> languages = new Dictionary<string, Dictionary<string, string>>();
 		foreach (string file in FileListing.GetFiles(Path.Combine(DataFolder(), "Languages"), ".txt", false))
@@ -70,7 +70,7 @@ public class ScriptCompiler
 		return dot() + "Files";
 	}
 
-	// The Device host's names: Load ≡ GetFileName(list, loader), GetFileName ≡ GetFileName(), GetItems ≡ dov().
+	// The Device host's names: Load ≡ GetFileName(list, loader), GetFileName ≡ GetFileName(), GetItems ≡ GetLanguages().
 
 	// The folder of the theme and grid presets.
 	public string GetSettingsFolder()

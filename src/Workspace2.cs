@@ -104,7 +104,7 @@ public sealed class Workspace2 : AppContext2
 			Compiler.Load ( aZellenListe, Loader );
 			Tabs.LoadFromText ( Compiler.dot() );
 			View.eyx();
-			Project.GetSections().Assign ( Compiler.dov() );
+			Project.GetSections().Assign ( Compiler.GetLanguages() );
 			View.eyx ( Project, "chart" );
 			View.eyw.SaveTo ( Project, "tp_chart" );
 			return true;
