@@ -113,7 +113,7 @@ public sealed class CheckedFileListView : ListView
     {
       if (workspace != null && !string.IsNullOrEmpty(file.Name))
       {
-        var path = string.Concat(workspace.Compiler.dos(), Path.DirectorySeparatorChar,
+        var path = string.Concat(workspace.Compiler.GetOutputFolder(), Path.DirectorySeparatorChar,
           file.Name);
 
         var thumbnail = workspace.Settings.GetThumbnail(path, true, images.ImageSize.Width,

@@ -22,7 +22,7 @@ public class ScriptCompiler
 	{
 		mainFile = Path.GetFullPath(args != null && args.Count > 0 ? args[0] : Path.Combine(DataFolder(), "Desktop.xml"));
 		loader.LoadFile(mainFile);
-		foreach (string file in FileListing.GetFiles(dos(), "*", false))
+		foreach (string file in FileListing.GetFiles(GetOutputFolder(), "*", false))
 		{
 			FileDescriptor descriptor = new FileDescriptor();
 			descriptor.SourcePath = file;
@@ -65,7 +65,7 @@ public class ScriptCompiler
 	}
 
 	// The folder project files dropped from the Desktop are moved into.
-	public string dos()
+	public string GetOutputFolder()
 	{
 		return dot() + "Files";
 	}

@@ -223,8 +223,8 @@ public sealed class Workspace2 : AppContext2
 					if ( full.EndsWith ( ".ssc" ) && IsOnDesktop ( full ) ) 
 					{
 						FileDescriptor scd			=	new FileDescriptor();
-						scd.SetSource ( fileList [ xr ], Compiler.dos() );
-						string	newName		=	Compiler.dos() + System.IO.Path.DirectorySeparatorChar + scd.Name;
+						scd.SetSource ( fileList [ xr ], Compiler.GetOutputFolder() );
+						string	newName		=	Compiler.GetOutputFolder() + System.IO.Path.DirectorySeparatorChar + scd.Name;
 						if ( FileHelper.MoveFile ( scd.SourcePath, newName ) )
 						{
 							Loader.Files.Add ( scd );

@@ -192,7 +192,7 @@ public sealed class WorkspacePanel : ControlPanel
 		if (fileList.SelectedItems.Count == 1)
 		{
 			FileDescriptor file = (FileDescriptor)fileList.SelectedItems[0].Tag;
-			fileInfo.ShowFile(Path.Combine(((Workspace2)host).Compiler.dos(), file.Name), file.Description, 250, 150, false);
+			fileInfo.ShowFile(Path.Combine(((Workspace2)host).Compiler.GetOutputFolder(), file.Name), file.Description, 250, 150, false);
 		}
 		else
 		{
@@ -208,7 +208,7 @@ public sealed class WorkspacePanel : ControlPanel
 		List<string> files = new List<string>();
 		foreach (int i in fileList.GetCheckedIndices())
 		{
-			files.Add(Path.Combine(workspace.Compiler.dos(), ((FileDescriptor)fileList.Items[i].Tag).Name));
+			files.Add(Path.Combine(workspace.Compiler.GetOutputFolder(), ((FileDescriptor)fileList.Items[i].Tag).Name));
 		}
 		if (workspace.AddFilesToTab(tab, files) > 0)
 		{
