@@ -59,7 +59,7 @@ public class ScriptCompiler
 	}
 
 	// The folder of the tab files, ending in a separator.
-	public string dot()
+	public string GetTabsFolder()
 	{
 		return Path.Combine(Path.GetDirectoryName(mainFile), Path.GetFileNameWithoutExtension(mainFile)) + "/";
 	}
@@ -67,7 +67,7 @@ public class ScriptCompiler
 	// The folder project files dropped from the Desktop are moved into.
 	public string GetOutputFolder()
 	{
-		return dot() + "Files";
+		return GetTabsFolder() + "Files";
 	}
 
 	// The Device host's names: Load ≡ GetFileName(list, loader), GetFileName ≡ GetFileName(), GetItems ≡ GetLanguages().

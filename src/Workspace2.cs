@@ -102,7 +102,7 @@ public sealed class Workspace2 : AppContext2
 		try 
 		{
 			Compiler.Load ( aZellenListe, Loader );
-			Tabs.LoadFromText ( Compiler.dot() );
+			Tabs.LoadFromText ( Compiler.GetTabsFolder() );
 			View.eyx();
 			Project.GetSections().Assign ( Compiler.GetLanguages() );
 			View.eyx ( Project, "chart" );
@@ -127,7 +127,7 @@ public sealed class Workspace2 : AppContext2
 			return FileHelper.CanOpenForWrite ( Compiler.GetFileName() );
 		else 
 		{
-			Tabs.UpdateEntries( Compiler.dot() );
+			Tabs.UpdateEntries( Compiler.GetTabsFolder() );
 			return Loader.SaveToFile ( Compiler.GetFileName() );
 		}
 	}
