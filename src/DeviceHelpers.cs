@@ -17,6 +17,6 @@ public sealed class ResourceLoader
 	public void Load(Device device)
 	{
 		FileHelper.EnsureDirectory(device.any.GetSettingsFolder());
-		FileHelper.EnsureDirectory(device.any.bcl());
+		FileHelper.EnsureDirectory(device.any.GetThemesFolder());
 	}
 }

@@ -1301,7 +1301,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		try
 		{
 			System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
-			string[] directories = System.IO.Directory.GetDirectories(this.GetHost().any.bcl());
+			string[] directories = System.IO.Directory.GetDirectories(this.GetHost().any.GetThemesFolder());
 			for (int i = 0; i < directories.Length; i++)
 			{
 				string path = directories[i];

@@ -79,7 +79,7 @@ public class ScriptCompiler
 	}
 
 	// The folder whose subfolders are the picture sets a theme can name.
-	public string bcl()
+	public string GetThemesFolder()
 	{
 		return Path.Combine(DataFolder(), "Themes");
 	}
