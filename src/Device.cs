@@ -71,7 +71,7 @@ public sealed class Device : AppContext2
    public void
    Play()
    {
-      playback.eyz();
+      playback.Start();
    }
 
    public void

@@ -56,7 +56,7 @@ public sealed class Workspace2 : AppContext2
 
 	public string					GetId			() { return identifier; }
 
-	public void						ShowView		() { View.eyz(); }
+	public void						ShowView		() { View.Start(); }
 
 	public bool						IsViewVisible	() { return View.gsr(); }
 

@@ -47,7 +47,7 @@ public class WorkspaceView
 	public void SetPlaying(bool show) { eyx(false, show); }
 
 	// Start: show the bubbles.
-	public void eyz()
+	public void Start()
 	{
 		started = true;
 		eyx(false, true);
