@@ -59,7 +59,7 @@ public sealed class Device : AppContext2
    public bool
    IsPlaying()
    {
-      return playback.gsr();
+      return playback.IsStarted();
    }
 
    public void

@@ -58,7 +58,7 @@ public sealed class Workspace2 : AppContext2
 
 	public void						ShowView		() { View.Start(); }
 
-	public bool						IsViewVisible	() { return View.gsr(); }
+	public bool						IsViewVisible	() { return View.IsStarted(); }
 
 	public void						SetViewVisible	( bool aValue ) { View.eyx ( false, aValue ); }
 
@@ -77,7 +77,7 @@ public sealed class Workspace2 : AppContext2
 		if( string.Compare ( a0_Event, "gcck", true ) == 0) 
 		{
 			Options.dpl	=	(int) a1_Data;
-			if( View.gsr() )
+			if( View.IsStarted() )
 				View.eyx ( true, View.gss() );
 		}
 		else if( string.Compare ( a0_Event, "gccy", true ) == 0 ) 

@@ -53,7 +53,7 @@ public class WorkspaceView
 		eyx(false, true);
 	}
 
-	public bool gsr() { return started; }
+	public bool IsStarted() { return started; }
 
 	public bool gss() { return shown; }
 
