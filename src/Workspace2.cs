@@ -78,7 +78,7 @@ public sealed class Workspace2 : AppContext2
 		{
 			Options.dpl	=	(int) a1_Data;
 			if( View.IsStarted() )
-				View.eyx ( true, View.gss() );
+				View.eyx ( true, View.IsShown() );
 		}
 		else if( string.Compare ( a0_Event, "gccy", true ) == 0 ) 
 		{
@@ -173,7 +173,7 @@ public sealed class Workspace2 : AppContext2
 
 	public bool				SelectTab	( int aIndex, bool aCreateAsNew ) 
 	{
-		return View.eyx ( aIndex, aCreateAsNew, View.gss() );
+		return View.eyx ( aIndex, aCreateAsNew, View.IsShown() );
 	}
 
 	// Dateinamen der Datei einzufügen

@@ -55,7 +55,7 @@ public class WorkspaceView
 
 	public bool IsStarted() { return started; }
 
-	public bool gss() { return shown; }
+	public bool IsShown() { return shown; }
 
 	public void eza()
 	{
