@@ -77,7 +77,7 @@ public sealed class Device : AppContext2
    public void
    Stop()
    {
-      playback.eza();
+      playback.Stop();
    }
 
    public void

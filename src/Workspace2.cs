@@ -62,7 +62,7 @@ public sealed class Workspace2 : AppContext2
 
 	public void						SetViewVisible	( bool aValue ) { View.eyx ( false, aValue ); }
 
-	public void						HideView		() { View.eza(); }
+	public void						HideView		() { View.Stop(); }
 
 	public void						ResetView		() { View.ezb(); }
 

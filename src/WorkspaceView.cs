@@ -57,7 +57,7 @@ public class WorkspaceView
 
 	public bool IsShown() { return shown; }
 
-	public void eza()
+	public void Stop()
 	{
 		eyx(false, false);
 		started = false;
