@@ -83,7 +83,7 @@ public sealed class Device : AppContext2
    public void
    Pause()
    {
-      playback.ezb();
+      playback.Pause();
    }
 
    public void

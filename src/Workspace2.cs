@@ -64,7 +64,7 @@ public sealed class Workspace2 : AppContext2
 
 	public void						HideView		() { View.Stop(); }
 
-	public void						ResetView		() { View.ezb(); }
+	public void						ResetView		() { View.Pause(); }
 
 	public void						RaiseSettingChanged( string a0_Event, object a1_Data ) 
 	{

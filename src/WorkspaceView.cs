@@ -63,7 +63,7 @@ public class WorkspaceView
 		started = false;
 	}
 
-	public void ezb()
+	public void Pause()
 	{
 		eyx(false, false);
 	}
