@@ -60,7 +60,7 @@ public sealed class Workspace2 : AppContext2
 
 	public bool						IsViewVisible	() { return View.IsStarted(); }
 
-	public void						SetViewVisible	( bool aValue ) { View.eyx ( false, aValue ); }
+	public void						SetViewVisible	( bool aValue ) { View.ShowBubbles ( false, aValue ); }
 
 	public void						HideView		() { View.Stop(); }
 
@@ -78,7 +78,7 @@ public sealed class Workspace2 : AppContext2
 		{
 			Options.dpl	=	(int) a1_Data;
 			if( View.IsStarted() )
-				View.eyx ( true, View.IsShown() );
+				View.ShowBubbles ( true, View.IsShown() );
 		}
 		else if( string.Compare ( a0_Event, "gccy", true ) == 0 ) 
 		{

@@ -44,13 +44,13 @@ public class WorkspaceView
 
 	// The Device host's names.
 	public ControlPanel controlPanel { get { return eyw; } }
-	public void SetPlaying(bool show) { eyx(false, show); }
+	public void SetPlaying(bool show) { ShowBubbles(false, show); }
 
 	// Start: show the bubbles.
 	public void Start()
 	{
 		started = true;
-		eyx(false, true);
+		ShowBubbles(false, true);
 	}
 
 	public bool IsStarted() { return started; }
@@ -59,17 +59,17 @@ public class WorkspaceView
 
 	public void Stop()
 	{
-		eyx(false, false);
+		ShowBubbles(false, false);
 		started = false;
 	}
 
 	public void Pause()
 	{
-		eyx(false, false);
+		ShowBubbles(false, false);
 	}
 
 	// Shows (or hides) the bubbles of the enabled tabs, redrawn first when refresh is set.
-	public void eyx(bool refresh, bool show)
+	public void ShowBubbles(bool refresh, bool show)
 	{
 		shown = show;
 		for (int i = 0; i < eyv.Count; i++)
