@@ -103,7 +103,7 @@ public sealed class Workspace2 : AppContext2
 		{
 			Compiler.Load ( aZellenListe, Loader );
 			Tabs.LoadFromText ( Compiler.GetTabsFolder() );
-			View.eyx();
+			View.RecreateBubbles();
 			Project.GetSections().Assign ( Compiler.GetLanguages() );
 			View.eyx ( Project, "chart" );
 			View.eyw.SaveTo ( Project, "tp_chart" );

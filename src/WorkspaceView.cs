@@ -97,7 +97,7 @@ public class WorkspaceView
 	}
 
 	// Makes the bubbles of the tabs anew.
-	public void eyx()
+	public void RecreateBubbles()
 	{
 		foreach (PreviewOverlayForm bubble in eyv)
 		{
