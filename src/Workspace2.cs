@@ -155,7 +155,7 @@ public sealed class Workspace2 : AppContext2
 				c.Tiles.Clear();
 		}
 		Tabs.Add ( c );
-		View.eyx ( c );
+		View.AddBubble ( c );
 		return Tabs.Count - 1;
 	}
 

@@ -107,12 +107,12 @@ public class WorkspaceView
 		eyv.Clear();
 		foreach (AppSettings tab in Workspace.Tabs)
 		{
-			eyx(tab);
+			AddBubble(tab);
 		}
 	}
 
 	// Makes the bubble of a new tab.
-	public void eyx(AppSettings tab)
+	public void AddBubble(AppSettings tab)
 	{
 		PreviewOverlayForm bubble = new PreviewOverlayForm(Workspace, tab);
 		bubble.SubscribeChanges(changes);
