@@ -173,7 +173,7 @@ public sealed class Workspace2 : AppContext2
 
 	public bool				SelectTab	( int aIndex, bool aCreateAsNew ) 
 	{
-		return View.eyx ( aIndex, aCreateAsNew, View.IsShown() );
+		return View.EnableTab ( aIndex, aCreateAsNew, View.IsShown() );
 	}
 
 	// Dateinamen der Datei einzufügen

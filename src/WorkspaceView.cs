@@ -123,7 +123,7 @@ public class WorkspaceView
 	}
 
 	// Enables (shows) or disables (hides) one tab.
-	public bool eyx(int index, bool enable, bool show)
+	public bool EnableTab(int index, bool enable, bool show)
 	{
 		if (Workspace == null || index < 0 || index >= eyv.Count)
 		{
