@@ -120,7 +120,7 @@ public sealed class Device : AppContext2
          parameters.Load(e, evaluator);
          resources.Load(this);
          mixer.GetSections().Assign(parameters.GetLanguages());
-         playback.eyx(mixer, "PlaylistChange");
+         playback.SetLanguage(mixer, "PlaylistChange");
          return true;
       } catch {
       }

@@ -105,7 +105,7 @@ public sealed class Workspace2 : AppContext2
 			Tabs.LoadFromText ( Compiler.GetTabsFolder() );
 			View.RecreateBubbles();
 			Project.GetSections().Assign ( Compiler.GetLanguages() );
-			View.eyx ( Project, "chart" );
+			View.SetLanguage ( Project, "chart" );
 			View.eyw.SaveTo ( Project, "tp_chart" );
 			return true;
 		} 

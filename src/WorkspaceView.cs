@@ -138,7 +138,7 @@ public class WorkspaceView
 
 	// The language the bubbles' menus take their texts from, under the prefix; the panel is bound to it too
 	// (the Workspace2 binds its panel again under its own prefix, the Device does not).
-	public void eyx(SelectionManager selection, string prefix)
+	public void SetLanguage(SelectionManager selection, string prefix)
 	{
 		language = selection;
 		languagePrefix = prefix + StringTable.Get(-300769674);
