@@ -103,7 +103,7 @@ public sealed class Device : AppContext2
       }
       if(string.Compare(e, "SelectedAppTab", true) == 0) {
          mixer.SelectByName((string)x, false);
-         playback.ezc();
+         playback.UpdateLanguage();
       }
    }
 

@@ -83,7 +83,7 @@ public sealed class Workspace2 : AppContext2
 		else if( string.Compare ( a0_Event, "gccy", true ) == 0 ) 
 		{
 			Project.SelectByName( (string) a1_Data, false );
-			View.ezc();
+			View.UpdateLanguage();
 		} 
 		else if( string.Compare ( a0_Event, "siy", true ) == 0 ) 
 		{

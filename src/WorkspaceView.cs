@@ -146,7 +146,7 @@ public class WorkspaceView
 	}
 
 	// The language changed: the bubbles' menus and the options panel take their texts again.
-	public void ezc()
+	public void UpdateLanguage()
 	{
 		foreach (PreviewOverlayForm bubble in eyv)
 		{
