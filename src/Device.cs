@@ -136,7 +136,7 @@ public sealed class Device : AppContext2
    public bool
    Evaluate(bool e)
    {
-      playback.ezd();
+      playback.StoreBubblePositions();
       if(e) {
          return FileHelper.CanOpenForWrite(parameters.GetFileName());
       }

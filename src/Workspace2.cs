@@ -122,7 +122,7 @@ public sealed class Workspace2 : AppContext2
 
 	public bool				TrySave	( bool aIgnoreNullValues ) 
 	{
-		View.ezd();
+		View.StoreBubblePositions();
 		if( aIgnoreNullValues )
 			return FileHelper.CanOpenForWrite ( Compiler.GetFileName() );
 		else 

@@ -156,7 +156,7 @@ public class WorkspaceView
 	}
 
 	// Before saving: each bubble keeps where it stands.
-	public void ezd()
+	public void StoreBubblePositions()
 	{
 		foreach (PreviewOverlayForm bubble in eyv)
 		{
