@@ -146,6 +146,6 @@ public sealed class Device : AppContext2
    public void
    Reset()
    {
-      playback.eze();
+      playback.RefreshBubbles();
    }
 }

@@ -134,7 +134,7 @@ public sealed class Workspace2 : AppContext2
 
 	public void				ClearStatus	() 
 	{
-		View.eze();
+		View.RefreshBubbles();
 	}
 
 	public void				ProcessFileItem	( FileItem aChartTab ) 

@@ -165,7 +165,7 @@ public class WorkspaceView
 	}
 
 	// Redraws all bubbles.
-	public void eze()
+	public void RefreshBubbles()
 	{
 		foreach (PreviewOverlayForm bubble in eyv)
 		{
