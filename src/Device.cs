@@ -130,7 +130,7 @@ public sealed class Device : AppContext2
    public void
    Save()
    {
-      playback.eyy();
+      playback.ReloadOptionsPanel();
    }
 
    public bool

@@ -117,7 +117,7 @@ public sealed class Workspace2 : AppContext2
 
 	public void				RefreshPanels	() 
 	{
-		View.eyy();
+		View.ReloadOptionsPanel();
 	}
 
 	public bool				TrySave	( bool aIgnoreNullValues ) 

@@ -119,7 +119,7 @@ public class WorkspaceView
 		bubble.TranslateResource(language, languagePrefix);
 		eyv.Add(bubble);
 		ShowBubble(eyv.Count - 1, false);
-		eyy();
+		ReloadOptionsPanel();
 	}
 
 	// Enables (shows) or disables (hides) one tab.
@@ -132,7 +132,7 @@ public class WorkspaceView
 		Workspace.Tabs[index].IsEnabled = enable;
 		shown = show;
 		ShowBubble(index, false);
-		eyy();
+		ReloadOptionsPanel();
 		return true;
 	}
 
@@ -174,7 +174,7 @@ public class WorkspaceView
 	}
 
 	// Loads the options panel from the tabs again.
-	public void eyy()
+	public void ReloadOptionsPanel()
 	{
 		eyw.LoadSettings();
 	}
