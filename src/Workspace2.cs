@@ -166,9 +166,9 @@ public sealed class Workspace2 : AppContext2
 		// Chart löschen
 		Tabs.RemoveAt ( aIndex );
 		// Tabs aktualisieren
-		View.eyv[aIndex].HideOverlay();
-		View.eyv[aIndex].Dispose();	
-		View.eyv.RemoveAt ( aIndex );
+		View.Bubbles[aIndex].HideOverlay();
+		View.Bubbles[aIndex].Dispose();	
+		View.Bubbles.RemoveAt ( aIndex );
 	}
 
 	public bool				SelectTab	( int aIndex, bool aCreateAsNew ) 

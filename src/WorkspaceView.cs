@@ -16,7 +16,7 @@ public class WorkspaceView
 	private SelectionManager language;
 	private string languagePrefix;
 
-	public List<PreviewOverlayForm> eyv = new List<PreviewOverlayForm>();
+	public List<PreviewOverlayForm> Bubbles = new List<PreviewOverlayForm>();
 	public ControlPanel eyw;
 
 	public WorkspaceView(AppContext2 host)
@@ -27,7 +27,7 @@ public class WorkspaceView
 
 	private Workspace2 Workspace { get { return host as Workspace2; } }
 
-	public List<PreviewOverlayForm> SettingPanels { get { return eyv; } }
+	public List<PreviewOverlayForm> SettingPanels { get { return Bubbles; } }
 
 	public WorkspaceView Navigator { get { return this; } }
 
@@ -72,7 +72,7 @@ public class WorkspaceView
 	public void ShowBubbles(bool refresh, bool show)
 	{
 		shown = show;
-		for (int i = 0; i < eyv.Count; i++)
+		for (int i = 0; i < Bubbles.Count; i++)
 		{
 			ShowBubble(i, refresh);
 		}
@@ -80,7 +80,7 @@ public class WorkspaceView
 
 	private void ShowBubble(int index, bool refresh)
 	{
-		PreviewOverlayForm bubble = eyv[index];
+		PreviewOverlayForm bubble = Bubbles[index];
 		if (shown && Workspace.Tabs[index].IsEnabled)
 		{
 			bubble.Opacity = Workspace.Options.dpl / 100d;
@@ -99,12 +99,12 @@ public class WorkspaceView
 	// Makes the bubbles of the tabs anew.
 	public void RecreateBubbles()
 	{
-		foreach (PreviewOverlayForm bubble in eyv)
+		foreach (PreviewOverlayForm bubble in Bubbles)
 		{
 			bubble.HideOverlay();
 			bubble.Dispose();
 		}
-		eyv.Clear();
+		Bubbles.Clear();
 		foreach (AppSettings tab in Workspace.Tabs)
 		{
 			AddBubble(tab);
@@ -117,15 +117,15 @@ public class WorkspaceView
 		PreviewOverlayForm bubble = new PreviewOverlayForm(Workspace, tab);
 		bubble.SubscribeChanges(changes);
 		bubble.TranslateResource(language, languagePrefix);
-		eyv.Add(bubble);
-		ShowBubble(eyv.Count - 1, false);
+		Bubbles.Add(bubble);
+		ShowBubble(Bubbles.Count - 1, false);
 		ReloadOptionsPanel();
 	}
 
 	// Enables (shows) or disables (hides) one tab.
 	public bool EnableTab(int index, bool enable, bool show)
 	{
-		if (Workspace == null || index < 0 || index >= eyv.Count)
+		if (Workspace == null || index < 0 || index >= Bubbles.Count)
 		{
 			return false;
 		}
@@ -148,7 +148,7 @@ public class WorkspaceView
 	// The language changed: the bubbles' menus and the options panel take their texts again.
 	public void UpdateLanguage()
 	{
-		foreach (PreviewOverlayForm bubble in eyv)
+		foreach (PreviewOverlayForm bubble in Bubbles)
 		{
 			bubble.TranslateResource(language, languagePrefix);
 		}
@@ -158,7 +158,7 @@ public class WorkspaceView
 	// Before saving: each bubble keeps where it stands.
 	public void StoreBubblePositions()
 	{
-		foreach (PreviewOverlayForm bubble in eyv)
+		foreach (PreviewOverlayForm bubble in Bubbles)
 		{
 			bubble.ReapplyPosition();
 		}
@@ -167,7 +167,7 @@ public class WorkspaceView
 	// Redraws all bubbles.
 	public void RefreshBubbles()
 	{
-		foreach (PreviewOverlayForm bubble in eyv)
+		foreach (PreviewOverlayForm bubble in Bubbles)
 		{
 			bubble.RefreshSelection();
 		}

@@ -50,7 +50,7 @@ public class DesktopTests
 		if (ws.Tabs.Count == 0) ws.AddTab(null, false);
 		ws.AddFilesToTab(0, new List<string>(files));
 		ws.ShowView();
-		ws.View.eyv[0].RefreshSelection();
+		ws.View.Bubbles[0].RefreshSelection();
 		Pump();
 		return ws;
 	}
@@ -103,14 +103,14 @@ public class DesktopTests
 		Assert.Equal(new[] { "true", "sh" }, again.Tabs[1].Tiles.ConvertAll(i => i.mCaption).ToArray());
 		Assert.Equal(Color.FromArgb(10, 20, 30, 40), again.Tabs[1].Display.Theme.HoverStyle.StartColor);
 		Assert.Equal(x, again.Tabs[1].RelativeX);
-		Assert.Equal(2, again.View.eyv.Count);
+		Assert.Equal(2, again.View.Bubbles.Count);
 	}
 
 	[Fact]
 	public void BubbleHoversOpensItemsMovesAndTakesDroppedFiles()
 	{
 		Workspace2 ws = Start(NewFolder(), "/bin/true");
-		PreviewOverlayForm bubble = ws.View.eyv[0];
+		PreviewOverlayForm bubble = ws.View.Bubbles[0];
 		Assert.True(bubble.Visible);
 		List<string> events = new List<string>();
 		ws.SettingChanged += (s, name, data) => events.Add(name);
@@ -161,7 +161,7 @@ public class DesktopTests
 		File.WriteAllText(gone, "x");
 		Workspace2 ws = Start(dir, "/bin/true", gone, doc);
 		File.Delete(gone);
-		PreviewOverlayForm bubble = ws.View.eyv[0];
+		PreviewOverlayForm bubble = ws.View.Bubbles[0];
 		List<string> events = new List<string>();
 		ws.SettingChanged += (s, name, data) => events.Add(name);
 		string[] opened = OpenedBy(delegate
@@ -183,9 +183,9 @@ public class DesktopTests
 		string dir = NewFolder();
 		Workspace2 ws = Start(dir, "/bin/true", "/bin/sh");
 		ws.Tabs[0].Display.Theme.HoverStyle.lineColor = ws.Tabs[0].Display.Theme.PressedStyle.lineColor = Color.Red;
-		ws.View.eyv[0].RefreshSelection();
+		ws.View.Bubbles[0].RefreshSelection();
 		Pump();
-		PreviewOverlayForm bubble = ws.View.eyv[0];
+		PreviewOverlayForm bubble = ws.View.Bubbles[0];
 		Rectangle tile = Field<TileRenderer>(bubble, "fSettingsDrawer").GetTileBounds()[0];
 		Func<Color, bool> red = p => p.R > 150 && p.G < 90 && p.B < 90, white = p => p.R > 200 && p.G > 200 && p.B > 200;
 		// The width of a tile's caption (right of the icon) in a colour.
@@ -240,7 +240,7 @@ public class DesktopTests
 	public void BubbleMenuLocksClosesAndOpensTheManager()
 	{
 		Workspace2 ws = Start(NewFolder(), "/bin/true");
-		PreviewOverlayForm bubble = ws.View.eyv[0];
+		PreviewOverlayForm bubble = ws.View.Bubbles[0];
 		List<string> events = new List<string>();
 		ws.SettingChanged += (s, name, data) => events.Add(name);
 		ToolStripMenuItem lockItem = Field<ToolStripMenuItem>(bubble, "tsmiLockPosition");
@@ -268,14 +268,14 @@ public class DesktopTests
 		Button("Clone").PerformClick();
 		Assert.Single(ws.Tabs[2].Tiles);
 		Assert.Equal(3, list.Items.Count);
-		Assert.True(ws.View.eyv[2].Visible);
+		Assert.True(ws.View.Bubbles[2].Visible);
 		list.SetItemChecked(2, false);
 		Assert.False(ws.Tabs[2].IsEnabled);
-		Assert.False(ws.View.eyv[2].Visible);
+		Assert.False(ws.View.Bubbles[2].Visible);
 		list.SelectedIndex = 1;
 		Button("Remove").PerformClick();
 		Assert.Equal(2, ws.Tabs.Count);
-		Assert.Equal(2, ws.View.eyv.Count);
+		Assert.Equal(2, ws.View.Bubbles.Count);
 		Assert.Equal(2, list.Items.Count);
 		ws.HideView();
 	}
@@ -321,7 +321,7 @@ public class DesktopTests
 		Control panel = Manager(ws);
 		ws.ApplySetting("gccy", "de");
 		Assert.Equal("Reiter", Field<TabControl>(panel, "pages").TabPages[0].Text);
-		Assert.Equal("Schließen", Field<ToolStripMenuItem>(ws.View.eyv[0], "tsmiClose").Text);
+		Assert.Equal("Schließen", Field<ToolStripMenuItem>(ws.View.Bubbles[0], "tsmiClose").Text);
 		ws.HideView();
 	}
 
