@@ -91,7 +91,7 @@ public sealed class Workspace2 : AppContext2
 		}
 	}
 
-	public ControlPanel				GetOptionsPanel	() { return View.eyw; }
+	public ControlPanel				GetOptionsPanel	() { return View.OptionsPanel; }
 
 	#endregion
 
@@ -106,7 +106,7 @@ public sealed class Workspace2 : AppContext2
 			View.RecreateBubbles();
 			Project.GetSections().Assign ( Compiler.GetLanguages() );
 			View.SetLanguage ( Project, "chart" );
-			View.eyw.SaveTo ( Project, "tp_chart" );
+			View.OptionsPanel.SaveTo ( Project, "tp_chart" );
 			return true;
 		} 
 		catch 

@@ -17,12 +17,12 @@ public class WorkspaceView
 	private string languagePrefix;
 
 	public List<PreviewOverlayForm> Bubbles = new List<PreviewOverlayForm>();
-	public ControlPanel eyw;
+	public ControlPanel OptionsPanel;
 
 	public WorkspaceView(AppContext2 host)
 	{
 		this.host = host;
-		eyw = new WorkspacePanel(host, this);
+		OptionsPanel = new WorkspacePanel(host, this);
 	}
 
 	private Workspace2 Workspace { get { return host as Workspace2; } }
@@ -33,7 +33,7 @@ public class WorkspaceView
 
 	public void SelectTab(int index)
 	{
-		((WorkspacePanel)eyw).SelectTab(index);
+		((WorkspacePanel)OptionsPanel).SelectTab(index);
 	}
 
 	// A change of the options for the bubbles: a Point whose Y is the tab, or null for all tabs.
@@ -43,7 +43,7 @@ public class WorkspaceView
 	}
 
 	// The Device host's names.
-	public ControlPanel controlPanel { get { return eyw; } }
+	public ControlPanel controlPanel { get { return OptionsPanel; } }
 	public void SetPlaying(bool show) { ShowBubbles(false, show); }
 
 	// Start: show the bubbles.
@@ -142,7 +142,7 @@ public class WorkspaceView
 	{
 		language = selection;
 		languagePrefix = prefix + StringTable.Get(-300769674);
-		eyw.SaveTo(selection, prefix);
+		OptionsPanel.SaveTo(selection, prefix);
 	}
 
 	// The language changed: the bubbles' menus and the options panel take their texts again.
@@ -152,7 +152,7 @@ public class WorkspaceView
 		{
 			bubble.TranslateResource(language, languagePrefix);
 		}
-		eyw.RefreshPages();
+		OptionsPanel.RefreshPages();
 	}
 
 	// Before saving: each bubble keeps where it stands.
@@ -176,6 +176,6 @@ public class WorkspaceView
 	// Loads the options panel from the tabs again.
 	public void ReloadOptionsPanel()
 	{
-		eyw.LoadSettings();
+		OptionsPanel.LoadSettings();
 	}
 }
