@@ -11,7 +11,7 @@ public class ButtonTheme : NamedSection
 {
 	public sealed class StylePair
 	{
-		public DefaultPanel ahg = new DefaultPanel();
+		public DefaultPanel First = new DefaultPanel();
 		public DefaultPanel ahh = new DefaultPanel();
 	}
 
@@ -25,8 +25,8 @@ public class ButtonTheme : NamedSection
 		sectionName = "Theme";
 	}
 
-	public DefaultPanel NormalStyle { get { return Primary.ahg; } }
-	public DefaultPanel HoverStyle { get { return Secondary.ahg; } }
+	public DefaultPanel NormalStyle { get { return Primary.First; } }
+	public DefaultPanel HoverStyle { get { return Secondary.First; } }
 	public DefaultPanel PressedStyle { get { return Secondary.ahh; } }
 
 	public override string TypeKey()
@@ -36,7 +36,7 @@ public class ButtonTheme : NamedSection
 
 	private DefaultPanel[] Styles()
 	{
-		return new DefaultPanel[] { Primary.ahg, Primary.ahh, Secondary.ahg, Secondary.ahh, Highlight };
+		return new DefaultPanel[] { Primary.First, Primary.ahh, Secondary.First, Secondary.ahh, Highlight };
 	}
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)

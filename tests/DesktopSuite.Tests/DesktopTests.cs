@@ -450,13 +450,13 @@ public class DesktopTests
 		((ControlPanel)panel).LoadSettings();
 		Field<NumericUpDown>(palette, "sessionWidthUpDown").Value = 9;
 		Field<NumericUpDown>(grid, "countUpDown").Value = 3;
-		Assert.Equal(9d, device.evaluator.Block.Layout.Primary.ahg.GetWeight());
+		Assert.Equal(9d, device.evaluator.Block.Layout.Primary.First.GetWeight());
 		Assert.Equal(3, device.evaluator.Block.Panels.Columns);
 		Assert.True(device.Evaluate(false));
 
 		Device again = new Device();
 		again.Load(new List<string> { Path.Combine(dir, "apps.xml") });
-		Assert.Equal(9d, again.evaluator.Block.Layout.Primary.ahg.GetWeight());
+		Assert.Equal(9d, again.evaluator.Block.Layout.Primary.First.GetWeight());
 		Assert.Equal(3, again.evaluator.Block.Panels.Columns);
 	}
 
