@@ -12,7 +12,7 @@ public class ButtonTheme : NamedSection
 	public sealed class StylePair
 	{
 		public DefaultPanel First = new DefaultPanel();
-		public DefaultPanel ahh = new DefaultPanel();
+		public DefaultPanel Second = new DefaultPanel();
 	}
 
 	public StylePair Primary = new StylePair();
@@ -27,7 +27,7 @@ public class ButtonTheme : NamedSection
 
 	public DefaultPanel NormalStyle { get { return Primary.First; } }
 	public DefaultPanel HoverStyle { get { return Secondary.First; } }
-	public DefaultPanel PressedStyle { get { return Secondary.ahh; } }
+	public DefaultPanel PressedStyle { get { return Secondary.Second; } }
 
 	public override string TypeKey()
 	{
@@ -36,7 +36,7 @@ public class ButtonTheme : NamedSection
 
 	private DefaultPanel[] Styles()
 	{
-		return new DefaultPanel[] { Primary.First, Primary.ahh, Secondary.First, Secondary.ahh, Highlight };
+		return new DefaultPanel[] { Primary.First, Primary.Second, Secondary.First, Secondary.Second, Highlight };
 	}
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)
