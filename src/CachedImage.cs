@@ -31,7 +31,7 @@ public sealed class CachedImage
 	private EditorFlags flags = new EditorFlags();
 	private Dictionary<Size, Image> sized = new Dictionary<Size, Image>();
 
-	public void bhq(string path, EditorFlags options)
+	public void Load(string path, EditorFlags options)
 	{
 		flags = options ?? flags;
 		try

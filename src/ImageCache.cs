@@ -29,7 +29,7 @@ public sealed class ImageCache
 				return cached.bhq(w, h);
 			}
 			CachedImage created = new CachedImage();
-			created.bhq(driveLetter, this.loadOptions);
+			created.Load(driveLetter, this.loadOptions);
 			this.images[key] = created;
 			return created.bhq(w, h);
 		}
