@@ -59,7 +59,7 @@ public sealed class CachedImage
 		}
 	}
 
-	public Image bhq(double w, double h)
+	public Image GetImage(double w, double h)
 	{
 		if (source == null || w < 1 || h < 1)
 		{

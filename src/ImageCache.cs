@@ -26,12 +26,12 @@ public sealed class ImageCache
 			if (reuse && this.images.ContainsKey(key))
 			{
 				CachedImage cached = this.images[key];
-				return cached.bhq(w, h);
+				return cached.GetImage(w, h);
 			}
 			CachedImage created = new CachedImage();
 			created.Load(driveLetter, this.loadOptions);
 			this.images[key] = created;
-			return created.bhq(w, h);
+			return created.GetImage(w, h);
 		}
 		catch
 		{
