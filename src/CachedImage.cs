@@ -76,7 +76,7 @@ public sealed class CachedImage
 	}
 
 	// Frees the pictures.
-	public void bhq(bool keepSource)
+	public void FreeImages(bool keepSource)
 	{
 		foreach (Image image in sized.Values)
 		{

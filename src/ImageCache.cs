@@ -87,7 +87,7 @@ public sealed class ImageCache
 			CachedImage cached = this.images[key];
 			if (dispose)
 			{
-				cached.bhq(false);
+				cached.FreeImages(false);
 			}
 			this.images.Remove(key);
 		}
