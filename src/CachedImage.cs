@@ -21,9 +21,9 @@ public sealed class CachedImage
 		{
 		}
 
-		public EditorFlags(bool loadPictures, bool b, bool c, bool d, bool e, bool f)
+		public EditorFlags(bool loadPictures, bool stretch, bool c, bool d, bool e, bool f)
 		{
-			Flags = new bool[] { loadPictures, b, c, d, e, f };
+			Flags = new bool[] { loadPictures, stretch, c, d, e, f };
 		}
 	}
 
