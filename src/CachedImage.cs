@@ -21,9 +21,9 @@ public sealed class CachedImage
 		{
 		}
 
-		public EditorFlags(bool loadPictures, bool stretch, bool c, bool d, bool e, bool f)
+		public EditorFlags(bool loadPictures, bool stretch, bool useAssociatedIcon, bool d, bool e, bool f)
 		{
-			Flags = new bool[] { loadPictures, stretch, c, d, e, f };
+			Flags = new bool[] { loadPictures, stretch, useAssociatedIcon, d, e, f };
 		}
 	}
 
