@@ -26,7 +26,7 @@ public sealed class DataReader
 {
 	private EventHandler handlers;
 
-	public void cyj(EventHandler handler)
+	public void AddValuesRead(EventHandler handler)
 	{
 		handlers += handler;
 	}

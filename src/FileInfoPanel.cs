@@ -31,7 +31,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         this.addLabel.Click += new EventHandler(this.OnPrimaryClick);
         this.removeLabel.Click += new EventHandler(this.OnSecondaryClick);
         
-        this.reader.cyj(new EventHandler(this.OnValuesRead));
+        this.reader.AddValuesRead(new EventHandler(this.OnValuesRead));
         this.fields.Add(FieldId.hdvnapi);
         this.fields.Add(FieldId.hdvnv7);
         this.fields.Add(FieldId.hdvnv6);
@@ -219,7 +219,7 @@ public sealed class FileInfoPanel : ContainerUserControl
                 {
                     this.reader.cyk(new EventHandler(this.OnValuesRead));
                     this.reader = new DataReader();
-                    this.reader.cyj(new EventHandler(this.OnValuesRead));
+                    this.reader.AddValuesRead(new EventHandler(this.OnValuesRead));
                     this.reader.cyj(new string[] { this.filePath }, this.fields);
                 }
                 catch
