@@ -31,7 +31,7 @@ public sealed class DataReader
 		handlers += handler;
 	}
 
-	public void cyk(EventHandler handler)
+	public void RemoveValuesRead(EventHandler handler)
 	{
 		handlers -= handler;
 	}

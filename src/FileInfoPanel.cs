@@ -217,7 +217,7 @@ public sealed class FileInfoPanel : ContainerUserControl
                 this.AddInfoLine("os-win-files-description", desc);
                 try
                 {
-                    this.reader.cyk(new EventHandler(this.OnValuesRead));
+                    this.reader.RemoveValuesRead(new EventHandler(this.OnValuesRead));
                     this.reader = new DataReader();
                     this.reader.AddValuesRead(new EventHandler(this.OnValuesRead));
                     this.reader.cyj(new string[] { this.filePath }, this.fields);
