@@ -36,7 +36,7 @@ public sealed class DataReader
 		handlers -= handler;
 	}
 
-	public void cyj(string[] files, List<FieldId> fields)
+	public void BeginRead(string[] files, List<FieldId> fields)
 	{
 		Thread worker = new Thread(delegate ()
 		{

@@ -220,7 +220,7 @@ public sealed class FileInfoPanel : ContainerUserControl
                     this.reader.RemoveValuesRead(new EventHandler(this.OnValuesRead));
                     this.reader = new DataReader();
                     this.reader.AddValuesRead(new EventHandler(this.OnValuesRead));
-                    this.reader.cyj(new string[] { this.filePath }, this.fields);
+                    this.reader.BeginRead(new string[] { this.filePath }, this.fields);
                 }
                 catch
                 {
