@@ -5,6 +5,6 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class KeyArgs
 {
-	public string cle;
+	public string KeyName;
 	public KeyEventArgs cld;
 }

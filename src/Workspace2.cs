@@ -246,7 +246,7 @@ public sealed class Workspace2 : AppContext2
 		try 
 		{
 			bool passToPresenter	= false;
-			string key				= e.cle;
+			string key				= e.KeyName;
 			if ( System.String.IsNullOrEmpty ( key ) )
 				return;
 			foreach( AppSettings chart in Tabs )
