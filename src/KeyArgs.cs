@@ -6,5 +6,5 @@ using System.Windows.Forms;
 public sealed class KeyArgs
 {
 	public string KeyName;
-	public KeyEventArgs cld;
+	public KeyEventArgs KeyEvent;
 }

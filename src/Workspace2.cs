@@ -258,7 +258,7 @@ public sealed class Workspace2 : AppContext2
 				}
 			if ( passToPresenter ) 
 			{
-				e.cld.Handled = e.cld.SuppressKeyPress = true;
+				e.KeyEvent.Handled = e.KeyEvent.SuppressKeyPress = true;
 				RaiseSettingChanged ( "presenter_mode", true );
 			}
 		} 

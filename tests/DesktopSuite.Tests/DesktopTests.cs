@@ -121,9 +121,9 @@ public class DesktopTests
 		Call(bubble, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, inside.X, inside.Y, 0));
 		Assert.Equal(new[] { "presenter_mode" }, events.ToArray());
 		ws.Tabs[0].Tiles[0].mKey = "F5";
-		KeyArgs key = new KeyArgs { KeyName = "F5", cld = new KeyEventArgs(Keys.F5) };
+		KeyArgs key = new KeyArgs { KeyName = "F5", KeyEvent = new KeyEventArgs(Keys.F5) };
 		ws.ApplySetting("siy", key);
-		Assert.True(key.cld.SuppressKeyPress);
+		Assert.True(key.KeyEvent.SuppressKeyPress);
 		Assert.Equal(2, events.Count);
 
 		Call(bubble, "BoundsChangedEvent", new Rectangle(40, 50, bubble.Width, bubble.Height), EventArgs.Empty);
