@@ -5,7 +5,7 @@ global using CounterState = ViewOptions;
 /// </summary>
 public sealed class ViewOptions
 {
-	public int dpl = 100;
+	public int opacity = 100;
 
-	public int volume { get { return dpl; } set { dpl = value; } }
+	public int volume { get { return opacity; } set { opacity = value; } }
 }

@@ -76,7 +76,7 @@ public sealed class Workspace2 : AppContext2
 	{
 		if( string.Compare ( a0_Event, "gcck", true ) == 0) 
 		{
-			Options.dpl	=	(int) a1_Data;
+			Options.opacity	=	(int) a1_Data;
 			if( View.IsStarted() )
 				View.ShowBubbles ( true, View.IsShown() );
 		}

@@ -83,7 +83,7 @@ public class WorkspaceView
 		PreviewOverlayForm bubble = Bubbles[index];
 		if (shown && Workspace.Tabs[index].IsEnabled)
 		{
-			bubble.Opacity = Workspace.Options.dpl / 100d;
+			bubble.Opacity = Workspace.Options.opacity / 100d;
 			if (refresh)
 			{
 				bubble.RefreshSelection();
