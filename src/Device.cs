@@ -13,7 +13,7 @@ public sealed class Device : AppContext2
    public ParameterBuilder parameters;
    public ConfigXmlWriter evaluator;
    public ActionHandler actions;
-   public ParameterBuilder any { get { return parameters; } }
+   public ParameterBuilder Compiler { get { return parameters; } }
    public PlaybackController playback;
    public ResourceLoader resources;
    private StateChangedHandler settingChanged;

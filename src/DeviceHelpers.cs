@@ -16,7 +16,7 @@ public sealed class ResourceLoader
 {
 	public void Load(Device device)
 	{
-		FileHelper.EnsureDirectory(device.any.GetSettingsFolder());
-		FileHelper.EnsureDirectory(device.any.GetThemesFolder());
+		FileHelper.EnsureDirectory(device.Compiler.GetSettingsFolder());
+		FileHelper.EnsureDirectory(device.Compiler.GetThemesFolder());
 	}
 }

@@ -536,9 +536,9 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 			saveDialog.Title = StringTable.Get(-300776504);
 			saveDialog.Filter = string.Concat(StringTable.Get(-300775244), settings.TypeKey());
 		}
-		if (FileHelper.EnsureDirectory(GetHostContext().any.GetSettingsFolder()))
+		if (FileHelper.EnsureDirectory(GetHostContext().Compiler.GetSettingsFolder()))
 		{
-			saveDialog.InitialDirectory = GetHostContext().any.GetSettingsFolder();
+			saveDialog.InitialDirectory = GetHostContext().Compiler.GetSettingsFolder();
 		}
 		if (saveDialog.ShowDialog() != DialogResult.OK)
 		{
@@ -635,7 +635,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		try
 		{
 			ViewSettings settings = new ViewSettings();
-			List<string> files = FileListing.GetFilesWithExtension(GetHostContext().any.GetSettingsFolder(), settings.TypeKey(), false);
+			List<string> files = FileListing.GetFilesWithExtension(GetHostContext().Compiler.GetSettingsFolder(), settings.TypeKey(), false);
 			files.Sort();
 			foreach (string file in files)
 			{

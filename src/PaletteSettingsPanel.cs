@@ -1130,9 +1130,9 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 			this.saveDialog.Title = "Save Settings";
 			this.saveDialog.Filter = "VNC Client Options file|*" + ((NamedSection)buttonTheme).TypeKey();
 		}
-		if (FileHelper.EnsureDirectory(this.GetHost().any.GetSettingsFolder()))
+		if (FileHelper.EnsureDirectory(this.GetHost().Compiler.GetSettingsFolder()))
 		{
-			this.saveDialog.InitialDirectory = this.GetHost().any.GetSettingsFolder();
+			this.saveDialog.InitialDirectory = this.GetHost().Compiler.GetSettingsFolder();
 		}
 		if (this.saveDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
 		{
@@ -1261,7 +1261,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		try
 		{
 			ButtonTheme buttonTheme = new ButtonTheme();
-			System.Collections.Generic.List<string> list = FileListing.GetFilesWithExtensions(this.GetHost().any.GetSettingsFolder(), ((NamedSection)buttonTheme).TypeKeys(), false);
+			System.Collections.Generic.List<string> list = FileListing.GetFilesWithExtensions(this.GetHost().Compiler.GetSettingsFolder(), ((NamedSection)buttonTheme).TypeKeys(), false);
 			list.Sort();
 			foreach (string current in list)
 			{
@@ -1301,7 +1301,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		try
 		{
 			System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
-			string[] directories = System.IO.Directory.GetDirectories(this.GetHost().any.GetThemesFolder());
+			string[] directories = System.IO.Directory.GetDirectories(this.GetHost().Compiler.GetThemesFolder());
 			for (int i = 0; i < directories.Length; i++)
 			{
 				string path = directories[i];
