@@ -3,7 +3,7 @@ public sealed partial class TileRenderer
 	private sealed partial class TileSlot
 	{
 		// Frees the tile's bitmaps.
-		public void cgl()
+		public void FreeCanvases()
 		{
 			if (BaseCanvas != null)
 			{

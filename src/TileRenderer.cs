@@ -37,7 +37,7 @@ public sealed partial class TileRenderer
 		{
 			if (current != null)
 			{
-				current.cgl();
+				current.FreeCanvases();
 			}
 		}
 		this.slots.Clear();
