@@ -33,9 +33,9 @@ public sealed class Device : AppContext2
    }
 
    public void
-   AddSettingChanged(StateChangedHandler e)
+   AddSettingChanged(StateChangedHandler handler)
    {
-      settingChanged += e;
+      settingChanged += handler;
    }
 
    public void
