@@ -39,9 +39,9 @@ public sealed class Device : AppContext2
    }
 
    public void
-   RemoveSettingChanged(StateChangedHandler e)
+   RemoveSettingChanged(StateChangedHandler handler)
    {
-      settingChanged -= e;
+      settingChanged -= handler;
    }
 
    public string
