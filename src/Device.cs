@@ -63,9 +63,9 @@ public sealed class Device : AppContext2
    }
 
    public void
-   SetPlaying(bool e)
+   SetPlaying(bool show)
    {
-      playback.SetPlaying(e);
+      playback.SetPlaying(show);
    }
 
    public void
