@@ -87,10 +87,10 @@ public sealed class Device : AppContext2
    }
 
    public void
-   RaiseSettingChanged(string e, object x)
+   RaiseSettingChanged(string settingName, object x)
    {
       if(settingChanged != null) {
-         settingChanged(this, e, x);
+         settingChanged(this, settingName, x);
       }
    }
 
