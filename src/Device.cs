@@ -87,10 +87,10 @@ public sealed class Device : AppContext2
    }
 
    public void
-   RaiseSettingChanged(string settingName, object x)
+   RaiseSettingChanged(string settingName, object value)
    {
       if(settingChanged != null) {
-         settingChanged(this, settingName, x);
+         settingChanged(this, settingName, value);
       }
    }
 
