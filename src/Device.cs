@@ -95,13 +95,13 @@ public sealed class Device : AppContext2
    }
 
    public void
-   ApplySetting(string e, object x)
+   ApplySetting(string settingName, object x)
    {
-      if(string.Compare(e, "MasterVolume", true) == 0) {
+      if(string.Compare(settingName, "MasterVolume", true) == 0) {
          counter.volume = (int)x;
          return;
       }
-      if(string.Compare(e, "SelectedAppTab", true) == 0) {
+      if(string.Compare(settingName, "SelectedAppTab", true) == 0) {
          mixer.SelectByName((string)x, false);
          playback.UpdateLanguage();
       }
