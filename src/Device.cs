@@ -95,14 +95,14 @@ public sealed class Device : AppContext2
    }
 
    public void
-   ApplySetting(string settingName, object x)
+   ApplySetting(string settingName, object value)
    {
       if(string.Compare(settingName, "MasterVolume", true) == 0) {
-         counter.volume = (int)x;
+         counter.volume = (int)value;
          return;
       }
       if(string.Compare(settingName, "SelectedAppTab", true) == 0) {
-         mixer.SelectByName((string)x, false);
+         mixer.SelectByName((string)value, false);
          playback.UpdateLanguage();
       }
    }
