@@ -114,10 +114,10 @@ public sealed class Device : AppContext2
    }
 
    public bool
-   Load(List<string> e)
+   Load(List<string> args)
    {
       try {
-         parameters.Load(e, evaluator);
+         parameters.Load(args, evaluator);
          resources.Load(this);
          mixer.GetSections().Assign(parameters.GetLanguages());
          playback.SetLanguage(mixer, "PlaylistChange");
