@@ -134,10 +134,10 @@ public sealed class Device : AppContext2
    }
 
    public bool
-   Evaluate(bool e)
+   Evaluate(bool checkOnly)
    {
       playback.StoreBubblePositions();
-      if(e) {
+      if(checkOnly) {
          return FileHelper.CanOpenForWrite(parameters.GetFileName());
       }
       return evaluator.SaveToFile(parameters.GetFileName());
