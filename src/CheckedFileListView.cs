@@ -116,7 +116,7 @@ public sealed class CheckedFileListView : ListView
         var path = string.Concat(workspace.Compiler.GetOutputFolder(), Path.DirectorySeparatorChar,
           file.Name);
 
-        var thumbnail = workspace.Settings.GetThumbnail(path, true, images.ImageSize.Width,
+        var thumbnail = workspace.Images.GetThumbnail(path, true, images.ImageSize.Width,
           images.ImageSize.Height);
 
         if (thumbnail != null) return thumbnail;

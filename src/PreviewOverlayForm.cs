@@ -225,7 +225,7 @@ public sealed class PreviewOverlayForm : BackdropForm
       }
 
       iGraph.Clear(Color.Transparent);
-      fSettingsDrawer.RenderTiles(iGraph, iVisibleClipBounds, SettingBubble(), fFocusedItemIdx, fQuickMenuLogic.Recent, fQuickMenuLogic.Settings);
+      fSettingsDrawer.RenderTiles(iGraph, iVisibleClipBounds, SettingBubble(), fFocusedItemIdx, fQuickMenuLogic.Recent, fQuickMenuLogic.Images);
     }
     catch { }
   }

@@ -21,7 +21,7 @@ public sealed class Workspace2 : AppContext2
 
 	public Clipboard					Recent;
 
-	public ImageCache					Settings;
+	public ImageCache					Images;
 
 	private string						identifier = "Desktop";
 
@@ -36,8 +36,8 @@ public sealed class Workspace2 : AppContext2
 		Options		=	new ViewOptions();
 		Project		=	new SelectionManager();
 		Recent		=	new Clipboard();
-		Settings	=	new ImageCache();
-		Settings.SetLoadOptions ( new CachedImage.EditorFlags ( true, false, true, false, false, false ) );
+		Images	=	new ImageCache();
+		Images.SetLoadOptions ( new CachedImage.EditorFlags ( true, false, true, false, false, false ) );
 		Tabs		=	new EntryList();
 		View		=	new WorkspaceView ( this );
 	}
