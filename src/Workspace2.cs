@@ -66,10 +66,10 @@ public sealed class Workspace2 : AppContext2
 
 	public void						ResetView		() { View.Pause(); }
 
-	public void						RaiseSettingChanged( string aSettingName, object a1_Data ) 
+	public void						RaiseSettingChanged( string aSettingName, object aValue ) 
 	{
 		if( SettingChanged != null )
-			SettingChanged ( this, aSettingName, a1_Data );
+			SettingChanged ( this, aSettingName, aValue );
 	}
 
 	public void						ApplySetting	( string a0_Event, object a1_Data ) 
