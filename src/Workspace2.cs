@@ -72,20 +72,20 @@ public sealed class Workspace2 : AppContext2
 			SettingChanged ( this, aSettingName, aValue );
 	}
 
-	public void						ApplySetting	( string a0_Event, object a1_Data ) 
+	public void						ApplySetting	( string aSettingName, object a1_Data ) 
 	{
-		if( string.Compare ( a0_Event, "gcck", true ) == 0) 
+		if( string.Compare ( aSettingName, "gcck", true ) == 0) 
 		{
 			Options.opacity	=	(int) a1_Data;
 			if( View.IsStarted() )
 				View.ShowBubbles ( true, View.IsShown() );
 		}
-		else if( string.Compare ( a0_Event, "gccy", true ) == 0 ) 
+		else if( string.Compare ( aSettingName, "gccy", true ) == 0 ) 
 		{
 			Project.SelectByName( (string) a1_Data, false );
 			View.UpdateLanguage();
 		} 
-		else if( string.Compare ( a0_Event, "siy", true ) == 0 ) 
+		else if( string.Compare ( aSettingName, "siy", true ) == 0 ) 
 		{
 			HandleKeyDown	( (KeyArgs) a1_Data );
 		}
