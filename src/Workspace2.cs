@@ -72,22 +72,22 @@ public sealed class Workspace2 : AppContext2
 			SettingChanged ( this, aSettingName, aValue );
 	}
 
-	public void						ApplySetting	( string aSettingName, object a1_Data ) 
+	public void						ApplySetting	( string aSettingName, object aValue ) 
 	{
 		if( string.Compare ( aSettingName, "gcck", true ) == 0) 
 		{
-			Options.opacity	=	(int) a1_Data;
+			Options.opacity	=	(int) aValue;
 			if( View.IsStarted() )
 				View.ShowBubbles ( true, View.IsShown() );
 		}
 		else if( string.Compare ( aSettingName, "gccy", true ) == 0 ) 
 		{
-			Project.SelectByName( (string) a1_Data, false );
+			Project.SelectByName( (string) aValue, false );
 			View.UpdateLanguage();
 		} 
 		else if( string.Compare ( aSettingName, "siy", true ) == 0 ) 
 		{
-			HandleKeyDown	( (KeyArgs) a1_Data );
+			HandleKeyDown	( (KeyArgs) aValue );
 		}
 	}
 
