@@ -97,11 +97,11 @@ public sealed class Workspace2 : AppContext2
 
 	#region General Methods
 
-	public bool				TryOpenFiles	( List<string> aZellenListe )
+	public bool				TryOpenFiles	( List<string> aArgs )
 	{
 		try 
 		{
-			Compiler.Load ( aZellenListe, Loader );
+			Compiler.Load ( aArgs, Loader );
 			Tabs.LoadFromText ( Compiler.GetTabsFolder() );
 			View.RecreateBubbles();
 			Project.GetSections().Assign ( Compiler.GetLanguages() );
