@@ -120,10 +120,10 @@ public sealed class Workspace2 : AppContext2
 		View.ReloadOptionsPanel();
 	}
 
-	public bool				TrySave	( bool aIgnoreNullValues ) 
+	public bool				TrySave	( bool aCheckOnly ) 
 	{
 		View.StoreBubblePositions();
-		if( aIgnoreNullValues )
+		if( aCheckOnly )
 			return FileHelper.CanOpenForWrite ( Compiler.GetFileName() );
 		else 
 		{
