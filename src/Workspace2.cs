@@ -171,9 +171,9 @@ public sealed class Workspace2 : AppContext2
 		View.Bubbles.RemoveAt ( aIndex );
 	}
 
-	public bool				SelectTab	( int aIndex, bool aCreateAsNew ) 
+	public bool				SelectTab	( int aIndex, bool aEnable ) 
 	{
-		return View.EnableTab ( aIndex, aCreateAsNew, View.IsShown() );
+		return View.EnableTab ( aIndex, aEnable, View.IsShown() );
 	}
 
 	// Dateinamen der Datei einzufügen
