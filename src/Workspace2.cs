@@ -145,17 +145,17 @@ public sealed class Workspace2 : AppContext2
 
 	public int				AddTab	( AppSettings aChartToClone, bool insertTab ) 
 	{
-		AppSettings	c	=	new AppSettings();
+		AppSettings	newTab	=	new AppSettings();
 		if( aChartToClone == null && Tabs.Count > 0 )
 			aChartToClone		=	Tabs [ Tabs.Count - 1 ];
 		if( aChartToClone != null ) 
 		{
-			c.LoadXml ( aChartToClone.ToXmlString() );
+			newTab.LoadXml ( aChartToClone.ToXmlString() );
 			if( !insertTab )
-				c.Tiles.Clear();
+				newTab.Tiles.Clear();
 		}
-		Tabs.Add ( c );
-		View.AddBubble ( c );
+		Tabs.Add ( newTab );
+		View.AddBubble ( newTab );
 		return Tabs.Count - 1;
 	}
 
