@@ -211,9 +211,9 @@ public sealed class Workspace2 : AppContext2
 			List<string>		fileList		= new List<string>();
 			fileList.AddRange  ( files );
 			fileList.Sort();
-			for( int xr = fileList.Count - 2; xr >= 0; xr-- )
-				if ( string.Compare ( fileList [xr], fileList [xr+1], true ) == 0 )
-					fileList.RemoveAt ( xr + 1 );
+			for( int i = fileList.Count - 2; i >= 0; i-- )
+				if ( string.Compare ( fileList [i], fileList [i+1], true ) == 0 )
+					fileList.RemoveAt ( i + 1 );
 
 			if ( Loader.MoveDroppedFiles ) 
 			{
