@@ -217,18 +217,18 @@ public sealed class Workspace2 : AppContext2
 
 			if ( Loader.MoveDroppedFiles ) 
 			{
-				for( int xr = 0; xr < fileList.Count; xr++ )
+				for( int i = 0; i < fileList.Count; i++ )
 				{
-					string	full		=	fileList [xr].ToLower();
+					string	full		=	fileList [i].ToLower();
 					if ( full.EndsWith ( ".ssc" ) && IsOnDesktop ( full ) ) 
 					{
 						FileDescriptor scd			=	new FileDescriptor();
-						scd.SetSource ( fileList [ xr ], Compiler.GetOutputFolder() );
+						scd.SetSource ( fileList [ i ], Compiler.GetOutputFolder() );
 						string	newName		=	Compiler.GetOutputFolder() + System.IO.Path.DirectorySeparatorChar + scd.Name;
 						if ( FileHelper.MoveFile ( scd.SourcePath, newName ) )
 						{
 							Loader.Files.Add ( scd );
-							fileList [xr] = newName;
+							fileList [i] = newName;
 						}
 					}
 				}
