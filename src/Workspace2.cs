@@ -222,12 +222,12 @@ public sealed class Workspace2 : AppContext2
 					string	full		=	fileList [i].ToLower();
 					if ( full.EndsWith ( ".ssc" ) && IsOnDesktop ( full ) ) 
 					{
-						FileDescriptor scd			=	new FileDescriptor();
-						scd.SetSource ( fileList [ i ], Compiler.GetOutputFolder() );
-						string	newName		=	Compiler.GetOutputFolder() + System.IO.Path.DirectorySeparatorChar + scd.Name;
-						if ( FileHelper.MoveFile ( scd.SourcePath, newName ) )
+						FileDescriptor descriptor			=	new FileDescriptor();
+						descriptor.SetSource ( fileList [ i ], Compiler.GetOutputFolder() );
+						string	newName		=	Compiler.GetOutputFolder() + System.IO.Path.DirectorySeparatorChar + descriptor.Name;
+						if ( FileHelper.MoveFile ( descriptor.SourcePath, newName ) )
 						{
-							Loader.Files.Add ( scd );
+							Loader.Files.Add ( descriptor );
 							fileList [i] = newName;
 						}
 					}
