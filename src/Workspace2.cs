@@ -252,8 +252,8 @@ public sealed class Workspace2 : AppContext2
 			foreach( AppSettings chart in Tabs )
 				if ( chart.IsEnabled )
 				{
-					int ind	= chart.Tiles.IndexOfKey ( key );
-					if ( ind >= 0 && chart.Tiles.GetItem ( ind	).Open() )
+					int index	= chart.Tiles.IndexOfKey ( key );
+					if ( index >= 0 && chart.Tiles.GetItem ( index	).Open() )
 						passToPresenter = true;
 				}
 			if ( passToPresenter ) 
