@@ -12,7 +12,7 @@ public sealed class InstalledProgram
 
     public static List<InstalledProgram> ReadInstalled()
     {
-        List<InstalledProgram> vals = new List<InstalledProgram>();
+        List<InstalledProgram> programs = new List<InstalledProgram>();
         try
         {
             RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Installer\UserData\S-1-5-18\Products", false);
@@ -39,19 +39,19 @@ public sealed class InstalledProgram
                     }
                     skey.Close();
 
-                    vals.Add(val);
+                    programs.Add(val);
                 }
                 catch
                 {
                 }
             }
             key.Close();
-            vals.Sort(new EntryRecordComparer());
+            programs.Sort(new EntryRecordComparer());
         }
         catch
         {
         }
-        return vals;
+        return programs;
     }
 
     private void ReadIdentity(byte[] buffer)
