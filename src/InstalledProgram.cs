@@ -20,18 +20,18 @@ public sealed class InstalledProgram
             {
                 try
                 {
-                    InstalledProgram val = new InstalledProgram();
+                    InstalledProgram program = new InstalledProgram();
                     RegistryKey skey = key.OpenSubKey(name + @"\InstallProperties", false);
-                    val.DisplayName = (string)skey.GetValue("DisplayName");
-                    val.InstallLocation = (string)skey.GetValue("InstallLocation");
-                    val.Publisher = (string)skey.GetValue("Publisher");
-                    val.ReadIdentity((byte[])skey.GetValue("ICS", new byte[12]));
+                    program.DisplayName = (string)skey.GetValue("DisplayName");
+                    program.InstallLocation = (string)skey.GetValue("InstallLocation");
+                    program.Publisher = (string)skey.GetValue("Publisher");
+                    program.ReadIdentity((byte[])skey.GetValue("ICS", new byte[12]));
                     object ics = skey.GetValue("EstimatedSize");
                     if (null != ics)
                     {
                         try
                         {
-                            val.EstimatedSize = (int)ics;
+                            program.EstimatedSize = (int)ics;
                         }
                         catch
                         {
@@ -39,7 +39,7 @@ public sealed class InstalledProgram
                     }
                     skey.Close();
 
-                    programs.Add(val);
+                    programs.Add(program);
                 }
                 catch
                 {
