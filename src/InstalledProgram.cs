@@ -21,12 +21,12 @@ public sealed class InstalledProgram
                 try
                 {
                     InstalledProgram program = new InstalledProgram();
-                    RegistryKey skey = key.OpenSubKey(name + @"\InstallProperties", false);
-                    program.DisplayName = (string)skey.GetValue("DisplayName");
-                    program.InstallLocation = (string)skey.GetValue("InstallLocation");
-                    program.Publisher = (string)skey.GetValue("Publisher");
-                    program.ReadIdentity((byte[])skey.GetValue("ICS", new byte[12]));
-                    object ics = skey.GetValue("EstimatedSize");
+                    RegistryKey propertiesKey = key.OpenSubKey(name + @"\InstallProperties", false);
+                    program.DisplayName = (string)propertiesKey.GetValue("DisplayName");
+                    program.InstallLocation = (string)propertiesKey.GetValue("InstallLocation");
+                    program.Publisher = (string)propertiesKey.GetValue("Publisher");
+                    program.ReadIdentity((byte[])propertiesKey.GetValue("ICS", new byte[12]));
+                    object ics = propertiesKey.GetValue("EstimatedSize");
                     if (null != ics)
                     {
                         try
@@ -37,7 +37,7 @@ public sealed class InstalledProgram
                         {
                         }
                     }
-                    skey.Close();
+                    propertiesKey.Close();
 
                     programs.Add(program);
                 }
