@@ -26,12 +26,12 @@ public sealed class InstalledProgram
                     program.InstallLocation = (string)propertiesKey.GetValue("InstallLocation");
                     program.Publisher = (string)propertiesKey.GetValue("Publisher");
                     program.ReadIdentity((byte[])propertiesKey.GetValue("ICS", new byte[12]));
-                    object ics = propertiesKey.GetValue("EstimatedSize");
-                    if (null != ics)
+                    object estimatedSize = propertiesKey.GetValue("EstimatedSize");
+                    if (null != estimatedSize)
                     {
                         try
                         {
-                            program.EstimatedSize = (int)ics;
+                            program.EstimatedSize = (int)estimatedSize;
                         }
                         catch
                         {
