@@ -89,7 +89,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private void OnRefreshTick(object e, EventArgs x)
+    private void OnRefreshTick(object sender, EventArgs x)
     {
         if (this.pendingValues.Count > 0)
         {
