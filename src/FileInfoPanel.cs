@@ -89,7 +89,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private void OnRefreshTick(object sender, EventArgs x)
+    private void OnRefreshTick(object sender, EventArgs e)
     {
         if (this.pendingValues.Count > 0)
         {
