@@ -104,16 +104,16 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private void OnValuesRead(object e, EventArgs x)
+    private void OnValuesRead(object sender, EventArgs x)
     {
         try
         {
-            if ((null == e) || (!(e is List<string>)))
+            if ((null == sender) || (!(sender is List<string>)))
             {
                 return;
             }
 
-            List<string> vals = (List<string>)e;
+            List<string> vals = (List<string>)sender;
             if (vals.Count != this.fields.Count)
             {
                 return;
