@@ -104,7 +104,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private void OnValuesRead(object sender, EventArgs x)
+    private void OnValuesRead(object sender, EventArgs e)
     {
         try
         {
