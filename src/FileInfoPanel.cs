@@ -142,7 +142,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private void OnPrimaryClick(object e, EventArgs x)
+    private void OnPrimaryClick(object sender, EventArgs x)
     {
         if (null != this.primaryClicked)
         {
