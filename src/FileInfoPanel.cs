@@ -142,7 +142,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private void OnPrimaryClick(object sender, EventArgs x)
+    private void OnPrimaryClick(object sender, EventArgs e)
     {
         if (null != this.primaryClicked)
         {
