@@ -150,7 +150,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private void OnSecondaryClick(object e, EventArgs x)
+    private void OnSecondaryClick(object sender, EventArgs x)
     {
         if (null != this.secondaryClicked)
         {
