@@ -150,7 +150,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private void OnSecondaryClick(object sender, EventArgs x)
+    private void OnSecondaryClick(object sender, EventArgs e)
     {
         if (null != this.secondaryClicked)
         {
