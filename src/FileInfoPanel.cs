@@ -46,9 +46,9 @@ public sealed class FileInfoPanel : ContainerUserControl
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void AddPrimaryClicked(EventHandler e)
+    public void AddPrimaryClicked(EventHandler handler)
     {
-        this.primaryClicked += e;
+        this.primaryClicked += handler;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
