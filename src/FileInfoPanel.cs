@@ -52,9 +52,9 @@ public sealed class FileInfoPanel : ContainerUserControl
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void RemovePrimaryClicked(EventHandler e)
+    public void RemovePrimaryClicked(EventHandler handler)
     {
-        this.primaryClicked -= e;
+        this.primaryClicked -= handler;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
