@@ -58,9 +58,9 @@ public sealed class FileInfoPanel : ContainerUserControl
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void AddSecondaryClicked(EventHandler e)
+    public void AddSecondaryClicked(EventHandler handler)
     {
-        this.secondaryClicked += e;
+        this.secondaryClicked += handler;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
