@@ -64,9 +64,9 @@ public sealed class FileInfoPanel : ContainerUserControl
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    public void RemoveSecondaryClicked(EventHandler e)
+    public void RemoveSecondaryClicked(EventHandler handler)
     {
-        this.secondaryClicked -= e;
+        this.secondaryClicked -= handler;
     }
 
     public bool HasPath()
