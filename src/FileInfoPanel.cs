@@ -185,7 +185,7 @@ public sealed class FileInfoPanel : ContainerUserControl
         return true;
     }
 
-    public bool ShowFile(string file, string desc, int w, int h, bool ssbtn)
+    public bool ShowFile(string file, string desc, int w, int h, bool showRemove)
     {
         if (string.IsNullOrEmpty(file))
         {
@@ -208,7 +208,7 @@ public sealed class FileInfoPanel : ContainerUserControl
                 this.infoBox.Text = string.Empty;
                 this.infoBox.Tag = string.Empty;
                 this.addLabel.Visible = false;
-                this.removeLabel.Visible = ssbtn;
+                this.removeLabel.Visible = showRemove;
                 this.Size = new Size(w, h);
                 this.AddInfoLine("os-file-name", info.Name);
                 this.AddInfoLine("os-file-path", info.FullName);
