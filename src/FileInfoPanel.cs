@@ -280,32 +280,32 @@ public sealed class FileInfoPanel : ContainerUserControl
         }
     }
 
-    private string ExpandTemplate(string e)
+    private string ExpandTemplate(string template)
     {
-        if ((null == e) || (e.Length < 1))
+        if ((null == template) || (template.Length < 1))
         {
             return string.Empty;
         }
 
         try
         {
-            e = e.Replace("<name/>", this.TranslateText("[T:os-file-name]", "os-file-name"));
-            e = e.Replace("<dir/>", this.TranslateText("[T:os-file-path]", "os-file-path"));
-            e = e.Replace("<size/>", this.TranslateText("[T:os-file-size]", "os-file-size"));
-            e = e.Replace("<date/>", this.TranslateText("[T:os-file-last-modified]", "os-file-last-modified"));
-            e = e.Replace("<desc/>", this.TranslateText("[T:os-win-files-description]", "os-win-files-description"));
-            e = e.Replace("<hash1/>", this.TranslateText("[T:os-win-files-api-hdv]", "os-win-files-api-hdv"));
-            e = e.Replace("<hash7/>", this.TranslateText("[T:os-win-files-v7-hdv]", "os-win-files-v7-hdv"));
-            e = e.Replace("<hash6/>", this.TranslateText("[T:os-win-files-v6-hdv]", "os-win-files-v6-hdv"));
-            e = e.Replace("<hash3x64/>", this.TranslateText("[T:os-win-files-ctsa-rex64-hdv]", "os-win-files-ctsa-rex64-hdv"));
-            e = e.Replace("<hash3x86/>", this.TranslateText("[T:os-win-files-ctsa-rex86-hdv]", "os-win-files-ctsa-rex86-hdv"));
-            e = e.Replace("<hash3arm/>", this.TranslateText("[T:os-win-files-ctsa-rearm-hdv]", "os-win-files-ctsa-rearm-hdv"));
+            template = template.Replace("<name/>", this.TranslateText("[T:os-file-name]", "os-file-name"));
+            template = template.Replace("<dir/>", this.TranslateText("[T:os-file-path]", "os-file-path"));
+            template = template.Replace("<size/>", this.TranslateText("[T:os-file-size]", "os-file-size"));
+            template = template.Replace("<date/>", this.TranslateText("[T:os-file-last-modified]", "os-file-last-modified"));
+            template = template.Replace("<desc/>", this.TranslateText("[T:os-win-files-description]", "os-win-files-description"));
+            template = template.Replace("<hash1/>", this.TranslateText("[T:os-win-files-api-hdv]", "os-win-files-api-hdv"));
+            template = template.Replace("<hash7/>", this.TranslateText("[T:os-win-files-v7-hdv]", "os-win-files-v7-hdv"));
+            template = template.Replace("<hash6/>", this.TranslateText("[T:os-win-files-v6-hdv]", "os-win-files-v6-hdv"));
+            template = template.Replace("<hash3x64/>", this.TranslateText("[T:os-win-files-ctsa-rex64-hdv]", "os-win-files-ctsa-rex64-hdv"));
+            template = template.Replace("<hash3x86/>", this.TranslateText("[T:os-win-files-ctsa-rex86-hdv]", "os-win-files-ctsa-rex86-hdv"));
+            template = template.Replace("<hash3arm/>", this.TranslateText("[T:os-win-files-ctsa-rearm-hdv]", "os-win-files-ctsa-rearm-hdv"));
         }
         catch
         {
         }
 
-        return e;
+        return template;
     }
 
     protected override void Dispose(bool e)
