@@ -308,17 +308,17 @@ public sealed class FileInfoPanel : ContainerUserControl
         return template;
     }
 
-    protected override void Dispose(bool e)
+    protected override void Dispose(bool disposing)
     {
-        if (e && (null != this.components))
+        if (disposing && (null != this.components))
         {
             this.components.Dispose();
         }
-        if (e)
+        if (disposing)
         {
             this.refreshTimer.Dispose();
         }
-        base.Dispose(e);
+        base.Dispose(disposing);
     }
 
     private void InitializeComponent()
