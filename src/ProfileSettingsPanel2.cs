@@ -91,7 +91,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		toolStrip1.GetRenderer().DrawBackground = false;
 		toolStrip1.GetRenderer().DrawBorder = false;
 
-		btnSaveAs.Click += OnSaveAs1;
+		btnSaveAs.Click += OnSaveAs;
 		btnApplyToAll.Click += OnApplyToAll;
 		nudNormalRadius.ValueChanged += OnChanged;
 		cmbNormalCorner.SelectedIndexChanged += OnChanged;
@@ -1207,7 +1207,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		catch { }
 	}
 
-	private void OnSaveAs1(object sender, EventArgs e)
+	private void OnSaveAs(object sender, EventArgs e)
 	{
 		AppSettings settings = CurrentSettings();
 		if (settings == null) return;
