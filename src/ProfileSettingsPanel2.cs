@@ -103,7 +103,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		nudNormalBorderWidth.ValueChanged += OnChanged;
 		clrNormalBorder.ColorAChanged += new EventHandler(OnChanged);
 		clrNormalBorder.Clicked += new EventHandler(OnChanged);
-		lblNormalSwap.Click += OnClickA;
+		lblNormalSwap.Click += OnSwapNormalColors;
 		nudHoverRadius.ValueChanged += OnChanged;
 		cmbHoverCorner.SelectedIndexChanged += OnChanged;
 		clrHoverStart.ColorAChanged += new EventHandler(OnChanged);
@@ -1270,7 +1270,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		}
 	}
 
-	private void OnClickA(object sender, EventArgs e)
+	private void OnSwapNormalColors(object sender, EventArgs e)
 	{
 		Color cA = clrNormalStart.ColorA;
 		Color cB = clrNormalEnd.ColorA;
