@@ -114,7 +114,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		nudHoverBorderWidth.ValueChanged += OnChanged;
 		clrHoverBorder.ColorAChanged += new EventHandler(OnChanged);
 		clrHoverBorder.Clicked += new EventHandler(OnChanged);
-		lblHoverSwap.Click += OnClickB;
+		lblHoverSwap.Click += OnSwapHoverColors;
 		fntHover.SelectedFontChanged += new EventHandler(OnChanged);
 		clrHoverFore.ColorAChanged += new EventHandler(OnChanged);
 		clrHoverFore.Clicked += new EventHandler(OnChanged);
@@ -1279,7 +1279,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		SetCurrentValuesToSystem();
 	}
 
-	private void OnClickB(object sender, EventArgs e)
+	private void OnSwapHoverColors(object sender, EventArgs e)
 	{
 		Color cA = clrHoverStart.ColorA;
 		Color cB = clrHoverEnd.ColorA;
