@@ -128,7 +128,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		nudPressedBorderWidth.ValueChanged += OnChanged;
 		clrPressedBorder.ColorAChanged += new EventHandler(OnChanged);
 		clrPressedBorder.Clicked += new EventHandler(OnChanged);
-		lblPressedSwap.Click += OnClickC;
+		lblPressedSwap.Click += OnSwapPressedColors;
 		fntPressed.SelectedFontChanged += new EventHandler(OnChanged);
 		clrPressedFore.ColorAChanged += new EventHandler(OnChanged);
 		clrPressedFore.Clicked += new EventHandler(OnChanged);
@@ -1288,7 +1288,7 @@ public sealed class ProfileSettingsPanel2 : DelayedComponent
 		SetCurrentValuesToSystem();
 	}
 
-	private void OnClickC(object sender, EventArgs e)
+	private void OnSwapPressedColors(object sender, EventArgs e)
 	{
 		Color cA = clrPressedStart.ColorA;
 		Color cB = clrPressedEnd.ColorA;
