@@ -148,7 +148,7 @@ public sealed partial class TileRenderer
 		OffscreenBitmap bitmap = new OffscreenBitmap(size.Width + 1, size.Height + 1);
 		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
-		this.DrawBackground(graphics, new RectangleF(0f, 0f, (float)size.Width, (float)size.Height), ss.Display.Theme.NormalStyle, rcHlp);
+		this.DrawBackground(graphics, new RectangleF(0f, 0f, size.Width, size.Height), ss.Display.Theme.NormalStyle, rcHlp);
 		bitmap.Release();
 		return bitmap;
 	}
