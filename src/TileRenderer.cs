@@ -168,7 +168,7 @@ public sealed partial class TileRenderer
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
 		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
-		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), ss.Display.Theme.PressedStyle.GetSettings());
+		this.DrawChartShape(graphics, new RectangleF(0f, 0f, width, height), ss.Display.Theme.PressedStyle.GetSettings());
 		bitmap.Release();
 		return bitmap;
 	}
