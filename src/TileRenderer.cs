@@ -178,7 +178,7 @@ public sealed partial class TileRenderer
 		OffscreenBitmap bitmap = new OffscreenBitmap(width + 1, height + 1);
 		Graphics graphics = bitmap.GetGraphics();
 		graphics.Clear(Color.Transparent);
-		this.DrawChartShape(graphics, new RectangleF(0f, 0f, (float)width, (float)height), brushZone.GetSettings());
+		this.DrawChartShape(graphics, new RectangleF(0f, 0f, width, height), brushZone.GetSettings());
 		if (!rcIcon.IsEmpty && valIco > 0)
 		{
 			Image image = icoSrv.GetImage(drive.GetIconFile(), true, (double)rcIcon.Width, (double)rcIcon.Height);
