@@ -181,7 +181,7 @@ public sealed partial class TileRenderer
 		this.DrawChartShape(graphics, new RectangleF(0f, 0f, width, height), brushZone.GetSettings());
 		if (!rcIcon.IsEmpty && valIco > 0)
 		{
-			Image image = icoSrv.GetImage(drive.GetIconFile(), true, (double)rcIcon.Width, (double)rcIcon.Height);
+			Image image = icoSrv.GetImage(drive.GetIconFile(), true, rcIcon.Width, rcIcon.Height);
 			if (image != null)
 			{
 				DrawingHelpers.DrawImageWithMode(graphics, image, new RectangleF(rcIcon.X, rcIcon.Y, rcIcon.Width, rcIcon.Height), 1.0);
