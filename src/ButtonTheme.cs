@@ -5,7 +5,7 @@ using System.Text;
 /// <summary>
 /// The look of a tile bubble, kept as a preset file: a pair of primary styles, a pair of secondary styles and a
 /// highlight style. The desktop tabs know it as ControlTheme: NormalStyle is the bubble's background,
-/// HoverStyle (≡ dpt) a tile and PressedStyle (≡ dpu) the tile under the mouse.
+/// HoverStyle a tile and PressedStyle the tile under the mouse.
 /// </summary>
 public class ButtonTheme : NamedSection
 {
