@@ -11,7 +11,7 @@ public sealed class DefaultPanel : DisplayOptions
 	}
 	#endregion
 
-	// The names the theme pages use for the style: the desktop page's names, then the palette page's short ones.
+	// The names the theme pages use for the style: the desktop page's names.
 	public double CornerRadius { get { return GetWeight(); } set { SetWeight(value); } }
 	public int CornerStyle { get { return GetStyle(); } set { SetStyle(value); } }
 	public Color StartColor { get { return GetBackColor(); } set { SetBackColor(value); } }
