@@ -1,7 +1,7 @@
 global using CounterState = ViewOptions;
 
 /// <summary>
-/// The desktop host's view options: dpl is the level the bubbles are drawn at (the Device host calls it volume).
+/// The desktop host's view options: opacity is the level the bubbles are drawn at (the Device host calls it volume).
 /// </summary>
 public sealed class ViewOptions
 {
