@@ -3,7 +3,7 @@ global using PlaybackController = WorkspaceView;
 using System.Collections.Generic;
 
 /// <summary>
-/// What the desktop host shows: one bubble (PreviewOverlayForm) per tab (eyv, also SettingPanels) and the manager's
+/// What the desktop host shows: one bubble (PreviewOverlayForm) per tab (Bubbles, also SettingPanels) and the manager's
 /// options panel (eyw, also Navigator for choosing a tab there). The view is started (gsr) or not and the bubbles of
 /// the enabled tabs are shown (gss) or hidden. Changes made in the options reach the bubbles through one EventSource.
 /// </summary>
