@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// <summary>
 /// What the desktop host shows: one bubble (PreviewOverlayForm) per tab (Bubbles, also SettingPanels) and the manager's
 /// options panel (OptionsPanel, also Navigator for choosing a tab there). The view is started (IsStarted) or not and the bubbles of
-/// the enabled tabs are shown (gss) or hidden. Changes made in the options reach the bubbles through one EventSource.
+/// the enabled tabs are shown (IsShown) or hidden. Changes made in the options reach the bubbles through one EventSource.
 /// </summary>
 public class WorkspaceView
 {
