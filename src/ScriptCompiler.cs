@@ -70,8 +70,6 @@ public class ScriptCompiler
 		return GetTabsFolder() + "Files";
 	}
 
-	// The Device host's names: Load ≡ GetFileName(list, loader), GetFileName ≡ GetFileName(), GetItems ≡ GetLanguages().
-
 	// The folder of the theme and grid presets.
 	public string GetSettingsFolder()
 	{
