@@ -8,8 +8,6 @@ public class Extent : SerializableSection
 
 	// The names other callers use for gcf and gcg.
 
-	public int Height { get { return gcg; } set { gcg = value; } }
-
 	public Extent(int width, int height)
 	{
 		gcf = width;
