@@ -606,8 +606,8 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		{
 			countUpDown.Value = (decimal)settings.Rows;
 		}
-		gapUpDown.Value = (decimal)settings.Gap.gcf;
-		cellWidthUpDown.Value = (decimal)settings.Cell.gcf;
+		gapUpDown.Value = (decimal)settings.Gap.Width;
+		cellWidthUpDown.Value = (decimal)settings.Cell.Width;
 		cellHeightUpDown.Value = (decimal)settings.Cell.gcg;
 		paddingUpDown.Value = (decimal)settings.Padding.Left;
 		fillOrderComboBox.SelectByNumber(settings.tileFrame.fillOrder, 0);
@@ -724,8 +724,8 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 			settings.Columns = -1;
 			settings.Rows = (int)countUpDown.Value;
 		}
-		settings.Gap.gcf = settings.Gap.gcg = (int)gapUpDown.Value;
-		settings.Cell.gcf = (int)cellWidthUpDown.Value;
+		settings.Gap.Width = settings.Gap.gcg = (int)gapUpDown.Value;
+		settings.Cell.Width = (int)cellWidthUpDown.Value;
 		settings.Cell.gcg = (int)cellHeightUpDown.Value;
 		settings.Padding.SetUniform((int)paddingUpDown.Value);
 		settings.tileFrame.fillOrder = fillOrderComboBox.GetSelectedNumber(0);

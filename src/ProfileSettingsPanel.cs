@@ -575,8 +575,8 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
             countUpDown.Value = layout.Columns;
         else
             countUpDown.Value = layout.Rows;
-        gapUpDown.Value = layout.Gap.gcf;
-        cellWidthUpDown.Value = layout.Cell.gcf;
+        gapUpDown.Value = layout.Gap.Width;
+        cellWidthUpDown.Value = layout.Cell.Width;
         cellHeightUpDown.Value = layout.Cell.gcg;
         paddingUpDown.Value = layout.Padding.Uniform;
         isSuspended = false;
@@ -657,8 +657,8 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
             layout.Columns = -1;
             layout.Rows = (int)countUpDown.Value;
         }
-		layout.Gap.gcf = layout.Gap.gcg = (int)gapUpDown.Value;
-        layout.Cell.gcf = (int)cellWidthUpDown.Value;
+		layout.Gap.Width = layout.Gap.gcg = (int)gapUpDown.Value;
+        layout.Cell.Width = (int)cellWidthUpDown.Value;
         layout.Cell.gcg = (int)cellHeightUpDown.Value;
         layout.Padding.SetUniform((int)paddingUpDown.Value);
 

@@ -81,7 +81,7 @@ public class EditorSettings2Tests
 				Field<NumericUpDown>(page, "paddingUpDown").Value = 9;
 				Field<NumericUpDown>(page, "cellWidthUpDown").Value = 50;
 				LayoutSettings layout = context.Options.WindowSection.Panels;
-				Assert.Equal(new[] { 1, -1, 3, 9, 50 }, new[] { layout.Mode, layout.Columns, layout.Rows, layout.Padding.Bottom, layout.Cell.gcf });
+				Assert.Equal(new[] { 1, -1, 3, 9, 50 }, new[] { layout.Mode, layout.Columns, layout.Rows, layout.Padding.Bottom, layout.Cell.Width });
 				Assert.Equal("Rows", Field<Label>(page, "countLabel").Text);
 				SavePreset(page, "profileToolStrip", "wide");
 				ComboBox profiles = Field<ComboBox>(page, "profileComboBox");
