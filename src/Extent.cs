@@ -4,27 +4,27 @@ using System.Text;
 public class Extent : SerializableSection
 {
 	public int Width;
-	public int gcg;
+	public int Height;
 
-	// The names other callers use for Width and gcg.
+	// The names other callers use for Width and Height.
 
 	public Extent(int width, int height)
 	{
 		Width = width;
-		gcg = height;
+		Height = height;
 	}
 
 	public override bool ReadFrom(ConfigReader reader, string prefix)
 	{
 		Width = ValueConverter.ParseInt(reader.GetValue(prefix + "Width", string.Empty), Width);
-		gcg = ValueConverter.ParseInt(reader.GetValue(prefix + "Height", string.Empty), gcg);
+		Height = ValueConverter.ParseInt(reader.GetValue(prefix + "Height", string.Empty), Height);
 		return true;
 	}
 
 	public override bool WriteTo(StringBuilder builder)
 	{
 		builder.AppendLine(XmlHelper.WrapInt("Width", Width));
-		builder.AppendLine(XmlHelper.WrapInt("Height", gcg));
+		builder.AppendLine(XmlHelper.WrapInt("Height", Height));
 		return true;
 	}
 }

@@ -121,7 +121,7 @@ public class GridLayout : NamedSection
 		{
 			for (int row = 0; row < rows; row++)
 			{
-				int y = this.Margin.Top + row * (this.Gap.gcg + this.Cell.gcg + this.Padding.Vertical());
+				int y = this.Margin.Top + row * (this.Gap.Height + this.Cell.Height + this.Padding.Vertical());
 				for (int column = 0; column < columns; column++)
 				{
 					if (placed >= count)
@@ -129,7 +129,7 @@ public class GridLayout : NamedSection
 						return list;
 					}
 					int x = this.Margin.Left + column * (this.Gap.Width + this.Cell.Width + this.Padding.Horizontal());
-					list.Add(new Rectangle(x, y, this.Cell.Width + this.Padding.Horizontal(), this.Cell.gcg + this.Padding.Vertical()));
+					list.Add(new Rectangle(x, y, this.Cell.Width + this.Padding.Horizontal(), this.Cell.Height + this.Padding.Vertical()));
 					placed++;
 				}
 			}
@@ -141,12 +141,12 @@ public class GridLayout : NamedSection
 				int x = this.Margin.Left + column * (this.Gap.Width + this.Cell.Width + this.Padding.Horizontal());
 				for (int row = 0; row < rows; row++)
 				{
-					int y = this.Margin.Top + row * (this.Gap.gcg + this.Cell.gcg + this.Padding.Vertical());
+					int y = this.Margin.Top + row * (this.Gap.Height + this.Cell.Height + this.Padding.Vertical());
 					if (placed >= count)
 					{
 						return list;
 					}
-					list.Add(new Rectangle(x, y, this.Cell.Width + this.Padding.Horizontal(), this.Cell.gcg + this.Padding.Vertical()));
+					list.Add(new Rectangle(x, y, this.Cell.Width + this.Padding.Horizontal(), this.Cell.Height + this.Padding.Vertical()));
 					placed++;
 				}
 			}
@@ -159,13 +159,13 @@ public class GridLayout : NamedSection
 		int columns = this.ColumnsFor(count);
 		int rows = this.RowsFor(count);
 		int width = this.Margin.Horizontal() + Math.Max(0, columns - 1) * this.Gap.Width + Math.Max(0, columns) * (this.Cell.Width + this.Padding.Horizontal());
-		int height = this.Margin.Vertical() + Math.Max(0, rows - 1) * this.Gap.gcg + Math.Max(0, rows) * (this.Cell.gcg + this.Padding.Vertical());
+		int height = this.Margin.Vertical() + Math.Max(0, rows - 1) * this.Gap.Height + Math.Max(0, rows) * (this.Cell.Height + this.Padding.Vertical());
 		return new Size(width, height);
 	}
 
 	public Size GetCellSize()
 	{
-		return new Size(this.Cell.Width + this.Padding.Horizontal(), this.Cell.gcg + this.Padding.Vertical());
+		return new Size(this.Cell.Width + this.Padding.Horizontal(), this.Cell.Height + this.Padding.Vertical());
 	}
 
 	public static int PickIconSize(double w, double h)

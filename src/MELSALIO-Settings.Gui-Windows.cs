@@ -608,7 +608,7 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 		}
 		gapUpDown.Value = (decimal)settings.Gap.Width;
 		cellWidthUpDown.Value = (decimal)settings.Cell.Width;
-		cellHeightUpDown.Value = (decimal)settings.Cell.gcg;
+		cellHeightUpDown.Value = (decimal)settings.Cell.Height;
 		paddingUpDown.Value = (decimal)settings.Padding.Left;
 		fillOrderComboBox.SelectByNumber(settings.tileFrame.fillOrder, 0);
 		alignmentComboBox.SelectByNumber(settings.tileFrame.alignment, 1);
@@ -724,9 +724,9 @@ public sealed class ExportSettingsPanel : BufferedNotifier
 			settings.Columns = -1;
 			settings.Rows = (int)countUpDown.Value;
 		}
-		settings.Gap.Width = settings.Gap.gcg = (int)gapUpDown.Value;
+		settings.Gap.Width = settings.Gap.Height = (int)gapUpDown.Value;
 		settings.Cell.Width = (int)cellWidthUpDown.Value;
-		settings.Cell.gcg = (int)cellHeightUpDown.Value;
+		settings.Cell.Height = (int)cellHeightUpDown.Value;
 		settings.Padding.SetUniform((int)paddingUpDown.Value);
 		settings.tileFrame.fillOrder = fillOrderComboBox.GetSelectedNumber(0);
 		settings.tileFrame.alignment = alignmentComboBox.GetSelectedNumber(1);

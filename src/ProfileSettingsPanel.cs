@@ -577,7 +577,7 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
             countUpDown.Value = layout.Rows;
         gapUpDown.Value = layout.Gap.Width;
         cellWidthUpDown.Value = layout.Cell.Width;
-        cellHeightUpDown.Value = layout.Cell.gcg;
+        cellHeightUpDown.Value = layout.Cell.Height;
         paddingUpDown.Value = layout.Padding.Uniform;
         isSuspended = false;
     }
@@ -657,9 +657,9 @@ public sealed class ProfileSettingsPanel : BufferedNotifier
             layout.Columns = -1;
             layout.Rows = (int)countUpDown.Value;
         }
-		layout.Gap.Width = layout.Gap.gcg = (int)gapUpDown.Value;
+		layout.Gap.Width = layout.Gap.Height = (int)gapUpDown.Value;
         layout.Cell.Width = (int)cellWidthUpDown.Value;
-        layout.Cell.gcg = (int)cellHeightUpDown.Value;
+        layout.Cell.Height = (int)cellHeightUpDown.Value;
         layout.Padding.SetUniform((int)paddingUpDown.Value);
 
         Publish(this, 1, null);

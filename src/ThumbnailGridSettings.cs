@@ -97,13 +97,13 @@ public sealed class ThumbnailGridSettings : NamedSection
 
 		if (flowMode == 0) {
 			for (Int32 y = 0; y < numY; ++y) {
-				Int32 vert = (margin.y + y * (spacing.gcg + cellSize.gcg + padding.Vertical()));
+				Int32 vert = (margin.y + y * (spacing.Height + cellSize.Height + padding.Vertical()));
 				for (Int32 x = 0; x < numX; ++x) {
 					if (count >= n) {
 						return list;
 					}
 					Int32 horiz = (margin.x + x * (spacing.Width + cellSize.Width + padding.Horizontal()));
-					list.Add(new Rectangle(horiz, vert, cellSize.Width + padding.Horizontal(), cellSize.gcg + padding.Vertical()));
+					list.Add(new Rectangle(horiz, vert, cellSize.Width + padding.Horizontal(), cellSize.Height + padding.Vertical()));
 					++count;
 				}
 			}
@@ -111,11 +111,11 @@ public sealed class ThumbnailGridSettings : NamedSection
 			for (Int32 x = 0; x < numX; ++x) {
 				Int32 horiz = (margin.x + x * (spacing.Width + cellSize.Width + padding.Horizontal()));
 				for (Int32 y = 0; y < numY; ++y) {
-					Int32 vert = (margin.y + y * (spacing.gcg + cellSize.gcg + padding.Vertical()));
+					Int32 vert = (margin.y + y * (spacing.Height + cellSize.Height + padding.Vertical()));
 					if (count >= n) {
 						return list;
 					}
-					list.Add(new Rectangle(horiz, vert, cellSize.Width + padding.Horizontal(), cellSize.gcg + padding.Vertical()));
+					list.Add(new Rectangle(horiz, vert, cellSize.Width + padding.Horizontal(), cellSize.Height + padding.Vertical()));
 					++count;
 				}
 			}
@@ -129,13 +129,13 @@ public sealed class ThumbnailGridSettings : NamedSection
 		Int32 numX = ColumnsFor(count);
 		Int32 numY = RowsFor(count);
 		Int32 w = (margin.Horizontal()) + Math.Max(0, numX - 1) * spacing.Width + Math.Max(0, numX) * (cellSize.Width + padding.Horizontal());
-		Int32 h = (margin.Vertical()) + Math.Max(0, numY - 1) * spacing.gcg + Math.Max(0, numY) * (cellSize.gcg + padding.Vertical());
+		Int32 h = (margin.Vertical()) + Math.Max(0, numY - 1) * spacing.Height + Math.Max(0, numY) * (cellSize.Height + padding.Vertical());
 		return new Size(w, h);
 	}
 
 	public Size GetCellSize()
 	{
-		return new Size(cellSize.Width + padding.Horizontal(), cellSize.gcg + padding.Vertical());
+		return new Size(cellSize.Width + padding.Horizontal(), cellSize.Height + padding.Vertical());
 	}
 
 	public static int ChooseIconSize(double scrW, double scrH)
