@@ -6,8 +6,6 @@ public class Extent : SerializableSection
 	public int Width;
 	public int Height;
 
-	// The names other callers use for Width and Height.
-
 	public Extent(int width, int height)
 	{
 		Width = width;
