@@ -20,7 +20,6 @@ public class ComboBase : ColoredLabelBase
 
 	protected string caption { get { return labelText; } set { labelText = value; } }
 	protected bool modified { get { return isActive; } set { isActive = value; } }
-	protected ComboBox ehq { get { return comboBox; } }
 
 	public virtual void RefreshCaption()
 	{
