@@ -22,5 +22,5 @@ public sealed class DefaultPanel : DisplayOptions
 	public Font Font { get { return CreateFont(); } set { if (value != null) ApplyFont(value); } }
 	public Color ForeColor { get { return lineColor; } set { lineColor = value; } }
 
-	public void ece(Font value) { Font = value; }
+	public void SetFont(Font value) { Font = value; }
 }

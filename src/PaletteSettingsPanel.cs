@@ -1383,7 +1383,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.First.SetAngle(this.loggedInBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.First.SetOpacity((double)this.loggedInHorizontalUpDown.Value);
 		theme.Secondary.First.SetHighlightColor(this.loggedInImageColor.GetColor());
-		theme.Secondary.First.ece(this.loggedInFontButton.GetSelectedFont());
+		theme.Secondary.First.SetFont(this.loggedInFontButton.GetSelectedFont());
 		theme.Secondary.First.ForeColor = this.loggedInPreviewColor.GetColor();
 		theme.Secondary.Second.SetWeight((double)this.loggedOutWidthUpDown.Value);
 		theme.Secondary.Second.SetStyle(this.loggedOutMarginComboBox.GetSelectedNumber(1));
@@ -1392,7 +1392,7 @@ public sealed class PaletteSettingsPanel : BufferedNotifier
 		theme.Secondary.Second.SetAngle(this.loggedOutBackgroundComboBox.GetSelectedNumber(0));
 		theme.Secondary.Second.SetOpacity((double)this.loggedOutHorizontalUpDown.Value);
 		theme.Secondary.Second.SetHighlightColor(this.loggedOutImageColor.GetColor());
-		theme.Secondary.Second.ece(this.loggedOutFontButton.GetSelectedFont());
+		theme.Secondary.Second.SetFont(this.loggedOutFontButton.GetSelectedFont());
 		theme.Secondary.Second.ForeColor = this.loggedOutPreviewColor.GetColor();
 		theme.Highlight.SetBackColor(this.associationOutlineColor1.GetColor());
 		theme.Highlight.SetForeColor(this.associationOutlineColor2.GetColor());
