@@ -39,7 +39,6 @@ public sealed class ChartConfig
 	public double strokeWidth { get { return opacity; } }
 	public double cornerRadius { get { return weight; } }
 
-
 	public GraphicsPath CreatePath(RectangleF area)
 	{
 		return DrawingHelpers.CreateRoundedPath(area, weight, mode);
