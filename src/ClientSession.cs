@@ -101,7 +101,7 @@ public sealed class ClientSession
 		public string GetDateFormat() { return StorageKeys.DateFormat; }
 	}
 
-	// Loads the options (Timer.xml) and the clock skin (Clock.xml, if Compiler) from the data folder.
+	// Loads the options (Timer.xml) and the clock skin (Clock.xml, if any) from the data folder.
 	public bool Load()
 	{
 		SkinLoader skin = new SkinLoader();

@@ -77,7 +77,7 @@ public static class StorageItems
 		return string.Compare(Path.GetExtension(path), ListExtension, true) == 0;
 	}
 
-	// A folder gives its pictures by name, a play-list file its entries, Compiler other file itself; a missing path gives null.
+	// A folder gives its pictures by name, a play-list file its entries, any other file itself; a missing path gives null.
 	public static DropData StoragePath_To_Items(string path)
 	{
 		DropData items = new DropData();
