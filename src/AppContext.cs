@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 
 // The player's host: its options, the hub its windows talk through, the playback, the folders it keeps
-// its files in and the play-list. It shadows System.AppContext in the stateTimer namespace.
+// its files in and the play-list. It shadows System.AppContext in the global namespace.
 public sealed class AppContext
 {
 	public PlayerOptions Options = new PlayerOptions();
