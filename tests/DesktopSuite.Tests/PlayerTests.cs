@@ -131,10 +131,12 @@ public class PlayerTests
 		menu[1].PerformClick();
 		Pump();
 		Assert.True(context.OptionsWindow.Visible);
-		Timer exit = new Timer { Interval = 50 };
-		exit.Tick += delegate { exit.Stop(); menu[2].PerformClick(); };
-		exit.Start();
-		Application.Run(context.Session);	// returns once Exit ends the run
+		// Exit ends the run: Application.Run returns on the session's ThreadExit. The test waits for that event, as
+		// Mono posts the quit message to the thread that made its first window, which may be another test's thread.
+		bool ended = false;
+		context.Session.ThreadExit += delegate { ended = true; };
+		menu[2].PerformClick();
+		Assert.True(ended);
 		context.SaveSettings();
 		Assert.True(File.Exists(context.Folders.GetOptionsFile()) && context.MainWindow.IsDisposed);
 	}
