@@ -241,6 +241,10 @@ public static class LayoutHelper
 		if (width != item.Width)
 		{
 			item.Width = width;
+			// The strip was laid out before at the old width, which may have pushed items into its overflow. Mono takes them
+			// back on the next layout, but lays out the overflow's old items as it does; the layout after that places them.
+			strip.PerformLayout();
+			strip.PerformLayout();
 		}
 	}
 }

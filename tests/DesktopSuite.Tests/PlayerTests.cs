@@ -284,6 +284,24 @@ public class PlayerTests
 	}
 
 	[Fact]
+	public void ToolBarsKeepTheirItemsAfterTheWindowIsWidenedAndNarrowed()
+	{
+		AppContext context = Start(Pictures("a.png"));
+		int width = context.MainWindow.Width;
+		context.MainWindow.Width = width + 500;
+		Pump();
+		context.MainWindow.Width = width;
+		Pump();
+		foreach (string name in new[] { "hideButton", "compactButton", "zoomSlider" })
+		{
+			ToolStripItem item = Item(context.MainWindow, name);
+			Point middle = new Point(item.Bounds.Left + item.Width / 2, item.Bounds.Top + item.Height / 2);
+			Assert.True(item.Visible && item.Owner.GetItemAt(middle) == item, name);
+		}
+		Close(context);
+	}
+
+	[Fact]
 	public void PanesCompactModeAndHide()
 	{
 		AppContext context = Start(Pictures("a.png"));
